@@ -1,0 +1,43 @@
+using UnityEngine;
+public class AngerBar : MonoBehaviour {
+
+    public UISlider blood;
+    public float value;
+    public float lower=0;
+
+    /// <summary>
+    /// value and lower keep the raw arguments. Only the fill ratio uses the clamped ones, with a
+    /// non-positive total treated as 100.
+    /// </summary>
+    void Init(float current,float toalValue)
+    {
+        value=current;
+        lower=toalValue;
+        if(current<0)
+            current=0;
+        if(toalValue<=0)
+            toalValue=100;
+        if(current>toalValue)
+            current=toalValue;
+        process=(current/toalValue);
+        blood.foregroundWidget.color=Color.red;
+        blood.backgroundWidget.color=Color.black;
+    }
+
+	// Update is called once per frame
+	void Update () {
+        if(blood.value!=process)
+            blood.value=process;
+	}
+    void SetAnger(float anger)
+    {
+        // Clamp anger to 0..lower so the slider ratio stays within 0..1.
+        if(anger > lower)
+            anger=lower;
+        if(anger<0)
+            anger=0;
+        process = anger/lower;
+    }
+
+    float process=0;
+}

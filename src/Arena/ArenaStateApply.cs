@@ -1,0 +1,200 @@
+using UnityEngine;
+using System.Collections.Generic;
+using Com.Cyvenex.H1.Communication;
+using NetWork.Layer;
+using UI;
+
+namespace Arena
+{
+	/// <summary>
+	/// 竞技场报名
+	/// </summary>
+	public class ArenaStateApply : ASBase 
+	{
+		private float checkTimer;
+		private float refreshTimer;
+		private bool isAsking;
+		
+		#region Life Recycle
+		
+		public ArenaStateApply(StateID id, FSMControl control) 
+			: base(id, control)
+		{
+			checkTimer = 0;
+		}
+		
+		#endregion
+		
+		#region StateWork
+		
+		/// <summary>
+		/// Timers and the in-flight flag are reset before base.Enter so the view rebuild starts
+		/// from a clean polling cycle.
+		/// </summary>
+		public override void Enter()
+		{
+			checkTimer = 0;
+			refreshTimer = 0;
+			isAsking = false;
+			base.Enter();
+		}
+
+		protected override void ResetLeft()
+		{
+			ApplyChangeView();
+			base.ResetLeft();
+		}		
+
+		protected override void ResetRight()
+		{
+			controller.ࣈ.ࢄ.ShowIdleGroup();
+			controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2171);
+			controller.ࣈ.eos.ࠊ = false;			
+			base.ResetRight();
+		}
+		
+		public override void Update(float delta)
+		{
+			checkTimer += delta;
+			refreshTimer += delta;
+			// Phase check runs about once per second, but is skipped while a group request is in
+			// flight.
+			if (checkTimer > 1 && !isAsking)
+			{
+				controller.CheckCurState();
+				checkTimer = 0;
+			}
+			
+			// Every 120 seconds the group list is refreshed. Server time is local time shifted by
+			// the offset between ࢁ and eoc; the refresh is skipped within 2 minutes of eod, for
+			// example when 90 seconds remain.
+			if (refreshTimer > 120 && !isAsking)
+			{
+				System.TimeSpan offset = this.controller.ࢁ - this.controller.eoc;
+				System.DateTime serverNow = System.DateTime.Now.Add(offset);
+				if (this.controller.eod > serverNow)
+				{
+					System.TimeSpan span = this.controller.eod - serverNow;
+					if (span.TotalMinutes > 2)
+					{
+						AskGroupData();
+					}
+				}
+				
+				// Reset even when no request was sent, so the next attempt is another 120 seconds
+				// away.
+				refreshTimer = 0;
+			}
+			
+			base.Update(delta);
+		}
+		
+		/// <summary>
+		/// A value of 32 in enz takes priority over eny when picking the sign-up view.
+		/// </summary>
+		private void ApplyChangeView()
+		{
+			if (controller.enz == 32)
+			{
+				controller.ViewApplyEnter32(true);
+			}
+			else if (controller.eny)
+			{
+				controller.ViewHadApply(true);
+			}
+			else
+			{
+				controller.ViewCouldApply(true);
+			}
+		}
+		
+		#endregion
+		
+		#region NetHandle
+		
+		private void AskGroupData()
+		{
+			// Only players with eny set and enz of 0 get a refresh; others have no group to show.
+			if (controller.eny)
+			{
+				if (controller.enz == 0)
+				{
+					CSAskMyWuLinHeroInfo ask = new CSAskMyWuLinHeroInfo();
+					ask.type = 4;
+					// isAsking takes the return value of Send, so a failed send does not block
+					// later polling.
+					isAsking = controller.ࠄ.Send((int)0x2807, ask, AskGroupDataDone);
+				}
+			}
+		}
+		
+		private void AskGroupDataDone(Packet packet, bool result)
+		{
+			if (result)
+			{
+				SCAskMyWuLinHeroInfo sc = (SCAskMyWuLinHeroInfo)packet.ࢋ;
+				ArenaData.ࡄ = sc.groupInfo;
+				controller.ViewHadApply(true);
+				
+				SDKTools.SDKPrintLog("Tick refresh arena group info");
+			}
+			
+			// Cleared whatever the result so polling resumes, and the 120-second wait restarts
+			// from the reply.
+			isAsking = false;
+			refreshTimer = 0;
+		}
+		
+		#endregion
+		
+		#region Public Tools
+		
+		/// <summary>
+		/// A null reply is ignored and leaves the sign-up flag and views untouched.
+		/// </summary>
+		public void SetAfterApply(SCAskMyWuLinHeroInfo heroInfo)
+		{
+			if (heroInfo == null)
+			{
+				return;
+			}
+			
+			SetArenaGroupInfo(heroInfo.groupInfo);
+			controller.SetArenaBaseInfo(heroInfo.baseInfo);
+			controller.eny = true;
+			ApplyChangeView();
+		}
+		
+		private void SetArenaGroupInfo(List<WuLinGroupInfo> groupInfo)
+		{
+			// A null or empty list clears the existing group list in place rather than replacing
+			// it.
+			if (groupInfo == null || groupInfo.Count <= 0)
+			{
+				ArenaData.ࡄ.Clear();
+			}
+			else
+			{
+				ArenaData.ࡄ = groupInfo;
+			}
+		}
+		
+		private int CampTemp(int heroIdA, int heroIdB)
+		{
+			try
+			{
+				UIHero hero = UIHero.GetHeroById(heroIdA);
+				UIHero other = UIHero.GetHeroById(heroIdB);
+				
+				return hero.jtj.CompareTo(other.jtj);
+			}
+			catch (UnityException exp)
+			{
+				Debug.LogError("[ERROR] " + exp);
+				return 0;
+			}
+		}
+		
+		#endregion
+	}
+}

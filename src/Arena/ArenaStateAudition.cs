@@ -1,0 +1,176 @@
+using UnityEngine;
+using Com.Cyvenex.H1.Communication;
+using NetWork.Layer;
+using System;
+
+namespace Arena
+{
+	/// <summary>
+	/// 竞技场试炼状态
+	/// </summary>
+	public class ArenaStateAudition : ASBase 
+	{	
+		private float battleTimer;
+		
+		#region Life Recycle
+		
+		public ArenaStateAudition(StateID id, FSMControl control) 
+			: base(id, control)
+		{
+		}
+		
+		#endregion
+		
+		#region StateWork
+		
+		/// <summary>
+		/// The audition state polls round data every 60 seconds and checks the phase every frame.
+		/// </summary>
+		public override void Enter()
+		{
+			SDKTools.SDKPrintLog("Arena enter audition state!");
+			battleTimer = 0;
+			base.Enter();
+		}
+		
+		protected override void ResetLeft()
+		{
+			if (controller.enz == 32)
+			{
+				controller.ViewApplyEnter32(true);
+			}
+			else if (controller.eny)
+			{
+				controller.ViewAudition();
+			}
+			else
+			{
+				controller.ViewNotApply();
+			}
+			base.ResetLeft();			
+		}
+		
+		protected override void ResetRight()
+		{
+			// enz of 32 takes priority, so such a player sees the idle group and no view button
+			// even with eny set.
+			if (controller.enz == 32)
+			{
+				controller.ࣈ.ࢄ.ShowIdleGroup();
+			}
+			else if (controller.eny)
+			{
+				controller.ࣈ.ࢄ.ShowWorkGroup();
+			}
+			else
+			{
+				controller.ࣈ.ࢄ.ShowIdleGroup();
+			}
+			
+			if (controller.eny)
+			{
+				if (controller.enz == 32)
+				{
+					controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2171);
+					controller.ࣈ.eos.ࠊ = false;
+				}
+				else
+				{
+					controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2146);
+					controller.ࣈ.eos.ࠊ = true;
+				}
+			}
+			else
+			{
+				controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2171);
+				controller.ࣈ.eos.ࠊ = false;
+			}
+			
+			base.ResetRight();
+		}
+		
+		public override void Update(float delta)
+		{
+			battleTimer += delta;
+			// Once eod has passed no round data is requested; only a phase check is made.
+			if (battleTimer > 60)
+			{
+				TimeSpan offset = this.controller.ࢁ - this.controller.eoc;
+				DateTime serverNow = DateTime.Now.Add(offset);
+				if (this.controller.eod > serverNow)
+				{
+					AskBattleData();
+				}
+				else
+				{
+					controller.CheckCurState();
+				}
+				
+				battleTimer = 0;
+			}
+			
+			// Runs every frame in addition to the timed check above.
+			controller.CheckCurState();	
+			base.Update(delta);
+		}
+		
+		public override void ChangeUI()
+		{
+			if (controller.ࣈ.ࡪ.gameObject.activeSelf)
+			{
+				if (controller.enz == 32)
+				{
+					controller.ViewApplyEnter32(true);
+				}
+				else if (controller.eny)
+				{
+					controller.ViewAuditionGroup();
+				}
+				else
+				{
+					controller.ViewNotApply();
+				}
+
+				controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2171);
+			}
+			else
+			{
+				controller.ViewAudition();
+				controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2146);
+			}
+		}
+		
+		#endregion
+		
+		#region NetHandle
+		
+		private void AskBattleData()
+		{
+			//发送请求
+			CSGetWuLinBattleByRound cSGetWuLinBattleByRound = new CSGetWuLinBattleByRound();
+			// The round number is taken from the controller at send time, not when the state was
+			// entered.
+			cSGetWuLinBattleByRound.round = this.controller.Round();
+			this.controller.ࠄ.Send(0x2803, cSGetWuLinBattleByRound, AskBattleDataDone);		
+		}
+		
+		private void AskBattleDataDone(Packet packet, bool result)
+		{
+			// The reply is dropped if panel ࡪ was closed meanwhile, so the list is not updated
+			// while it is hidden.
+			if (result && controller.ࣈ.ࡪ.gameObject.activeSelf)
+			{
+				Debug.LogWarning("[DEBUG] Update Battle Group List");
+				SCGetWuLinBattleByRound sCGetWuLinBattleByRound = (SCGetWuLinBattleByRound)packet.ࢋ;
+				ArenaData.ࡖ = sCGetWuLinBattleByRound.battle;
+				controller.ࣈ.ࡪ.UpdateList();
+			}
+			
+			// Reset on every reply, including failures, so the next request is a full 60 seconds
+			// later.
+			battleTimer = 0;
+		}
+		
+		#endregion
+	}
+}

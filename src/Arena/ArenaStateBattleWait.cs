@@ -1,0 +1,149 @@
+using UnityEngine;
+using Com.Cyvenex.H1.Communication;
+using UI;
+using System.Collections.Generic;
+
+namespace Arena
+{
+	/// <summary>
+	/// 竞技场对战等待阶段
+	/// </summary>
+	public class ArenaStateBattleWait : ASBase 
+	{
+		private UILabel countdownLabel;
+		private float tickTimer;
+		
+		#region Life Recycle
+
+		public ArenaStateBattleWait(StateID id, FSMControl control)
+			: base(id, control)
+		{
+		}
+		
+		#endregion
+		
+		#region StateWork
+
+		protected override void ResetLeft()
+		{
+			if (controller.eny)
+			{
+				// A player with eny set and enz of 8 or lower gets a battle view with a countdown;
+				// anyone else sees the lose view.
+				if (controller.enz <= 8)
+				{
+					controller.ViewBattleBegin(GetMyInfo(), false);
+					controller.ࣈ.ࡆ.ࢫ.ilk = LanguageTools.GetText(2293);
+					countdownLabel = controller.ࣈ.ࡆ.euu;
+					// countdownLabel is set only in this branch, so the other views show no
+					// countdown.
+					controller.ࣈ.ࡆ.ࢰ.gameObject.SetActive(false);
+				}
+				else
+				{
+					controller.ViewBattleLose();
+				}
+			}
+			else
+			{
+				controller.ViewNotApply();
+			}
+			
+			base.ResetLeft();
+		}
+		
+		/// <summary>
+		/// Returns the first battle in ࠤ where the local player cok is attacker or defender, or
+		/// null if none.
+		/// </summary>
+		public WuLinBattleInfo GetMyInfo()
+		{
+			List<WuLinBattleInfo> battle = ArenaData.ࠤ;
+			foreach (WuLinBattleInfo item in battle)
+			{
+				if (item.attPId == StaticData.cga.cok || item.defPId == StaticData.cga.cok)
+				{
+					return item;
+				}
+			}
+			
+			return null;
+		}
+		
+		protected override void ResetRight()
+		{
+			controller.ࣈ.ࢄ.ShowIdleGroup();
+
+			// Called before the label and buttons are set, because the base hides eot.
+			base.ResetRight();
+			controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2171);
+			controller.ࣈ.eos.ࠊ = true;
+			controller.ࣈ.eot.ࠊ = true;
+		}
+		
+		public override void Update(float delta) 
+		{
+			base.Update(delta);
+			tickTimer += delta;
+			// The countdown updates four times a second. It shows whole hours, which may exceed
+			// 23, then minutes and seconds; for 25h 3m 7s left it shows 25, 3 and 7.
+			if (tickTimer > 0.25f)
+			{
+				System.TimeSpan offset = this.controller.ࢁ - this.controller.eoc;
+				System.DateTime serverNow = System.DateTime.Now.Add(offset);
+				if (this.controller.eod > serverNow)
+				{
+					System.TimeSpan span = this.controller.eod - serverNow;
+					if (countdownLabel != null)
+					{
+						countdownLabel.ilk = string.Format(LanguageTools.GetText(2136), System.Math.Floor(span.TotalHours), span.Minutes, span.Seconds);
+					}
+				}
+				else
+				{
+					if (countdownLabel != null)
+					{
+						// At or past eod the label shows zero, and the next phase is requested on
+						// every tick until the state changes.
+						countdownLabel.ilk = string.Format(LanguageTools.GetText(2136), 0, 0, 0);
+					}
+					
+					controller.AskNextState();
+				}
+				
+				tickTimer = 0;
+			}
+		}
+		
+		public override void ChangeUI()
+		{
+			if (controller.ࣈ.eow.gameObject.activeSelf)
+			{
+				if (controller.eny)
+				{
+					if (controller.enz <= 8)
+					{
+						controller.ViewBattleForbid(GetMyInfo(), true);
+					}
+					else
+					{
+						controller.ViewBattleLose();
+					}
+				}
+				else
+				{
+					controller.ViewNotApply();
+				}
+
+				controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2171);
+			}
+			else
+			{
+				controller.ViewBattle(false);
+				controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2146);
+			}
+		}	
+		
+		#endregion
+	}
+}

@@ -1,0 +1,69 @@
+using UnityEngine;
+using Com.Cyvenex.H1.Communication;
+using NetWork.Layer;
+
+namespace Arena
+{
+	/// <summary>
+	/// 竞技场空闲状态
+	/// </summary>
+	public class ArenaStateIdle : ASBase 
+	{
+		private float idleTimer;
+		
+		#region Life Recycle
+		
+		public ArenaStateIdle(StateID id, FSMControl control)
+			: base(id, control)
+		{
+		}
+		
+		#endregion
+		
+		#region StateWork
+		
+		protected override void ResetLeft()
+		{
+			controller.ViewArenaEnd();
+			base.ResetLeft();
+		}
+		
+		protected override void ResetRight()
+		{
+			controller.ࣈ.ࢄ.ShowIdleGroup();
+			// eos and eot are set after the base call so that eot, which the base hides, ends up
+			// visible.
+			base.ResetRight();
+			controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2171);
+			controller.ࣈ.eos.ࠊ = true;
+			controller.ࣈ.eot.ࠊ = true;
+		}
+		
+		public override void ChangeUI()
+		{
+			if (controller.ࣈ.eow.gameObject.activeSelf)
+			{
+				controller.ViewArenaEnd();
+				controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2171);
+			}
+			else
+			{
+				controller.ViewBattle(false);
+				controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2146);
+			}
+		}
+
+		public override void Update(float delta)
+		{
+			idleTimer += delta;
+			// During the reward phase the next phase is requested only every 120 seconds.
+			if (idleTimer > 120)
+			{
+				controller.AskNextState();
+				idleTimer = 0;
+			}
+		}
+		
+		#endregion
+	}
+}

@@ -1,0 +1,61 @@
+using UnityEngine;
+
+namespace Battle {
+  /// <summary>
+  /// Overlays a hint on a target transform and reports the first click on it through Handler.
+  /// </summary>
+  public class BattleGuardTip : MonoBehaviour {
+
+
+    public delegate void TargetClickHandler();
+
+    public Transform target;
+    public UILabel Content;
+
+    /// <summary>
+    /// 点击操作回调函数
+    /// </summary>
+    public TargetClickHandler Handler;
+
+    public void ShowGuardTip(string content,Transform trans,TargetClickHandler hander) {
+
+      // Clears first so any previous target loses its TipClickKit and its old handler.
+      this.Clear();
+
+      gameObject.SetActive(true);
+
+      this.Content.text = content;
+
+      target.position = trans.position;
+
+      // TipClickKit is attached to the target itself. Clear destroys it via `target`, which is
+      // moved to the target's position but is a different object.
+      TipClickKit kit = trans.gameObject.AddComponent<TipClickKit>();
+      kit.ReceiveComponent = gameObject;
+      kit.FunctionName = "OnTargetClick";
+      this.Handler = hander;
+    }
+
+    public void OnTargetClick(GameObject go) {
+      // The handler runs before Hide, which then nulls it. This keeps it from firing twice.
+      if (Handler != null) {
+        Handler();
+      }
+
+      Hide();
+    }
+
+    public void Hide() {
+      gameObject.SetActive(false);
+      Clear();
+    }
+
+
+    public void Clear() {
+      Content.text = string.Empty;
+      Handler = null;
+      if(target!=null)
+        Destroy(target.gameObject.GetComponent<TipClickKit>());
+    }
+  }
+}

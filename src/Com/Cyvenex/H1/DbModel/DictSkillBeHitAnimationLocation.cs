@@ -1,0 +1,31 @@
+namespace Com.Cyvenex.H1.DbModel
+{
+    /// <summary>
+    /// Hit-animation placement row. The offset and angle are kept as strings, not numbers, so
+    /// callers parse them and must allow for null.
+    /// </summary>
+    public class DictSkillBeHitAnimationLocation
+    {
+        public DictSkillBeHitAnimationLocation() { }
+
+        private int _Id;
+        private string _BeHitAnimateLocationOffset;
+        private string _BeHitAnimateLocationAngle;
+
+        public int Id
+        {
+            get { return _Id; }
+            set { _Id = value; }
+        }
+        public string BeHitAnimateLocationOffset
+        {
+            get { return _BeHitAnimateLocationOffset; }
+            set { _BeHitAnimateLocationOffset = value; }
+        }
+        public string BeHitAnimateLocationAngle
+        {
+            get { return _BeHitAnimateLocationAngle; }
+            set { _BeHitAnimateLocationAngle = value; }
+        }
+    }
+}

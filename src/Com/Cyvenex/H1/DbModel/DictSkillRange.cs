@@ -1,0 +1,30 @@
+namespace Com.Cyvenex.H1.DbModel
+{
+    /// <summary>
+    /// Skill range row. RangeNum is a string and is not converted here.
+    /// </summary>
+    public class DictSkillRange
+    {
+        public DictSkillRange() { }
+
+        private int _Id;
+        private string _RangeType;
+        private string _RangeNum;
+
+        public int Id
+        {
+            get { return _Id; }
+            set { _Id = value; }
+        }
+        public string RangeType
+        {
+            get { return _RangeType; }
+            set { _RangeType = value; }
+        }
+        public string RangeNum
+        {
+            get { return _RangeNum; }
+            set { _RangeNum = value; }
+        }
+    }
+}

@@ -1,0 +1,31 @@
+namespace Com.Cyvenex.H1.DbModel
+{
+    /// <summary>
+    /// Skill target row. HorizontalOffset and Distance are strings, so parsing is left to the
+    /// caller.
+    /// </summary>
+    public class DictSkillTarget
+    {
+        public DictSkillTarget() { }
+
+        private int _Id;
+        private string _HorizontalOffset;
+        private string _Distance;
+
+        public int Id
+        {
+            get { return _Id; }
+            set { _Id = value; }
+        }
+        public string HorizontalOffset
+        {
+            get { return _HorizontalOffset; }
+            set { _HorizontalOffset = value; }
+        }
+        public string Distance
+        {
+            get { return _Distance; }
+            set { _Distance = value; }
+        }
+    }
+}

@@ -1,0 +1,26 @@
+namespace Com.Cyvenex.H1.DbModel {
+    /// <summary>
+    /// One failed recharge record. Nullable RealPrice and RebuildTime stay null until known;
+    /// CreateTime is not nullable and defaults to zero.
+    /// </summary>
+    public class PlatformMomoRechargeError
+    {
+        private long _Id;
+        public long Id { get { return _Id; } set { _Id = value; } }
+        private string _OrderId;
+        public string OrderId { get { return _OrderId; } set { _OrderId = value; } }
+        private int? _Status;
+        public int? Status { get { return _Status; } set { _Status = value; } }
+        /// <summary>
+        /// Price is a double, so sums and equality checks on it may show rounding error.
+        /// </summary>
+        private double? _RealPrice;
+        public double? RealPrice { get { return _RealPrice; } set { _RealPrice = value; } }
+        private long _CreateTime;
+        public long CreateTime { get { return _CreateTime; } set { _CreateTime = value; } }
+        private long? _RebuildTime;
+        public long? RebuildTime { get { return _RebuildTime; } set { _RebuildTime = value; } }
+        private string _Remark;
+        public string Remark { get { return _Remark; } set { _Remark = value; } }
+    }
+} 

@@ -1,0 +1,21 @@
+namespace Com.Cyvenex.H1.DbModel { 
+	/// <summary>
+	/// One assistant activation. Id is nullable, unlike the other records, so a new row can carry
+	/// no Id at all.
+	/// </summary>
+	public class PlatformSEAsisActivate
+	{
+		private int _Status;
+		public int Status { get { return _Status; } set { _Status = value; } }
+		private string _Key;
+		public string Key { get { return _Key; } set { _Key = value; } }
+		private long? _SeId;
+		public long? SeId { get { return _SeId; } set { _SeId = value; } }
+		private string _ActivateCode;
+		public string ActivateCode { get { return _ActivateCode; } set { _ActivateCode = value; } }
+		private long? _Id;
+		public long? Id { get { return _Id; } set { _Id = value; } }
+		private string _LotteryType;
+		public string LotteryType { get { return _LotteryType; } set { _LotteryType = value; } }
+	}
+} 

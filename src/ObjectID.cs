@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class ObjectID : MonoBehaviour
+{
+    /// <summary>
+    /// -1 means no id has been assigned yet.
+    /// </summary>
+    public int id = -1;
+    public ObjectID()
+    {
+    }
+
+    public void SetID(int a)
+    {
+        id = a;
+    }
+
+    public int GetID()
+    {
+        return id;
+    }
+}

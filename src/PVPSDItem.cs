@@ -1,0 +1,47 @@
+using Communication.Message.ICMessage;
+using UI;
+
+public class PVPSDItem : SelectheroItemBase
+{
+    public void Init(SelectHeroCtrlBase skp, object item, bool IsInEmploy, bool isPvp)
+    {
+        Init(skp, item, IsInEmploy, isPvp, false);
+    }
+
+    protected override void OnClickMain()
+    {
+        switch (curType)
+        {
+            case SelectHeroItemBaseType.Top_Select_Employ:
+            case SelectHeroItemBaseType.Top_Select_No_Employ:
+                {
+                    SkillPoolManager.UnSelect(curType, curHeroItem, gameObject);
+                    curType = SelectHeroItemBaseType.Top_Unselect;
+                }
+                break;
+            case SelectHeroItemBaseType.Top_Unselect:
+                // At most five heroes can be picked; a sixth click on an unselected item does
+                // nothing.
+                if (SkillPoolManager.curSelectList.Count < 5)
+                {
+                    // A hero whose id is already in the team list is refused with a popup and its
+                    // state stays Top_Unselect.
+                    if (SkillPoolManager.list.Contains(curHeroItem.id))
+                    {
+                        BoxManager.CreatePopupTextBox(LanguageTools.GetText(4629));
+                        return;
+                    }
+                    SkillPoolManager.Select(curType, curHeroItem, gameObject);
+                    curType = SelectHeroItemBaseType.Top_Select_Employ;
+                }
+                break;
+            case SelectHeroItemBaseType.Bottom_Select_Employ:
+            case SelectHeroItemBaseType.Bottom_Select_No_Employ:
+                {
+                    // Bottom items are unselected without changing curType here.
+                    SkillPoolManager.UnSelect(curType, curHeroItem, gameObject);
+                }
+                break;
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using Com.Cyvenex.H1.DbModel;
+using Com.Cyvenex.H1.DictEnum;
+using UnityEngine;
+
+/// <summary>
+/// Empty placeholder behaviour; its refresh method does nothing yet.
+/// </summary>
+public class PubTopUI : MonoBehaviour
+{
+	public PubTopUI()
+	{
+	}
+
+	// Use this for initialization
+	private void Start()
+	{
+	}
+
+	// Update is called once per frame
+	private void Update()
+	{
+	}
+
+	private void FreashUI()
+	{
+		
+	}
+}

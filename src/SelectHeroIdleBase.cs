@@ -1,0 +1,38 @@
+using UnityEngine;
+using UI;
+
+/// <summary>
+/// Idle state; callers set one trigger to leave it. Triggers are checked in order, so change type
+/// wins over select and select wins over unselect.
+/// </summary>
+public class SelectHeroIdleBase : FSMState
+{
+	public bool mChangeTypeTrigger;
+	public bool mSelectTrigger;
+	public bool mUnselectTrigger;
+	public SelectHeroIdleBase(StateID id, FSMControl a) : base(id, a) {}
+
+	/// <summary>
+	/// Triggers are reset on every entry so a stale request does not fire again after returning.
+	/// </summary>
+	public override void Enter()
+	{
+		mChangeTypeTrigger = false;
+		mSelectTrigger = false;
+		mUnselectTrigger = false;
+		((SelectHeroCtrlBase)mFSMControl).mSelectHeroPanel.RefreashTeamScore();
+        ((SelectHeroCtrlBase)mFSMControl).RefreshYuanInfo();
+	}
+
+	public override StateID CheckTransitions()
+	{
+		if (mChangeTypeTrigger)
+			return StateID.UI_SELECT_HERO_CHANGETYPE;
+		if (mSelectTrigger)
+			return StateID.UI_SELECT_HERO_SELECT;
+        if (mUnselectTrigger) 
+            return StateID.UI_SELECT_HERO_UNSELECT;
+
+        return mStateID;
+    }
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+/// <summary>
+/// Start and Update are empty, so this component does nothing at runtime.
+/// </summary>
+public class TownScaleKit : MonoBehaviour {
+
+	void Start () {
+	
+	}
+	
+	void Update () {
+	
+	}
+}

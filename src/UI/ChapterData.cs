@@ -1,0 +1,266 @@
+using UI;
+using Com.Cyvenex.H1.DbModel;
+using Com.Cyvenex.H1.Blo;
+using Com.Cyvenex.H1.DictEnum;
+using System.Collections.Generic;
+
+namespace UI
+{
+    public class ChapterData
+    {
+        public int chapterId;
+        public int chapterIcon;
+        public bool isOpen;
+        public int displayOrder;
+        public int passStar;
+        public long openTime;
+        public CopyType type;
+        public int dictType;
+        public string chapterName;
+        public string chapterContent;
+        public int restrictionTime;
+        public double consumeEnergy;
+
+        public List<DictBigCopyLimit> dbcLimits;
+        public OrderDictionary<int, CopyData> chapters;
+
+        /// <summary>
+        /// Constructing registers this chapter in allChapters and in the list for its type.
+        /// </summary>
+        public ChapterData(DictBigCopy dic)
+        {
+            chapterId = dic.MId;
+            // MIconFile must have a value; a null throws InvalidOperationException.
+            chapterIcon = (int)(dic.MIconFile.Value);
+            chapterName = dic.FileName;
+            restrictionTime = dic.MRestrictionTime;
+            chapterContent = dic.MContent;
+
+            isOpen = false;
+            displayOrder = dic.MDisplayOrder;
+            passStar = 0;
+            openTime = 0;
+            dictType = dic.MDictType;
+            // Types other than these four go only into allChapters, and type keeps its default.
+            switch ((DictClassEnum)dic.MDictType)
+            {
+                case DictClassEnum.NormalCopy:
+                    type = CopyType.LEVEL;
+                    StaticData.normalChapters.Add(chapterId, this);
+                    break;
+                case DictClassEnum.EliteCopy:
+                    type = CopyType.ELITE;
+                    StaticData.eliteChapters.Add(chapterId, this);
+                    break;
+                case DictClassEnum.TimeCopy:
+                    type = CopyType.CAVERN;
+                    StaticData.endlessChapters.Add(chapterId, this);
+                    break;
+                case DictClassEnum.HeroCopy:
+                    type = CopyType.TRIAL;
+                    StaticData.trialChapters.Add(chapterId, this);
+                    break;
+            }
+            StaticData.allChapters.Add(chapterId, this);
+
+            chapters = new OrderDictionary<int, CopyData>();
+        }
+
+        /// <summary>
+        /// Any other type falls back to the normal chapter list.
+        /// </summary>
+        public static OrderDictionary<int, ChapterData> GetChapterDataByType(DictClassEnum t)
+        {
+            switch (t)
+            {
+                case DictClassEnum.NormalCopy:
+                    return StaticData.normalChapters;
+                case DictClassEnum.EliteCopy:
+                    return StaticData.eliteChapters;
+                case DictClassEnum.TimeCopy:
+                    return StaticData.endlessChapters;
+                case DictClassEnum.HeroCopy:
+                    return StaticData.trialChapters;
+                default:
+                    return StaticData.normalChapters;
+            }
+        }
+
+        //大关的限制         关卡 时间
+        //卡关判断
+        public bool ChapterLock
+        {
+            // True only when the level, previous-chapter and time limits are all met. Checks stop
+            // at the first that fails.
+            get
+            {
+                bool levelComplied = LimitLevel();
+                if (levelComplied)
+                {
+                    bool copyComplied = LimitCopy();
+                    if (copyComplied)
+                    {
+                        bool timeComplied = LimitTime();
+                        if (timeComplied)
+                        {
+                            return true;
+                        }
+                        return false;
+                    }
+                    return false;
+                }
+                return false;
+            }
+        }
+
+        //专属大关(试炼)判断
+        public bool CardLock
+        {
+            // Same as ChapterLock, but without the level limit.
+            get
+            {
+                bool copyComplied = LimitCopy();
+                if (copyComplied)
+                {
+                    bool timeComplied = LimitTime();
+                    if (timeComplied)
+                    {
+                        return true;
+                    }
+                    return false;
+                }
+                return false;
+            }
+        }
+
+        //等级
+        public bool LimitLevel()
+        {
+            // Limits are fetched once and shared by all three checks.
+            if (dbcLimits == null)
+            {
+                dbcLimits = DictBigCopyLimitBlo.GetBigCopyLimitsById(chapterId);
+            }
+            // Any level limit above the player's level fails; a chapter with no level limits
+            // passes.
+            foreach (DictBigCopyLimit limit in dbcLimits)
+            {
+                //主角等级
+                if (limit.MLimitClassId == 26 && limit.MLimitValue > StaticData.userData.level)
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        private bool LimitCopy()
+        {
+            if (dbcLimits == null)
+            {
+                dbcLimits = DictBigCopyLimitBlo.GetBigCopyLimitsById(chapterId);
+            }
+            //前置大关
+            foreach (DictBigCopyLimit limit in dbcLimits)
+            {
+                if (limit.MLimitBigClassId == 3)
+                {
+                    // The referenced chapter must exist in bigChapters. Elite ones need the elite
+                    // pass, normal ones the normal pass, and other types never block.
+                    if ((StaticData.bigChapters[limit.MLimitValue].type == CopyType.ELITE && StaticData.bigChapters[limit.MLimitValue].passType != SubCopyType.ELITE_COPY_PASS)
+                         || (StaticData.bigChapters[limit.MLimitValue].type == CopyType.LEVEL && StaticData.bigChapters[limit.MLimitValue].passType != SubCopyType.NORMAL_COPY_PASS))
+                    {
+                        return false;
+                    }
+                }
+            }
+
+            return true;
+        }
+        private bool LimitTime()
+        {
+            // Slots 1 to 7 flag open weekdays. A limit value outside 0 to 7 throws
+            // IndexOutOfRangeException.
+            int[] copyTimeArr = new int[8];
+            for (int index = 0; index < 8; index++)
+            {
+                copyTimeArr[index] = 0;
+            }
+            int timeVol = 0;
+            if (dbcLimits == null)
+            {
+                dbcLimits = DictBigCopyLimitBlo.GetBigCopyLimitsById(chapterId);
+            }
+            int timeLimitCount = 0;
+            foreach (DictBigCopyLimit limit in dbcLimits)
+            {
+                if (limit.MLimitBigClassId == 13 && limit.MLimitClassId == 54)
+                {
+                    copyTimeArr[limit.MLimitValue] = 1;
+                    timeLimitCount++;
+                }
+                if (limit.MLimitBigClassId == 4 && limit.MLimitClassId == 55)
+                {
+                    timeVol = limit.MLimitValue;
+                    timeLimitCount++;
+                }
+            }
+            copyTimeArr[0] = copyTimeArr[7];//Monday as 1, Sunday as 7 and also 0
+            int day = (int)ServerTimerTool.ServerTime.DayOfWeek;
+            // DayOfWeek gives Sunday as 0. Moving it to 7 keeps day - 1 in range on Monday.
+            if (day == 0) day = 7;
+            int howHour = ServerTimerTool.ServerTime.Hour;
+
+            // A flagged day opens at hour timeVol and stays open until that hour the next day.
+            // E.g. Tuesday flagged with timeVol 5 opens Tuesday 05:00 through Wednesday 04:59.
+            if (copyTimeArr[day] == 1 && howHour >= timeVol)
+            {
+                return true;
+            }
+            if (copyTimeArr[day - 1] == 1 && howHour < timeVol)
+            {
+                return true;//overtime
+            }
+            // Chapters with no day or hour limits are always open. An hour limit with no day flags
+            // never opens.
+            if (timeLimitCount == 0)
+            {
+                return true;
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// False for a chapter with no copies. True only when every copy has at least one star.
+        /// </summary>
+        public bool ChapterOver()
+        {
+            if (chapters.Count <= 0)
+            {
+                return false;
+            }
+            foreach (CopyData cd in chapters)
+            {
+                if (cd.star <= 0)
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        public int CopyOverCount()
+        {
+            int count = 0;
+            foreach (CopyData cd in chapters)
+            {
+                if (cd.star > 0)
+                {
+                    count++;
+                }
+            }
+            return count;
+        }
+    }
+}

@@ -1,0 +1,194 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace UI
+{
+    public class LotteryItemGet : TemplateIcon
+    {
+        public UISprite fragment;
+        public UILabel count;
+        public UILabel name;
+        public UISprite ger;
+
+        protected UIEquipment equipment;
+        private bool playLight;
+        private bool haveLight;
+        protected Vector3 descPos = Vector3.zero;
+
+        /// <summary>
+        /// Soul stones keep their own frame but hide the mask and show a fragment sprite. All other
+        /// items use the shared Init and hide the fragment.
+        /// </summary>
+        public virtual void InitItem(int resID,int num)
+        {
+            // resID must be a key in StaticData.equipments.
+            this.equipment = StaticData.equipments[resID];
+            
+            
+            if (this.equipment._type == EquipmentType.SOUL_STONE)
+            {
+                this.bg.spriteName = this.equipment._nPin;
+                this.fragment.spriteName = this.equipment._pic;
+                this.mask.gameObject.SetActive(false);
+            }
+            else
+            {
+                this.Init(this.equipment._nPin, this.equipment._pic);
+                this.fragment.gameObject.SetActive(false);
+            }
+            
+            this.name.text = equipment._name;
+            // The count label appears only for stacks above 1. Zero and negative counts are
+            // hidden, the same as 1.
+            if(num>1)
+            {
+                this.count.text = num.ToString();
+                this.count.gameObject.SetActive(true);
+            }
+            else
+            {
+                this.count.gameObject.SetActive(false);
+            }
+
+            SetDescPos();
+            this.InitBGLight();
+
+        }
+
+        public void HideName()
+        {
+            name.gameObject.SetActive(false);
+        }
+
+        public void ShowName()
+        {
+            name.gameObject.SetActive(true);
+        }
+
+        public void PlayBGLight()
+        {
+            this.playLight = true;
+            this.ger.gameObject.SetActive(true);
+            StartCoroutine(LightPlay());
+        }
+
+        /// <summary>
+        /// Same pulse as the hero icon, but stepped once per frame. Rotation uses Time.deltaTime,
+        /// so it turns 60 degrees a second at any frame rate, while the alpha speed depends on the
+        /// frame rate.
+        /// </summary>
+        IEnumerator LightPlay()
+        {
+            if(!this.haveLight)
+            {
+                this.ger.gameObject.SetActive(false);
+                yield break;
+            }
+
+            float step = 0.009f;
+            float da;
+            while (this.playLight)
+            {
+                this.ger.transform.localEulerAngles += new Vector3(0, 0, 60 * Time.deltaTime);
+                da = ger.alpha;
+                if (da >= 1f)
+                {
+                    step = -UnityEngine.Random.Range(0.008f, 0.015f);
+                }
+                else if (da <= 0.6f)
+                {
+                    step = UnityEngine.Random.Range(0.008f, 0.015f);
+                }
+                ger.alpha += step;
+
+                yield return null;
+            }
+
+            yield break;
+        }
+
+        void OnDestroy()
+        {
+            playLight = false;
+        }
+
+        /// <summary>
+        /// Items anchor the tooltip at (0, half the tallest child height). A 120-high widget gives
+        /// (0, 60).
+        /// </summary>
+        private void SetDescPos()
+        {
+            float maxX = 0;
+            float maxY = 0;
+            UIWidget[] widgetList = this.gameObject.GetComponentsInChildren<UIWidget>();
+            foreach (UIWidget widget in widgetList)
+            {
+                if (widget.width > maxX)
+                {
+                    maxX = widget.width;
+                }
+                if (widget.height > maxY)
+                {
+                    maxY = widget.height;
+                }
+            }
+
+            this.descPos = new Vector3(0, maxY * 0.5f);
+        }
+
+        /// <summary>
+        /// The glow sprite depends on the item type. Fragments use the "nice" marks and plain
+        /// equipment uses the normal marks, both indexed by _nID. Soul stones always take the last
+        /// nice mark. Any other type falls back to the normal mark.
+        /// </summary>
+        private void InitBGLight()
+        {
+            string qualityStr = string.Empty;
+            playLight = false;
+            // For these indexed branches, _nID must lie within the length of the array it indexes.
+            if(this.equipment._type == EquipmentType.EQUIP_FRAGMEN || this.equipment._type == EquipmentType.ROULEAU_FRAGMEN)
+            {
+                qualityStr = ConstInGame.qualityNiceMark[(int)this.equipment._nID];
+            }
+            else if(this.equipment._type == EquipmentType.EQUIPMENT || (int)this.equipment._type == 0)
+            {
+                qualityStr = ConstInGame.qualityMarkName[(int)this.equipment._nID];
+            }
+            else if (this.equipment._type == EquipmentType.SOUL_STONE)
+            {
+                qualityStr = ConstInGame.qualityNiceMark[ConstInGame.qualityNiceMark.Length - 1];                
+            }
+            else 
+            {
+                qualityStr = ConstInGame.qualityMarkName[(int)this.equipment._nID];
+            }
+            
+            if (string.IsNullOrEmpty(qualityStr))
+            {
+                this.haveLight = false;
+            }
+            else
+            {
+                this.haveLight = true;
+            }
+            this.ger.spriteName = qualityStr;
+            this.ger.gameObject.SetActive(false);
+        }
+
+        private void OnPress(bool isPressed)
+        {
+            if (isPressed)
+            {
+                DescManager.instance.CallItemDesc(this.transform, this.descPos,this.equipment);
+            }
+            else
+            {
+                DescManager.instance.HideDesc();
+            }
+        }
+
+    
+    }
+}

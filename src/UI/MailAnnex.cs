@@ -1,0 +1,12 @@
+using UnityEngine;
+using Data;
+
+namespace UI
+{
+    /// <summary>
+    /// Has no members of its own yet; it only marks the object it sits on.
+    /// </summary>
+    public class MailAnnex : MonoBehaviour
+    {
+    }
+}

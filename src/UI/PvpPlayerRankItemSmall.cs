@@ -1,0 +1,37 @@
+using UnityEngine;
+using Com.Cyvenex.H1.Blo;
+using Com.Cyvenex.H1.Communication;
+
+namespace UI
+{
+    /// <summary>
+    /// Plain row for ranks below the top ten, without rank icons.
+    /// </summary>
+    public class PvpPlayerRankItemSmall : MonoBehaviour
+    {
+        public GameObject rankValue;            // 排名的文字
+        public GameObject playerName;           // 玩家名字
+        public GameObject mottoValue;           // 玩家签名
+        public GameObject playerPhoto;          // 玩家头像
+
+        public int playerId;
+
+        public void Init(Com.Cyvenex.H1.Communication.PlayerInfoItem obj, int num)
+        {
+            playerId = (int)obj.PId;
+            // PLId fills the motto label, and the photo is the team head sprite for HPId.
+            Init(obj.playerName, obj.PLId + string.Empty, DictTeamHeadBlo.GetTeamHeadByTeamId(obj.HPId), num);
+        }
+
+
+        public void Init(string s, string t, string p, int i)
+        {
+            rankValue.GetComponent<UILabel>().text = i + string.Empty;
+            playerName.GetComponent<UILabel>().text = s;
+            mottoValue.GetComponent<UILabel>().text = t;
+            playerPhoto.GetComponent<UISprite>().spriteName = p;
+            
+        }
+
+    }
+}
