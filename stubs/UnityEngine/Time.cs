@@ -1,0 +1,18 @@
+// Stand-in of the engine's Time, advanced by the frame loop.
+namespace UnityEngine
+{
+    public static class Time
+    {
+        public static float deltaTime { get; internal set; }
+        public static float time { get; internal set; }
+        public static float realtimeSinceStartup { get; internal set; }
+        public static int frameCount { get; internal set; }
+        public static float timeScale { get; set; } = 1f;
+        public static float fixedDeltaTime { get; set; } = 0.02f;
+
+        public static float smoothDeltaTime
+        {
+            get { return deltaTime; }
+        }
+    }
+}
