@@ -125,5 +125,47 @@ namespace Com.Cyvenex.H1.DbModel
 				this.m_ActivityName = value;
 			}
 		}
+		private int m_ADId;
+		public int ADId
+		{
+			get { return m_ADId; }
+			set { m_ADId = value; }
+		}
+		private int m_ATId;
+		public int ATId
+		{
+			get { return m_ATId; }
+			set { m_ATId = value; }
+		}
+		private int m_MId;
+		public int MId
+		{
+			get { return m_MId; }
+			set { m_MId = value; }
+		}
+		private long m_StartTime;
+		public long StartTime
+		{
+			get { return m_StartTime; }
+			set { m_StartTime = value; }
+		}
+		private string m_ADTitle;
+		public string ADTitle
+		{
+			get { return m_ADTitle; }
+			set { m_ADTitle = value; }
+		}
+		private int m_AWId;
+		public int AWId
+		{
+			get { return m_AWId; }
+			set { m_AWId = value; }
+		}
+		private string m_ADDesc;
+		public string ADDesc
+		{
+			get { return m_ADDesc; }
+			set { m_ADDesc = value; }
+		}
 	}
 }

@@ -73,5 +73,29 @@ namespace Com.Cyvenex.H1.DbModel
 				this.m_Remark = value;
 			}
 		}
+		private int m_ADBOId;
+		public int ADBOId
+		{
+			get { return m_ADBOId; }
+			set { m_ADBOId = value; }
+		}
+		private int m_ADId;
+		public int ADId
+		{
+			get { return m_ADId; }
+			set { m_ADId = value; }
+		}
+		private int m_BCId;
+		public int BCId
+		{
+			get { return m_BCId; }
+			set { m_BCId = value; }
+		}
+		private int m_OpenDayOfWeek;
+		public int OpenDayOfWeek
+		{
+			get { return m_OpenDayOfWeek; }
+			set { m_OpenDayOfWeek = value; }
+		}
 	}
 }

@@ -85,5 +85,17 @@ namespace Com.Cyvenex.H1.DbModel
 				this.m_AttachType = value;
 			}
 		}
+		private int m_ADCPZId;
+		public int ADCPZId
+		{
+			get { return m_ADCPZId; }
+			set { m_ADCPZId = value; }
+		}
+		private int m_ADId;
+		public int ADId
+		{
+			get { return m_ADId; }
+			set { m_ADId = value; }
+		}
 	}
 }

@@ -85,5 +85,35 @@ namespace Com.Cyvenex.H1.DbModel
 				this.m_Remark = value;
 			}
 		}
+		private int m_ADRDId;
+		public int ADRDId
+		{
+			get { return m_ADRDId; }
+			set { m_ADRDId = value; }
+		}
+		private int m_ADId;
+		public int ADId
+		{
+			get { return m_ADId; }
+			set { m_ADId = value; }
+		}
+		private int m_RTId;
+		public int RTId
+		{
+			get { return m_RTId; }
+			set { m_RTId = value; }
+		}
+		private int m_DoubleNum;
+		public int DoubleNum
+		{
+			get { return m_DoubleNum; }
+			set { m_DoubleNum = value; }
+		}
+		private bool m_IsContainFirst;
+		public bool IsContainFirst
+		{
+			get { return m_IsContainFirst; }
+			set { m_IsContainFirst = value; }
+		}
 	}
 }

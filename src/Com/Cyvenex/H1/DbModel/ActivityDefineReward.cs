@@ -110,5 +110,47 @@ namespace Com.Cyvenex.H1.DbModel
 				this.m_Remark = value;
 			}
 		}
+		private int m_ADRId;
+		public int ADRId
+		{
+			get { return m_ADRId; }
+			set { m_ADRId = value; }
+		}
+		private int m_ADId;
+		public int ADId
+		{
+			get { return m_ADId; }
+			set { m_ADId = value; }
+		}
+		private int m_RewardClassId;
+		public int RewardClassId
+		{
+			get { return m_RewardClassId; }
+			set { m_RewardClassId = value; }
+		}
+		private int m_RewardObjId;
+		public int RewardObjId
+		{
+			get { return m_RewardObjId; }
+			set { m_RewardObjId = value; }
+		}
+		private int m_RewardPropId;
+		public int RewardPropId
+		{
+			get { return m_RewardPropId; }
+			set { m_RewardPropId = value; }
+		}
+		private int m_RewardValType;
+		public int RewardValType
+		{
+			get { return m_RewardValType; }
+			set { m_RewardValType = value; }
+		}
+		private int m_RewardValNum;
+		public int RewardValNum
+		{
+			get { return m_RewardValNum; }
+			set { m_RewardValNum = value; }
+		}
 	}
 }

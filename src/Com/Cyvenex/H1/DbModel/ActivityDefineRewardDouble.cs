@@ -97,5 +97,41 @@ namespace Com.Cyvenex.H1.DbModel
 				this.m_Remark = value;
 			}
 		}
+		private int m_ADRDId;
+		public int ADRDId
+		{
+			get { return m_ADRDId; }
+			set { m_ADRDId = value; }
+		}
+		private int m_ADId;
+		public int ADId
+		{
+			get { return m_ADId; }
+			set { m_ADId = value; }
+		}
+		private int m_ClassId;
+		public int ClassId
+		{
+			get { return m_ClassId; }
+			set { m_ClassId = value; }
+		}
+		private int m_ObjId;
+		public int ObjId
+		{
+			get { return m_ObjId; }
+			set { m_ObjId = value; }
+		}
+		private int m_PropId;
+		public int PropId
+		{
+			get { return m_PropId; }
+			set { m_PropId = value; }
+		}
+		private int m_DoubleNum;
+		public int DoubleNum
+		{
+			get { return m_DoubleNum; }
+			set { m_DoubleNum = value; }
+		}
 	}
 }

@@ -58,5 +58,23 @@ namespace Com.Cyvenex.H1.DbModel
 				this.m_Message = value;
 			}
 		}
+		private int m_ADSId;
+		public int ADSId
+		{
+			get { return m_ADSId; }
+			set { m_ADSId = value; }
+		}
+		private int m_ADId;
+		public int ADId
+		{
+			get { return m_ADId; }
+			set { m_ADId = value; }
+		}
+		private int m_SaleNum;
+		public int SaleNum
+		{
+			get { return m_SaleNum; }
+			set { m_SaleNum = value; }
+		}
 	}
 }

@@ -58,5 +58,23 @@ namespace Com.Cyvenex.H1.DbModel
 				this.m_DescName = value;
 			}
 		}
+		private int m_ADSERId;
+		public int ADSERId
+		{
+			get { return m_ADSERId; }
+			set { m_ADSERId = value; }
+		}
+		private int m_ADId;
+		public int ADId
+		{
+			get { return m_ADId; }
+			set { m_ADId = value; }
+		}
+		private long m_ReTime;
+		public long ReTime
+		{
+			get { return m_ReTime; }
+			set { m_ReTime = value; }
+		}
 	}
 }

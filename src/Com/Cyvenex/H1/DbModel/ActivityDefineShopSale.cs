@@ -107,5 +107,47 @@ namespace Com.Cyvenex.H1.DbModel
 				this.m_DescName = value;
 			}
 		}
+		private int m_ADSSId;
+		public int ADSSId
+		{
+			get { return m_ADSSId; }
+			set { m_ADSSId = value; }
+		}
+		private int m_ADId;
+		public int ADId
+		{
+			get { return m_ADId; }
+			set { m_ADId = value; }
+		}
+		private int m_GTId;
+		public int GTId
+		{
+			get { return m_GTId; }
+			set { m_GTId = value; }
+		}
+		private int m_GQId;
+		public int GQId
+		{
+			get { return m_GQId; }
+			set { m_GQId = value; }
+		}
+		private int m_GoodsId;
+		public int GoodsId
+		{
+			get { return m_GoodsId; }
+			set { m_GoodsId = value; }
+		}
+		private int m_CostType;
+		public int CostType
+		{
+			get { return m_CostType; }
+			set { m_CostType = value; }
+		}
+		private int m_SaleNum;
+		public int SaleNum
+		{
+			get { return m_SaleNum; }
+			set { m_SaleNum = value; }
+		}
 	}
 }

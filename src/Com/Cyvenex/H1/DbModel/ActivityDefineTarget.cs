@@ -70,5 +70,29 @@ namespace Com.Cyvenex.H1.DbModel
 				this.m_DescName = value;
 			}
 		}
+		private int m_ADTId;
+		public int ADTId
+		{
+			get { return m_ADTId; }
+			set { m_ADTId = value; }
+		}
+		private int m_ADId;
+		public int ADId
+		{
+			get { return m_ADId; }
+			set { m_ADId = value; }
+		}
+		private int m_TargetMinNum;
+		public int TargetMinNum
+		{
+			get { return m_TargetMinNum; }
+			set { m_TargetMinNum = value; }
+		}
+		private int m_TargetMaxNum;
+		public int TargetMaxNum
+		{
+			get { return m_TargetMaxNum; }
+			set { m_TargetMaxNum = value; }
+		}
 	}
 }

@@ -110,5 +110,47 @@ namespace Com.Cyvenex.H1.DbModel
 				this.m_Remark = value;
 			}
 		}
+		private int m_ADTRId;
+		public int ADTRId
+		{
+			get { return m_ADTRId; }
+			set { m_ADTRId = value; }
+		}
+		private int m_ADTId;
+		public int ADTId
+		{
+			get { return m_ADTId; }
+			set { m_ADTId = value; }
+		}
+		private int m_RewardClassId;
+		public int RewardClassId
+		{
+			get { return m_RewardClassId; }
+			set { m_RewardClassId = value; }
+		}
+		private int m_RewardObjId;
+		public int RewardObjId
+		{
+			get { return m_RewardObjId; }
+			set { m_RewardObjId = value; }
+		}
+		private int m_RewardPropId;
+		public int RewardPropId
+		{
+			get { return m_RewardPropId; }
+			set { m_RewardPropId = value; }
+		}
+		private int m_RewardValType;
+		public int RewardValType
+		{
+			get { return m_RewardValType; }
+			set { m_RewardValType = value; }
+		}
+		private int m_RewardValNum;
+		public int RewardValNum
+		{
+			get { return m_RewardValNum; }
+			set { m_RewardValNum = value; }
+		}
 	}
 }

@@ -101,5 +101,47 @@ namespace Com.Cyvenex.H1.DbModel
 			}
 		}
 
+		private int TDBId_;
+		public int TDBId
+		{
+			get { return TDBId_; }
+			set { TDBId_ = value; }
+		}
+		private int TDId_;
+		public int TDId
+		{
+			get { return TDId_; }
+			set { TDId_ = value; }
+		}
+		private string DriverName_;
+		public string DriverName
+		{
+			get { return DriverName_; }
+			set { DriverName_ = value; }
+		}
+		private string DBUrl_;
+		public string DBUrl
+		{
+			get { return DBUrl_; }
+			set { DBUrl_ = value; }
+		}
+		private string DBUser_;
+		public string DBUser
+		{
+			get { return DBUser_; }
+			set { DBUser_ = value; }
+		}
+		private string DBPwd_;
+		public string DBPwd
+		{
+			get { return DBPwd_; }
+			set { DBPwd_ = value; }
+		}
+		private string Memcached_;
+		public string Memcached
+		{
+			get { return Memcached_; }
+			set { Memcached_ = value; }
+		}
 	}
 }

@@ -133,5 +133,65 @@ namespace Com.Cyvenex.H1.DbModel
 			}
 		}
 
+		private int TDId_;
+		public int TDId
+		{
+			get { return TDId_; }
+			set { TDId_ = value; }
+		}
+		private int OSTId_;
+		public int OSTId
+		{
+			get { return OSTId_; }
+			set { OSTId_ = value; }
+		}
+		private string State_;
+		public string State
+		{
+			get { return State_; }
+			set { State_ = value; }
+		}
+		private long ExecuteTime_;
+		public long ExecuteTime
+		{
+			get { return ExecuteTime_; }
+			set { ExecuteTime_ = value; }
+		}
+		private string ZoneName_;
+		public string ZoneName
+		{
+			get { return ZoneName_; }
+			set { ZoneName_ = value; }
+		}
+		private string ZoneKey_;
+		public string ZoneKey
+		{
+			get { return ZoneKey_; }
+			set { ZoneKey_ = value; }
+		}
+		private bool IsNew_;
+		public bool IsNew
+		{
+			get { return IsNew_; }
+			set { IsNew_ = value; }
+		}
+		private bool IsHot_;
+		public bool IsHot
+		{
+			get { return IsHot_; }
+			set { IsHot_ = value; }
+		}
+		private string TargetChannel_;
+		public string TargetChannel
+		{
+			get { return TargetChannel_; }
+			set { TargetChannel_ = value; }
+		}
+		private string TargetPlatformIds_;
+		public string TargetPlatformIds
+		{
+			get { return TargetPlatformIds_; }
+			set { TargetPlatformIds_ = value; }
+		}
 	}
 }

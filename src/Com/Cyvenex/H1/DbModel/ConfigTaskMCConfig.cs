@@ -79,5 +79,35 @@ namespace Com.Cyvenex.H1.DbModel
 			}
 		}
 
+		private int TMCId_;
+		public int TMCId
+		{
+			get { return TMCId_; }
+			set { TMCId_ = value; }
+		}
+		private int TDId_;
+		public int TDId
+		{
+			get { return TDId_; }
+			set { TDId_ = value; }
+		}
+		private string MCUrl_;
+		public string MCUrl
+		{
+			get { return MCUrl_; }
+			set { MCUrl_ = value; }
+		}
+		private int MCWeight_;
+		public int MCWeight
+		{
+			get { return MCWeight_; }
+			set { MCWeight_ = value; }
+		}
+		private int MCExpireHour_;
+		public int MCExpireHour
+		{
+			get { return MCExpireHour_; }
+			set { MCExpireHour_ = value; }
+		}
 	}
 }

@@ -120,5 +120,59 @@ namespace Com.Cyvenex.H1.DbModel
 			}
 		}
 
+		private int ZoneId_;
+		public int ZoneId
+		{
+			get { return ZoneId_; }
+			set { ZoneId_ = value; }
+		}
+		private string ZoneName_;
+		public string ZoneName
+		{
+			get { return ZoneName_; }
+			set { ZoneName_ = value; }
+		}
+		private string ZoneKey_;
+		public string ZoneKey
+		{
+			get { return ZoneKey_; }
+			set { ZoneKey_ = value; }
+		}
+		private bool IsNew_;
+		public bool IsNew
+		{
+			get { return IsNew_; }
+			set { IsNew_ = value; }
+		}
+		private bool IsHot_;
+		public bool IsHot
+		{
+			get { return IsHot_; }
+			set { IsHot_ = value; }
+		}
+		private long OpenTime_;
+		public long OpenTime
+		{
+			get { return OpenTime_; }
+			set { OpenTime_ = value; }
+		}
+		private bool IsRunning_;
+		public bool IsRunning
+		{
+			get { return IsRunning_; }
+			set { IsRunning_ = value; }
+		}
+		private int ChannelId_;
+		public int ChannelId
+		{
+			get { return ChannelId_; }
+			set { ChannelId_ = value; }
+		}
+		private string ServerPath_;
+		public string ServerPath
+		{
+			get { return ServerPath_; }
+			set { ServerPath_ = value; }
+		}
 	}
 }

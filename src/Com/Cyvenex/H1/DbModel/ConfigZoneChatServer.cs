@@ -66,5 +66,29 @@ namespace Com.Cyvenex.H1.DbModel
 			}
 		}
 
+		private int ZCId_;
+		public int ZCId
+		{
+			get { return ZCId_; }
+			set { ZCId_ = value; }
+		}
+		private int ZoneId_;
+		public int ZoneId
+		{
+			get { return ZoneId_; }
+			set { ZoneId_ = value; }
+		}
+		private string ChatServer_;
+		public string ChatServer
+		{
+			get { return ChatServer_; }
+			set { ChatServer_ = value; }
+		}
+		private bool IsOpen_;
+		public bool IsOpen
+		{
+			get { return IsOpen_; }
+			set { IsOpen_ = value; }
+		}
 	}
 }

@@ -99,5 +99,47 @@ namespace Com.Cyvenex.H1.DbModel
 			}
 		}
 
+		private int ZDId_;
+		public int ZDId
+		{
+			get { return ZDId_; }
+			set { ZDId_ = value; }
+		}
+		private int ZoneId_;
+		public int ZoneId
+		{
+			get { return ZoneId_; }
+			set { ZoneId_ = value; }
+		}
+		private string DbDriverName_;
+		public string DbDriverName
+		{
+			get { return DbDriverName_; }
+			set { DbDriverName_ = value; }
+		}
+		private string DbUrl_;
+		public string DbUrl
+		{
+			get { return DbUrl_; }
+			set { DbUrl_ = value; }
+		}
+		private string DbUser_;
+		public string DbUser
+		{
+			get { return DbUser_; }
+			set { DbUser_ = value; }
+		}
+		private string DbPwd_;
+		public string DbPwd
+		{
+			get { return DbPwd_; }
+			set { DbPwd_ = value; }
+		}
+		private bool MemcachedEnabled_;
+		public bool MemcachedEnabled
+		{
+			get { return MemcachedEnabled_; }
+			set { MemcachedEnabled_ = value; }
+		}
 	}
 }

@@ -79,5 +79,35 @@ namespace Com.Cyvenex.H1.DbModel
 			}
 		}
 
+		private int ZMId_;
+		public int ZMId
+		{
+			get { return ZMId_; }
+			set { ZMId_ = value; }
+		}
+		private int ZoneId_;
+		public int ZoneId
+		{
+			get { return ZoneId_; }
+			set { ZoneId_ = value; }
+		}
+		private string MemcachedUrl_;
+		public string MemcachedUrl
+		{
+			get { return MemcachedUrl_; }
+			set { MemcachedUrl_ = value; }
+		}
+		private int MemcachedWeight_;
+		public int MemcachedWeight
+		{
+			get { return MemcachedWeight_; }
+			set { MemcachedWeight_ = value; }
+		}
+		private int MemcachedExpireHour_;
+		public int MemcachedExpireHour
+		{
+			get { return MemcachedExpireHour_; }
+			set { MemcachedExpireHour_ = value; }
+		}
 	}
 }

@@ -66,5 +66,35 @@ namespace Com.Cyvenex.H1.DbModel
 			}
 		}
 
+		private int ARId_;
+		public int ARId
+		{
+			get { return ARId_; }
+			set { ARId_ = value; }
+		}
+		private string ARName_;
+		public string ARName
+		{
+			get { return ARName_; }
+			set { ARName_ = value; }
+		}
+		private string ResUrl_;
+		public string ResUrl
+		{
+			get { return ResUrl_; }
+			set { ResUrl_ = value; }
+		}
+		private int AnimationTime_;
+		public int AnimationTime
+		{
+			get { return AnimationTime_; }
+			set { AnimationTime_ = value; }
+		}
+		private bool IsLoop_;
+		public bool IsLoop
+		{
+			get { return IsLoop_; }
+			set { IsLoop_ = value; }
+		}
 	}
 }

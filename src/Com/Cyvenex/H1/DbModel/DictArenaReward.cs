@@ -116,5 +116,59 @@ namespace Com.Cyvenex.H1.DbModel
 			}
 		}
 
+		private int ARId_;
+		public int ARId
+		{
+			get { return ARId_; }
+			set { ARId_ = value; }
+		}
+		private int Type_;
+		public int Type
+		{
+			get { return Type_; }
+			set { Type_ = value; }
+		}
+		private int Rank_;
+		public int Rank
+		{
+			get { return Rank_; }
+			set { Rank_ = value; }
+		}
+		private int RankMax_;
+		public int RankMax
+		{
+			get { return RankMax_; }
+			set { RankMax_ = value; }
+		}
+		private int ClassId_;
+		public int ClassId
+		{
+			get { return ClassId_; }
+			set { ClassId_ = value; }
+		}
+		private int ObjId_;
+		public int ObjId
+		{
+			get { return ObjId_; }
+			set { ObjId_ = value; }
+		}
+		private int PropId_;
+		public int PropId
+		{
+			get { return PropId_; }
+			set { PropId_ = value; }
+		}
+		private double ValNum_;
+		public double ValNum
+		{
+			get { return ValNum_; }
+			set { ValNum_ = value; }
+		}
+		private string ValType_;
+		public string ValType
+		{
+			get { return ValType_; }
+			set { ValType_ = value; }
+		}
 	}
 }

@@ -92,5 +92,47 @@ namespace Com.Cyvenex.H1.DbModel
 			}
 		}
 
+		private int BCId_;
+		public int BCId
+		{
+			get { return BCId_; }
+			set { BCId_ = value; }
+		}
+		private int CopyClassId_;
+		public int CopyClassId
+		{
+			get { return CopyClassId_; }
+			set { CopyClassId_ = value; }
+		}
+		private int CopyPropId_;
+		public int CopyPropId
+		{
+			get { return CopyPropId_; }
+			set { CopyPropId_ = value; }
+		}
+		private string BigCopyName_;
+		public string BigCopyName
+		{
+			get { return BigCopyName_; }
+			set { BigCopyName_ = value; }
+		}
+		private int BattleLimit_;
+		public int BattleLimit
+		{
+			get { return BattleLimit_; }
+			set { BattleLimit_ = value; }
+		}
+		private int OrderId_;
+		public int OrderId
+		{
+			get { return OrderId_; }
+			set { OrderId_ = value; }
+		}
+		private string Background_;
+		public string Background
+		{
+			get { return Background_; }
+			set { Background_ = value; }
+		}
 	}
 }

@@ -79,5 +79,41 @@ namespace Com.Cyvenex.H1.DbModel
 			}
 		}
 
+		private int BCLId_;
+		public int BCLId
+		{
+			get { return BCLId_; }
+			set { BCLId_ = value; }
+		}
+		private int BCId_;
+		public int BCId
+		{
+			get { return BCId_; }
+			set { BCId_ = value; }
+		}
+		private int ClassId_;
+		public int ClassId
+		{
+			get { return ClassId_; }
+			set { ClassId_ = value; }
+		}
+		private int ObjId_;
+		public int ObjId
+		{
+			get { return ObjId_; }
+			set { ObjId_ = value; }
+		}
+		private int PropId_;
+		public int PropId
+		{
+			get { return PropId_; }
+			set { PropId_ = value; }
+		}
+		private double ValNum_;
+		public double ValNum
+		{
+			get { return ValNum_; }
+			set { ValNum_ = value; }
+		}
 	}
 }

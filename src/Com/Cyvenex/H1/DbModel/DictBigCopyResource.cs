@@ -33,5 +33,17 @@ namespace Com.Cyvenex.H1.DbModel
 			}
 		}
 
+		private int BCId_;
+		public int BCId
+		{
+			get { return BCId_; }
+			set { BCId_ = value; }
+		}
+		private string Background_;
+		public string Background
+		{
+			get { return Background_; }
+			set { Background_ = value; }
+		}
 	}
 }

@@ -64,5 +64,53 @@ namespace Com.Cyvenex.H1.DbModel
             get { return _ReCostRuleId; }
             set { _ReCostRuleId = value; }
         }
+        private int _SIId;
+        public int SIId
+        {
+            get { return _SIId; }
+            set { _SIId = value; }
+        }
+        private int _Sid;
+        public int Sid
+        {
+            get { return _Sid; }
+            set { _Sid = value; }
+        }
+        private int _GoodsTypeId;
+        public int GoodsTypeId
+        {
+            get { return _GoodsTypeId; }
+            set { _GoodsTypeId = value; }
+        }
+        private int _GoodsId;
+        public int GoodsId
+        {
+            get { return _GoodsId; }
+            set { _GoodsId = value; }
+        }
+        private int _Weight;
+        public int Weight
+        {
+            get { return _Weight; }
+            set { _Weight = value; }
+        }
+        private int _Price;
+        public int Price
+        {
+            get { return _Price; }
+            set { _Price = value; }
+        }
+        private int _PLevLimit;
+        public int PLevLimit
+        {
+            get { return _PLevLimit; }
+            set { _PLevLimit = value; }
+        }
+        private int _CostType;
+        public int CostType
+        {
+            get { return _CostType; }
+            set { _CostType = value; }
+        }
     }
 }

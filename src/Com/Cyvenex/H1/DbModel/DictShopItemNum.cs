@@ -33,5 +33,23 @@ namespace Com.Cyvenex.H1.DbModel
             get { return _Rarity; }
             set { _Rarity = value; }
         }
+        private int _SINId;
+        public int SINId
+        {
+            get { return _SINId; }
+            set { _SINId = value; }
+        }
+        private int _SIId;
+        public int SIId
+        {
+            get { return _SIId; }
+            set { _SIId = value; }
+        }
+        private int _NumWeight;
+        public int NumWeight
+        {
+            get { return _NumWeight; }
+            set { _NumWeight = value; }
+        }
     }
 }

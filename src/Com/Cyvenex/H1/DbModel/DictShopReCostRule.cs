@@ -36,5 +36,29 @@ namespace Com.Cyvenex.H1.DbModel
             get { return _Cost; }
             set { _Cost = value; }
         }
+        private int _SRRId;
+        public int SRRId
+        {
+            get { return _SRRId; }
+            set { _SRRId = value; }
+        }
+        private int _SId;
+        public int SId
+        {
+            get { return _SId; }
+            set { _SId = value; }
+        }
+        private int _ReCount;
+        public int ReCount
+        {
+            get { return _ReCount; }
+            set { _ReCount = value; }
+        }
+        private int _ReCoustNum;
+        public int ReCoustNum
+        {
+            get { return _ReCoustNum; }
+            set { _ReCoustNum = value; }
+        }
     }
 }

@@ -23,5 +23,17 @@ namespace Com.Cyvenex.H1.DbModel
             get { return _DialogContent; }
             set { _DialogContent = value; }
         }
+        private int _SSId;
+        public int SSId
+        {
+            get { return _SSId; }
+            set { _SSId = value; }
+        }
+        private string _SellerName;
+        public string SellerName
+        {
+            get { return _SellerName; }
+            set { _SellerName = value; }
+        }
     }
 }

@@ -85,5 +85,65 @@ namespace Com.Cyvenex.H1.DbModel
             get { return _FirstPropNum; }
             set { _FirstPropNum = value; }
         }
+        private int _SRId;
+        public int SRId
+        {
+            get { return _SRId; }
+            set { _SRId = value; }
+        }
+        private int _Year;
+        public int Year
+        {
+            get { return _Year; }
+            set { _Year = value; }
+        }
+        private int _Month;
+        public int Month
+        {
+            get { return _Month; }
+            set { _Month = value; }
+        }
+        private int _ClassId;
+        public int ClassId
+        {
+            get { return _ClassId; }
+            set { _ClassId = value; }
+        }
+        private int _ObjId;
+        public int ObjId
+        {
+            get { return _ObjId; }
+            set { _ObjId = value; }
+        }
+        private int _PropId;
+        public int PropId
+        {
+            get { return _PropId; }
+            set { _PropId = value; }
+        }
+        private double _ValNum;
+        public double ValNum
+        {
+            get { return _ValNum; }
+            set { _ValNum = value; }
+        }
+        private string _ValType;
+        public string ValType
+        {
+            get { return _ValType; }
+            set { _ValType = value; }
+        }
+        private int _VLId;
+        public int VLId
+        {
+            get { return _VLId; }
+            set { _VLId = value; }
+        }
+        private int _MultipleNum;
+        public int MultipleNum
+        {
+            get { return _MultipleNum; }
+            set { _MultipleNum = value; }
+        }
     }
 }

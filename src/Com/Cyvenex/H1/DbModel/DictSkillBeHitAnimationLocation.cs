@@ -27,5 +27,23 @@ namespace Com.Cyvenex.H1.DbModel
             get { return _BeHitAnimateLocationAngle; }
             set { _BeHitAnimateLocationAngle = value; }
         }
+        private int _SBALId;
+        public int SBALId
+        {
+            get { return _SBALId; }
+            set { _SBALId = value; }
+        }
+        private string _SBALName;
+        public string SBALName
+        {
+            get { return _SBALName; }
+            set { _SBALName = value; }
+        }
+        private string _StaticName;
+        public string StaticName
+        {
+            get { return _StaticName; }
+            set { _StaticName = value; }
+        }
     }
 }

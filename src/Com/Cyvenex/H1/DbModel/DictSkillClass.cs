@@ -26,5 +26,23 @@ namespace Com.Cyvenex.H1.DbModel
             get { return _SkillClassContent; }
             set { _SkillClassContent = value; }
         }
+        private int _SCId;
+        public int SCId
+        {
+            get { return _SCId; }
+            set { _SCId = value; }
+        }
+        private string _SCName;
+        public string SCName
+        {
+            get { return _SCName; }
+            set { _SCName = value; }
+        }
+        private string _StaticName;
+        public string StaticName
+        {
+            get { return _StaticName; }
+            set { _StaticName = value; }
+        }
     }
 }

@@ -26,5 +26,23 @@ namespace Com.Cyvenex.H1.DbModel
             get { return _ExportBase; }
             set { _ExportBase = value; }
         }
+        private int _SEId;
+        public int SEId
+        {
+            get { return _SEId; }
+            set { _SEId = value; }
+        }
+        private string _SEName;
+        public string SEName
+        {
+            get { return _SEName; }
+            set { _SEName = value; }
+        }
+        private string _StaticName;
+        public string StaticName
+        {
+            get { return _StaticName; }
+            set { _StaticName = value; }
+        }
     }
 }

@@ -27,5 +27,23 @@ namespace Com.Cyvenex.H1.DbModel
             get { return _OffsetNum; }
             set { _OffsetNum = value; }
         }
+        private int _SOId;
+        public int SOId
+        {
+            get { return _SOId; }
+            set { _SOId = value; }
+        }
+        private string _OffsetName;
+        public string OffsetName
+        {
+            get { return _OffsetName; }
+            set { _OffsetName = value; }
+        }
+        private string _StaticName;
+        public string StaticName
+        {
+            get { return _StaticName; }
+            set { _StaticName = value; }
+        }
     }
 }

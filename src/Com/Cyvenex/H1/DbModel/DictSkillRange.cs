@@ -26,5 +26,23 @@ namespace Com.Cyvenex.H1.DbModel
             get { return _RangeNum; }
             set { _RangeNum = value; }
         }
+        private int _SRId;
+        public int SRId
+        {
+            get { return _SRId; }
+            set { _SRId = value; }
+        }
+        private string _SRName;
+        public string SRName
+        {
+            get { return _SRName; }
+            set { _SRName = value; }
+        }
+        private string _StaticName;
+        public string StaticName
+        {
+            get { return _StaticName; }
+            set { _StaticName = value; }
+        }
     }
 }

@@ -26,5 +26,23 @@ namespace Com.Cyvenex.H1.DbModel
             get { return _ScaleRadius; }
             set { _ScaleRadius = value; }
         }
+        private int _SSId;
+        public int SSId
+        {
+            get { return _SSId; }
+            set { _SSId = value; }
+        }
+        private string _SSName;
+        public string SSName
+        {
+            get { return _SSName; }
+            set { _SSName = value; }
+        }
+        private string _StaticName;
+        public string StaticName
+        {
+            get { return _StaticName; }
+            set { _StaticName = value; }
+        }
     }
 }

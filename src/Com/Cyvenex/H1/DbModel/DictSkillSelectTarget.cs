@@ -26,5 +26,23 @@ namespace Com.Cyvenex.H1.DbModel
             get { return _SelectPriority; }
             set { _SelectPriority = value; }
         }
+        private int _SSTId;
+        public int SSTId
+        {
+            get { return _SSTId; }
+            set { _SSTId = value; }
+        }
+        private string _SSTName;
+        public string SSTName
+        {
+            get { return _SSTName; }
+            set { _SSTName = value; }
+        }
+        private string _StaticName;
+        public string StaticName
+        {
+            get { return _StaticName; }
+            set { _StaticName = value; }
+        }
     }
 }

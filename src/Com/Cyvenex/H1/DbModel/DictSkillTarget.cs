@@ -27,5 +27,23 @@ namespace Com.Cyvenex.H1.DbModel
             get { return _Distance; }
             set { _Distance = value; }
         }
+        private int _STId;
+        public int STId
+        {
+            get { return _STId; }
+            set { _STId = value; }
+        }
+        private string _STName;
+        public string STName
+        {
+            get { return _STName; }
+            set { _STName = value; }
+        }
+        private string _StaticName;
+        public string StaticName
+        {
+            get { return _StaticName; }
+            set { _StaticName = value; }
+        }
     }
 }

@@ -26,5 +26,23 @@ namespace Com.Cyvenex.H1.DbModel
             get { return _VisualNum; }
             set { _VisualNum = value; }
         }
+        private int _SVId;
+        public int SVId
+        {
+            get { return _SVId; }
+            set { _SVId = value; }
+        }
+        private string _SVName;
+        public string SVName
+        {
+            get { return _SVName; }
+            set { _SVName = value; }
+        }
+        private string _StaticName;
+        public string StaticName
+        {
+            get { return _StaticName; }
+            set { _StaticName = value; }
+        }
     }
 }

@@ -42,5 +42,35 @@ namespace Com.Cyvenex.H1.DbModel
             get { return _Weight; }
             set { _Weight = value; }
         }
+        private int _StarId;
+        public int StarId
+        {
+            get { return _StarId; }
+            set { _StarId = value; }
+        }
+        private int _StarLevel;
+        public int StarLevel
+        {
+            get { return _StarLevel; }
+            set { _StarLevel = value; }
+        }
+        private int _StarExp;
+        public int StarExp
+        {
+            get { return _StarExp; }
+            set { _StarExp = value; }
+        }
+        private int _CostGold;
+        public int CostGold
+        {
+            get { return _CostGold; }
+            set { _CostGold = value; }
+        }
+        private int _ReturnSPNum;
+        public int ReturnSPNum
+        {
+            get { return _ReturnSPNum; }
+            set { _ReturnSPNum = value; }
+        }
     }
 }

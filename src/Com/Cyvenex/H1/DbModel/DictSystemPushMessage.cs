@@ -57,5 +57,41 @@ namespace Com.Cyvenex.H1.DbModel
             get { return _CreateUserGuid; }
             set { _CreateUserGuid = value; }
         }
+        private int _SPMId;
+        public int SPMId
+        {
+            get { return _SPMId; }
+            set { _SPMId = value; }
+        }
+        private string _MsgName;
+        public string MsgName
+        {
+            get { return _MsgName; }
+            set { _MsgName = value; }
+        }
+        private string _MsgText;
+        public string MsgText
+        {
+            get { return _MsgText; }
+            set { _MsgText = value; }
+        }
+        private int _Days;
+        public int Days
+        {
+            get { return _Days; }
+            set { _Days = value; }
+        }
+        private int _Time;
+        public int Time
+        {
+            get { return _Time; }
+            set { _Time = value; }
+        }
+        private string _StaticName;
+        public string StaticName
+        {
+            get { return _StaticName; }
+            set { _StaticName = value; }
+        }
     }
 }

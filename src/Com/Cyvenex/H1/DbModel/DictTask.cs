@@ -64,5 +64,53 @@ namespace Com.Cyvenex.H1.DbModel
             get { return _Pic; }
             set { _Pic = value; }
         }
+        private int _TaskId;
+        public int TaskId
+        {
+            get { return _TaskId; }
+            set { _TaskId = value; }
+        }
+        private int _TTId;
+        public int TTId
+        {
+            get { return _TTId; }
+            set { _TTId = value; }
+        }
+        private string _TaskName;
+        public string TaskName
+        {
+            get { return _TaskName; }
+            set { _TaskName = value; }
+        }
+        private bool _IsVIPTask;
+        public bool IsVIPTask
+        {
+            get { return _IsVIPTask; }
+            set { _IsVIPTask = value; }
+        }
+        private int _OrderNum;
+        public int OrderNum
+        {
+            get { return _OrderNum; }
+            set { _OrderNum = value; }
+        }
+        private int _PreTaskId;
+        public int PreTaskId
+        {
+            get { return _PreTaskId; }
+            set { _PreTaskId = value; }
+        }
+        private int? _LimitPlayerlevel;
+        public int? LimitPlayerlevel
+        {
+            get { return _LimitPlayerlevel; }
+            set { _LimitPlayerlevel = value; }
+        }
+        private string _TaskDesc;
+        public string TaskDesc
+        {
+            get { return _TaskDesc; }
+            set { _TaskDesc = value; }
+        }
     }
 }

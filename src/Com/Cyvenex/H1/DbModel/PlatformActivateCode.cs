@@ -22,5 +22,17 @@ namespace Com.Cyvenex.H1.DbModel {
 		public long CreationTime { get { return _CreationTime; } set { _CreationTime = value; } }
 		private string _Remark;
 		public string Remark { get { return _Remark; } set { _Remark = value; } }
+		private int _ACId;
+		public int ACId { get { return _ACId; } set { _ACId = value; } }
+		private int _ACTId;
+		public int ACTId { get { return _ACTId; } set { _ACTId = value; } }
+		private int _ZoneId;
+		public int ZoneId { get { return _ZoneId; } set { _ZoneId = value; } }
+		private bool _IsUsed;
+		public bool IsUsed { get { return _IsUsed; } set { _IsUsed = value; } }
+		private long _UsedPId;
+		public long UsedPId { get { return _UsedPId; } set { _UsedPId = value; } }
+		private long _UsedTime;
+		public long UsedTime { get { return _UsedTime; } set { _UsedTime = value; } }
 	}
 } 

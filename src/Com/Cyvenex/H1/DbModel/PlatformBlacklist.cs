@@ -20,5 +20,15 @@ namespace Com.Cyvenex.H1.DbModel {
         public long Status { get { return _Status; } set { _Status = value; } }
         private string _Remark;
         public string Remark { get { return _Remark; } set { _Remark = value; } }
+        private int _PBId;
+        public int PBId { get { return _PBId; } set { _PBId = value; } }
+        private int _ZoneId;
+        public int ZoneId { get { return _ZoneId; } set { _ZoneId = value; } }
+        private long _PId;
+        public long PId { get { return _PId; } set { _PId = value; } }
+        private long _BeginTime;
+        public long BeginTime { get { return _BeginTime; } set { _BeginTime = value; } }
+        private long _EndTime;
+        public long EndTime { get { return _EndTime; } set { _EndTime = value; } }
     }
 } 

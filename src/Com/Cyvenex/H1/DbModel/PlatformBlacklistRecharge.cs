@@ -16,5 +16,13 @@ namespace Com.Cyvenex.H1.DbModel {
 		public int? Status { get { return _Status; } set { _Status = value; } }
 		private string _Remark;
 		public string Remark { get { return _Remark; } set { _Remark = value; } }
+		private int _PBID;
+		public int PBID { get { return _PBID; } set { _PBID = value; } }
+		private string _DeviceKey;
+		public string DeviceKey { get { return _DeviceKey; } set { _DeviceKey = value; } }
+		private bool _IsOpen;
+		public bool IsOpen { get { return _IsOpen; } set { _IsOpen = value; } }
+		private string _State;
+		public string State { get { return _State; } set { _State = value; } }
 	}
 } 

@@ -19,5 +19,17 @@ namespace Com.Cyvenex.H1.DbModel {
 		public int ValidTime { get { return _ValidTime; } set { _ValidTime = value; } }
 		private string _Title;
 		public string Title { get { return _Title; } set { _Title = value; } }
+		private int _ICID;
+		public int ICID { get { return _ICID; } set { _ICID = value; } }
+		private int _ZoneId;
+		public int ZoneId { get { return _ZoneId; } set { _ZoneId = value; } }
+		private int _PlatformUserId;
+		public int PlatformUserId { get { return _PlatformUserId; } set { _PlatformUserId = value; } }
+		private long _PID;
+		public long PID { get { return _PID; } set { _PID = value; } }
+		private int _CodeNum;
+		public int CodeNum { get { return _CodeNum; } set { _CodeNum = value; } }
+		private int _UsedNum;
+		public int UsedNum { get { return _UsedNum; } set { _UsedNum = value; } }
 	}
 } 

@@ -19,5 +19,17 @@ namespace Com.Cyvenex.H1.DbModel {
 		public long UserId { get { return _UserId; } set { _UserId = value; } }
 		private string _UserAccount;
 		public string UserAccount { get { return _UserAccount; } set { _UserAccount = value; } }
+		private int _ICUID;
+		public int ICUID { get { return _ICUID; } set { _ICUID = value; } }
+		private int _ZoneId;
+		public int ZoneId { get { return _ZoneId; } set { _ZoneId = value; } }
+		private int _PlatformUserId;
+		public int PlatformUserId { get { return _PlatformUserId; } set { _PlatformUserId = value; } }
+		private long _PID;
+		public long PID { get { return _PID; } set { _PID = value; } }
+		private int _UsedCodeNum;
+		public int UsedCodeNum { get { return _UsedCodeNum; } set { _UsedCodeNum = value; } }
+		private long _UsedTime;
+		public long UsedTime { get { return _UsedTime; } set { _UsedTime = value; } }
 	}
 } 

@@ -22,5 +22,17 @@ namespace Com.Cyvenex.H1.DbModel {
         public long? RebuildTime { get { return _RebuildTime; } set { _RebuildTime = value; } }
         private string _Remark;
         public string Remark { get { return _Remark; } set { _Remark = value; } }
+        private int _LMREID;
+        public int LMREID { get { return _LMREID; } set { _LMREID = value; } }
+        private string _TradeNo;
+        public string TradeNo { get { return _TradeNo; } set { _TradeNo = value; } }
+        private int _ZoneId;
+        public int ZoneId { get { return _ZoneId; } set { _ZoneId = value; } }
+        private double _ProductPrice;
+        public double ProductPrice { get { return _ProductPrice; } set { _ProductPrice = value; } }
+        private long _AddTime;
+        public long AddTime { get { return _AddTime; } set { _AddTime = value; } }
+        private long _Pid;
+        public long Pid { get { return _Pid; } set { _Pid = value; } }
     }
 } 

@@ -43,5 +43,29 @@ namespace Com.Cyvenex.H1.DbModel {
 		public string OtherInfo { get { return _OtherInfo; } set { _OtherInfo = value; } }
 		private string _Remark;
 		public string Remark { get { return _Remark; } set { _Remark = value; } }
+		private int _LPRId;
+		public int LPRId { get { return _LPRId; } set { _LPRId = value; } }
+		private int _ZoneId;
+		public int ZoneId { get { return _ZoneId; } set { _ZoneId = value; } }
+		private long _PId;
+		public long PId { get { return _PId; } set { _PId = value; } }
+		private int _RTId;
+		public int RTId { get { return _RTId; } set { _RTId = value; } }
+		private double _CostMoney;
+		public double CostMoney { get { return _CostMoney; } set { _CostMoney = value; } }
+		private int _GetRubyNum;
+		public int GetRubyNum { get { return _GetRubyNum; } set { _GetRubyNum = value; } }
+		private int _GiveRubyNum;
+		public int GiveRubyNum { get { return _GiveRubyNum; } set { _GiveRubyNum = value; } }
+		private string _RechargeState;
+		public string RechargeState { get { return _RechargeState; } set { _RechargeState = value; } }
+		private long _RechargeTime;
+		public long RechargeTime { get { return _RechargeTime; } set { _RechargeTime = value; } }
+		private long _RechargeEndTime;
+		public long RechargeEndTime { get { return _RechargeEndTime; } set { _RechargeEndTime = value; } }
+		private int _PlatformOrderId;
+		public int PlatformOrderId { get { return _PlatformOrderId; } set { _PlatformOrderId = value; } }
+		private int _PayWay;
+		public int PayWay { get { return _PayWay; } set { _PayWay = value; } }
 	}
 } 

@@ -17,5 +17,15 @@ namespace Com.Cyvenex.H1.DbModel {
 		public long? Id { get { return _Id; } set { _Id = value; } }
 		private string _LotteryType;
 		public string LotteryType { get { return _LotteryType; } set { _LotteryType = value; } }
+		private int _SAId;
+		public int SAId { get { return _SAId; } set { _SAId = value; } }
+		private int _SID;
+		public int SID { get { return _SID; } set { _SID = value; } }
+		private long _PId;
+		public long PId { get { return _PId; } set { _PId = value; } }
+		private int _GID;
+		public int GID { get { return _GID; } set { _GID = value; } }
+		private long _UsedTime;
+		public long UsedTime { get { return _UsedTime; } set { _UsedTime = value; } }
 	}
 } 

@@ -18,5 +18,13 @@ namespace Com.Cyvenex.H1.DbModel {
 		public long CreateTime { get { return _CreateTime; } set { _CreateTime = value; } }
 		private string _Remark;
 		public string Remark { get { return _Remark; } set { _Remark = value; } }
+		private int _PSId;
+		public int PSId { get { return _PSId; } set { _PSId = value; } }
+		private int _ZoneId;
+		public int ZoneId { get { return _ZoneId; } set { _ZoneId = value; } }
+		private long _PId;
+		public long PId { get { return _PId; } set { _PId = value; } }
+		private long _StartTime;
+		public long StartTime { get { return _StartTime; } set { _StartTime = value; } }
 	}
 } 

@@ -10,5 +10,7 @@ namespace Com.Cyvenex.H1.DbModel {
 		public string Code { get { return _Code; } set { _Code = value; } }
 		private string _OpenId;
 		public string OpenId { get { return _OpenId; } set { _OpenId = value; } }
+		private int _WACId;
+		public int WACId { get { return _WACId; } set { _WACId = value; } }
 	}
 } 
