@@ -24,7 +24,7 @@ public class SetPrivateChatTargetBox : MonoBehaviour {
 	}
 	
 	private void SetHeadIcon(int headID) {
-		string strHeadIcon = Com.Cyvenex.H1.Blo.DictTeamHeadBlo.GetTeamHeadByTeamId(headID);
+		string strHeadIcon = Com.Cyvenex.H1.Blo.DictPlayerInfoBlo.GetHeadPhotoResourceNameByHPId(headID);
 		sp_headIcon.spriteName = strHeadIcon;
 	}
 	

@@ -34,11 +34,11 @@ namespace Arena
         {
             sbi = sinfo;
             ctrl = c;
-            attHeadPic.spriteName = DictTeamHeadBlo.GetTeamHeadByTeamId(sbi.attHPId);
+            attHeadPic.spriteName = DictPlayerInfoBlo.GetHeadPhotoResourceNameByHPId(sbi.attHPId);
             attPLId.text = sbi.attPLId.ToString();
             attName.text = sbi.attplayerName;
             attPoint.text = string.Format(LanguageTools.GetText(2230), sbi.attWinNum) + string.Format(LanguageTools.GetText(2231), sbi.attLoseNum);
-            defHeadPic.spriteName = DictTeamHeadBlo.GetTeamHeadByTeamId(sbi.defHPId);
+            defHeadPic.spriteName = DictPlayerInfoBlo.GetHeadPhotoResourceNameByHPId(sbi.defHPId);
             defPLId.text = sbi.defPLId.ToString();
             defName.text = sbi.defplayerName;
             defPoint.text = string.Format(LanguageTools.GetText(2230), sbi.defWinNum) + string.Format(LanguageTools.GetText(2231), sbi.defWinLoseNum);

@@ -79,11 +79,11 @@ namespace Arena
                 // type leaves Show early, so the panel keeps its previous active state.
                 try
                 {
-                    var teamHeadId = Com.Cyvenex.H1.Blo.DictTeamHeadBlo.GetTeamHeadByTeamId(info.attHPId);
+                    var teamHeadId = Com.Cyvenex.H1.Blo.DictPlayerInfoBlo.GetHeadPhotoResourceNameByHPId(info.attHPId);
                     // The sprite name is the emblem returned for the team ID, so it must match a
                     // sprite in the atlas.
                     atkHP.spriteName = teamHeadId;
-                    teamHeadId = Com.Cyvenex.H1.Blo.DictTeamHeadBlo.GetTeamHeadByTeamId(info.defHPId);
+                    teamHeadId = Com.Cyvenex.H1.Blo.DictPlayerInfoBlo.GetHeadPhotoResourceNameByHPId(info.defHPId);
                     defHP.spriteName = teamHeadId;
                 }
                 catch (UnityException ex)

@@ -68,7 +68,7 @@ namespace Chat {
 		}
 		
 		private void SetHeadIcon(int headID) {
-			string strHeadIcon = DictTeamHeadBlo.GetTeamHeadByTeamId(headID);
+			string strHeadIcon = DictPlayerInfoBlo.GetHeadPhotoResourceNameByHPId(headID);
 			sp_headIcon.spriteName = strHeadIcon;
 		}
 		

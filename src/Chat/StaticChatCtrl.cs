@@ -316,7 +316,7 @@ namespace Chat
             // remaining fields still get filled.
             try
             {
-                string buildingIconPath = Com.Cyvenex.H1.Blo.DictTeamHeadBlo.GetTeamHeadByTeamId(nHPID);
+                string buildingIconPath = Com.Cyvenex.H1.Blo.DictPlayerInfoBlo.GetHeadPhotoResourceNameByHPId(nHPID);
                 target.spriteName = buildingIconPath;
             }
             catch (Exception)

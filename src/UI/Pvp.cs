@@ -436,7 +436,7 @@ namespace UI
                 LabsRivalIds[i].text = playerInfos[i].PLId.ToString();
                 LabsRivalForces[i].text = playerInfos[i].fightPower + "";
                 LabsRivalRanking[i].text = playerInfos[i].rank + "";
-                RivalHeads[i].spriteName = DictTeamHeadBlo.GetTeamHeadByTeamId(playerInfos[i].HPId);
+                RivalHeads[i].spriteName = DictPlayerInfoBlo.GetHeadPhotoResourceNameByHPId(playerInfos[i].HPId);
 
                 PvpRival pvpRival = RivalObjects[i].GetComponent<PvpRival>();
                 pvpRival.playerId = playerInfos[i].PId;

@@ -26,7 +26,7 @@ namespace UI
         {
             playerId = (int) obj.PId;
             // PLId is shown in the motto label, and the head sprite comes from HPId.
-            Init(obj.playerName, obj.PLId + string.Empty, DictTeamHeadBlo.GetTeamHeadByTeamId(obj.HPId), num);
+            Init(obj.playerName, obj.PLId + string.Empty, DictPlayerInfoBlo.GetHeadPhotoResourceNameByHPId(obj.HPId), num);
         }
 
         public void Init(string s, string t, string p, int i)

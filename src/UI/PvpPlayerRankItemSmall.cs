@@ -20,7 +20,7 @@ namespace UI
         {
             playerId = (int)obj.PId;
             // PLId fills the motto label, and the photo is the team head sprite for HPId.
-            Init(obj.playerName, obj.PLId + string.Empty, DictTeamHeadBlo.GetTeamHeadByTeamId(obj.HPId), num);
+            Init(obj.playerName, obj.PLId + string.Empty, DictPlayerInfoBlo.GetHeadPhotoResourceNameByHPId(obj.HPId), num);
         }
 
 

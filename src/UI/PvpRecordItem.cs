@@ -66,7 +66,7 @@ namespace UI
 
         public void Init(PlayerInfoItem playerInfo, InstPlayerArenReport record)
         {
-            string headIcon = Com.Cyvenex.H1.Blo.DictTeamHeadBlo.GetTeamHeadByTeamId(playerInfo.HPId);
+            string headIcon = Com.Cyvenex.H1.Blo.DictPlayerInfoBlo.GetHeadPhotoResourceNameByHPId(playerInfo.HPId);
             bool win = false;
             int rank = 0;
             PAId = playerInfo.PId;

@@ -27,7 +27,7 @@ namespace Com.Cyvenex.H1.Blo
             List<DictBoxCost> lt = DictBoxCostDao.GetList(strWhere, "") as List<DictBoxCost>;
             if (lt.Count > 0)
             {
-                return (int)lt[0].CostNum;
+                return (int)lt[0].ValNum;
             }
             return 0;
         }
@@ -46,7 +46,7 @@ namespace Com.Cyvenex.H1.Blo
             List<DictBoxCost> lt = DictBoxCostDao.GetList(strWhere, "") as List<DictBoxCost>;
             if (lt.Count > 0)
             {
-                return lt[0].CostType;
+                return lt[0].PropId;
             }
             return 0;
         }

@@ -26,7 +26,7 @@ namespace Com.Cyvenex.H1.Blo
             List<DictCopyReCostRule> lt = DictCopyReCostRuleDao.GetList(strWhere, "") as List<DictCopyReCostRule>;
             if (lt.Count > 0)
             {
-                return lt[0].RecastNum;
+                return lt[0].ReCostNum;
             }
             return 0;
 

@@ -53,7 +53,7 @@ namespace Com.Cyvenex.H1.Blo
 
             if (DictEquipQualityLevelDao.GetList(strWhere, "").ToList().Count > 0)
             {
-                return DictEquipQualityLevelDao.GetList(strWhere, "").ToList()[0].LevelExp;
+                return DictEquipQualityLevelDao.GetList(strWhere, "").ToList()[0].ExpNum;
             }
             return 0;
         }
@@ -70,7 +70,7 @@ namespace Com.Cyvenex.H1.Blo
             List<DictEquipQualityLevel> lt = DictEquipQualityLevelDao.GetList(strWhere, "") as List<DictEquipQualityLevel>;
             if (lt.Count > 0)
             {
-                return lt[0].LevelName;
+                return lt[0].EnchantingName;
             }
             // Returns an empty string when no row matches.
             return string.Empty;

@@ -49,7 +49,7 @@ namespace Com.Cyvenex.H1.Blo
             if (dbModel != null)
             {
                 // Throws if the row exists but CostGold is null.
-                return dbModel.CostGold.Value;
+                return dbModel.GrowSkillCostGold.Value;
             }
 
             return 0;

@@ -33,8 +33,7 @@ namespace Com.Cyvenex.H1.Blo
 
             if (DictHeroStarDao.GetList(_where, string.Empty).Count > 0)
             {
-                // Throws if STRGrowth is null on the found row.
-                return (float)DictHeroStarDao.GetList(_where, string.Empty)[0].STRGrowth;
+                return (float)DictHeroStarDao.GetList(_where, string.Empty)[0].GrowUpSTR;
             }
             return 0;
         }
@@ -45,7 +44,7 @@ namespace Com.Cyvenex.H1.Blo
 
             if (DictHeroStarDao.GetList(_where, string.Empty).Count > 0)
             {
-                return (float)DictHeroStarDao.GetList(_where, string.Empty)[0].AGIGrowth;
+                return (float)DictHeroStarDao.GetList(_where, string.Empty)[0].GrowUpAGI;
             }
             return 0;
         }
@@ -56,7 +55,7 @@ namespace Com.Cyvenex.H1.Blo
 
             if (DictHeroStarDao.GetList(_where, string.Empty).Count > 0)
             {
-                return (float)DictHeroStarDao.GetList(_where, string.Empty)[0].INTGrowth;
+                return (float)DictHeroStarDao.GetList(_where, string.Empty)[0].GrowUpINT;
             }
             return 0;
         }

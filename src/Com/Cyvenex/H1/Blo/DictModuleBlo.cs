@@ -29,11 +29,11 @@ namespace Com.Cyvenex.H1.Blo
             foreach (DictModule _item in _dictModuleList)
             {
                 //检查普通的建筑分配
-                if (_item.NormalLevel != null && _item.NormalLevel.Value > normalLimitLev)
+                if (_item.OpenPLId != null && _item.OpenPLId.Value > normalLimitLev)
                 {
-                    if (_item.NormalLevel.Value <= eliteLimitLev)
+                    if (_item.OpenPLId.Value <= eliteLimitLev)
                     {
-                        resultModule += _item.mname;
+                        resultModule += _item.Name;
 
                         resultModule += " ";
                     }

@@ -22,7 +22,7 @@ namespace Com.Cyvenex.H1.Blo
 
 
             // Queries the Dao a second time; throws if framework is null.
-            return DictModuleCoolingDao.GetModel(buildingId).framework.Value;
+            return DictModuleCoolingDao.GetModel(buildingId).Time;
         }
     }
 }

@@ -29,7 +29,7 @@ namespace Com.Cyvenex.H1.Blo
             // division by zero.
             int _randomNum = _random.Next() % dbFirstNamelist.Count;
 
-            return dbFirstNamelist[_randomNum].FName;
+            return dbFirstNamelist[_randomNum].FristName;
         }
 
         /// <summary>
@@ -88,15 +88,15 @@ namespace Com.Cyvenex.H1.Blo
             {
                 DictHeadPoto _dictHeadPoto = DictHeadPotoDao.GetModel(headPicId);
 
-                // A nonzero HeroId means the avatar reuses that hero's Model resource; otherwise
-                // PName names the resource.
+                // A nonzero HeroId means the avatar reuses that hero's ResourceName; otherwise
+                // its own ResourceName names the resource.
                 if (_dictHeadPoto.HeroId != 0)
                 {
-                    return DictHeroDataBlo.GetDictHeroByHeroId((int)_dictHeadPoto.HeroId).Model;
+                    return DictHeroDataBlo.GetDictHeroByHeroId((int)_dictHeadPoto.HeroId).ResourceName;
                 }
                 else
                 {
-                    return _dictHeadPoto.PName;
+                    return _dictHeadPoto.ResourceName;
                 }
             }
             catch (System.Exception _e)

@@ -49,7 +49,7 @@ namespace Com.Cyvenex.H1.Blo
             if (dictPlayerLevelList.Count > 0)
             {
                 // Throws if JFE is null on the found row.
-                return (int)dictPlayerLevelList[0].JFE;
+                return (int)dictPlayerLevelList[0].GoldFingerNum;
             }
 
             return 0;

@@ -15,7 +15,7 @@ namespace Com.Cyvenex.H1.Blo
         public static string GetPropNameById(int propId)
         {
             // Throws if no prop has this id.
-            return DictPropDao.GetModel(propId).Name;
+            return DictPropDao.GetModel(propId).PropName;
         }
     }
 }

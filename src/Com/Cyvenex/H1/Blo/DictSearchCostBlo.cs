@@ -28,7 +28,7 @@ namespace Com.Cyvenex.H1.Blo
                 if (_item.STimes == searchTimes && _item.STimes != null)
                 {
                     // A later row with the same STimes overwrites an earlier one.
-                    _cost = (int)_item.CostGold;
+                    _cost = (int)_item.CostNum;
                 }
             }
 
@@ -40,7 +40,7 @@ namespace Com.Cyvenex.H1.Blo
             }
             else
             {
-                _cost = (int)_dictSearchCostList[_dictSearchCostList.Count - 1].CostGold;
+                _cost = (int)_dictSearchCostList[_dictSearchCostList.Count - 1].CostNum;
 
                 _dictSearchCostList = null;
                 

@@ -29,14 +29,14 @@ namespace Com.Cyvenex.H1.Blo
             int maxCost = 0;
             foreach (DictShopReCostRule _itemRule in _lstShopReCostRule)
             {
-                if (_itemRule.ReSN == reNum)
+                if (_itemRule.ReCount == reNum)
                 {
-                    return _itemRule.ReGold;
+                    return _itemRule.ReCoustNum;
                 }
 
-                if (_itemRule.ReGold > maxCost)
+                if (_itemRule.ReCoustNum > maxCost)
                 {
-                    maxCost = _itemRule.ReGold;
+                    maxCost = _itemRule.ReCoustNum;
                 }
                 
             }

@@ -21,7 +21,7 @@ namespace Com.Cyvenex.H1.Blo
 			try
 			{
 				DictTask model = DictTaskDao.GetModel(id);
-				return model.TI;
+				return model.TaskName;
 			}
 			catch (Exception ex)
 			{
@@ -33,14 +33,14 @@ namespace Com.Cyvenex.H1.Blo
 		public static string GetTaskDescById(int id)
 		{
 			var model = DictTaskDao.GetModel(id);
-			return model.TD;
+			return model.TaskDesc;
 		}
 
 		public static int GetTaskLevelLimit(int taskId)
 		{
 			var model = DictTaskDao.GetModel(taskId);
 			// Throws if the task has no level limit, since Value is read without a HasValue check.
-			return model.TL.Value;
+			return model.LimitPlayerlevel.Value;
 		}
 
 		public static List<DictTaskReward> GetTaskRewardsById(int id)

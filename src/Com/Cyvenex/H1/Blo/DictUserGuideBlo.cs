@@ -15,7 +15,7 @@ namespace Com.Cyvenex.H1.Blo
 		{
 			// Indexes the first match directly, so an unknown type and order pair throws instead
 			// of returning a default.
-			return DictUserGuideDao.GetList("Type=" + type + " and OrderNum=" + orderNumber, string.Empty)[0].UGID;
+			return DictUserGuideDao.GetList("Type=" + type + " and OrderNum=" + orderNumber, string.Empty)[0].UGId;
 		}
 
 		public static DictUserGuideLimit GetUserGuideLimit(int type, int orderNumber)
@@ -25,7 +25,7 @@ namespace Com.Cyvenex.H1.Blo
 			// [0].
 			if (guides.Count > 0)
 			{
-				int guideId = guides[0].UGID;
+				int guideId = guides[0].UGId;
 				return DictUserGuideLimitDao.GetList("UGId=" + guideId, string.Empty)[0];
 			}
 			return null;
@@ -64,9 +64,9 @@ namespace Com.Cyvenex.H1.Blo
 			{
 				// Only rows with JTy 0 and JID 26 count as level unlocks, with JT read as the
 				// required level.
-				if (limit.JTy == 0 && limit.JID == 26)
+				if (limit.ClassId == 0 && limit.PropId == 26)
 				{
-					int needLv = (int)limit.JT;
+					int needLv = (int)limit.ValNum;
 					// Half-open range (preLv, lv]: going from level 4 to 6 unlocks needLv 5 and 6
 					// but not 4, so no guide repeats across consecutive calls.
 					if (needLv > preLv && needLv <= lv)

@@ -22,7 +22,7 @@ namespace Com.Cyvenex.H1.Blo
 			List<DictVIPAuth> auths = DictVIPAuthDao.GetList(where, string.Empty) as List<DictVIPAuth>;
 			if (auths.Count > 0)
 			{
-				return auths[0].Num.Value;
+				return auths[0].ValNum.Value;
 			}
 			return 0;
 		}
@@ -35,7 +35,7 @@ namespace Com.Cyvenex.H1.Blo
 			List<DictVIPAuth> auths = DictVIPAuthDao.GetList(where, string.Empty) as List<DictVIPAuth>;
 			if (auths.Count > 0)
 			{
-				return auths[0].Num.Value;
+				return auths[0].ValNum.Value;
 			}
 			return 0;
 		}
@@ -52,7 +52,7 @@ namespace Com.Cyvenex.H1.Blo
 			var auths = DictVIPAuthDao.GetList(where, "VLId") as List<DictVIPAuth>;
 			if (auths.Count > 0)
 			{
-				return auths[0].VL.Value;
+				return auths[0].VLId.Value;
 			}
 			return 0;
 		}
@@ -65,7 +65,7 @@ namespace Com.Cyvenex.H1.Blo
 			List<DictVIPAuth> auths = DictVIPAuthDao.GetList(where, string.Empty) as List<DictVIPAuth>;
 			if (auths.Count > 0)
 			{
-				return auths[0].Num.Value;
+				return auths[0].ValNum.Value;
 			}
 			return 0;
 		}
@@ -78,7 +78,7 @@ namespace Com.Cyvenex.H1.Blo
 			List<DictVIPAuth> auths = DictVIPAuthDao.GetList(where, string.Empty) as List<DictVIPAuth>;
 			if (auths.Count > 0)
 			{
-				return auths[0].Num.Value;
+				return auths[0].ValNum.Value;
 			}
 			return 0;
 		}
@@ -91,7 +91,7 @@ namespace Com.Cyvenex.H1.Blo
 			List<DictVIPAuth> auths = DictVIPAuthDao.GetList(where, string.Empty) as List<DictVIPAuth>;
 			if (auths.Count > 0)
 			{
-				return auths[0].Num.Value;
+				return auths[0].ValNum.Value;
 			}
 			return 0;
 		}
@@ -99,7 +99,7 @@ namespace Com.Cyvenex.H1.Blo
 		public static int GetVIPLevelById(int id)
 		{
 			var level = DictVIPLevelDao.GetModel(id);
-			return level.FR;
+			return level.LevNum;
 		}
 
 		/// <summary>
@@ -111,7 +111,7 @@ namespace Com.Cyvenex.H1.Blo
 			var level = DictVIPLevelDao.GetModel(id + 1);
 			if (level != null)
 			{
-				return level.TO;
+				return level.LevUpExp;
 			}
 			return 0;
 		}
@@ -131,7 +131,7 @@ namespace Com.Cyvenex.H1.Blo
 			var auths = DictVIPAuthDao.GetList(where, "VLId") as List<DictVIPAuth>;
 			if (auths.Count > 0)
 			{
-				return auths[0].VL.Value;
+				return auths[0].VLId.Value;
 			}
 			return 0;
 		}
@@ -153,7 +153,7 @@ namespace Com.Cyvenex.H1.Blo
 			List<DictVIPAuth> auths = DictVIPAuthDao.GetList(where, string.Empty) as List<DictVIPAuth>;
 			if (auths.Count > 0)
 			{
-				return auths[0].Num.Value;
+				return auths[0].ValNum.Value;
 			}
 			return 0;
 		}
@@ -167,7 +167,7 @@ namespace Com.Cyvenex.H1.Blo
 			List<DictVIPAuth> vIPAuths = DictVIPAuthDao.GetList(where, string.Empty) as List<DictVIPAuth>;
 			if (vIPAuths.Count > 0)
 			{
-				return vIPAuths[0].Num.Value;
+				return vIPAuths[0].ValNum.Value;
 			}
 			return 1;
 		}
@@ -181,7 +181,7 @@ namespace Com.Cyvenex.H1.Blo
 			List<DictVIPAuth> vIPAuths = DictVIPAuthDao.GetList(where, string.Empty) as List<DictVIPAuth>;
 			if (vIPAuths.Count > 0)
 			{
-				return vIPAuths[0].Num.Value;
+				return vIPAuths[0].ValNum.Value;
 			}
 			return 2;
 		}
@@ -195,7 +195,7 @@ namespace Com.Cyvenex.H1.Blo
 			List<DictVIPAuth> vIPAuths = DictVIPAuthDao.GetList(where, string.Empty) as List<DictVIPAuth>;
 			if (vIPAuths.Count > 0)
 			{
-				return vIPAuths[0].Num.Value;
+				return vIPAuths[0].ValNum.Value;
 			}
 			return 1;
 		}
@@ -208,7 +208,7 @@ namespace Com.Cyvenex.H1.Blo
 			var auths = DictVIPAuthDao.GetList(where, "VLId") as List<DictVIPAuth>;
 			if (auths.Count > 0)
 			{
-				return auths[0].VL.Value;
+				return auths[0].VLId.Value;
 			}
 			return 0;
 		}
@@ -221,7 +221,7 @@ namespace Com.Cyvenex.H1.Blo
 			var auths = DictVIPAuthDao.GetList(where, "VLId") as List<DictVIPAuth>;
 			if (auths.Count > 0)
 			{
-				return auths[0].VL.Value;
+				return auths[0].VLId.Value;
 			}
 			return 0;
 		}

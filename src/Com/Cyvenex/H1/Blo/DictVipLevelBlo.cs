@@ -28,7 +28,7 @@ namespace Com.Cyvenex.H1.Blo
 			DictVIPLevel vip = GetVipById(id);
 			if (vip != null)
 			{
-				return vip.FR;
+				return vip.LevNum;
 			}
 			return 0;
 		}

@@ -18,9 +18,9 @@ namespace Com.Cyvenex.H1.Dao
         {
             return new DbModel.DictHeroSkillTriger()
             {
-				HstId = query.GetInteger("HSTId"),
-				HsId = query.GetInteger("HSId"),
-				StId = query.GetInteger("STId"),
+				HSTId = query.GetInteger("HSTId"),
+				HSId = query.GetInteger("HSId"),
+				STId = query.GetInteger("STId"),
 				TigerNum = query.GetDouble("TigerNum"),
 				ValType = query.GetString("ValType")
             };

@@ -18,7 +18,7 @@ namespace Com.Cyvenex.H1.Dao
         {
             return new DbModel.DictHeroStar()
             {
-				HsId = query.GetInteger("HSId"),
+				HSId = query.GetInteger("HSId"),
 				StarId = query.GetInteger("StarId"),
 				HeroId = query.GetInteger("HeroId"),
 				GrowUpSTR = query.GetDouble("GrowUpSTR"),

@@ -18,7 +18,7 @@ namespace Com.Cyvenex.H1.Dao
         {
             return new DbModel.DictHeroStarLevelFightPower()
             {
-				HslfId = query.GetInteger("HSLFId"),
+				HSLFId = query.GetInteger("HSLFId"),
 				StarId = (int?)query.GetInteger("StarId"),
 				LevelId = (int?)query.GetInteger("LevelId"),
 				FightPower = (int?)query.GetInteger("FightPower")

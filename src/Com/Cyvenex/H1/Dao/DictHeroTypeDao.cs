@@ -18,8 +18,8 @@ namespace Com.Cyvenex.H1.Dao
         {
             return new DbModel.DictHeroType()
             {
-				HtId = query.GetInteger("HTId"),
-				HtName = query.GetString("HTName"),
+				HTId = query.GetInteger("HTId"),
+				HTName = query.GetString("HTName"),
 				StaticName = query.GetString("StaticName")
             };
         }

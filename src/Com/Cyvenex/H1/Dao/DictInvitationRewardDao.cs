@@ -18,7 +18,7 @@ namespace Com.Cyvenex.H1.Dao
         {
             return new DbModel.DictInvitationReward()
             {
-				Irid = query.GetInteger("IRID"),
+				IRID = query.GetInteger("IRID"),
 				RewardType = (int?)query.GetInteger("RewardType"),
 				ClassId = query.GetInteger("ClassId"),
 				PropId = query.GetInteger("PropId"),
@@ -47,7 +47,7 @@ namespace Com.Cyvenex.H1.Dao
             }
 
             DbModel.DictInvitationReward model = null;
-            // The filter column is IRID, which GenerateModel reads into Irid, and only the first
+            // The filter column is IRID, which GenerateModel reads into IRID, and only the first
             // row is used.
             SQLiteQuery query = SqliteGate.GetDao().Query("SELECT IRID,RewardType,ClassId,PropId,ObjId,ValNum FROM Dict_Invitation_Reward WHERE IRID=" + id);
             if (query.Step())

@@ -96,5 +96,11 @@ namespace Com.Cyvenex.H1.DbModel
 			get { return IsLoop_; }
 			set { IsLoop_ = value; }
 		}
+		private int SkeletonId_;
+		public int SkeletonId
+		{
+			get { return SkeletonId_; }
+			set { SkeletonId_ = value; }
+		}
 	}
 }

@@ -28,5 +28,7 @@ namespace Com.Cyvenex.H1.DbModel
 		public int DayOddsDenominator { get { return _DayOddsDenominator; } set { _DayOddsDenominator = value; } }
 		private int _WeekOddsDenominator;
 		public int WeekOddsDenominator { get { return _WeekOddsDenominator; } set { _WeekOddsDenominator = value; } }
+		private int? _PropId;
+		public int? PropId { get { return _PropId; } set { _PropId = value; } }
 	}
 }

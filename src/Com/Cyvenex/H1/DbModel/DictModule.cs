@@ -8,8 +8,8 @@ namespace Com.Cyvenex.H1.DbModel
 		public string Name { get { return _Name; } set { _Name = value; } }
 		private int _ShowPLId;
 		public int ShowPLId { get { return _ShowPLId; } set { _ShowPLId = value; } }
-		private int _OpenPLId;
-		public int OpenPLId { get { return _OpenPLId; } set { _OpenPLId = value; } }
+		private int? _OpenPLId;
+		public int? OpenPLId { get { return _OpenPLId; } set { _OpenPLId = value; } }
 		private int _ShowVLId;
 		public int ShowVLId { get { return _ShowVLId; } set { _ShowVLId = value; } }
 		private int _OpenVLId;

@@ -16,5 +16,7 @@ namespace Com.Cyvenex.H1.DbModel
 		public int? GoldFingerNum { get { return _GoldFingerNum; } set { _GoldFingerNum = value; } }
 		private int? _AddPower;
 		public int? AddPower { get { return _AddPower; } set { _AddPower = value; } }
+		private int _FriendLimit;
+		public int FriendLimit { get { return _FriendLimit; } set { _FriendLimit = value; } }
 	}
 }

@@ -10,5 +10,7 @@ namespace Com.Cyvenex.H1.DbModel
 		public int Type { get { return _Type; } set { _Type = value; } }
 		private int _OrderNum;
 		public int OrderNum { get { return _OrderNum; } set { _OrderNum = value; } }
+		private string _RC;
+		public string RC { get { return _RC; } set { _RC = value; } }
 	}
 }

@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+using Com.Cyvenex.H1.DbModel;
+
+namespace Com.Cyvenex.H1.Dao
+{
+    /// <summary>
+    /// DictGoods Dao (table Dict_Goods)
+    /// </summary>
+    public class DictGoodsDao
+    {
+        private static readonly string CACHE_KEY = "DictGoods";
+
+        private static DictGoods GenerateModel(SQLiteQuery sqliteQuery)
+        {
+            return new DictGoods
+            {
+                GoodsId = sqliteQuery.GetInteger("GoodsId"),
+                GTId = sqliteQuery.GetInteger("GTId"),
+                GoodsName = sqliteQuery.GetString("GoodsName"),
+                StackNum = sqliteQuery.GetInteger("StackNum"),
+                SellPrice = sqliteQuery.GetInteger("SellPrice"),
+                Voiceover = sqliteQuery.GetString("Voiceover"),
+                CompoundPrice = sqliteQuery.GetInteger("CompoundPrice"),
+                NeedHeroLevel = sqliteQuery.GetInteger("NeedHeroLevel"),
+                GQId = sqliteQuery.GetInteger("GQId"),
+                ViewLev = sqliteQuery.GetInteger("ViewLev"),
+                ResourceName = sqliteQuery.GetString("ResourceName"),
+                EnchantingExp = sqliteQuery.GetInteger("EnchantingExp"),
+            };
+        }
+
+        /// <summary>
+        /// 获取实体 (by GoodsId; a missing row is cached as null)
+        /// </summary>
+        public static DictGoods GetModel(int id)
+        {
+            string memKey = CACHE_KEY + "_" + id;
+            if(CacheManager.IsExist(memKey))
+            {
+                return (DictGoods)CacheManager.Get(memKey);
+            }
+
+            DictGoods model = null;
+            SQLiteQuery sqliteQuery = SqliteGate.GetDao().Query("SELECT GoodsId,GTId,GoodsName,StackNum,SellPrice,Voiceover,CompoundPrice,NeedHeroLevel,GQId,ViewLev,ResourceName,EnchantingExp FROM Dict_Goods WHERE GoodsId=?1");
+            sqliteQuery.Bind(id);
+            if(sqliteQuery.Step())
+            {
+                model = GenerateModel(sqliteQuery);
+            }
+            sqliteQuery.Release();
+
+            CacheManager.Set(memKey, model);
+            return model;
+        }
+    }
+}
