@@ -48,7 +48,7 @@ namespace Com.Cyvenex.H1.Blo
 
             if (dbModel != null)
             {
-                // Throws if the row exists but CostGold is null.
+                // Throws if the row exists but GrowSkillCostGold is null.
                 return dbModel.GrowSkillCostGold.Value;
             }
 

@@ -17,7 +17,7 @@ namespace Com.Cyvenex.H1.Blo
 
 
         /// <summary>
-        /// Collects names of modules whose NormalLevel lies in (normalLimitLev, eliteLimitLev],
+        /// Collects names of modules whose OpenPLId lies in (normalLimitLev, eliteLimitLev],
         /// space separated with a trailing space. Example: limits 5 and 8 take levels 6, 7 and 8.
         /// </summary>
         public static string GetModuleLimitUnLock(int normalLimitLev,int eliteLimitLev)

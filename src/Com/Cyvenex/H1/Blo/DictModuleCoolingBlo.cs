@@ -21,7 +21,7 @@ namespace Com.Cyvenex.H1.Blo
             }
 
 
-            // Queries the Dao a second time; throws if framework is null.
+            // Queries the Dao a second time.
             return DictModuleCoolingDao.GetModel(buildingId).Time;
         }
     }

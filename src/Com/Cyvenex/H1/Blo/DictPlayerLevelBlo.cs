@@ -48,7 +48,7 @@ namespace Com.Cyvenex.H1.Blo
             // No row for the level gives 0 gold fingers.
             if (dictPlayerLevelList.Count > 0)
             {
-                // Throws if JFE is null on the found row.
+                // Throws if GoldFingerNum is null on the found row.
                 return (int)dictPlayerLevelList[0].GoldFingerNum;
             }
 

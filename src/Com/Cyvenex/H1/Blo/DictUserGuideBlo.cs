@@ -62,7 +62,7 @@ namespace Com.Cyvenex.H1.Blo
 			var allLimitList = DictUserGuideLimitDao.GetList(string.Empty, string.Empty) as List<DictUserGuideLimit>;
 			foreach (DictUserGuideLimit limit in allLimitList)
 			{
-				// Only rows with JTy 0 and JID 26 count as level unlocks, with JT read as the
+				// Only rows with ClassId 0 and PropId 26 count as level unlocks, with ValNum read as the
 				// required level.
 				if (limit.ClassId == 0 && limit.PropId == 26)
 				{

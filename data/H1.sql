@@ -1,0 +1,135 @@
+-- The dictionary database (Resources/DB/H1.bytes is this file built and zipped: python3 data/make_db.py).
+-- Tables and columns are those the Dao classes select; rows only where a job reads them.
+
+CREATE TABLE Dict_Animation_Resource (ARId INTEGER PRIMARY KEY, ARName TEXT, ResUrl TEXT, AnimationTime INTEGER, IsLoop INTEGER, SkeletonId INTEGER);
+CREATE TABLE Dict_Arena_Reward (ARId INTEGER PRIMARY KEY, Type INTEGER, Rank INTEGER, RankMax INTEGER, ClassId INTEGER, ObjId INTEGER, PropId INTEGER, ValNum REAL, ValType TEXT);
+CREATE TABLE Dict_Big_Copy (BCId INTEGER PRIMARY KEY, CopyClassId INTEGER, CopyPropId INTEGER, BigCopyName TEXT, BattleLimit INTEGER, OrderId INTEGER, Background TEXT);
+CREATE TABLE Dict_Big_Copy_Limit (BCLId INTEGER PRIMARY KEY, BCId INTEGER, ClassId INTEGER, ObjId INTEGER, PropId INTEGER, ValNum REAL);
+CREATE TABLE Dict_Box_Cost (BCId INTEGER PRIMARY KEY, BTId INTEGER, ClassId INTEGER, ObjId INTEGER, PropId INTEGER, ValNum REAL, ValMaxNum REAL, ValType TEXT);
+CREATE TABLE Dict_Box_Type (BTId INTEGER PRIMARY KEY, BoxClassId INTEGER, BoxName TEXT, CoolingTime INTEGER, FreeTimes INTEGER, BuyDiscount REAL, TenDesc TEXT, ShowVLId INTEGER, OpenVLId INTEGER, Denominator INTEGER, TenDenominator INTEGER, DayOddsDenominator INTEGER, WeekOddsDenominator INTEGER, PropId INTEGER);
+CREATE TABLE Dict_Copy (CId INTEGER PRIMARY KEY, CopyName TEXT, BCId INTEGER, CostPower INTEGER, AddPExp INTEGER, AddHexp REAL, CopyDesc TEXT, BattleLimit INTEGER, OrderId INTEGER, DropMoney INTEGER, PosX REAL, PosY REAL, IconName TEXT, AttackerChangeNum REAL, DefenderChangeNum REAL);
+CREATE TABLE Dict_Copy_Drop (CDId INTEGER PRIMARY KEY, Cid INTEGER, CEId INTEGER, GoodsId INTEGER, Rate REAL, IsShow INTEGER);
+CREATE TABLE Dict_Copy_Enemy (CEId INTEGER PRIMARY KEY, CLId INTEGER, HeroId INTEGER, HeroStarId INTEGER, HQId INTEGER, HeroLev INTEGER, IsBoss INTEGER, BattleOrder INTEGER, DropMoney INTEGER, HQInfluence INTEGER);
+CREATE TABLE Dict_Copy_Enemy_Skill_Level (CESId INTEGER PRIMARY KEY, CEId INTEGER, HSId INTEGER, SkillLev INTEGER);
+CREATE TABLE Dict_Copy_Lev (CLId INTEGER PRIMARY KEY, CId INTEGER, BattleTime INTEGER, OrderId INTEGER, Background TEXT);
+CREATE TABLE Dict_Copy_Level_Story (CLSId INTEGER PRIMARY KEY, CLId INTEGER, HeroId INTEGER, Content TEXT, OrderNum INTEGER);
+CREATE TABLE Dict_Copy_Limit (CLId INTEGER PRIMARY KEY, CId INTEGER, ClassId INTEGER, ObjId INTEGER, PropId INTEGER, ValNum REAL);
+CREATE TABLE Dict_Copy_Re_Cost_Rule (CRRId INTEGER PRIMARY KEY, ReCount INTEGER, ReCostType INTEGER, ReCostNum INTEGER);
+CREATE TABLE Dict_Equip_Quality_Level (EQLId INTEGER PRIMARY KEY, GQId INTEGER, LevelNum INTEGER, ExpNum INTEGER, EnchantingName TEXT);
+CREATE TABLE Dict_Family_Name (Id INTEGER PRIMARY KEY, FamilyName TEXT);
+CREATE TABLE Dict_Frist_Name (Id INTEGER PRIMARY KEY, FristName TEXT, Sex INTEGER);
+CREATE TABLE Dict_Gold_Finger (GFId INTEGER PRIMARY KEY, UseNum INTEGER, CostRuby INTEGER, Odds REAL);
+CREATE TABLE Dict_Goods (GoodsId INTEGER PRIMARY KEY, GTId INTEGER, GoodsName TEXT, StackNum INTEGER, SellPrice INTEGER, Voiceover TEXT, CompoundPrice INTEGER, NeedHeroLevel INTEGER, GQId INTEGER, ViewLev INTEGER, ResourceName TEXT, EnchantingExp INTEGER);
+CREATE TABLE Dict_Goods_Compound_Rule (GCRId INTEGER PRIMARY KEY, GoodsId INTEGER, NeedGoodsId INTEGER, NeedNum INTEGER);
+CREATE TABLE Dict_Goods_Prop (GPId INTEGER PRIMARY KEY, GoodsId INTEGER, ClassId INTEGER, ObjId INTEGER, PropId INTEGER, ValNum REAL, LevelProp INTEGER, ValType TEXT);
+CREATE TABLE Dict_Head_Poto (HPId INTEGER PRIMARY KEY, HPTId INTEGER, HeroId INTEGER, ResourceName TEXT, ShowOrder INTEGER);
+CREATE TABLE Dict_Head_Poto_Type (HPTId INTEGER PRIMARY KEY, Name TEXT, PotoDesc TEXT, IsPlayerHeadPoto INTEGER, LimitHQId INTEGER);
+CREATE TABLE Dict_Hero (HeroId INTEGER PRIMARY KEY, HeroName TEXT, HeroSex INTEGER, CareerId INTEGER, DefaultStarId INTEGER, DefaultSTR INTEGER, DefaultAGI INTEGER, DefaultINT INTEGER, DefaultPhyATK INTEGER, DefaultMagATK INTEGER, DefaultPhyDEF INTEGER, DefaultMagDEF INTEGER, DefaultHP INTEGER, DefaultPhyCrit REAL, StarGoodsId INTEGER, GoldNum INTEGER, HeroDesc TEXT, Voiceover TEXT, BattlePos INTEGER, BattlePosWeight INTEGER, Height REAL, Speed REAL, HalfWidth REAL, IsShow INTEGER, ResourceName TEXT, TypeClassId INTEGER, DeadVoiceName TEXT);
+CREATE TABLE Dict_Hero_Skill (HSId INTEGER PRIMARY KEY, SCId INTEGER, HeroId INTEGER, SkillName TEXT, SkillDesc TEXT, SkillSeq INTEGER, AnimationTime REAL, ReleaseTime REAL, CDTime REAL, BeforeCDTime REAL, AfterCDTime REAL, StartCDTime REAL, SelectTargetRange INTEGER, HeroAnimation TEXT, LessThanHeroLevel INTEGER, DefaultFightExp INTEGER, GrowUpFightExp INTEGER, ReleaseWeight INTEGER, PauseStartTime REAL, PauseEndTime REAL, HQId INTEGER, ReplaceNormalAttack INTEGER, CanBeSilence INTEGER, ResourceName TEXT, SkillAudio TEXT, SkillImage TEXT);
+CREATE TABLE Dict_Hero_Skill_Buff (HSBId INTEGER PRIMARY KEY, HSId INTEGER, BCId INTEGER, BALId INTEGER, DefaultBuffTime REAL, GrowUpBuffTime REAL, TickTime REAL, MaxTickNum INTEGER, HSRId INTEGER, STId INTEGER, BuffAnimation TEXT);
+CREATE TABLE Dict_Hero_Skill_Buff_Factor (HSBFId INTEGER PRIMARY KEY, HSBId INTEGER, BFId INTEGER, DefaultBFNum INTEGER, GrowUpNum INTEGER, ValType TEXT);
+CREATE TABLE Dict_Hero_Skill_Buff_Factor_Transform (HSBFTId INTEGER PRIMARY KEY, HSBFId INTEGER, TransformPropId INTEGER, TransformPercent REAL);
+CREATE TABLE Dict_Hero_Skill_Export (HSEId INTEGER PRIMARY KEY, HSId INTEGER, STId INTEGER, HSSTId INTEGER, HSRId INTEGER, SEId INTEGER, DefaultNum INTEGER, GrowUpNum INTEGER, ValType TEXT);
+CREATE TABLE Dict_Hero_Skill_Exprot_Transform (HSETId INTEGER PRIMARY KEY, HSEId INTEGER, TransformPropId INTEGER, TransformPercent REAL, GrowUpPercent REAL);
+CREATE TABLE Dict_Hero_Skill_Projectile (HSPId INTEGER PRIMARY KEY, Speed REAL, CollideRadius REAL, CollideNum INTEGER, ProjectileDefaultX REAL, ProjectileDefaultY REAL, TargetX REAL, TargetY REAL, PTId INTEGER, PCId INTEGER, HSRId INTEGER, CollideExportAddition REAL);
+CREATE TABLE Dict_Hero_Skill_Release (HSRId INTEGER PRIMARY KEY, HSId INTEGER, ReleaseTime REAL, NeedSkillLevel INTEGER, SelfSOId INTEGER, TargetSOId INTEGER, IsBreak INTEGER, ProjectileARId INTEGER, TerrainARId INTEGER, BeHitARId INTEGER, SBALId INTEGER, BuffHitPercent REAL, BuffHitPercentCorrect REAL, EffectDistance REAL, EffectRange REAL, BoomRadius REAL, BeHitAudio TEXT, AttackAudio TEXT);
+CREATE TABLE Dict_Hero_Skill_Select_Target (HSSTId INTEGER PRIMARY KEY, HSRId INTEGER, STId INTEGER, SSTId INTEGER, SelectNum INTEGER, ValType TEXT, IsMaster INTEGER, TargetNum INTEGER);
+CREATE TABLE Dict_Hero_Skill_Triger (HSTId INTEGER PRIMARY KEY, HSId INTEGER, STId INTEGER, TigerNum REAL, ValType TEXT);
+CREATE TABLE Dict_Hero_Skill_level_Info (HSLIID INTEGER PRIMARY KEY, HSId INTEGER, OrderNum INTEGER, SkillDesc TEXT, InitVal REAL, GrowVal REAL);
+CREATE TABLE Dict_Hero_Star (HSId INTEGER PRIMARY KEY, StarId INTEGER, HeroId INTEGER, GrowUpSTR REAL, GrowUpAGI REAL, GrowUpINT REAL);
+CREATE TABLE Dict_Hero_Star_Level_FightPower (HSLFId INTEGER PRIMARY KEY, StarId INTEGER, LevelId INTEGER, FightPower INTEGER);
+CREATE TABLE Dict_Hero_Type (HTId INTEGER PRIMARY KEY, HTName TEXT, StaticName TEXT);
+CREATE TABLE Dict_Invitation_Reward (IRID INTEGER PRIMARY KEY, RewardType INTEGER, ClassId INTEGER, PropId INTEGER, ObjId INTEGER, ValNum INTEGER);
+CREATE TABLE Dict_Level (LevelId INTEGER PRIMARY KEY, LevelNum INTEGER, LevelExp INTEGER, NeedPlayerLevel INTEGER, GrowSkillCostGold INTEGER);
+CREATE TABLE Dict_Level_Gift (LGId INTEGER PRIMARY KEY, LID INTEGER, ClassId INTEGER, ObjId INTEGER, PropId INTEGER, ValNum REAL);
+CREATE TABLE Dict_MailBo_Template (MTId INTEGER PRIMARY KEY, Title TEXT, Content TEXT);
+CREATE TABLE Dict_Mineral (MId INTEGER PRIMARY KEY, MName TEXT, MClassId INTEGER, MPropId INTEGER, MNum INTEGER, PerHeroSpeed REAL, ProductCount REAL, ProductClassId INTEGER, ProductPropId INTEGER, ProductObjId INTEGER, PLevLimit INTEGER, Weight INTEGER, Background TEXT, NPCSearchCDSecond INTEGER, PlayerSearchCDSecond INTEGER);
+CREATE TABLE Dict_Mineral_Enemy (MEId INTEGER PRIMARY KEY, MId INTEGER, MNNum INTEGER, CId INTEGER, PMinLev INTEGER, PMaxLev INTEGER);
+CREATE TABLE Dict_Module (MId INTEGER PRIMARY KEY, Name TEXT, ShowPLId INTEGER, OpenPLId INTEGER, ShowVLId INTEGER, OpenVLId INTEGER, StaticName TEXT);
+CREATE TABLE Dict_Module_Cooling (MCId INTEGER PRIMARY KEY, Name TEXT, Time INTEGER, KillTimeCostRuby INTEGER, StaticName TEXT);
+CREATE TABLE Dict_Player_Level (PLId INTEGER PRIMARY KEY, LevNum INTEGER, HeroLevLimit INTEGER, LevUpExp INTEGER, Power INTEGER, GoldFingerNum INTEGER, AddPower INTEGER, FriendLimit INTEGER);
+CREATE TABLE Dict_Prop (PropId INTEGER PRIMARY KEY, PropName TEXT, StaticName TEXT);
+CREATE TABLE Dict_Search_Cost (SCId INTEGER PRIMARY KEY, STimes INTEGER, CostClassId INTEGER, CostPropId INTEGER, CostNum INTEGER);
+CREATE TABLE Dict_Seller_Talk (STId INTEGER PRIMARY KEY, SSId INTEGER, TalkType INTEGER, Content TEXT);
+CREATE TABLE Dict_Shop (Sid INTEGER PRIMARY KEY, ShopClassId INTEGER, ReCostType INTEGER, ItemNum INTEGER, AliveType INTEGER, AliveNum INTEGER, SellerId INTEGER, OpenRate REAL, InitInfluenceRate REAL);
+CREATE TABLE Dict_Shop_Item (SIId INTEGER PRIMARY KEY, Sid INTEGER, GoodsTypeId INTEGER, GoodsId INTEGER, Weight INTEGER, Price INTEGER, PLevLimit INTEGER, CostType INTEGER);
+CREATE TABLE Dict_Shop_Re_Cost_Rule (SRRId INTEGER PRIMARY KEY, SId INTEGER, ReCount INTEGER, ReCoustNum INTEGER);
+CREATE TABLE Dict_Task (TaskId INTEGER PRIMARY KEY, TTId INTEGER, TaskName TEXT, IsVIPTask INTEGER, OrderNum INTEGER, PreTaskId INTEGER, LimitPlayerlevel INTEGER, TaskDesc TEXT);
+CREATE TABLE Dict_Task_Reward (TRId INTEGER PRIMARY KEY, TaskId INTEGER, TTarId INTEGER, ClassId INTEGER, ObjId INTEGER, PropId INTEGER, ValNum REAL, ValType TEXT);
+CREATE TABLE Dict_Task_Target (TTarId INTEGER PRIMARY KEY, TaskId INTEGER, ClassId INTEGER, ObjId INTEGER, PropId INTEGER, ValNum REAL, ValType TEXT);
+CREATE TABLE Dict_Task_Type (TTId INTEGER PRIMARY KEY, TTName TEXT, StaticName TEXT);
+CREATE TABLE Dict_Union_Apply (UAId INTEGER PRIMARY KEY, ApplyName TEXT, StaticName TEXT);
+CREATE TABLE Dict_Union_Role (URId INTEGER PRIMARY KEY, RoleName TEXT, StaticName TEXT);
+CREATE TABLE Dict_Union_Role_Manager (URMId INTEGER PRIMARY KEY, URId INTEGER, UMId INTEGER);
+CREATE TABLE Dict_Union_Worship_Need (UWNId INTEGER PRIMARY KEY, UWId INTEGER, Type INTEGER, ClassId INTEGER, ObjId INTEGER, PropId INTEGER, ValNum REAL);
+CREATE TABLE Dict_User_Guide (UGId INTEGER PRIMARY KEY, Name TEXT, Type INTEGER, OrderNum INTEGER, RC TEXT);
+CREATE TABLE Dict_User_Guide_Limit (UGLId INTEGER PRIMARY KEY, UGId INTEGER, ClassId INTEGER, ObjId INTEGER, PropId INTEGER, ValNum REAL);
+CREATE TABLE Dict_VIP_Auth (VAId INTEGER PRIMARY KEY, VLId INTEGER, ClassId INTEGER, ObjId INTEGER, PropId INTEGER, ValNum INTEGER, ValType TEXT);
+CREATE TABLE Dict_VIP_Func_Desc (VFDId INTEGER PRIMARY KEY, VLId INTEGER, FuncDesc TEXT, ViewNum INTEGER);
+CREATE TABLE Dict_VIP_Level (VLId INTEGER PRIMARY KEY, LevNum INTEGER, LevUpExp INTEGER, StaticName TEXT);
+CREATE TABLE Dict_WorldBoss_Rank_Reward (WRRId INTEGER PRIMARY KEY, WTId INTEGER, RankBegin INTEGER, RankEnd INTEGER, ClassId INTEGER, PropId INTEGER, ObjId INTEGER, ValNum INTEGER);
+CREATE TABLE Dict_WorldBoss_Type (WTId INTEGER PRIMARY KEY, TypeDesc TEXT);
+CREATE TABLE Dict_WorldBoss_Weak_Drop (WWDId INTEGER PRIMARY KEY, WTId INTEGER, Year INTEGER, Month INTEGER, Day INTEGER, ClassId INTEGER, PropId INTEGER, ObjId INTEGER, OrderId INTEGER);
+CREATE TABLE Dict_WorldBoss_Weak_Drop_Rate (WWDRId INTEGER PRIMARY KEY, OrderId INTEGER, BossId INTEGER, Lev INTEGER, Rate INTEGER, MinMolecule INTEGER, MaxMolecule INTEGER, DropMaxNum INTEGER);
+CREATE TABLE Dict_WuLin_RankInfo (WRId INTEGER PRIMARY KEY, Min INTEGER, Max INTEGER, DescName TEXT);
+CREATE TABLE Dict_WuLin_Reward (WRRId INTEGER PRIMARY KEY, Min INTEGER, Max INTEGER, ClassId INTEGER, ObjId INTEGER, PropId INTEGER, ValNum INTEGER);
+CREATE TABLE Dict_WuLin_Task (WTId INTEGER PRIMARY KEY, DescName TEXT, StartTime TEXT, Week INTEGER, TaskCronExpression TEXT, StaticName TEXT);
+
+-- Skill levels (cached dictionary read)
+INSERT INTO Dict_Level VALUES (1, 1, 0, 1, 100), (2, 2, 50, 5, 200), (3, 3, 120, 10, 400);
+
+-- Props named by rewards and costs
+INSERT INTO Dict_Prop VALUES (1, 'Gold', 'GOLD'), (2, 'Ruby', 'RUBY'), (27, 'Arena point', 'PVP_POINT'),
+	(42, 'Bronze box', 'BRONZE_BOX'), (43, 'Gold box', 'GOLD_BOX'), (44, 'Soul box', 'SOUL_BOX');
+
+-- VIP levels 0..3 (VLId = level) and their privileges
+INSERT INTO Dict_VIP_Level VALUES (0, 0, 0, 'VIP0'), (1, 1, 100, 'VIP1'), (2, 2, 500, 'VIP2'), (3, 3, 2000, 'VIP3');
+INSERT INTO Dict_VIP_Auth VALUES
+	(1, 1, 2, 0, 33, 1, ''), (2, 2, 2, 0, 33, 3, ''), (3, 3, 2, 0, 33, 5, ''),
+	(4, 1, 0, 0, 61, 2, ''), (5, 2, 0, 0, 61, 4, ''),
+	(6, 3, 18, 0, 62, 1, ''), (7, 2, 18, 0, 62, 1, ''),
+	(8, 0, 0, 0, 36, 5, ''), (9, 1, 0, 0, 36, 10, ''), (10, 2, 0, 0, 36, 15, ''), (11, 3, 0, 0, 36, 20, ''),
+	(12, 2, 0, 0, 69, 2, ''), (13, 3, 0, 0, 87, 4, ''), (14, 1, 0, 0, 92, 2, '');
+INSERT INTO Dict_VIP_Func_Desc VALUES (1, 1, 'One sweep ticket a day', 1), (2, 2, 'Buy skill points', 1);
+
+-- Player levels 1..5 and the guides unlocked by level (ClassId 0, PropId 26 = level)
+INSERT INTO Dict_Player_Level VALUES (1, 1, 10, 100, 60, 1000, 0, 10), (2, 2, 12, 250, 62, 1200, 10, 12),
+	(3, 3, 14, 500, 64, 1400, 10, 14), (4, 4, 16, 900, 66, 1600, 12, 16), (5, 5, 18, 1500, 68, 1800, 12, 18);
+INSERT INTO Dict_User_Guide VALUES (1, 'Arena opens', 2, 8, '2'), (2, 'Mine opens', 2, 9, '2');
+INSERT INTO Dict_User_Guide_Limit VALUES (1, 1, 0, 0, 26, 3), (2, 2, 0, 0, 26, 5);
+
+-- Tasks, their targets and rewards
+INSERT INTO Dict_Task_Type VALUES (1, 'Main', 'MAIN'), (2, 'Daily', 'DAILY');
+INSERT INTO Dict_Task VALUES (101, 1, 'First blood', 0, 1, 0, 1, 'Win one battle'),
+	(102, 1, 'Collector', 0, 2, 101, 5, 'Gather three swords'), (201, 2, 'Month card', 1, 1, 0, 1, 'Claim the month card ruby');
+INSERT INTO Dict_Task_Target VALUES (1, 101, 1, 1, 0, 1, ''), (2, 102, 2, 2001, 0, 3, '');
+INSERT INTO Dict_Task_Reward VALUES (1, 101, 1, 0, -1, 1, 500, ''), (2, 101, 1, 0, -1, 2, 20, ''), (3, 102, 2, 0, -1, 1, 1000, '');
+
+-- Arena reward bands (Rank..RankMax; ObjId -1 = a currency of PropId)
+INSERT INTO Dict_Arena_Reward VALUES (1, 1, 1, 1, 0, -1, 2, 500, ''), (2, 1, 1, 1, 0, -1, 1, 10000, ''), (3, 1, 1, 1, 0, -1, 27, 100, ''),
+	(4, 1, 2, 10, 0, -1, 2, 300, ''), (5, 1, 2, 10, 0, -1, 27, 60, ''),
+	(6, 1, 11, 100, 0, -1, 2, 100, ''), (7, 1, 11, 100, 1, 2001, 0, 1, '');
+
+-- Mine search prices by search count
+INSERT INTO Dict_Search_Cost VALUES (1, 1, 0, 1, 100), (2, 2, 0, 1, 200), (3, 3, 0, 1, 400);
+
+-- Lottery boxes (PropId 42 bronze, 43 gold, 44 soul)
+INSERT INTO Dict_Box_Type VALUES (1, 1, 'Bronze box', 600, 5, 1.0, 'Ten bronze draws', 0, 0, 100, 100, 0, 0, 42),
+	(2, 2, 'Gold box', 86400, 1, 0.9, 'Ten gold draws', 0, 0, 100, 100, 0, 0, 43),
+	(3, 3, 'Soul box', 0, 0, 1.0, 'Ten soul draws', 1, 2, 100, 100, 0, 0, 44);
+
+-- Chapters and their open limits
+INSERT INTO Dict_Big_Copy VALUES (1, 1, 0, 'Green Vale', 0, 1, 'bg_vale'), (2, 1, 0, 'Iron Pass', 0, 2, 'bg_pass');
+INSERT INTO Dict_Big_Copy_Limit VALUES (1, 1, 0, 0, 26, 1), (2, 2, 0, 0, 26, 10), (3, 2, 1, 12, 0, 1);
+
+-- Heroes and head photos (HeroId 0 = own picture, else the hero's)
+INSERT INTO Dict_Hero VALUES
+	(1, 'Ares', 1, 1, 1, 20, 12, 8, 40, 10, 15, 10, 400, 0.05, 3001, 1000, 'A sword master', 'ares_voice', 1, 10, 2.0, 3.0, 0.5, 1, 'hero_ares', 0, 'ares_dead'),
+	(2, 'Lyra', 2, 2, 1, 8, 12, 22, 10, 40, 8, 14, 300, 0.03, 3002, 1000, 'A storm caller', 'lyra_voice', 3, 10, 1.8, 3.0, 0.5, 1, 'hero_lyra', 0, 'lyra_dead'),
+	(90, 'Goblin', 1, 1, 1, 5, 5, 5, 10, 0, 5, 5, 100, 0.0, 0, 0, 'A monster', '', 1, 1, 1.2, 3.0, 0.4, 0, 'mon_goblin', 1, '');
+INSERT INTO Dict_Head_Poto_Type VALUES (1, 'Player', 'Player pictures', 1, 0), (2, 'Hero', 'Hero pictures', 0, 0);
+INSERT INTO Dict_Head_Poto VALUES (1, 1, 0, 'head_knight', 1), (2, 1, 0, 'head_mage', 2), (3, 2, 1, 'head_ares', 1);
+
+-- Gold hand and PVP cool-down
+INSERT INTO Dict_Gold_Finger VALUES (1, 1, 0, 1.0), (2, 2, 10, 1.5), (3, 3, 20, 2.0);
+INSERT INTO Dict_Module_Cooling VALUES (0, 'PVP', 600, 10, 'PVP');
