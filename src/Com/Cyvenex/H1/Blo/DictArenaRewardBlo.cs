@@ -41,7 +41,7 @@ namespace Com.Cyvenex.H1.Blo
 
         public static List<DictArenaReward> GetArenaRewardList(int rank)
         {
-            string cacheKey = "DictArenaReward_TEMP_";
+            string cacheKey = "DictArenaReward_TEMP_" + rank;
             if (CacheManager.IsExist(cacheKey))
             {
                 return CacheManager.Get(cacheKey) as List<DictArenaReward>;
