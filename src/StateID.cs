@@ -157,4 +157,6 @@ public enum StateID
     UI_ARENA_SELECTHERO_SELECT,      // 竞技场选择武将界面-武将选中
     UI_ARENA_SELECTHERO_UNSELECT,    // 竞技场选择武将界面-武将取消选中
     UI_ARENA_SELECTHERO_CREATE,      // 竞技场选择武将界面-创建武将list
+
+    EMPTY_ID,                        // 不切换状态
 }
