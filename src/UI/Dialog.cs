@@ -48,19 +48,19 @@ namespace UI
 			mSetScale.duration = mDuration;
 			mSetScale.curve = curve;
 			mFadeAlpha = base.gameObject.GetComponent<TweenAlpha>();
-			mFadeAlpha.mFrom = mFadeAlphaFrom;
-			mFadeAlpha.mTo = mFadeAlphaTo;
+			mFadeAlpha.from = mFadeAlphaFrom;
+			mFadeAlpha.to = mFadeAlphaTo;
 			mFadeAlpha.amountPercent = mAmountPercent;
 			mFadeAlpha.duration = mDuration;
 			mPos = base.gameObject.GetComponent<TweenPosition>();
 			// Position moves from the origin to mPosTo; rotation goes from mRotateTo back to zero.
-			mPos.mFrom = new Vector3(0f, 0f);
-			mPos.mTo = new Vector3(mPosTo.x, mPosTo.y);
+			mPos.from = new Vector3(0f, 0f);
+			mPos.to = new Vector3(mPosTo.x, mPosTo.y);
 			mPos.amountPercent = mAmountPercent;
 			mPos.duration = mDuration;
 			mRotate = base.gameObject.GetComponent<TweenRotation>();
-			mRotate.mFrom = mRotateTo;
-			mRotate.mTo = new Vector3(0f, 0f, 0f);
+			mRotate.from = mRotateTo;
+			mRotate.to = new Vector3(0f, 0f, 0f);
 			mRotate.amountPercent = mAmountPercent;
 			mRotate.duration = mDuration;
 			mRotate.PlayForward();

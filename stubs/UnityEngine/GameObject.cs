@@ -171,6 +171,11 @@ namespace UnityEngine
             }
         }
 
+        public void SendMessage(string methodName, object value, SendMessageOptions options)
+        {
+            SendMessage(methodName, value);
+        }
+
         public static GameObject Find(string name)
         {
             if (name != null && name.Contains("/"))

@@ -1,0 +1,36 @@
+// Replacement of NGUI's widgets: UIWidget (colour, alpha, size, depth) and the drawn kinds UILabel (text),
+// UISprite (sprite name from an atlas) and UITexture (a texture). Nothing is drawn; the values are kept.
+using UnityEngine;
+
+public class UIWidget : MonoBehaviour
+{
+    public Color color = Color.white;
+    public int width = 100;
+    public int height = 100;
+    public int depth;
+
+    public float alpha
+    {
+        get { return color.a; }
+        set { color.a = value; }
+    }
+
+    /// <summary>Sizes the widget to its content; nothing is measured here, so the size stays.</summary>
+    public virtual void MakePixelPerfect()
+    {
+    }
+}
+
+public class UILabel : UIWidget
+{
+    public string text = string.Empty;
+}
+
+public class UISprite : UIWidget
+{
+    public string spriteName;
+}
+
+public class UITexture : UIWidget
+{
+}
