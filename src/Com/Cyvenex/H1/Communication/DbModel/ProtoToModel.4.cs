@@ -10,7 +10,7 @@ namespace Com.Cyvenex.H1.Communication.DbModel
         /// NullReferenceException as the foreach starts. A null element is handed to
         /// toDictGoodsQuality unchanged.
         /// </summary>
-        public static List<Com.Cyvenex.H1.DbModel.DictGoodsQuality> toDictGoodsQualitys(List<Communication.DictGoodsQuality> DictGoodsQualitys)
+        public static List<Com.Cyvenex.H1.DbModel.DictGoodsQuality> toDictGoodsQualitys(List<DictGoodsQuality> DictGoodsQualitys)
         {
             List<Com.Cyvenex.H1.DbModel.DictGoodsQuality> list = new List<Com.Cyvenex.H1.DbModel.DictGoodsQuality>();
             // Enumerating a List<T> throws InvalidOperationException if the list is changed during

@@ -11,13 +11,13 @@ namespace Com.Cyvenex.H1.Communication.DbModel
         /// element. A null list throws as soon as the loop starts. A null element throws inside
         /// toInstUnionPlayer. An empty list gives a new empty list, never null.
         /// </summary>
-        public static List<Com.Cyvenex.H1.DbModel.InstUnionPlayer> toInstUnionPlayers(List<Proto.InstUnionPlayer> protoInstUnionPlayers)
+        public static List<Com.Cyvenex.H1.DbModel.InstUnionPlayer> toInstUnionPlayers(List<InstUnionPlayer> protoInstUnionPlayers)
         {
             List<Com.Cyvenex.H1.DbModel.InstUnionPlayer> m_InstUnionPlayers = new List<Com.Cyvenex.H1.DbModel.InstUnionPlayer>();
             // Output order follows input order, so index i of the result always comes from index i
             // of the input. Duplicates are kept: two equal records become two separate model
             // objects.
-            foreach (Proto.InstUnionPlayer protoInstUnionPlayer in protoInstUnionPlayers)
+            foreach (InstUnionPlayer protoInstUnionPlayer in protoInstUnionPlayers)
             {
                 Com.Cyvenex.H1.DbModel.InstUnionPlayer m = toInstUnionPlayer(protoInstUnionPlayer);
                 m_InstUnionPlayers.Add(m);

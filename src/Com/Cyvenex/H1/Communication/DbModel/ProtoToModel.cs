@@ -11,7 +11,7 @@ namespace Com.Cyvenex.H1.Communication.DbModel
     /// the prefix would make source and target the same type. A member added to a database type but
     /// not assigned here keeps its default value (0, false or null) after conversion.
     /// </summary>
-    public class ProtoToModel
+    public partial class ProtoToModel
     {
         /// <summary>
         /// All converters are static, so nothing needs an instance; this constructor holds no

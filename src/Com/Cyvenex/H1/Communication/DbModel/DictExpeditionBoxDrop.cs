@@ -1,0 +1,22 @@
+using ProtoBuf;
+
+namespace Com.Cyvenex.H1.Communication.DbModel
+{
+	/// <summary>
+	/// DictExpeditionBoxDrop as the server sends it; ProtoToModel.toDictExpeditionBoxDrop copies it into the client record.
+	/// </summary>
+	[ProtoContract]
+	public class DictExpeditionBoxDrop
+	{
+		[ProtoMember(1)] public int EBDId { get; set; }
+		[ProtoMember(2)] public int Type { get; set; }
+		[ProtoMember(3)] public int ClassId { get; set; }
+		[ProtoMember(4)] public int ObjId { get; set; }
+		[ProtoMember(5)] public int PropId { get; set; }
+		[ProtoMember(6)] public double ValNum { get; set; }
+		[ProtoMember(7)] public double ValMaxNum { get; set; }
+		[ProtoMember(8)] public string ValType { get; set; }
+		[ProtoMember(9)] public double MinChargeOdds { get; set; }
+		[ProtoMember(10)] public double MaxChargeOdds { get; set; }
+	}
+}

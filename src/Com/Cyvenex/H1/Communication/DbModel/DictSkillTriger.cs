@@ -1,0 +1,15 @@
+using ProtoBuf;
+
+namespace Com.Cyvenex.H1.Communication.DbModel
+{
+	/// <summary>
+	/// DictSkillTriger as the server sends it; ProtoToModel.toDictSkillTriger copies it into the client record.
+	/// </summary>
+	[ProtoContract]
+	public class DictSkillTriger
+	{
+		[ProtoMember(1)] public int STId { get; set; }
+		[ProtoMember(2)] public string STName { get; set; }
+		[ProtoMember(3)] public string StaticName { get; set; }
+	}
+}

@@ -1,0 +1,19 @@
+using ProtoBuf;
+
+namespace Com.Cyvenex.H1.Communication.DbModel
+{
+	/// <summary>
+	/// DictVIPReward as the server sends it; ProtoToModel.toDictVIPReward copies it into the client record.
+	/// </summary>
+	[ProtoContract]
+	public class DictVIPReward
+	{
+		[ProtoMember(1)] public int VRId { get; set; }
+		[ProtoMember(2)] public int VLId { get; set; }
+		[ProtoMember(3)] public int ClassId { get; set; }
+		[ProtoMember(4)] public int ObjId { get; set; }
+		[ProtoMember(5)] public int PropId { get; set; }
+		[ProtoMember(6)] public double ValNum { get; set; }
+		[ProtoMember(7)] public string Content { get; set; }
+	}
+}

@@ -1,0 +1,20 @@
+using ProtoBuf;
+
+namespace Com.Cyvenex.H1.Communication.DbModel
+{
+	/// <summary>
+	/// InstPlayerMailAccessory as the server sends it; ProtoToModel.toInstPlayerMailAccessory copies it into the client record.
+	/// </summary>
+	[ProtoContract]
+	public class InstPlayerMailAccessory
+	{
+		[ProtoMember(1)] public int PMAId { get; set; }
+		[ProtoMember(2)] public int PMId { get; set; }
+		[ProtoMember(3)] public int ClassId { get; set; }
+		[ProtoMember(4)] public int ObjId { get; set; }
+		[ProtoMember(5)] public int PropId { get; set; }
+		[ProtoMember(6)] public double ValNum { get; set; }
+		[ProtoMember(7)] public string ValType { get; set; }
+		[ProtoMember(8)] public bool IsShow { get; set; }
+	}
+}
