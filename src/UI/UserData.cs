@@ -333,13 +333,13 @@ public class UserData
 		int cost = 0;
 		// The buy count is used as the index; once past the end of the list, the last cost
 		// applies.
-		if (StaticData.H1Data.buyCostList.Length > StaticData.H1Data.localSkillEachBuyNum)
+		if (StaticData.LoginUserInfo.buyCostList.Length > StaticData.LoginUserInfo.localSkillEachBuyNum)
 		{
-			cost = StaticData.H1Data.buyCostList[StaticData.H1Data.localSkillEachBuyNum];
+			cost = StaticData.LoginUserInfo.buyCostList[StaticData.LoginUserInfo.localSkillEachBuyNum];
 		}
 		else
 		{
-			cost = StaticData.H1Data.buyCostList[StaticData.H1Data.buyCostList.Length - 1];
+			cost = StaticData.LoginUserInfo.buyCostList[StaticData.LoginUserInfo.buyCostList.Length - 1];
 		}
 		cost = (int)(cost * rate);
 		// The result of AddRuby is ignored, so a failed payment still grants 10 points.
@@ -536,9 +536,9 @@ public class UserData
 	{
 		System.DateTime startTime = System.DateTime.Now;
 		int exp = StaticData.battleResult.rewardExp;
-		StaticData.H1Data.AddExp(exp);
+		StaticData.LoginUserInfo.AddExp(exp);
 		int money = StaticData.battleResult.rewardMoney;
-		StaticData.H1Data.AddMoney(money);
+		StaticData.LoginUserInfo.AddMoney(money);
 		RedPointDisplay.InquiryDisplayRedPoint();
 		System.TimeSpan costTime = System.DateTime.Now - startTime;
 		Debug.Log("UserData OnBattleOverHandler Cost Time: " + costTime.TotalMilliseconds);
@@ -548,23 +548,23 @@ public class UserData
 	{
 		if (StaticData.unionData != null)
 		{
-			StaticData.unionData.todayTotalWorshipTimes = DictVIPDataBlo.GetWorShipMaxTimes(StaticData.H1Data.vipLevel);
+			StaticData.unionData.todayTotalWorshipTimes = DictVIPDataBlo.GetWorShipMaxTimes(StaticData.LoginUserInfo.vipLevel);
 		}
-		if (StaticData.H1Data != null)
+		if (StaticData.LoginUserInfo != null)
 		{
-			StaticData.H1Data.skillBuyChance = DictVIPDataBlo.GetUpgradeSkillBuyChanceByVIPLevel(StaticData.H1Data.vipLevel);
-			StaticData.H1Data.forceUseCount = DictVIPDataBlo.GetUpgradeSkillMaxNumByVIPLevel(StaticData.H1Data.vipLevel);
-			StaticData.H1Data.goldFingerMaxCount = DictVIPDataBlo.GetGoldFingleMaxCountByVIPLevel(StaticData.H1Data.vipLevel);
+			StaticData.LoginUserInfo.skillBuyChance = DictVIPDataBlo.GetUpgradeSkillBuyChanceByVIPLevel(StaticData.LoginUserInfo.vipLevel);
+			StaticData.LoginUserInfo.forceUseCount = DictVIPDataBlo.GetUpgradeSkillMaxNumByVIPLevel(StaticData.LoginUserInfo.vipLevel);
+			StaticData.LoginUserInfo.goldFingerMaxCount = DictVIPDataBlo.GetGoldFingleMaxCountByVIPLevel(StaticData.LoginUserInfo.vipLevel);
 		}
 		if (StaticData.yuanZhengData != null)
 		{
-			StaticData.yuanZhengData.totalTimes = DictVIPDataBlo.GetYuanZhengTotalTimesByVIP(StaticData.H1Data.vipLevel);
+			StaticData.yuanZhengData.totalTimes = DictVIPDataBlo.GetYuanZhengTotalTimesByVIP(StaticData.LoginUserInfo.vipLevel);
 		}
-		StaticData.mineralMaxCount = DictVIPDataBlo.GetMineralMaxCountByVip(StaticData.H1Data.vipLevel);
+		StaticData.mineralMaxCount = DictVIPDataBlo.GetMineralMaxCountByVip(StaticData.LoginUserInfo.vipLevel);
 		UI.UITask task = UI.UITask.GetPlayerTaskByTaskId(13);
 		if (task != null)
 		{
-			task.taskConditions[0].targetValue = (double)DictVIPDataBlo.GetWipeOutJuanByVIPLevel(StaticData.H1Data.vipLevel);
+			task.taskConditions[0].targetValue = (double)DictVIPDataBlo.GetWipeOutJuanByVIPLevel(StaticData.LoginUserInfo.vipLevel);
 			if (task.taskConditions[0].targetValue != 0 && task.status != 2 && task.status != 3)
 			{
 				task.status = 1;
