@@ -230,18 +230,18 @@ public class UserData
     public void SetData(InstPlayer data)
     {
         bool  ture = true;
-		playerId = data.ID; 
-		name = data.Name; 
-		headPhotoId  = (int)data.HPID; 
-        headPhotoResourceName = DictPlayerInfoBlo.GetHeadPhotoResourceNameByHPId((int)data.HPID);	
-		macAddr   = data.MacAddr; 
+		playerId = data.PId; 
+		name = data.NickName; 
+		headPhotoId  = (int)data.HPId; 
+        headPhotoResourceName = DictPlayerInfoBlo.GetHeadPhotoResourceNameByHPId((int)data.HPId);	
+		macAddr   = data.DeviceKey; 
 		serverConfigDataHashMd5   = data.ServerConfigDataHashMd5; 
 		isNewPlayer  = data.IsNewPlayer==ture?true:false; 
-		localPower = data.Stamina;  
+		localPower = data.CurrentPower;  
         // The maximum VIP level is one less than the table's entry count; at that level
         // vipLevelExpLimit is -1.
         vipLevelLimit = DictVipLevelBlo.GetAllVip().Count - 1;
-        vipLevel = DictVIPDataBlo.GetVIPLevelById((int)data.VIPLevel);
+        vipLevel = DictVIPDataBlo.GetVIPLevelById((int)data.VLId);
         if (vipLevel >= vipLevelLimit)
         {
             vipLevelExpLimit = -1;
@@ -250,14 +250,14 @@ public class UserData
         {
             vipLevelExpLimit = DictVIPDataBlo.GetVIPLevelUpMaxById( vipLevel );
         }
-        skillUpgradeCount = data.SkillUpgradeCount.Value;
+        skillUpgradeCount = data.SkillPointNum;
 		// This must be set before SetLastSkillTime, which uses it as the countdown maximum.
 		forceUseCount = DictVIPDataBlo.GetUpgradeSkillMaxNumByVIPLevel(vipLevel);
 		skillBuyChance = DictVIPDataBlo.GetUpgradeSkillBuyChanceByVIPLevel(vipLevel);
 		buyLearnSkillPointFunctionOpenLevel = DictVIPDataBlo.GetBuySkillPointFunctionOpenLevel();
-		SetLastSkillTime(data.LastSkillTime.Value);  
-		localLevel = data.Lev;     
-		localExp = data.Exp;      
+		SetLastSkillTime(data.CycSkillPointTime);  
+		localLevel = data.PLId;     
+		localExp = data.PCurrentExp;      
 		// Sets staminaLimit and the level-up data; countDownPower is created separately in
 		// SetLastPowerTime.
 		RefreshLevelData(localLevel);
@@ -267,9 +267,8 @@ public class UserData
 	}
     public void SetData(InstPlayerEconomy data)
     {
-        if (data.Copper.HasValue)
         {
-            localMoney = data.Copper.Value;
+            localMoney = data.Gold;
         }
         
 		if (data.Ruby.HasValue)
@@ -277,12 +276,12 @@ public class UserData
 			localGold = data.Ruby.Value;
 		}
 		localSkillLevel = data.LearnSkillPoint.Value;
-		pvpMoney = data.PvpPoint;
+		pvpMoney = data.PVPPoint;
 		contributionInfo = data.ContributionInfo;
-		contribution = data.Contribution;
+		contribution = data.GuildMoney;
 		yzMoney = data.YZMoney;
 		remainSkillUpgradePoint = localSkillLevel;
-		actionPoints =  data.ActionPoints.Value;
+		actionPoints =  data.WorldBossMoney;
 	}
     
 
@@ -424,10 +423,10 @@ public class UserData
 	{
 		localLevel = level;
 		DictPlayerLevel levelData = DictPlayerLevelBlo.GetPlayerLevelData(level);
-		staminaLimit = levelData.StaminaLimit;
-		levelUpExp = levelData.LevelUpExp;
+		staminaLimit = levelData.Power;
+		levelUpExp = levelData.LevUpExp;
 		friendLimit = levelData.FriendLimit;
-		levelUpPowerReward = levelData.PowerReward.Value;
+		levelUpPowerReward = levelData.AddPower.Value;
 		if (countDownPower != null)
 		{
 			countDownPower.ResetCurrentAndMax(localPower, staminaLimit);
@@ -478,7 +477,7 @@ public class UserData
 			DictPlayerLevel oldLevelData = DictPlayerLevelBlo.GetPlayerLevelData(oldLevel);
 			DictPlayerLevel newLevelData = DictPlayerLevelBlo.GetPlayerLevelData(newLevel);
 			List<int> unlockModels = DictUserGuideBlo.GetUnlockUserGuideModelsByLevel(oldLevel, newLevel);
-			BoxManager.ShowLevelUpWindow(oldLevel, newLevel, oldPower, currentPower, oldLevelData.StaminaLimit, newLevelData.StaminaLimit, oldLevelData.FriendLimit, newLevelData.FriendLimit, unlockModels);
+			BoxManager.ShowLevelUpWindow(oldLevel, newLevel, oldPower, currentPower, oldLevelData.Power, newLevelData.Power, oldLevelData.FriendLimit, newLevelData.FriendLimit, unlockModels);
 			DataMessageTool.AddMessage(DataMessage.ASK_MISSION_STATUS, null);
 		}
 		Debug.Log("EXP:" + localExp + "Level:" + localLevel);

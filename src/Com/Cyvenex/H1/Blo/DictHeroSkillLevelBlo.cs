@@ -48,8 +48,8 @@ namespace Com.Cyvenex.H1.Blo
 
             if (dbModel != null)
             {
-                // Throws if the row exists but CostGold is null.
-                return dbModel.CostGold.Value;
+                // Throws if the row exists but GrowSkillCostGold is null.
+                return dbModel.GrowSkillCostGold.Value;
             }
 
             return 0;

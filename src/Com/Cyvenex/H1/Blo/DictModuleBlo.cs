@@ -17,7 +17,7 @@ namespace Com.Cyvenex.H1.Blo
 
 
         /// <summary>
-        /// Collects names of modules whose NormalLevel lies in (normalLimitLev, eliteLimitLev],
+        /// Collects names of modules whose OpenPLId lies in (normalLimitLev, eliteLimitLev],
         /// space separated with a trailing space. Example: limits 5 and 8 take levels 6, 7 and 8.
         /// </summary>
         public static string GetModuleLimitUnLock(int normalLimitLev,int eliteLimitLev)
@@ -29,11 +29,11 @@ namespace Com.Cyvenex.H1.Blo
             foreach (DictModule _item in _dictModuleList)
             {
                 //检查普通的建筑分配
-                if (_item.NormalLevel != null && _item.NormalLevel.Value > normalLimitLev)
+                if (_item.OpenPLId != null && _item.OpenPLId.Value > normalLimitLev)
                 {
-                    if (_item.NormalLevel.Value <= eliteLimitLev)
+                    if (_item.OpenPLId.Value <= eliteLimitLev)
                     {
-                        resultModule += _item.mname;
+                        resultModule += _item.Name;
 
                         resultModule += " ";
                     }

@@ -21,8 +21,8 @@ namespace Com.Cyvenex.H1.Blo
             }
 
 
-            // Queries the Dao a second time; throws if framework is null.
-            return DictModuleCoolingDao.GetModel(buildingId).framework.Value;
+            // Queries the Dao a second time.
+            return DictModuleCoolingDao.GetModel(buildingId).Time;
         }
     }
 }

@@ -48,8 +48,8 @@ namespace Com.Cyvenex.H1.Blo
             // No row for the level gives 0 gold fingers.
             if (dictPlayerLevelList.Count > 0)
             {
-                // Throws if JFE is null on the found row.
-                return (int)dictPlayerLevelList[0].JFE;
+                // Throws if GoldFingerNum is null on the found row.
+                return (int)dictPlayerLevelList[0].GoldFingerNum;
             }
 
             return 0;

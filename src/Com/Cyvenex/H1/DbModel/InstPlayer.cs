@@ -46,5 +46,11 @@ namespace Com.Cyvenex.H1.DbModel
 		public int PCId { get { return _PCId; } set { _PCId = value; } }
 		private long _LastRequstTime;
 		public long LastRequstTime { get { return _LastRequstTime; } set { _LastRequstTime = value; } }
+		private string _ServerConfigDataHashMd5;
+		public string ServerConfigDataHashMd5 { get { return _ServerConfigDataHashMd5; } set { _ServerConfigDataHashMd5 = value; } }
+		private bool _IsNewPlayer;
+		public bool IsNewPlayer { get { return _IsNewPlayer; } set { _IsNewPlayer = value; } }
+		private long? _LastGoldFingerTime;
+		public long? LastGoldFingerTime { get { return _LastGoldFingerTime; } set { _LastGoldFingerTime = value; } }
 	}
 }

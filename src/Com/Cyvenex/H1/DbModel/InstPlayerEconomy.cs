@@ -20,5 +20,9 @@ namespace Com.Cyvenex.H1.DbModel
 		public int GuildMoney { get { return _GuildMoney; } set { _GuildMoney = value; } }
 		private int _WorldBossMoney;
 		public int WorldBossMoney { get { return _WorldBossMoney; } set { _WorldBossMoney = value; } }
+		private int? _LearnSkillPoint;
+		public int? LearnSkillPoint { get { return _LearnSkillPoint; } set { _LearnSkillPoint = value; } }
+		private string _ContributionInfo;
+		public string ContributionInfo { get { return _ContributionInfo; } set { _ContributionInfo = value; } }
 	}
 }
