@@ -1,0 +1,4 @@
+// ServerTimerTool imports this namespace; the first commit declares nothing in it.
+namespace ErrorCode
+{
+}

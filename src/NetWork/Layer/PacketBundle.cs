@@ -1,0 +1,90 @@
+using System;
+using System.Buffers.Binary;
+using System.Collections.Generic;
+using System.IO;
+using Com.Cyvenex.H1.Communication;
+using ProtoBuf;
+
+namespace NetWork.Layer
+{
+	/// <summary>
+	/// The wire format shared by the game and the server: a packet is the op code (4 bytes, network
+	/// order) followed by the message encoded with protobuf-net. A request carries its op; the reply
+	/// carries the same op, or ERROR_OP with an ErrorMessage body.
+	/// </summary>
+	public class PacketBundle
+	{
+		public const int ERROR_OP = 10001;
+
+		/// <summary>
+		/// Request op to { request class, reply class }. A null reply class means the reply has no body.
+		/// </summary>
+		private static readonly Dictionary<int, Type[]> ops = new Dictionary<int, Type[]>
+		{
+			{ 10084, new Type[] { typeof(CSInitPlayerExtends), typeof(SCInitPlayerExtends) } },
+			{ 10158, new Type[] { typeof(CSGameState), typeof(SCGameState) } },
+			{ 10194, new Type[] { typeof(CSChangeLastLoginTime), null } },
+			{ 10196, new Type[] { typeof(CSRefreshData), typeof(SCRefreshData) } },
+			{ 10265, new Type[] { typeof(CSRefreshGoods), null } },
+		};
+
+		/// <summary>
+		/// Encodes op and msg (null: no body) into data.
+		/// </summary>
+		public static void ToMsg(int op, object msg, out byte[] data)
+		{
+			MemoryStream stream = new MemoryStream();
+			byte[] head = new byte[4];
+			BinaryPrimitives.WriteInt32BigEndian(head, op);
+			stream.Write(head, 0, 4);
+			if (msg != null)
+			{
+				Serializer.NonGeneric.Serialize(stream, msg);
+			}
+			data = stream.ToArray();
+		}
+
+		/// <summary>
+		/// Reads the op of a packet and decodes its body as type (null: no body, gives null).
+		/// </summary>
+		public static object FromMsg(byte[] data, Type type, out int op)
+		{
+			op = BinaryPrimitives.ReadInt32BigEndian(data);
+			if (type == null)
+			{
+				return null;
+			}
+			return Serializer.NonGeneric.Deserialize(type, new MemoryStream(data, 4, data.Length - 4));
+		}
+
+		/// <summary>
+		/// The request class of op, or null for an op that the table lacks.
+		/// </summary>
+		public static Type RequestType(int op)
+		{
+			Type[] types;
+			return ops.TryGetValue(op, out types) ? types[0] : null;
+		}
+
+		/// <summary>
+		/// The reply class of a request op; null when the reply has no body.
+		/// </summary>
+		public static Type ReplyType(int op)
+		{
+			Type[] types;
+			return ops.TryGetValue(op, out types) ? types[1] : null;
+		}
+
+		/// <summary>
+		/// Decodes the reply to a request of op: its body is the op's reply class, or an ErrorMessage
+		/// when the server answered ERROR_OP.
+		/// </summary>
+		public static Packet ToPacket(int op, byte[] data)
+		{
+			Packet packet = new Packet();
+			int head = BinaryPrimitives.ReadInt32BigEndian(data);
+			packet.PBody = FromMsg(data, head == ERROR_OP ? typeof(ErrorMessage) : ReplyType(op), out packet.cmdId);
+			return packet;
+		}
+	}
+}
