@@ -73,7 +73,7 @@ public class ChatSharePVPBox : MonoBehaviour {
 		if(result) {
 			// The reply carries the refreshed list for the channel the share was sent on, which
 			// can differ from the channel now shown.
-			StaticChatCtrl.RefreshChatList(m_eType, ((SCChatGet)(response.Data)).chatList);
+			StaticChatCtrl.RefreshChatList(m_eType, ((SCChatGet)(response.PBody)).chatList);
 			BoxManager.CreatePopupTextBox(LanguageTools.GetText(2713));
 			// The world count only goes up and rubies only drop here when the count was already at
 			// ten or more, so free shares do not move the count.

@@ -135,7 +135,7 @@ public class SDKTools
 	{
 		if (ret)
 		{
-			Com.Cyvenex.H1.Communication.SCCheckSDK checkSdkRet = (Com.Cyvenex.H1.Communication.SCCheckSDK)packet.Content;
+			Com.Cyvenex.H1.Communication.SCCheckSDK checkSdkRet = (Com.Cyvenex.H1.Communication.SCCheckSDK)packet.PBody;
 			if (platformID == 42 || platformID == 1)
 			{
 				SDK_Object.AnotherFunc(105, checkSdkRet.isNewAccount);
@@ -223,7 +223,7 @@ public class SDKTools
 
 			if(platformID==51)
 			{
-				SCCheckOrderApple checkRet = (SCCheckOrderApple)packet.Content;
+				SCCheckOrderApple checkRet = (SCCheckOrderApple)packet.PBody;
 				successOrder = checkRet.successOrder;	
 				player = checkRet.player;
 				playerEconomy = checkRet.playerEconomy;
@@ -231,7 +231,7 @@ public class SDKTools
 			}
 			else
 			{
-				SCCheckOrder checkRet = (SCCheckOrder)packet.Content;
+				SCCheckOrder checkRet = (SCCheckOrder)packet.PBody;
 				successOrder = checkRet.successOrder;	
 				player = checkRet.player;
 				playerEconomy = checkRet.playerEconomy;
@@ -334,7 +334,7 @@ public class SDKTools
 	{
 		if (ret)
 		{
-			SCRefreshData rr = (SCRefreshData)packet.Content;
+			SCRefreshData rr = (SCRefreshData)packet.PBody;
 			
 			Com.Cyvenex.H1.DbModel.InstPlayer p = Com.Cyvenex.H1.Communication.DbModel.ProtoToModel.toInstPlayer(rr.playerBaseInfo);
 			StaticData.LoginUserInfo.SetData(p);

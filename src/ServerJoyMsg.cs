@@ -170,7 +170,7 @@ public class RedPointDisplay
     {
         if (presult)
         {
-            Com.Cyvenex.H1.Communication.SCGameState _gameState = (Com.Cyvenex.H1.Communication.SCGameState)ppacket.body;
+            Com.Cyvenex.H1.Communication.SCGameState _gameState = (Com.Cyvenex.H1.Communication.SCGameState)ppacket.PBody;
             StaticData.isShowArenaRedPoint = (_gameState.isShowArena == 1);//判断是否有未读消息
             StaticData.isShowMailRedPoint = (_gameState.isShowMail == 1);//判断是否有未读消息
             StaticData.isFreeGamble = _gameState.isFreeGamble == 1;//免费竞猜

@@ -84,7 +84,7 @@ public class TickKit : MonoBehaviour
 	{
 		if (ret)
 		{
-			SCRefreshData rr = (SCRefreshData)packet.Content;
+			SCRefreshData rr = (SCRefreshData)packet.PBody;
 			
 			Com.Cyvenex.H1.DbModel.InstPlayer p = Com.Cyvenex.H1.Communication.DbModel.ProtoToModel.toInstPlayer(rr.playerBaseInfo);
 			StaticData.LoginUserInfo.SetData(p);
@@ -107,7 +107,7 @@ public class TickKit : MonoBehaviour
 	{
 		if (ret)
 		{
-			SCInitPlayerExtends scRankData = (SCInitPlayerExtends)msg.Content;
+			SCInitPlayerExtends scRankData = (SCInitPlayerExtends)msg.PBody;
 			
 			List<Com.Cyvenex.H1.DbModel.InstPlayerCopy> copyCountList = Com.Cyvenex.H1.Communication.DbModel.ProtoToModel.toInstPlayerCopys(scRankData.needResetCopys);
 			StaticData.InitCopys(copyCountList, true);

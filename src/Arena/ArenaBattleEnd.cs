@@ -194,7 +194,7 @@ namespace Arena
             List<WuLinBattleInfo> battleInfo = GetNextStateList();
             if (isSucceed)
             {
-                SCGetWuLinInfo scg = (SCGetWuLinInfo)packet.m_Protocol;
+                SCGetWuLinInfo scg = (SCGetWuLinInfo)packet.PBody;
                 arenaController.SetAllData(scg);
                 RefreshUIAfterFinish();
             }

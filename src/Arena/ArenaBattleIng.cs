@@ -200,7 +200,7 @@ namespace Arena
         {
             if (isSucceed)
             {
-                SCGetWuLinInfo scg = (SCGetWuLinInfo)packet.m_Protocol;
+                SCGetWuLinInfo scg = (SCGetWuLinInfo)packet.PBody;
                 arenaController.SetAllData(scg);
                 // Redraws only if the battle panel is open; otherwise the new data shows on the
                 // next panel switch.

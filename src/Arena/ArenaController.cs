@@ -261,7 +261,7 @@ namespace Arena
         {
             if (bResult)
             {
-                SCRefreshWuLinInfo _kResult = (SCRefreshWuLinInfo)packetData._ProtoObject;
+                SCRefreshWuLinInfo _kResult = (SCRefreshWuLinInfo)packetData.PBody;
                 SetArenaBaseInfo(_kResult.baseInfo);
             }
             // Cleared on failure too, otherwise a failed reply would block every later refresh.
@@ -634,7 +634,7 @@ namespace Arena
         {
             if (bResult)
             {
-                SCAskForbidPlayerInfo _kResult = (SCAskForbidPlayerInfo)packetData._ProtoObject;
+                SCAskForbidPlayerInfo _kResult = (SCAskForbidPlayerInfo)packetData.PBody;
                 // Replaces the shared opponent list with the server's line-up before the result
                 // page reads it.
                 ArenaData._kArenaList = _kResult.attackHeros;
@@ -682,7 +682,7 @@ namespace Arena
         {
             if (bResult)
             {
-                SCAskGuessAllInfo _kResult = (SCAskGuessAllInfo)packetData._ProtoObject;
+                SCAskGuessAllInfo _kResult = (SCAskGuessAllInfo)packetData.PBody;
 
                 m_kView.m_kArenaGuessMain.Show(_kResult.costStr, _kResult.player, _kResult.guessPid, _kResult.guessInfo);
             }
@@ -914,7 +914,7 @@ namespace Arena
         {
             if (bResult)
             {
-                SCAskWuLinBattleInfo _kResult = (SCAskWuLinBattleInfo)packetData._ProtoObject;
+                SCAskWuLinBattleInfo _kResult = (SCAskWuLinBattleInfo)packetData.PBody;
 
                 bool _bResult = false;
                 try

@@ -132,7 +132,7 @@ namespace Arena
 		{
 			if (result)
 			{
-				SCAskMyWuLinHeroInfo sc = (SCAskMyWuLinHeroInfo)packet.ࢋ;
+				SCAskMyWuLinHeroInfo sc = (SCAskMyWuLinHeroInfo)packet.PBody;
 				ArenaData.ࡄ = sc.groupInfo;
 				controller.ViewHadApply(true);
 				

@@ -164,7 +164,7 @@ namespace Arena
 						{
 							CSAskMyWuLinHeroInfo ask = new CSAskMyWuLinHeroInfo();
 							ask.type = 4;
-							NetManager.jum.SendHttp((int)0x2807, ask, AskGroupDone, true);
+							NetManager.Instance.SendHttp((int)0x2807, ask, AskGroupDone, true);
 						}
 					}
 				}
@@ -175,7 +175,7 @@ namespace Arena
 		{
 			if (result)
 			{
-				SCAskMyWuLinHeroInfo sc = (SCAskMyWuLinHeroInfo)packet.ࢋ;
+				SCAskMyWuLinHeroInfo sc = (SCAskMyWuLinHeroInfo)packet.PBody;
 				ArenaData.ࡄ = sc.groupInfo;
 				if (controller.enz == 32)
 				{

@@ -161,7 +161,7 @@ namespace Arena
 			if (result && controller.ࣈ.ࡪ.gameObject.activeSelf)
 			{
 				Debug.LogWarning("[DEBUG] Update Battle Group List");
-				SCGetWuLinBattleByRound sCGetWuLinBattleByRound = (SCGetWuLinBattleByRound)packet.ࢋ;
+				SCGetWuLinBattleByRound sCGetWuLinBattleByRound = (SCGetWuLinBattleByRound)packet.PBody;
 				ArenaData.ࡖ = sCGetWuLinBattleByRound.battle;
 				controller.ࣈ.ࡪ.UpdateList();
 			}

@@ -126,7 +126,7 @@ namespace Arena
 					if (ArenaData.ࡖ.Count <= 0)
 					{
 						CSGetWuLinInfo ask = new CSGetWuLinInfo();
-						NetManager.jum.SendHttp((int)0x2801, ask, AskGroupDone, true);
+						NetManager.Instance.SendHttp((int)0x2801, ask, AskGroupDone, true);
 					}
 				}
 			}
@@ -136,7 +136,7 @@ namespace Arena
 		{
 			if (result)
 			{
-				SCGetWuLinInfo sc = (SCGetWuLinInfo)packet.ࢋ;
+				SCGetWuLinInfo sc = (SCGetWuLinInfo)packet.PBody;
 				// SetAllData refreshes the controller before the view is chosen from its updated
 				// eny and enz.
 				controller.SetAllData(sc);

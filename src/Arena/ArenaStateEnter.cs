@@ -68,7 +68,7 @@ namespace Arena
 		{
 			//发送请求
 			CSGetWuLinInfo cSGetWuLinInfo = new CSGetWuLinInfo();
-			NetManager.jum.SendHttp((int)0x2801, cSGetWuLinInfo, AskArenaDataDown, true);
+			NetManager.Instance.SendHttp((int)0x2801, cSGetWuLinInfo, AskArenaDataDown, true);
 		}
 		
 		/// <summary>
@@ -79,7 +79,7 @@ namespace Arena
 		{
 			if (ret)
 			{		
-				SCGetWuLinInfo sCGetWuLinInfo = (SCGetWuLinInfo)packet.ࢋ;	
+				SCGetWuLinInfo sCGetWuLinInfo = (SCGetWuLinInfo)packet.PBody;	
 				controller.SetAllData(sCGetWuLinInfo);
 				this.dataReady = true;
 			}

@@ -236,7 +236,7 @@ namespace Chat {
 		
 		private void SendDone(NetWork.Layer.Packet response, bool result) {
 			if(result) {
-				SCChatGet chatGet = (SCChatGet)response.Data;
+				SCChatGet chatGet = (SCChatGet)response.PBody;
 				StaticChatCtrl.RefreshChatList(StaticChatCtrl.s_eSendChatType, chatGet.chatList);
 				CreateChatItem(StaticChatCtrl.s_eSendChatType);
 				// The world count is checked against the current channel, not s_eSendChatType.
@@ -244,7 +244,7 @@ namespace Chat {
 					StaticChatCtrl.s_nWorldChatTimes += 1;
 				}
 			} else if(response.cmdId == 10001) {
-				BoxManager.CreateMsgBox(((ErrorMessage)response.Data).msg);
+				BoxManager.CreateMsgBox(((ErrorMessage)response.PBody).msg);
 			}
 			// Input is cleared and the send lock released on both success and failure, so the
 			// button never stays disabled.

@@ -114,7 +114,7 @@ namespace Chat
             // A reply arriving after the state was left, or after the chat was shown, is dropped.
             if ((success && this.bselfenter) && this._chatCtrl.isHide)
             {
-                SCChatGet info = (SCChatGet) packet.content;
+                SCChatGet info = (SCChatGet) packet.PBody;
                 StaticChatCtrl.RefreshChatList(StaticChatCtrl.syncChatType, info.chatList);
                 this._chatCtrl.CreateChatItem(StaticChatCtrl.syncChatType);
             }

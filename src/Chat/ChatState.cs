@@ -98,7 +98,7 @@ namespace Chat {
 		
 		private void AskWorldTimesDone(NetWork.Layer.Packet response, bool result) {
 			if(result) {
-				StaticChatCtrl.s_nWorldChatTimes = ((SCChatGetWorldTimes)response.Data).sendWorldTimes;
+				StaticChatCtrl.s_nWorldChatTimes = ((SCChatGetWorldTimes)response.PBody).sendWorldTimes;
 				Debug.Log("ChatCtrl.s_nWorldChatTimes: " + StaticChatCtrl.s_nWorldChatTimes);
 			}
 			// The list is asked for even when the count request failed, so the channel still
@@ -117,7 +117,7 @@ namespace Chat {
 		
 		private void AskChatListDone(NetWork.Layer.Packet response, bool result) {
 			if(result) {
-				SCChatGet chatGet = (SCChatGet)response.Data;
+				SCChatGet chatGet = (SCChatGet)response.PBody;
 				StaticChatCtrl.RefreshChatList(StaticChatCtrl.s_eLastChatType, chatGet.chatList);
 				m_Control.CreateChatItem(StaticChatCtrl.s_eLastChatType);
 			}

@@ -401,7 +401,7 @@ namespace GoldHandLogic
         {
             if (success)
             {
-                ((GoldHandControl)m_FSMControl).scDiamondSweep = (SCUseGoldFinger)msg.ProtocolBody;
+                ((GoldHandControl)m_FSMControl).scDiamondSweep = (SCUseGoldFinger)msg.PBody;
                 m_eNext = Next.DONE;
                 DataMessageTool.AddMessage(DataMessage.ASK_MISSION_STATUS, null);
             }

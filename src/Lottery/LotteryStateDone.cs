@@ -100,7 +100,7 @@ namespace Lottery
 		{
 			if (success)
 			{
-				SCGamble resp = (SCGamble)msg.protocbuf;
+				SCGamble resp = (SCGamble)msg.PBody;
 				List<GambleResult> list = resp.itemList;
 				control.SetDropList(list);
 				// Equipment amounts are summed per ObjId so the store is updated once with the

@@ -69,7 +69,7 @@ namespace Lottery
 		{
 			if (success)
 			{
-				SCAskBoxList res = (SCAskBoxList)msg.protocbuf;
+				SCAskBoxList res = (SCAskBoxList)msg.PBody;
 				// Discounts are fetched in a chain: box list, then mid 15 for the ten-draw
 				// multiplier, then mid 16 for the VIP multiplier; only the last reply enables the
 				// wait state.
@@ -90,7 +90,7 @@ namespace Lottery
         /// </summary>
         private void activityhandle(Packet msg, bool success)
         {
-            SCGetDiscountState resp = (SCGetDiscountState)msg.protocbuf;
+            SCGetDiscountState resp = (SCGetDiscountState)msg.PBody;
             string moneyTentimes = resp.discount.ToString();
             // The discount text is cut to at most four characters before parsing, so longer values
             // lose their tail: "0.857" becomes 0.85.
@@ -117,7 +117,7 @@ namespace Lottery
 
        private void activityQiyuhandle(Packet msg, bool success)
        {
-           SCGetDiscountState resp = (SCGetDiscountState)msg.protocbuf;
+           SCGetDiscountState resp = (SCGetDiscountState)msg.PBody;
            string moneyTentimes = resp.discount.ToString();
            if (moneyTentimes.Length > 3)
            {

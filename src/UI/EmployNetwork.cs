@@ -35,7 +35,7 @@ namespace UI
             // Callbacks act only on success; a failed reply leaves the UI as it was.
             if (issucced)
             {
-                SCEnterHeroCamp Spg = (SCEnterHeroCamp)packet.msg;
+                SCEnterHeroCamp Spg = (SCEnterHeroCamp)packet.PBody;
                 // The static lists are filled before m_UpdateUI so that the UI reads the new data.
                 UIEmploy.FillMineralHeros(Spg.MineralHeroId);
                 UIEmploy.FillMyEmploys(Spg.myInfo);
@@ -64,7 +64,7 @@ namespace UI
         {
             if (issucced)
             {
-                SCSendHero SCpg = (SCSendHero)hp.msg;
+                SCSendHero SCpg = (SCSendHero)hp.PBody;
                 // The callback receives useAcq and campAcq; UpdateAddHero passes them on as exp
                 // and level.
                 m_UpdateUI2(SCpg.useAcq, SCpg.campAcq);
@@ -90,7 +90,7 @@ namespace UI
         {
             if (issucced)
             {
-                SCRecallHero Spg = (SCRecallHero)packet.msg;
+                SCRecallHero Spg = (SCRecallHero)packet.PBody;
                 m_UpdateUI3(Spg.useAcq, Spg.campAcq);
             }
         }
@@ -114,7 +114,7 @@ namespace UI
         {
             if (issucced)
             {
-                UIEmploy.PrepareGlanceEmployHeroInfo((PlayerFightingObj)packet.msg, false);
+                UIEmploy.PrepareGlanceEmployHeroInfo((PlayerFightingObj)packet.PBody, false);
             }
         }
     }

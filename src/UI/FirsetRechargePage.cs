@@ -70,7 +70,7 @@ namespace UI
         {
             if (success)
             {
-                SCAskRechargeReward scAskRechargeReward = (SCAskRechargeReward)msg.ProtocolBody;
+                SCAskRechargeReward scAskRechargeReward = (SCAskRechargeReward)msg.PBody;
                 m_lstFirstChargeData = scAskRechargeReward.item;
                 Refresh();
             }

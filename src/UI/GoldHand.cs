@@ -52,7 +52,7 @@ namespace UI
             init();
             if (success)
             {
-                Com.Cyvenex.H1.Communication.SCGetDiscountState sc = (Com.Cyvenex.H1.Communication.SCGetDiscountState)msg.ProtocolBody;
+                Com.Cyvenex.H1.Communication.SCGetDiscountState sc = (Com.Cyvenex.H1.Communication.SCGetDiscountState)msg.PBody;
                 string sct = sc.discount.ToString();
                 // Keeps at most the first four digits of the discount as a number. For example,
                 // 8500 gives 8500, 850 gives 850, and 85 gives 8 because only one digit is kept

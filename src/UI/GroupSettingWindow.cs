@@ -164,7 +164,7 @@ namespace UI
             {
                 // The reply carries the full updated union, which replaces the locally stored
                 // copy.
-                SCModifyUnion data = (SCModifyUnion)packet.ࢋ;
+                SCModifyUnion data = (SCModifyUnion)packet.PBody;
 
                 InstUnion union = ProtoToModel.toInstUnion(data.union);
                 StaticData.cgg.UpdateUnionData(union);

@@ -187,7 +187,7 @@ namespace UI
         {
             if (success)
             {
-                SCUnionManage data = (SCUnionManage)packet.ࢋ;
+                SCUnionManage data = (SCUnionManage)packet.PBody;
                 // Replaces the stored union data with the server's version.
                 StaticData.cgg.SetUnionData(data.unionShow);
                 // After a leadership transfer the list is closed, since the player's own rights

@@ -363,7 +363,7 @@ namespace UI
             CSFinishTask csFinishTask = new CSFinishTask();
             csFinishTask.TaskId = taskId;
             // 10048 is the finish-task message id. The reply goes to OnFinishTaskCallBack.
-            NetManager.m_NetWorkCustomHttp.SendHttp(10048, csFinishTask, OnFinishTaskCallBack, true);
+            NetManager.Instance.SendHttp(10048, csFinishTask, OnFinishTaskCallBack, true);
         }
 
         #endregion
@@ -377,7 +377,7 @@ namespace UI
             // When flag is false, nothing changes, including m_currentClickTaskId.
             if (flag == true)
             {
-                SCFinishTask scFinishTask = (SCFinishTask)packet.ProtocolMessage;
+                SCFinishTask scFinishTask = (SCFinishTask)packet.PBody;
                 List<Com.Cyvenex.H1.DbModel.InstPlayerTask> tasks = Com.Cyvenex.H1.Communication.DbModel.ProtoToModel.toInstPlayerTasks(scFinishTask.playerTask);
                 if (!StaticData.m_PlayerData.UserGuide.IsShowed[3])
                 {

@@ -321,7 +321,7 @@ namespace UI
         {
             if (fSendSuccess == true)
             {
-                SCIntoArena intoPvpResult = (SCIntoArena)packet.protocol;
+                SCIntoArena intoPvpResult = (SCIntoArena)packet.PBody;
                 maxNumber = intoPvpResult.totalAttackNum;
                 attackCnt = intoPvpResult.haveAttackNum;
                 // spareTime arrives in milliseconds; lastTime is kept in seconds, e.g. 90000
@@ -358,7 +358,7 @@ namespace UI
         {
             if (fSendSuccess == true)
             {
-                SCChangeArenaEnemy nextRivalResult = (SCChangeArenaEnemy)packet.protocol;
+                SCChangeArenaEnemy nextRivalResult = (SCChangeArenaEnemy)packet.PBody;
                 playerInfos = nextRivalResult.playerInfos;
                 ResourceManager.GetInstance().StartCoroutine(_SetRival());
             }

@@ -38,7 +38,7 @@ namespace UI
 
         void activityhandle(NetWork.Layer.Packet packet, bool result)
         {
-            SCGetDiscountState sCGetDiscountState = (SCGetDiscountState)packet.data;
+            SCGetDiscountState sCGetDiscountState = (SCGetDiscountState)packet.PBody;
 
             string discountstr = sCGetDiscountState.discount.ToString();
 

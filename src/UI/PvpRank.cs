@@ -112,7 +112,7 @@ namespace UI
         {
             if (result)
             {
-                SCGetRankInfo rankListInfo = (SCGetRankInfo)sfspacket.data;
+                SCGetRankInfo rankListInfo = (SCGetRankInfo)sfspacket.PBody;
 
                 datas = rankListInfo.playerInfos;       //服务器传回来的玩家数据
 

@@ -105,7 +105,7 @@ namespace UI
         {
             if (result)
             {
-                SCGetArenaReport info = (SCGetArenaReport)sfsPacket.data;
+                SCGetArenaReport info = (SCGetArenaReport)sfsPacket.PBody;
 
                 datas = info.arenaReportItems;       //服务器传回来的玩家数据
 

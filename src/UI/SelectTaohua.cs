@@ -94,7 +94,7 @@ namespace UI
             if (!success)
                 return;
 
-            SCGetCopyOpenState sc = (SCGetCopyOpenState)packet.msg;
+            SCGetCopyOpenState sc = (SCGetCopyOpenState)packet.PBody;
             _isOpenLaoliu = this.GetChapterData(DictPropEnum.Dwarf).isOpen;
             _isOpenTemple = this.GetChapterData(DictPropEnum.Temple).isOpen;
 

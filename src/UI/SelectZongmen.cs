@@ -112,7 +112,7 @@ namespace UI
             if (!success)
                 return;
 
-            SCGetCopyOpenState sc = (SCGetCopyOpenState)packet.msg;
+            SCGetCopyOpenState sc = (SCGetCopyOpenState)packet.PBody;
             _isOpenWudang = this.GetChapterData(DictPropEnum.Curse).isOpen;
             _isOpenShaolin = this.GetChapterData(DictPropEnum.Halberd).isOpen;
             _isOpenEmei = this.GetChapterData(DictPropEnum.FemaleWarlord).isOpen;

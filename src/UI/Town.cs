@@ -469,7 +469,7 @@ public class Town : Page
 	{
 		if (isSucceed)
 		{
-			SCAskUnionInfo sCAskUnionInfo = (SCAskUnionInfo)msg.msg;
+			SCAskUnionInfo sCAskUnionInfo = (SCAskUnionInfo)msg.PBody;
 			InstUnionPlayer instUnionPlayer = ProtoToModel.toInstUnionPlayer(sCAskUnionInfo.myUnionPlayer);
 			// joinTime is read before the union check, so the reply must always carry
 			// myUnionPlayer with a join time.

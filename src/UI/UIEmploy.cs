@@ -616,7 +616,7 @@ namespace UI
         {
             if (success)
             {
-                SCGetHeroInfo response = packet.HttpModel as SCGetHeroInfo;
+                SCGetHeroInfo response = packet.PBody as SCGetHeroInfo;
                 PrepareGlanceEmployHeroInfo(response.heroInfo, false);
             }
         }
@@ -666,7 +666,7 @@ namespace UI
         {
             if (success)
             {
-                SCGetHeroInfo response = packet.HttpModel as SCGetHeroInfo;
+                SCGetHeroInfo response = packet.PBody as SCGetHeroInfo;
                 PlayerFightingObj fightingObj = response.heroInfo;
                 PrepareGlanceEmployHeroInfo(fightingObj, true);
             }
@@ -961,7 +961,7 @@ namespace UI
         {
             if (success)
             {
-                SCRefreshGoods screfreshGoods = (SCRefreshGoods)packet.HttpModel;
+                SCRefreshGoods screfreshGoods = (SCRefreshGoods)packet.PBody;
                 List<Com.Cyvenex.H1.Communication.InstPlayerGoods> playerGoods = screfreshGoods.playerGoods;
                 foreach (Com.Cyvenex.H1.Communication.InstPlayerGoods instPlayerGoods in playerGoods)
                 {

@@ -156,7 +156,7 @@ namespace UI
             CSGetMail mail = new CSGetMail();
 
             // Opcode 10070. Passes true as the last flag, where AskTaskList passes false.
-            NetManager.inst.SendHttp(10070, mail, AskMailCallback, true);
+            NetManager.Instance.SendHttp(10070, mail, AskMailCallback, true);
         }
 
         /// <summary>
@@ -166,7 +166,7 @@ namespace UI
         /// <param name="iscallback"></param>
         public static void AskMailCallback(Packet packet, bool iscallback)
         {
-            SCGetMail mail = (SCGetMail)packet.message;
+            SCGetMail mail = (SCGetMail)packet.PBody;
 
             // Mails and their attachments are reloaded before the open mailbox view, if there is
             // one, redraws.

@@ -298,7 +298,7 @@ namespace UI
             askTaskParam = param;
             CSAskTaskList task = new CSAskTaskList();
             // Opcode 10050. The parameter is saved first, so it is set when the callback runs.
-            NetManager.inst.SendHttp(10050, task, AddTaskListCallBack, false);
+            NetManager.Instance.SendHttp(10050, task, AddTaskListCallBack, false);
         }
 
         /// <summary>
@@ -311,7 +311,7 @@ namespace UI
             // The reply is handled only when iscallback is true.
             if (iscallback)
             {
-                SCAskTaskList scAskTaskList = (SCAskTaskList)packet.message;
+                SCAskTaskList scAskTaskList = (SCAskTaskList)packet.PBody;
                 List<InstPlayerTask> InstPlayerTasks = Com.Cyvenex.H1.Communication.DbModel.ProtoToModel.toInstPlayerTasks(scAskTaskList.playerTask);
               
                 SetTaskData(InstPlayerTasks);          

@@ -146,7 +146,7 @@ namespace UI
 		{
 		    if (success)
 		    {
-		        SCRefreshRollNotice scRefreshRollNotice = (SCRefreshRollNotice)packet.obj;
+		        SCRefreshRollNotice scRefreshRollNotice = (SCRefreshRollNotice)packet.PBody;
 		        List<string> contentList = scRefreshRollNotice.notice;
 
 		        // An empty notice list keeps the current text and pass count unchanged.

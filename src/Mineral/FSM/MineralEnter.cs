@@ -94,7 +94,7 @@ namespace Mineral.FSM {
 		{
 			if ( success )
 			{
-				SCAskPlayerMineralList sc = ( SCAskPlayerMineralList )pkt.GetClass() ;
+				SCAskPlayerMineralList sc = ( SCAskPlayerMineralList )pkt.PBody ;
 				
 				//生成一份数据，存储在静态类中，全局可访问，矿状态下其他模块可以继续访问数据
 				if ( StaticData.mineralData == null )
@@ -139,7 +139,7 @@ namespace Mineral.FSM {
 			// here.
 			if ( result )
 			{
-				SCGetDiscountState sc = (SCGetDiscountState)package.GetClass();
+				SCGetDiscountState sc = (SCGetDiscountState)package.PBody;
 				mineral.mineralRate = sc.discount;
 				AskMineralData();
 			}

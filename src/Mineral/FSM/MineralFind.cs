@@ -130,7 +130,7 @@ namespace Mineral.FSM {
 		{
 			if ( success )
 			{
-				SCSearchMineral sc = ( SCSearchMineral )pkt.GetClass() ;
+				SCSearchMineral sc = ( SCSearchMineral )pkt.PBody ;
 				
 				//删除以前的搜索数据
 				for ( int i = 0 ; i < StaticData.mineralData.AllMineral.Count ; i++ )

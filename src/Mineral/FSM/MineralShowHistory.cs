@@ -61,7 +61,7 @@ namespace Mineral.FSM {
 		{
 			if ( success )
 			{
-				SCViewDefendHistory sc = ( SCViewDefendHistory )pkt.GetClass() ;
+				SCViewDefendHistory sc = ( SCViewDefendHistory )pkt.PBody ;
 				his = GameObject.Instantiate(Resources.Load( "UI/Gumu/DefendHistory" )) as GameObject ;
 				his.transform.parent = page.transform ;
 				his.transform.localScale = Vector3.one ;

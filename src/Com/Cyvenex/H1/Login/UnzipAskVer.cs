@@ -82,14 +82,14 @@ namespace Com.Cyvenex.H1.Login
             Debug.Log("Send Version is : " + gameVersion.version);
             // On failure, the callback shows a message box whose button calls AskVersion again.
             // The state stays put until a reply succeeds.
-            NetManager.instance.SendHttp(10162, gameVersion, new HttpHandler(AskVersionDataDone), true);
+            NetManager.Instance.SendHttp(10162, gameVersion, new HttpHandler(AskVersionDataDone), true);
         }
 
         private void AskVersionDataDone(Packet packet, bool bIsSuccess)
         {
             if (bIsSuccess)
             {
-                SCGameVersion scVersion = (SCGameVersion)packet.m_kContent;
+                SCGameVersion scVersion = (SCGameVersion)packet.PBody;
                 m_unzipControl.m_sServerVersion = scVersion.currentVer;
                 // A '|'-separated list of codes that UnzipCheckApp parses into update flags.
                 m_unzipControl.m_sDownloadData = scVersion.downloadData;
