@@ -19,7 +19,7 @@ public class ExitListener : MonoBehaviour {
             return;
         }
         
-		if (TickKit.hasUpdate&&Input.GetKeyUp( KeyCode.Escape ))
+		if (TickKit.canTick&&Input.GetKeyUp( KeyCode.Escape ))
 		{
             if(SDKTools.platform == 37 || SDKTools.platform == 3 
 			|| SDKTools.platform == 4 || SDKTools.platform == 34)

@@ -290,7 +290,7 @@ namespace Com.Cyvenex.H1.Login
                 ManagerController.Instance.LoginToUI();
             }
             // Logging out only becomes possible once the main scene has been requested.
-            TickKit.mCanLogout = true;
+            TickKit.canTick = true;
             if (SDKTools.NowPlatID == (int)DictEnum.ConfigPlatformEnum.andChina || SDKTools.NowPlatID == (int)DictEnum.ConfigPlatformEnum.iosChina)
             {
                 SDKTools.createFloat(StaticData.VersionInfoSC.accountId.ToString(), LoginManager.Instance.mLastServer.ZoneId.ToString(), string.Empty, StaticData.VersionInfoSC.accountId.ToString(), StaticData.VersionInfoSC.token, StaticData.VersionInfoSC.registerTime.ToString());
@@ -298,7 +298,7 @@ namespace Com.Cyvenex.H1.Login
             SDKTools.SDKPrintLog("LoadMainScene End\nCurrent platform id is " + SDKTools.NowPlatID
                 + "\nSDK had init is " + SDKTools.SDKSetInit
                 + "\nSDK had login is " + SDKTools.SDKHadLogin
-                + "\nTick switch of had login is " + TickKit.mCanLogout);
+                + "\nTick switch of had login is " + TickKit.canTick);
         }
 
         #region tp
