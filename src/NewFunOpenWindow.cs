@@ -45,7 +45,7 @@ public class NewFunOpenWindow : MonoBehaviour {
 
     public void Init(int ugId)
     {
-        string text = Com.Cyvenex.H1.Blo.DictUserGuideBlo.GetDictUserGuideByUGId(ugId).Desc;
+        string text = Com.Cyvenex.H1.Blo.DictUserGuideBlo.GetDictUserGuideByUGId(ugId).Name;
         // Wraps the guide description in text 4272.
         Init(mIcon[ugId], string.Format(LanguageTools.GetText(4272), text));
     }

@@ -1,5 +1,5 @@
 using UnityEngine;
-using Cyvenex.Battle;
+using Battle;
 
 #region EffectControllerKit
 public class TownBtnEffect : MonoBehaviour
