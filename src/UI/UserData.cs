@@ -5,6 +5,7 @@ using  Com.Cyvenex.H1.Blo;
 using  Com.Cyvenex.H1.Communication;
 using  Com.Cyvenex.H1.DictEnum;
 using System;
+using Com.Game.Module.Widget;
 
 namespace UI
 {
