@@ -34,6 +34,18 @@ public class StaticData
 	//副本次数，按副本ID
 	public static Dictionary<int, InstPlayerCopy> playerCopys = new Dictionary<int, InstPlayerCopy>();
 
+	//公会数据
+	public static UI.UnionData unionData;
+
+	//远征数据
+	public static YuanZhengData yuanZhengData;
+
+	//矿的最大数量（随VIP）
+	public static int mineralMaxCount;
+
+	//刚结束的战斗的奖励
+	public static BattleResult battleResult = new BattleResult();
+
 	//扩展属性，按属性ID
 	public static Dictionary<int, InstPlayerExtendsProp> extendProps = new Dictionary<int, InstPlayerExtendsProp>();
 	#endregion
