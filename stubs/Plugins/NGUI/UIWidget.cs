@@ -34,3 +34,8 @@ public class UISprite : UIWidget
 public class UITexture : UIWidget
 {
 }
+
+/// <summary>The sprite atlas a sprite's name refers to; no art is held.</summary>
+public class UIAtlas : MonoBehaviour
+{
+}
