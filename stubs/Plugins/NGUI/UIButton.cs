@@ -8,6 +8,8 @@ public class UIButton : MonoBehaviour
 
     public bool isEnabled = true;
 
+    public string normalSprite;
+
     private void OnClick()
     {
         if (isEnabled)

@@ -7,10 +7,50 @@ public class UIPanel : MonoBehaviour
     public float alpha = 1f;
     public int depth;
     public Vector2 clipOffset;
+    public float width;
+    public float height;
+
+    /// <summary>Sets the clipped area: its centre offset and size.</summary>
+    public void SetRect(float x, float y, float w, float h)
+    {
+        clipOffset = new Vector2(x, y);
+        width = w;
+        height = h;
+    }
 }
 
 public class UIScrollView : MonoBehaviour
 {
+    public UIProgressBar verticalScrollBar;
+
+    private UIPanel mPanel;
+
+    /// <summary>The panel on the same object.</summary>
+    public UIPanel panel
+    {
+        get
+        {
+            if (mPanel == null)
+            {
+                mPanel = GetComponent<UIPanel>();
+            }
+            return mPanel;
+        }
+    }
+
+    /// <summary>Back to the start of the content: no clip offset, scroll bar at its start.</summary>
+    public void ResetPosition()
+    {
+        if (panel != null)
+        {
+            panel.clipOffset = Vector2.zero;
+        }
+        if (verticalScrollBar != null)
+        {
+            verticalScrollBar.value = 0f;
+        }
+    }
+
     /// <summary>Scroll bars follow the panel; the scripts' scroll views have none attached here.</summary>
     public void UpdateScrollbars(bool recalculateBounds)
     {

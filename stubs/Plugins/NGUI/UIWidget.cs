@@ -1,5 +1,5 @@
-// Replacement of NGUI's widgets: UIWidget (colour, alpha, size, depth) and the drawn kinds UILabel (text),
-// UISprite (sprite name from an atlas) and UITexture (a texture). Nothing is drawn; the values are kept.
+// Replacement of NGUI's widgets: UIWidget (colour, alpha, size, depth) and the drawn kinds UILabel (text, font),
+// UISprite (sprite name from an atlas) and UITexture (a texture), with UIAtlas and UIFont. Nothing is drawn; the values are kept.
 using UnityEngine;
 
 public class UIWidget : MonoBehaviour
@@ -15,6 +15,12 @@ public class UIWidget : MonoBehaviour
         set { color.a = value; }
     }
 
+    public void SetDimensions(int w, int h)
+    {
+        width = w;
+        height = h;
+    }
+
     /// <summary>Sizes the widget to its content; nothing is measured here, so the size stays.</summary>
     public virtual void MakePixelPerfect()
     {
@@ -24,6 +30,8 @@ public class UIWidget : MonoBehaviour
 public class UILabel : UIWidget
 {
     public string text = string.Empty;
+    public UIFont font;
+    public FontStyle fontStyle = FontStyle.Normal;
 }
 
 public class UISprite : UIWidget
@@ -33,9 +41,15 @@ public class UISprite : UIWidget
 
 public class UITexture : UIWidget
 {
+    public Texture mainTexture;
 }
 
 /// <summary>The sprite atlas a sprite's name refers to; no art is held.</summary>
 public class UIAtlas : MonoBehaviour
+{
+}
+
+/// <summary>The font a label is drawn with; no glyphs are held.</summary>
+public class UIFont : MonoBehaviour
 {
 }

@@ -1,0 +1,11 @@
+// Stand-in of the engine's FontStyle.
+namespace UnityEngine
+{
+    public enum FontStyle
+    {
+        Normal,
+        Bold,
+        Italic,
+        BoldAndItalic
+    }
+}
