@@ -87,7 +87,7 @@ namespace Chat {
 			                               csTime.Minute,
 			                               csTime.Second);
 			
-			System.DateTime curTime = ServerTimerTool.dtServerTimer;
+			System.DateTime curTime = ServerTimerTool.Now;
 			// Only the day of year is compared, so the same day in another year shows only the
 			// time.
 			if(curTime.DayOfYear != csTime.DayOfYear) {

@@ -367,7 +367,7 @@ namespace Lottery
 					if (MoneyBoxData.CDTimeOver() && MoneyBoxData.AmountLimit > 0)
 					{
 						MoneyBoxData.AmountLimit--;
-						MoneyBoxData.CDTime = ServerTimerTool.Time.AddMilliseconds(MoneyBoxData.Countdown);
+						MoneyBoxData.CDTime = ServerTimerTool.Now.AddMilliseconds(MoneyBoxData.Countdown);
 					}
 					else
 					{
@@ -385,7 +385,7 @@ namespace Lottery
 				{
 					if (GoldBoxData.CDTimeOver())
 					{
-						GoldBoxData.CDTime = ServerTimerTool.Time.AddMilliseconds(GoldBoxData.Countdown);
+						GoldBoxData.CDTime = ServerTimerTool.Now.AddMilliseconds(GoldBoxData.Countdown);
 					}
 					else
 					{

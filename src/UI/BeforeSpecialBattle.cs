@@ -74,7 +74,7 @@ namespace UI
         private string GetCdTime()
         {
             DateTime ctime = ServerTimerTool.Java2CSTime(data.resetTime);
-            DateTime ntime = ServerTimerTool.ServerTimeNow;
+            DateTime ntime = ServerTimerTool.Now;
             TimeSpan ts = ntime - ctime;
             // Empty means no cooldown: more than ten minutes since the reset, or a reset time in
             // the future.

@@ -206,10 +206,10 @@ namespace UI
                 }
             }
             copyTimeArr[0] = copyTimeArr[7];//Monday as 1, Sunday as 7 and also 0
-            int day = (int)ServerTimerTool.ServerTime.DayOfWeek;
+            int day = (int)ServerTimerTool.Now.DayOfWeek;
             // DayOfWeek gives Sunday as 0. Moving it to 7 keeps day - 1 in range on Monday.
             if (day == 0) day = 7;
-            int howHour = ServerTimerTool.ServerTime.Hour;
+            int howHour = ServerTimerTool.Now.Hour;
 
             // A flagged day opens at hour timeVol and stays open until that hour the next day.
             // E.g. Tuesday flagged with timeVol 5 opens Tuesday 05:00 through Wednesday 04:59.

@@ -63,7 +63,7 @@ namespace UI
                 postLabel.SetActive(false);
             }
 
-            DateTime now = ServerTimerTool.ࡗ;
+            DateTime now = ServerTimerTool.Now;
             DateTime lastLogin = ServerTimerTool.Java2CSTime(member.cno);
 
             TimeSpan elapsed = now - lastLogin;

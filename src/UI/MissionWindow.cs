@@ -209,9 +209,9 @@ namespace UI
                     // 19:59; once claimed (State 2) they are hidden.
                     if (task.TaskId == 10)
                     {
-                        if (ServerTimerTool.m_ServerTime.Hour >= 5)
+                        if (ServerTimerTool.Now.Hour >= 5)
                         {
-                            if (ServerTimerTool.m_ServerTime.Hour < 14)
+                            if (ServerTimerTool.Now.Hour < 14)
                             {
                                 if (task.State != 2)
                                 {
@@ -222,9 +222,9 @@ namespace UI
                     }
                     else if (task.TaskId == 11)
                     {
-                        if (ServerTimerTool.m_ServerTime.Hour >= 14)
+                        if (ServerTimerTool.Now.Hour >= 14)
                         {
-                            if (ServerTimerTool.m_ServerTime.Hour < 20)
+                            if (ServerTimerTool.Now.Hour < 20)
                             {
                                 if (task.State != 2)
                                 {

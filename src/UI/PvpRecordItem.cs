@@ -165,7 +165,7 @@ namespace UI
             FraDay = LanguageTools.GetText(1093);
 
 
-            DateTime todayTime = ServerTimerTool.Today;
+            DateTime todayTime = ServerTimerTool.Now;
             // Only the largest nonzero unit is shown: 1 day 5 hours gives the day text. Under one
             // minute, or with a future time, timediff keeps its previous text.
             TimeSpan timeDifference = todayTime - time;

@@ -172,21 +172,21 @@ namespace UI
             {
                 // Task 10 opens from 12:00 up to 14:00 server time, task 11 from 18:00 to 20:00,
                 // and task 219 from 21:00 to midnight. An already set state 2 is kept.
-                if (ServerTimerTool.serverCurrentTime.Hour >= 12 && ServerTimerTool.serverCurrentTime.Hour < 14 && taskSate != 2)
+                if (ServerTimerTool.Now.Hour >= 12 && ServerTimerTool.Now.Hour < 14 && taskSate != 2)
                 {
                     taskSate = 1;
                 }
             }
             else if (taskId == 11)
             {
-                if (ServerTimerTool.serverCurrentTime.Hour >= 18 && ServerTimerTool.serverCurrentTime.Hour < 20 && taskSate != 2)
+                if (ServerTimerTool.Now.Hour >= 18 && ServerTimerTool.Now.Hour < 20 && taskSate != 2)
                 {
                     taskSate = 1;
                 }
             }
             else if (taskId == 219)
             {
-                if (ServerTimerTool.serverCurrentTime.Hour >= 21 && ServerTimerTool.serverCurrentTime.Hour < 24 && taskSate != 2)
+                if (ServerTimerTool.Now.Hour >= 21 && ServerTimerTool.Now.Hour < 24 && taskSate != 2)
                 {
                     taskSate = 1;
                 }
@@ -240,21 +240,21 @@ namespace UI
             }
             else if (taskId == 10)
             {
-                if (ServerTimerTool.serverCurrentTime.Hour >= 12 && ServerTimerTool.serverCurrentTime.Hour < 14 && taskSate != 2)
+                if (ServerTimerTool.Now.Hour >= 12 && ServerTimerTool.Now.Hour < 14 && taskSate != 2)
                 {
                     taskSate = 1;
                 }
             }
             else if (taskId == 11)
             {
-                if (ServerTimerTool.serverCurrentTime.Hour >= 18 && ServerTimerTool.serverCurrentTime.Hour < 20 && taskSate != 2)
+                if (ServerTimerTool.Now.Hour >= 18 && ServerTimerTool.Now.Hour < 20 && taskSate != 2)
                 {
                     taskSate = 1;
                 }
             }
             else if (taskId == 219)
             {
-                if (ServerTimerTool.serverCurrentTime.Hour >= 21 && ServerTimerTool.serverCurrentTime.Hour < 24 && taskSate != 2)
+                if (ServerTimerTool.Now.Hour >= 21 && ServerTimerTool.Now.Hour < 24 && taskSate != 2)
                 {
                     taskSate = 1;
                 }
@@ -344,9 +344,9 @@ namespace UI
                     switch (t.taskId)
                     {
                         case 11:
-                            if (ServerTimerTool.serverCurrentTime.Hour >= 18)
+                            if (ServerTimerTool.Now.Hour >= 18)
                             {
-                                if (ServerTimerTool.serverCurrentTime.Hour < 20 && t.taskSate == 0)//未领奖
+                                if (ServerTimerTool.Now.Hour < 20 && t.taskSate == 0)//未领奖
                                 {
                                     t.taskSate = 1;
                                     push = true;
@@ -357,9 +357,9 @@ namespace UI
                             }
                             break;
                         case 10:
-                            if (ServerTimerTool.serverCurrentTime.Hour >= 12)
+                            if (ServerTimerTool.Now.Hour >= 12)
                             {
-                                if (ServerTimerTool.serverCurrentTime.Hour < 14 && t.taskSate == 0)
+                                if (ServerTimerTool.Now.Hour < 14 && t.taskSate == 0)
                                 {
                                     t.taskSate = 1;
                                     push = true;
@@ -370,7 +370,7 @@ namespace UI
                         case 7:
                             // Task 7 reopens from 05:00 while the player has refreshes left,
                             // unless it is in state 3. It has no end hour.
-                            if (ServerTimerTool.serverCurrentTime.Hour >= 5 && StaticData.playerInfo.refreshTaskCount > 0 && t.taskSate != 3)
+                            if (ServerTimerTool.Now.Hour >= 5 && StaticData.playerInfo.refreshTaskCount > 0 && t.taskSate != 3)
                             {
                                 t.taskSate = 1;
                                 push = true;
