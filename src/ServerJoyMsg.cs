@@ -252,7 +252,7 @@ public class RedPointDisplay
             {
                 StaticData.isOpenWuLin = true;
             }
-            UI.Town.RedPointChg = true;
+            UI.Town.needRefresh = true;
         }
     }
 }
