@@ -2,7 +2,8 @@ using System;
 
 /// <summary>
 /// A value that regains one point every totalSec seconds up to its maximum (stamina, skill
-/// points). lastTime is when the last point was regained, in milliseconds since 1970.
+/// points) by the server clock. lastTime is when the last point was regained, in server milliseconds
+/// since 1970.
 /// </summary>
 public class Countdown
 {
@@ -42,23 +43,24 @@ public class Countdown
 	/// </summary>
 	public float RefheshSurplusTime(out int addCount)
 	{
-		long now = (long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalMilliseconds;
+		long elapsed = (long)(ServerTimerTool.Now - ServerTimerTool.Java2CSTime(lastTime)).TotalMilliseconds;
 		long period = (long)(totalSec * 1000f);
 		addCount = 0;
 		if (value >= maxValue || period <= 0)
 		{
-			lastTime = now;
+			lastTime += elapsed;
 			return 0f;
 		}
-		addCount = (int)Math.Min((now - lastTime) / period, maxValue - value);
+		addCount = (int)Math.Max(0, Math.Min(elapsed / period, maxValue - value));
 		value += addCount;
 		lastTime += addCount * period;
+		elapsed -= addCount * period;
 		if (value >= maxValue)
 		{
-			lastTime = now;
+			lastTime += elapsed;
 			return 0f;
 		}
-		return (period - (now - lastTime)) / 1000f;
+		return (period - elapsed) / 1000f;
 	}
 
 	/// <summary>
