@@ -5,6 +5,7 @@ using  Com.Cyvenex.H1.Blo;
 using  Com.Cyvenex.H1.Communication;
 using  Com.Cyvenex.H1.DictEnum;
 using System;
+using Com.Game.Module.Widget;
 
 namespace UI
 {
@@ -230,18 +231,18 @@ public class UserData
     public void SetData(InstPlayer data)
     {
         bool  ture = true;
-		playerId = data.ID; 
-		name = data.Name; 
-		headPhotoId  = (int)data.HPID; 
-        headPhotoResourceName = DictPlayerInfoBlo.GetHeadPhotoResourceNameByHPId((int)data.HPID);	
-		macAddr   = data.MacAddr; 
+		playerId = data.PId; 
+		name = data.NickName; 
+		headPhotoId  = (int)data.HPId; 
+        headPhotoResourceName = DictPlayerInfoBlo.GetHeadPhotoResourceNameByHPId((int)data.HPId);	
+		macAddr   = data.DeviceKey; 
 		serverConfigDataHashMd5   = data.ServerConfigDataHashMd5; 
 		isNewPlayer  = data.IsNewPlayer==ture?true:false; 
-		localPower = data.Stamina;  
+		localPower = data.CurrentPower;  
         // The maximum VIP level is one less than the table's entry count; at that level
         // vipLevelExpLimit is -1.
         vipLevelLimit = DictVipLevelBlo.GetAllVip().Count - 1;
-        vipLevel = DictVIPDataBlo.GetVIPLevelById((int)data.VIPLevel);
+        vipLevel = DictVIPDataBlo.GetVIPLevelById((int)data.VLId);
         if (vipLevel >= vipLevelLimit)
         {
             vipLevelExpLimit = -1;
@@ -250,14 +251,14 @@ public class UserData
         {
             vipLevelExpLimit = DictVIPDataBlo.GetVIPLevelUpMaxById( vipLevel );
         }
-        skillUpgradeCount = data.SkillUpgradeCount.Value;
+        skillUpgradeCount = data.SkillPointNum;
 		// This must be set before SetLastSkillTime, which uses it as the countdown maximum.
 		forceUseCount = DictVIPDataBlo.GetUpgradeSkillMaxNumByVIPLevel(vipLevel);
 		skillBuyChance = DictVIPDataBlo.GetUpgradeSkillBuyChanceByVIPLevel(vipLevel);
 		buyLearnSkillPointFunctionOpenLevel = DictVIPDataBlo.GetBuySkillPointFunctionOpenLevel();
-		SetLastSkillTime(data.LastSkillTime.Value);  
-		localLevel = data.Lev;     
-		localExp = data.Exp;      
+		SetLastSkillTime(data.CycSkillPointTime);  
+		localLevel = data.PLId;     
+		localExp = data.PCurrentExp;      
 		// Sets staminaLimit and the level-up data; countDownPower is created separately in
 		// SetLastPowerTime.
 		RefreshLevelData(localLevel);
@@ -267,9 +268,8 @@ public class UserData
 	}
     public void SetData(InstPlayerEconomy data)
     {
-        if (data.Copper.HasValue)
         {
-            localMoney = data.Copper.Value;
+            localMoney = data.Gold;
         }
         
 		if (data.Ruby.HasValue)
@@ -277,12 +277,12 @@ public class UserData
 			localGold = data.Ruby.Value;
 		}
 		localSkillLevel = data.LearnSkillPoint.Value;
-		pvpMoney = data.PvpPoint;
+		pvpMoney = data.PVPPoint;
 		contributionInfo = data.ContributionInfo;
-		contribution = data.Contribution;
+		contribution = data.GuildMoney;
 		yzMoney = data.YZMoney;
 		remainSkillUpgradePoint = localSkillLevel;
-		actionPoints =  data.ActionPoints.Value;
+		actionPoints =  data.WorldBossMoney;
 	}
     
 
@@ -333,13 +333,13 @@ public class UserData
 		int cost = 0;
 		// The buy count is used as the index; once past the end of the list, the last cost
 		// applies.
-		if (StaticData.H1Data.buyCostList.Length > StaticData.H1Data.localSkillEachBuyNum)
+		if (StaticData.LoginUserInfo.buyCostList.Length > StaticData.LoginUserInfo.localSkillEachBuyNum)
 		{
-			cost = StaticData.H1Data.buyCostList[StaticData.H1Data.localSkillEachBuyNum];
+			cost = StaticData.LoginUserInfo.buyCostList[StaticData.LoginUserInfo.localSkillEachBuyNum];
 		}
 		else
 		{
-			cost = StaticData.H1Data.buyCostList[StaticData.H1Data.buyCostList.Length - 1];
+			cost = StaticData.LoginUserInfo.buyCostList[StaticData.LoginUserInfo.buyCostList.Length - 1];
 		}
 		cost = (int)(cost * rate);
 		// The result of AddRuby is ignored, so a failed payment still grants 10 points.
@@ -424,10 +424,10 @@ public class UserData
 	{
 		localLevel = level;
 		DictPlayerLevel levelData = DictPlayerLevelBlo.GetPlayerLevelData(level);
-		staminaLimit = levelData.StaminaLimit;
-		levelUpExp = levelData.LevelUpExp;
+		staminaLimit = levelData.Power;
+		levelUpExp = levelData.LevUpExp;
 		friendLimit = levelData.FriendLimit;
-		levelUpPowerReward = levelData.PowerReward.Value;
+		levelUpPowerReward = levelData.AddPower.Value;
 		if (countDownPower != null)
 		{
 			countDownPower.ResetCurrentAndMax(localPower, staminaLimit);
@@ -478,7 +478,7 @@ public class UserData
 			DictPlayerLevel oldLevelData = DictPlayerLevelBlo.GetPlayerLevelData(oldLevel);
 			DictPlayerLevel newLevelData = DictPlayerLevelBlo.GetPlayerLevelData(newLevel);
 			List<int> unlockModels = DictUserGuideBlo.GetUnlockUserGuideModelsByLevel(oldLevel, newLevel);
-			BoxManager.ShowLevelUpWindow(oldLevel, newLevel, oldPower, currentPower, oldLevelData.StaminaLimit, newLevelData.StaminaLimit, oldLevelData.FriendLimit, newLevelData.FriendLimit, unlockModels);
+			BoxManager.ShowLevelUpWindow(oldLevel, newLevel, oldPower, currentPower, oldLevelData.Power, newLevelData.Power, oldLevelData.FriendLimit, newLevelData.FriendLimit, unlockModels);
 			DataMessageTool.AddMessage(DataMessage.ASK_MISSION_STATUS, null);
 		}
 		Debug.Log("EXP:" + localExp + "Level:" + localLevel);
@@ -536,9 +536,9 @@ public class UserData
 	{
 		System.DateTime startTime = System.DateTime.Now;
 		int exp = StaticData.battleResult.rewardExp;
-		StaticData.H1Data.AddExp(exp);
+		StaticData.LoginUserInfo.AddExp(exp);
 		int money = StaticData.battleResult.rewardMoney;
-		StaticData.H1Data.AddMoney(money);
+		StaticData.LoginUserInfo.AddMoney(money);
 		RedPointDisplay.InquiryDisplayRedPoint();
 		System.TimeSpan costTime = System.DateTime.Now - startTime;
 		Debug.Log("UserData OnBattleOverHandler Cost Time: " + costTime.TotalMilliseconds);
@@ -548,23 +548,23 @@ public class UserData
 	{
 		if (StaticData.unionData != null)
 		{
-			StaticData.unionData.todayTotalWorshipTimes = DictVIPDataBlo.GetWorShipMaxTimes(StaticData.H1Data.vipLevel);
+			StaticData.unionData.todayTotalWorshipTimes = DictVIPDataBlo.GetWorShipMaxTimes(StaticData.LoginUserInfo.vipLevel);
 		}
-		if (StaticData.H1Data != null)
+		if (StaticData.LoginUserInfo != null)
 		{
-			StaticData.H1Data.skillBuyChance = DictVIPDataBlo.GetUpgradeSkillBuyChanceByVIPLevel(StaticData.H1Data.vipLevel);
-			StaticData.H1Data.forceUseCount = DictVIPDataBlo.GetUpgradeSkillMaxNumByVIPLevel(StaticData.H1Data.vipLevel);
-			StaticData.H1Data.goldFingerMaxCount = DictVIPDataBlo.GetGoldFingleMaxCountByVIPLevel(StaticData.H1Data.vipLevel);
+			StaticData.LoginUserInfo.skillBuyChance = DictVIPDataBlo.GetUpgradeSkillBuyChanceByVIPLevel(StaticData.LoginUserInfo.vipLevel);
+			StaticData.LoginUserInfo.forceUseCount = DictVIPDataBlo.GetUpgradeSkillMaxNumByVIPLevel(StaticData.LoginUserInfo.vipLevel);
+			StaticData.LoginUserInfo.goldFingerMaxCount = DictVIPDataBlo.GetGoldFingleMaxCountByVIPLevel(StaticData.LoginUserInfo.vipLevel);
 		}
 		if (StaticData.yuanZhengData != null)
 		{
-			StaticData.yuanZhengData.totalTimes = DictVIPDataBlo.GetYuanZhengTotalTimesByVIP(StaticData.H1Data.vipLevel);
+			StaticData.yuanZhengData.totalTimes = DictVIPDataBlo.GetYuanZhengTotalTimesByVIP(StaticData.LoginUserInfo.vipLevel);
 		}
-		StaticData.mineralMaxCount = DictVIPDataBlo.GetMineralMaxCountByVip(StaticData.H1Data.vipLevel);
+		StaticData.mineralMaxCount = DictVIPDataBlo.GetMineralMaxCountByVip(StaticData.LoginUserInfo.vipLevel);
 		UI.UITask task = UI.UITask.GetPlayerTaskByTaskId(13);
 		if (task != null)
 		{
-			task.taskConditions[0].targetValue = (double)DictVIPDataBlo.GetWipeOutJuanByVIPLevel(StaticData.H1Data.vipLevel);
+			task.taskConditions[0].targetValue = (double)DictVIPDataBlo.GetWipeOutJuanByVIPLevel(StaticData.LoginUserInfo.vipLevel);
 			if (task.taskConditions[0].targetValue != 0 && task.status != 2 && task.status != 3)
 			{
 				task.status = 1;
