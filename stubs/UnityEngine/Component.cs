@@ -91,10 +91,5 @@ namespace UnityEngine
                 }
             }
         }
-
-        public bool isActiveAndEnabled
-        {
-            get { return enabledValue && gameObject.activeInHierarchy; }
-        }
     }
 }
