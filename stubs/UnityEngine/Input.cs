@@ -1,0 +1,9 @@
+// Stand-in of the engine's Input: there is no mouse or touch screen, so the pointer's position in
+// pixels is whatever the host or a test sets.
+namespace UnityEngine
+{
+    public static class Input
+    {
+        public static Vector3 mousePosition { get; set; }
+    }
+}
