@@ -796,7 +796,7 @@ namespace UI
         public List<int> compoundNums = new List<int>();
         public List<int> goodscompound = new List<int>();
 
-        public UIEquipment(DictGoods goods)
+        public UIEquipment(Com.Cyvenex.H1.DbModel.DictGoods goods)
         {
             useLevel = goods.UseLevel;
             count = 0;

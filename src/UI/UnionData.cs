@@ -445,7 +445,7 @@ namespace UI
 		/// 用秘书返回的结果，更改公会数据
 		/// </summary>
 		/// <param name="un">Un.</param>
-		public void UpdateUnionData(InstUnion un)
+		public void UpdateUnionData(Com.Cyvenex.H1.DbModel.InstUnion un)
 		{
 			unionData.SetData(un);
 		}
@@ -453,7 +453,7 @@ namespace UI
 		/// 保存查找公会的结果到内存
 		/// </summary>
 		/// <param name="union">Union.</param>
-		public void SetSearchResult(InstUnion union)
+		public void SetSearchResult(Com.Cyvenex.H1.DbModel.InstUnion union)
 		{
 			searchUnion = new UIUnion();
 			searchUnion.SetData(union);

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace Battle
+{
+    /// <summary>
+    /// Plays the background music and the sounds.
+    /// </summary>
+    public class AudioManager : MonoBehaviour
+    {
+    }
+}

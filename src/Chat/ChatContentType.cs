@@ -1,0 +1,9 @@
+namespace Chat
+{
+    /// <summary>
+    /// What a chat line carries: plain text or a shared PVP fight.
+    /// </summary>
+    public enum ChatContentType
+    {
+    }
+}

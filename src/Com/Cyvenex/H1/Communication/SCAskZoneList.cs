@@ -1,0 +1,12 @@
+using ProtoBuf;
+
+namespace Com.Cyvenex.H1.Communication
+{
+	/// <summary>
+	/// Reply: the zones (servers) a player may enter.
+	/// </summary>
+	[ProtoContract]
+	public class SCAskZoneList
+	{
+	}
+}

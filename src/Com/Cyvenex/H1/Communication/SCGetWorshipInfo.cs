@@ -1,0 +1,12 @@
+using ProtoBuf;
+
+namespace Com.Cyvenex.H1.Communication
+{
+	/// <summary>
+	/// The guild worship times.
+	/// </summary>
+	[ProtoContract]
+	public class SCGetWorshipInfo
+	{
+	}
+}

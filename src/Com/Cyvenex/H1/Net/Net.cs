@@ -1,0 +1,4 @@
+// TownUniswfKit, Town import this namespace; the first commit declares nothing in it.
+namespace Com.Cyvenex.H1.Net
+{
+}

@@ -1,0 +1,4 @@
+// SpeBattleManager imports this namespace; the first commit declares nothing in it.
+namespace Com.Game.Message
+{
+}

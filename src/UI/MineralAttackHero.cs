@@ -1,0 +1,9 @@
+namespace UI
+{
+    /// <summary>
+    /// A hired hero that attacks a mine.
+    /// </summary>
+    public class MineralAttackHero
+    {
+    }
+}

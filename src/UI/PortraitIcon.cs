@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace UI
+{
+    /// <summary>
+    /// A hero's head icon.
+    /// </summary>
+    public class PortraitIcon : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace UI
+{
+    /// <summary>
+    /// The PVP cool-down count.
+    /// </summary>
+    public class PvpResetTimer : MonoBehaviour
+    {
+    }
+}

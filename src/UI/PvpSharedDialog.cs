@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace UI
+{
+    /// <summary>
+    /// The dialog that shares a PVP record.
+    /// </summary>
+    public class PvpSharedDialog : MonoBehaviour
+    {
+    }
+}

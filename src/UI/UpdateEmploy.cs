@@ -1,0 +1,7 @@
+namespace UI
+{
+    /// <summary>
+    /// Called when a hired hero's data has come.
+    /// </summary>
+    public delegate void UpdateEmploy(UIEmploy employ);
+}

@@ -1,0 +1,4 @@
+// Pvp imports this namespace; the first commit declares nothing in it.
+namespace UI.Utility
+{
+}

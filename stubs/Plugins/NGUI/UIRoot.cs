@@ -1,0 +1,6 @@
+// Replacement of NGUI's UIRoot: the root of the UI.
+using UnityEngine;
+
+public class UIRoot : MonoBehaviour
+{
+}

@@ -1,0 +1,7 @@
+// Stand-in of the engine's scene manager.
+namespace UnityEngine.SceneManagement
+{
+    public static class SceneManager
+    {
+    }
+}
