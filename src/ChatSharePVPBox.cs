@@ -1,6 +1,7 @@
 using UnityEngine;
 using Chat;
 using Com.Cyvenex.H1.Communication;
+using Com.Game.Module.Widget;
 
 /// <summary>
 /// Share box for an arena result: Init builds the send packet once, and Share/_Send fill in the

@@ -9,6 +9,7 @@ using Cyvenex.Utility;
 using Com.Cyvenex.H1.Login;
 using Com.Cyvenex.H1.Communication;
 using NetWork.Layer;
+using Com.Game.Module.Widget;
 
 
 public class SDKTools

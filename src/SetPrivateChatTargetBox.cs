@@ -1,5 +1,6 @@
 using UnityEngine;
 using Chat;
+using Com.Game.Module.Widget;
 
 public class SetPrivateChatTargetBox : MonoBehaviour {
 	public UISprite sp_headIcon;

@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Com.Cyvenex.H1.Communication;
+using Com.Game.Module.Widget;
 
 namespace Chat {
 	public class ChatCtrl : FSMControl {

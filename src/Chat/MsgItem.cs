@@ -2,6 +2,7 @@ using UnityEngine;
 using Chat;
 using Com.Cyvenex.H1.Communication;
 using Com.Cyvenex.H1.Blo;
+using Com.Game.Module.Widget;
 
 namespace Chat {
 	/// <summary>

@@ -4,6 +4,7 @@ using NetWork.Layer;
 using Chat;
 using Com.Cyvenex.H1.Communication;
 using System;
+using Com.Game.Module.Widget;
 
 namespace Chat
 {

@@ -9,6 +9,7 @@ using Com.Cyvenex.H1.Blo;
 using UI.MessageBox;
 using Library.Controller;
 using UI.Utility;
+using Com.Game.Module.Widget;
 
 namespace UI
 {

@@ -1,4 +1,5 @@
 using UnityEngine;
+using Com.Game.Module.Widget;
 
 namespace UI
 {

@@ -6,6 +6,7 @@ using Com.Cyvenex.H1.DictEnum;
 
 using UnityEngine;
 using SpeBattle;
+using Com.Game.Module.Widget;
 
 namespace UI
 {

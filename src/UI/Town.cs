@@ -12,6 +12,7 @@ using System.Collections.Generic;
 
 using UI;
 using UnityEngine;
+using Com.Game.Module.Widget;
 
 namespace UI
 {

@@ -1,10 +1,21 @@
 // Stand-in of the engine's Application. persistentDataPath comes from the setting GAME_PERSISTENT_DATA_PATH,
-// else a folder under the system's temporary folder.
+// else a folder under the system's temporary folder; dataPath is the folder that holds Resources/.
 using System;
 using System.IO;
 
 namespace UnityEngine
 {
+    public enum RuntimePlatform
+    {
+        OSXEditor = 0,
+        OSXPlayer = 1,
+        WindowsPlayer = 2,
+        WindowsEditor = 7,
+        IPhonePlayer = 8,
+        Android = 11,
+        LinuxPlayer = 13
+    }
+
     public static class Application
     {
         private static string persistentPath;
@@ -24,12 +35,41 @@ namespace UnityEngine
             set { persistentPath = value; }
         }
 
-        /// <summary>Set once the game has asked to quit.</summary>
+        public static string dataPath
+        {
+            get { return Path.GetDirectoryName(Resources.RootPath); }
+        }
+
+        public static string streamingAssetsPath
+        {
+            get { return Path.Combine(dataPath, "StreamingAssets"); }
+        }
+
+        public static RuntimePlatform platform
+        {
+            get { return RuntimePlatform.LinuxPlayer; }
+        }
+
+        public static bool isEditor
+        {
+            get { return false; }
+        }
+
+        public static bool isPlaying
+        {
+            get { return true; }
+        }
+
         public static bool QuitRequested { get; private set; }
 
         public static void Quit()
         {
             QuitRequested = true;
+        }
+
+        public static void OpenURL(string url)
+        {
+            Debug.Log("OpenURL " + url);
         }
     }
 }

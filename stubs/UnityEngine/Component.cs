@@ -91,5 +91,10 @@ namespace UnityEngine
                 }
             }
         }
+
+        public bool isActiveAndEnabled
+        {
+            get { return enabledValue && gameObject.activeInHierarchy; }
+        }
     }
 }

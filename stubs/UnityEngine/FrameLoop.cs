@@ -15,6 +15,7 @@ namespace UnityEngine
             public MonoBehaviour target;
             public string method;
             public float at;
+            public float repeat;
         }
 
         private static readonly List<Component> live = new List<Component>();
@@ -27,8 +28,9 @@ namespace UnityEngine
         public static void Step(float deltaTime)
         {
             Time.deltaTime = deltaTime;
-            Time.time += deltaTime;
+            Time.time += deltaTime * Time.timeScale;
             Time.realtimeSinceStartup += deltaTime;
+            Time.frameCount++;
             foreach (Component c in live.ToArray())
             {
                 if (IsRunning(c) && !c.started)
@@ -182,9 +184,19 @@ namespace UnityEngine
             return null;
         }
 
-        internal static void AddInvoke(MonoBehaviour target, string method, float time)
+        internal static void AddInvoke(MonoBehaviour target, string method, float time, float repeat)
         {
-            invokes.Add(new Invocation { target = target, method = method, at = Time.time + time });
+            invokes.Add(new Invocation { target = target, method = method, at = Time.time + time, repeat = repeat });
+        }
+
+        internal static void CancelInvoke(MonoBehaviour target, string method)
+        {
+            invokes.RemoveAll(i => ReferenceEquals(i.target, target) && (method == null || i.method == method));
+        }
+
+        internal static bool IsInvoking(MonoBehaviour target, string method)
+        {
+            return invokes.Exists(i => ReferenceEquals(i.target, target) && i.method == method);
         }
 
         private static void RunInvokes()
@@ -195,7 +207,14 @@ namespace UnityEngine
                 {
                     continue;
                 }
-                invokes.Remove(inv);
+                if (inv.repeat > 0f)
+                {
+                    inv.at += inv.repeat;
+                }
+                else
+                {
+                    invokes.Remove(inv);
+                }
                 CallMethod(inv.target, inv.method, null);
             }
         }
@@ -206,6 +225,37 @@ namespace UnityEngine
             coroutines.Add(co);
             Advance(co);
             return co;
+        }
+
+        internal static void StopCoroutine(Coroutine co)
+        {
+            if (co != null)
+            {
+                co.done = true;
+                coroutines.Remove(co);
+            }
+        }
+
+        internal static void StopCoroutine(IEnumerator routine)
+        {
+            foreach (Coroutine co in coroutines.ToArray())
+            {
+                if (co.routine == routine)
+                {
+                    StopCoroutine(co);
+                }
+            }
+        }
+
+        internal static void StopAllCoroutines(MonoBehaviour owner)
+        {
+            foreach (Coroutine co in coroutines.ToArray())
+            {
+                if (ReferenceEquals(co.owner, owner))
+                {
+                    StopCoroutine(co);
+                }
+            }
         }
 
         private static void RunCoroutines(bool endOfFrame)

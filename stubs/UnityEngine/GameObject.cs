@@ -208,6 +208,23 @@ namespace UnityEngine
             return null;
         }
 
+        public static GameObject FindGameObjectWithTag(string tag)
+        {
+            foreach (GameObject go in All)
+            {
+                if (go.tag == tag && go.activeInHierarchy)
+                {
+                    return go;
+                }
+            }
+            return null;
+        }
+
+        public static GameObject FindWithTag(string tag)
+        {
+            return FindGameObjectWithTag(tag);
+        }
+
         internal GameObject Clone(Transform parent)
         {
             GameObject copy = new GameObject(name);

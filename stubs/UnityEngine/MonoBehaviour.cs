@@ -1,4 +1,4 @@
-// Stand-in of the engine's MonoBehaviour: Invoke and coroutines, run by the frame loop.
+// Stand-in of the engine's MonoBehaviour: Invoke, InvokeRepeating and coroutines, run by the frame loop.
 using System.Collections;
 
 namespace UnityEngine
@@ -7,7 +7,27 @@ namespace UnityEngine
     {
         public void Invoke(string methodName, float time)
         {
-            FrameLoop.AddInvoke(this, methodName, time);
+            FrameLoop.AddInvoke(this, methodName, time, -1f);
+        }
+
+        public void InvokeRepeating(string methodName, float time, float repeatRate)
+        {
+            FrameLoop.AddInvoke(this, methodName, time, repeatRate);
+        }
+
+        public void CancelInvoke()
+        {
+            FrameLoop.CancelInvoke(this, null);
+        }
+
+        public void CancelInvoke(string methodName)
+        {
+            FrameLoop.CancelInvoke(this, methodName);
+        }
+
+        public bool IsInvoking(string methodName)
+        {
+            return FrameLoop.IsInvoking(this, methodName);
         }
 
         public Coroutine StartCoroutine(IEnumerator routine)
@@ -18,6 +38,26 @@ namespace UnityEngine
         public Coroutine StartCoroutine(string methodName)
         {
             return StartCoroutine((IEnumerator)FrameLoop.CallMethod(this, methodName, null));
+        }
+
+        public void StopCoroutine(Coroutine routine)
+        {
+            FrameLoop.StopCoroutine(routine);
+        }
+
+        public void StopCoroutine(IEnumerator routine)
+        {
+            FrameLoop.StopCoroutine(routine);
+        }
+
+        public void StopAllCoroutines()
+        {
+            FrameLoop.StopAllCoroutines(this);
+        }
+
+        public static void print(object message)
+        {
+            Debug.Log(message);
         }
     }
 

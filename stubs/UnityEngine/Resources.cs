@@ -86,6 +86,14 @@ namespace UnityEngine
             }
             return null;
         }
+
+        public static void UnloadAsset(Object asset)
+        {
+        }
+
+        public static void UnloadUnusedAssets()
+        {
+        }
     }
 
     public class TextAsset : Object

@@ -25,6 +25,11 @@ namespace UnityEngine
             set { SetParent(value, true); }
         }
 
+        public int childCount
+        {
+            get { return children.Count; }
+        }
+
         public Transform root
         {
             get { return parentValue == null ? this : parentValue.root; }
@@ -40,6 +45,18 @@ namespace UnityEngine
         {
             get { return localRotation; }
             set { localRotation = value; }
+        }
+
+        public Vector3 localEulerAngles
+        {
+            get { return localRotation.eulerAngles; }
+            set { localRotation = Quaternion.Euler(value); }
+        }
+
+        public Vector3 eulerAngles
+        {
+            get { return localEulerAngles; }
+            set { localEulerAngles = value; }
         }
 
         public void SetParent(Transform newParent)
@@ -91,6 +108,45 @@ namespace UnityEngine
                 current = next;
             }
             return current;
+        }
+
+        public Transform FindChild(string path)
+        {
+            return Find(path);
+        }
+
+        public void DetachChildren()
+        {
+            foreach (Transform child in children.ToArray())
+            {
+                child.SetParent(null);
+            }
+        }
+
+        public bool IsChildOf(Transform other)
+        {
+            for (Transform t = this; t != null; t = t.parentValue)
+            {
+                if (t == other)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        public int GetSiblingIndex()
+        {
+            return parentValue == null ? 0 : parentValue.children.IndexOf(this);
+        }
+
+        public void SetAsLastSibling()
+        {
+            if (parentValue != null)
+            {
+                parentValue.children.Remove(this);
+                parentValue.children.Add(this);
+            }
         }
 
         internal void CopyFrom(Transform other)

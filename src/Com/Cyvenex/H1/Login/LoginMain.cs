@@ -6,6 +6,7 @@ using UnityEngine;
 using Com.Cyvenex.H1.DbModel;
 
 using Com.Cyvenex.H1.VO;
+using Com.Game.Module.Widget;
 
 namespace Com.Cyvenex.H1.Login
 {

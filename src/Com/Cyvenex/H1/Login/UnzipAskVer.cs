@@ -4,6 +4,7 @@ using DG.Tweening;
 using LitJson;
 using NetWork.Layer;
 using UnityEngine;
+using Com.Game.Module.Widget;
 
 namespace Com.Cyvenex.H1.Login
 {

@@ -4,6 +4,7 @@ using NetWork.Layer;
 using System;
 using System.IO;
 using UnityEngine;
+using Com.Game.Module.Widget;
 
 namespace Com.Cyvenex.H1.Login
 {
