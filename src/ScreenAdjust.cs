@@ -5,6 +5,16 @@ using UnityEngine;
 /// </summary>
 public class ScreenAdjust : MonoBehaviour
 {
+	/// <summary>
+	/// The UI's size in its own units: 720 high, as wide as the screen's shape makes it.
+	/// </summary>
+	public static Vector2 screenSize;
+
+	/// <summary>
+	/// The UI's larger side in its own units (its width on a landscape screen): 1280 on a 16:9 screen.
+	/// </summary>
+	public static float m_WindowIdealCoordinateWidth;
+
 	private static readonly float[] ratios = { 9f / 16f, 3f / 5f, 10f / 16f, 2f / 3f, 3f / 4f };
 
 	/// <summary>
@@ -23,5 +33,15 @@ public class ScreenAdjust : MonoBehaviour
 			}
 		}
 		return (RatioType)nearest;
+	}
+
+	/// <summary>
+	/// Measures the screen again when the scene changes: the UI is 720 high and its width follows
+	/// the screen's shape.
+	/// </summary>
+	public void ResetSceneRatio(SceneType scene)
+	{
+		screenSize = new Vector2(720f * Screen.width / Screen.height, 720f);
+		m_WindowIdealCoordinateWidth = Mathf.Max(screenSize.x, screenSize.y);
 	}
 }

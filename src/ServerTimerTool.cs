@@ -41,6 +41,14 @@ public class ServerTimerTool
 		get { return new DateTime(System.DateTime.UtcNow.Ticks + Delta + HR_DELTA); }
 	}
 
+	/// <summary>
+	/// The server's clock now, in milliseconds since 1970 (the Java time the server sends).
+	/// </summary>
+	public static long US_1970
+	{
+		get { return (System.DateTime.UtcNow.Ticks + Delta - TICKS_AT_EPOCH) / 10000L; }
+	}
+
 	public static DateTime Java2CSTime(long javaTime){
 	    return new DateTime(javaTime * 10000L + TICKS_AT_EPOCH + HR_DELTA);
 	}

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Com.Cyvenex.H1.DbModel;
+using Com.Cyvenex.H1.DictEnum;
+using Com.Cyvenex.H1.Blo;
+using UI;
 
 /// <summary>
 /// State the whole game shares: the server addresses, the logged-in player and the data the pages
@@ -48,7 +51,149 @@ public class StaticData
 
 	//扩展属性，按属性ID
 	public static Dictionary<int, InstPlayerExtendsProp> extendProps = new Dictionary<int, InstPlayerExtendsProp>();
+
+	//开始游戏时服务器返回的数据
+	public static Com.Cyvenex.H1.Communication.SCBeginGame VersionInfoSC;
+
+	//资源版本
+	public static int ResNewId;
+	public static int ResVerId;
+	//下载方式（服务器版本号第4段）
+	public static int m_iDownType;
+	//渠道的链接
+	public static string channelUrl;
+
+	//当前场景
+	public static SceneType curScene;
+	//新手战斗
+	public static GuardData guardData = new GuardData();
+	public static bool isGuardFinished;
+
+	//背包，按物品ID
+	public static OrderDictionary<int, UIEquipment> Goods = new OrderDictionary<int, UIEquipment>();
+	//出战的英雄ID
+	public static List<int> Camp = new List<int>();
+
+	//功能模块，按DictModuleEnum
+	public static List<DictModule> dictModules = new List<DictModule>();
+
+	//章节和关卡
+	public static OrderDictionary<int, ChapterData> allChapters = new OrderDictionary<int, ChapterData>();
+	public static OrderDictionary<int, ChapterData> normalChapters = new OrderDictionary<int, ChapterData>();
+	public static OrderDictionary<int, ChapterData> eliteChapters = new OrderDictionary<int, ChapterData>();
+	public static OrderDictionary<int, ChapterData> endlessChapters = new OrderDictionary<int, ChapterData>();
+	public static OrderDictionary<int, ChapterData> trialChapters = new OrderDictionary<int, ChapterData>();
+	public static Dictionary<int, CopyData> CopyDatas = new Dictionary<int, CopyData>();
+
+	//任务
+	public static OrderDictionary<int, UITask> dailyTask = new OrderDictionary<int, UITask>();
+	public static OrderDictionary<int, UITask> normalTask = new OrderDictionary<int, UITask>();
+
+	//竞技场
+	public static int Pvp;
+	public static int userRank;
+	public static int upRank;
+	public static int awardRank;
+	public static int offcialRankMin;
+	public static int OrdinaryCash;
+	public static int buyCountNum;
+	public static List<int> vipArenaBuyCount = new List<int>();
+	public static List<int> defenseHeroList;
+	public static PvpRival pvpRival;
+	public static PvpRival PvpRivalData;
+
+	//限时商店，按商店ID
+	public static Dictionary<int, Com.Cyvenex.H1.Communication.ShopInfo> shopInfos = new Dictionary<int, Com.Cyvenex.H1.Communication.ShopInfo>();
+
+	//签到
+	public static int signInType;
+	public static int signInIndex;
+	public static List<DictSignInReward> signInDatas = new List<DictSignInReward>();
+
+	//主城的提示（红点、礼包、世界BOSS、武林大会），由游戏状态查询设置
+	public static bool isGuiding;
+	public static bool isAllGift;
+	public static bool isGift;
+	public static bool isFreeGamble;
+	public static bool isCanWorldFight;
+	public static bool isOpenWorldFight;
+	public static bool isOpenWuLin;
+	public static bool isWuLinDaHuiOpen;
+	public static bool isOpenPrestige;
+	public static bool isShowArenaRedPoint;
+	public static bool isShowMailRedPoint;
+	public static bool reInspire;
+	public static bool showRedPoint;
+	public static bool showRedPointTwo;
+	public static bool showRedPointThree;
+	public static bool showRedPointFour;
+	public static bool showExtraTagOne;
+	public static bool showExtraTagTwo;
+	public static bool topIconTwoHidden;
+	public static bool showTopIconFive;
+	public static bool extraTagsEnabled;
 	#endregion
+
+	/// <summary>
+	/// Whether the player has reached the module's opening level and VIP level.
+	/// </summary>
+	public static bool isModuleOpen(DictModuleEnum module)
+	{
+		DictModule dict = dictModules[(int)module];
+		return (dict.OpenPLId == null || LoginUserInfo.localLevel >= dict.OpenPLId.Value) && LoginUserInfo.vipLevel >= dict.OpenVLId;
+	}
+
+	/// <summary>
+	/// Whether the module's entry is shown yet: the player has reached its showing level and VIP level.
+	/// </summary>
+	public static bool isModuleShow(DictModuleEnum module)
+	{
+		DictModule dict = dictModules[(int)module];
+		return LoginUserInfo.localLevel >= dict.ShowPLId && LoginUserInfo.vipLevel >= dict.ShowVLId;
+	}
+
+	/// <summary>
+	/// Adds to the bag the goods of each id by its count (a negative count takes away); a goods item
+	/// whose count comes to nothing leaves the bag.
+	/// </summary>
+	public static void AddEquipment(Dictionary<int, int> goods)
+	{
+		foreach (KeyValuePair<int, int> pair in goods)
+		{
+			if (!Goods.Contains(pair.Key))
+			{
+				Goods.Add(pair.Key, new UIEquipment(DictGoodsBlo.GetGoodById(pair.Key)));
+			}
+			UIEquipment equipment = Goods[pair.Key];
+			equipment.count += pair.Value;
+			if (equipment.count <= 0)
+			{
+				Goods.Remove(pair.Key);
+			}
+		}
+	}
+
+	/// <summary>
+	/// Keeps the player's tasks by task id: those of the DAILY task type apart from the main-line ones.
+	/// </summary>
+	public static void InitPlayerTasks(List<InstPlayerTask> tasks)
+	{
+		dailyTask.Clear();
+		normalTask.Clear();
+		foreach (InstPlayerTask task in tasks)
+		{
+			UITask uiTask = new UITask(task);
+			DictTask dict = DictTaskDataBlo.GetDictTaskById(uiTask.taskId);
+			if (dict != null && DictTaskDataBlo.GetTaskTypeByTTId(dict.TTId).StaticName == "DAILY")
+			{
+				dailyTask.Add(uiTask.taskId, uiTask);
+			}
+			else
+			{
+				normalTask.Add(uiTask.taskId, uiTask);
+			}
+		}
+	}
 
 	/// <summary>
 	/// Keeps the player's copy records by copy id. With isReset only the records given are

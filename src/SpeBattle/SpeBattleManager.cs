@@ -99,7 +99,7 @@ namespace SpeBattle
                 case DictPropEnum.FemaleWarlord:
                     {
 
-                        foreach (ChapterData dat in StaticData.chapteresList)
+                        foreach (ChapterData dat in StaticData.allChapters)
                         {
                             if (dat.id == curid)
                             {

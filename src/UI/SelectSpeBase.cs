@@ -114,7 +114,7 @@ namespace UI
                 case DictPropEnum.Halberd:
                 case DictPropEnum.Curse:
                 case DictPropEnum.FemaleWarlord:
-                    foreach (ChapterData data in StaticData.Chapters)
+                    foreach (ChapterData data in StaticData.allChapters)
                     {
                         if (data.prop == (int)prop)
                         {

@@ -571,7 +571,7 @@ public class Town : Page
 	{
 		// Scales the whole page by the larger screen dimension over 720; for a max of 1080 the
 		// scale is 1.5.
-		float num = ScreenAdjust.max / 720f;
+		float num = ScreenAdjust.m_WindowIdealCoordinateWidth / 720f;
 		base.transform.localScale = new Vector3(num, num, num);
 		foreach (GameObject gameObject in this.buildings)
 		{

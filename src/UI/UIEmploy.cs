@@ -1003,8 +1003,8 @@ namespace UI
 
         public static void AddEquipemnt(object data)
         {
-            StaticData.LoginData.EquipmentInfos.ToString();
-            StaticData.AddEquipment(StaticData.LoginData.EquipmentInfos);
+            StaticData.VersionInfoSC.EquipmentInfos.ToString();
+            StaticData.AddEquipment(StaticData.VersionInfoSC.EquipmentInfos);
         }
 
         /// <summary>
