@@ -4,6 +4,7 @@ using Com.Cyvenex.H1.DbModel;
 using Com.Cyvenex.H1.DictEnum;
 using Com.Cyvenex.H1.Blo;
 using UI;
+using UnityEngine;
 
 /// <summary>
 /// State the whole game shares: the server addresses, the logged-in player and the data the pages
@@ -171,6 +172,19 @@ public class StaticData
 				Goods.Remove(pair.Key);
 			}
 		}
+	}
+
+	/// <summary>
+	/// Keeps the heroes of the camp on this device; a hero id of -1 adds none, it only saves the
+	/// camp as it stands.
+	/// </summary>
+	public static void SaveCamp(int heroId)
+	{
+		if (heroId != -1 && !Camp.Contains(heroId))
+		{
+			Camp.Add(heroId);
+		}
+		PlayerPrefs.SetString("Camp", string.Join(",", Camp));
 	}
 
 	/// <summary>

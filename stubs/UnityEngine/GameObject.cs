@@ -1,6 +1,7 @@
 // Stand-in of the engine's GameObject: name, tag, active state, components and the registry of live objects.
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 
 namespace UnityEngine
 {
@@ -225,9 +226,29 @@ namespace UnityEngine
             return FindGameObjectWithTag(tag);
         }
 
+        /// <summary>
+        /// Copies the object with its components and children; a copied component's fields that named a
+        /// part of the original (an object, a component, or an array of them) name the same part of the copy.
+        /// </summary>
         internal GameObject Clone(Transform parent)
         {
+            Dictionary<object, object> map = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
+            GameObject copy = CloneTree(parent, map);
+            foreach (object c in map.Values)
+            {
+                if (c is Component)
+                {
+                    Remap(c, map);
+                }
+            }
+            return copy;
+        }
+
+        private GameObject CloneTree(Transform parent, Dictionary<object, object> map)
+        {
             GameObject copy = new GameObject(name);
+            map[this] = copy;
+            map[transform] = copy.transform;
             copy.tag = tag;
             copy.layer = layer;
             copy.activeSelfValue = activeSelfValue;
@@ -240,6 +261,7 @@ namespace UnityEngine
                     continue;
                 }
                 Component c = (Component)comp.MemberwiseCloneInternal();
+                map[comp] = c;
                 c.gameObject = copy;
                 c.started = false;
                 c.awoken = false;
@@ -248,9 +270,38 @@ namespace UnityEngine
             }
             foreach (Transform child in transform)
             {
-                child.gameObject.Clone(copy.transform);
+                child.gameObject.CloneTree(copy.transform, map);
             }
             return copy;
+        }
+
+        private static void Remap(object c, Dictionary<object, object> map)
+        {
+            for (Type t = c.GetType(); t.Assembly != typeof(Component).Assembly; t = t.BaseType)
+            {
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    object value = f.GetValue(c);
+                    object mapped;
+                    if (value != null && map.TryGetValue(value, out mapped))
+                    {
+                        f.SetValue(c, mapped);
+                    }
+                    else if (value is Object[])
+                    {
+                        Array items = (Array)((Array)value).Clone();
+                        for (int i = 0; i < items.Length; i++)
+                        {
+                            object item = items.GetValue(i);
+                            if (item != null && map.TryGetValue(item, out mapped))
+                            {
+                                items.SetValue(mapped, i);
+                            }
+                        }
+                        f.SetValue(c, items);
+                    }
+                }
+            }
         }
 
         internal override void DestroyNow()

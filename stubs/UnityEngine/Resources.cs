@@ -1,7 +1,9 @@
 // Stand-in of the engine's Resources: Load reads files under the repository's Resources/ folder (a TextAsset from
 // a text or binary file); art that no file holds comes back as a blank placeholder of the asked type; prefabs are
-// not written, so a prefab's path gives null, as the engine gives for a missing asset.
+// not written, so a prefab's path gives null, as the engine gives for a missing asset, unless the host or a test has
+// handed one in by its path (prefabs).
 using System;
+using System.Collections.Generic;
 using System.IO;
 
 namespace UnityEngine
@@ -70,8 +72,16 @@ namespace UnityEngine
             return Load(path, typeof(T)) as T;
         }
 
+        /// <summary>The prefabs handed in by path; Instantiate copies them.</summary>
+        public static readonly Dictionary<string, Object> prefabs = new Dictionary<string, Object>();
+
         public static Object Load(string path, Type type)
         {
+            Object prefab;
+            if (prefabs.TryGetValue(path, out prefab))
+            {
+                return prefab;
+            }
             string file = FindFile(path);
             if (file != null && (type == typeof(TextAsset) || type == typeof(Object)))
             {

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Com.Game.Module.Widget;
 using UnityEngine;
 using Xunit;
@@ -58,6 +59,57 @@ namespace Game.Tests.UI
             FrameLoop.Run(40, 0.02f);
             Assert.Equal(0f, panel.alpha);
             Assert.True(box == null);
+        }
+    
+        /// <summary>The confirm box as its prefab holds it: the message, two buttons and their labels.</summary>
+        internal static MessageBoxWidth2BtnController ConfirmBoxPrefab()
+        {
+            GameObject prefab = new GameObject("MessageBoxWithConfirmAndCancelButton");
+            prefab.SetActive(false);
+            MessageBoxWidth2BtnController ctrl = prefab.AddComponent<MessageBoxWidth2BtnController>();
+            ctrl.m_MessageLabel = Label(prefab, "Message");
+            ctrl.m_LeftButton = new GameObject("Left");
+            ctrl.m_LeftButton.transform.parent = prefab.transform;
+            ctrl.m_RightButton = new GameObject("Right");
+            ctrl.m_RightButton.transform.parent = prefab.transform;
+            ctrl.m_LeftButtonLabel = Label(ctrl.m_LeftButton, "Label");
+            ctrl.m_RightButtonLabel = Label(ctrl.m_RightButton, "Label");
+            Resources.prefabs["UI/Popup/MessageBoxWithConfirmAndCancelButton"] = prefab;
+            return ctrl;
+        }
+
+        [Fact]
+        public void ConfirmBoxCallsBackTrueOnConfirmAndFalseOnCancel()
+        {
+            FrameLoop.Reset();
+            new GameObject("Camera");
+            ConfirmBoxPrefab();
+            List<bool> answers = new List<bool>();
+
+            BoxManager.CreateMessageBoxWithCofirmAndCancelButton("Leave the guild?", answers.Add);
+            MessageBoxWidth2BtnController box = GameObject.Find("Camera").GetComponentInChildren<MessageBoxWidth2BtnController>();
+            Assert.Equal("Leave the guild?", box.m_MessageLabel.text);
+            Assert.Equal("OK", box.m_LeftButtonLabel.text);
+            box.m_LeftButton.SendMessage("OnClick");
+            box.m_RightButton.SendMessage("OnClick");
+
+            Assert.Equal(new[] { true, false }, answers);
+        }
+
+        [Fact]
+        public void ReversedConfirmBoxConfirmsOnTheRightButton()
+        {
+            FrameLoop.Reset();
+            MessageBoxWidth2BtnController box = ConfirmBoxPrefab();
+            box.gameObject.SetActive(true);
+            List<bool> answers = new List<bool>();
+
+            box.Init("Buy?", "Buy", "Later", true, answers.Add);
+            box.m_RightButton.SendMessage("OnClick");
+
+            Assert.Equal("Later", box.m_LeftButtonLabel.text);
+            Assert.Equal("Buy", box.m_RightButtonLabel.text);
+            Assert.Equal(new[] { true }, answers);
         }
     }
 }
