@@ -298,9 +298,9 @@ public class SDKTools
 					if (playerExt != null && playerExt.isFirstPay == "1")
 					{
 						UI.UITask task = UI.UITask.GetPlayerTaskByTaskId(7);
-						if (task != null && task.taskStatus != (int)UI.UITask.TaskPlayerState.submited)
+						if (task != null && task.taskSate != (int)UI.UITask.TaskPlayerState.submited)
 						{
-							task.taskStatus = (int)UI.UITask.TaskPlayerState.doing;
+							task.taskSate = (int)UI.UITask.TaskPlayerState.doing;
 							
 							DataMessageTool.AddMessage(DataMessage.TAG_CHANGE, 4);
 						}

@@ -471,10 +471,10 @@ public class Town : Page
 		if (isSucceed)
 		{
 			SCAskUnionInfo sCAskUnionInfo = (SCAskUnionInfo)msg.PBody;
-			InstUnionPlayer instUnionPlayer = ProtoToModel.toInstUnionPlayer(sCAskUnionInfo.myUnionPlayer);
+			Com.Cyvenex.H1.DbModel.InstUnionPlayer instUnionPlayer = ProtoToModel.toInstUnionPlayer(sCAskUnionInfo.myUnionPlayer);
 			// joinTime is read before the union check, so the reply must always carry
 			// myUnionPlayer with a join time.
-			StaticData.unionData.joinTime = ServerTimerTool.Java2CSTime(instUnionPlayer.joinTime.Value);
+			StaticData.unionData.unionEnterTime = ServerTimerTool.Java2CSTime(instUnionPlayer.JoinTime.Value);
 			if (sCAskUnionInfo.isHaveUion == 1)
 			{
 				StaticData.unionData.SetUnionData(sCAskUnionInfo.unionShow);
@@ -491,7 +491,7 @@ public class Town : Page
 			});
 			int worshipCount = Convert.ToInt32(array[0]);
 			bool isWorshiped = !(array[1] == "0") || false;
-			StaticData.unionData.worshipCount = worshipCount;
+			StaticData.unionData.haveWorshipTimes = worshipCount;
 			StaticData.unionData.isWorshiped = isWorshiped;
 			UI.PageManager.GetInstance().OpenPage("GroupPage", string.Empty);
 		}

@@ -78,6 +78,16 @@ namespace UI
 
         public static UITask selectedTask = null;
 
+        /// <summary>
+        /// Values of taskSate that other classes set by name: doing (1) can be claimed, submited (2)
+        /// has been claimed.
+        /// </summary>
+        public enum TaskPlayerState
+        {
+            doing = 1,
+            submited = 2
+        }
+
 
         /// <summary>
         /// 判断每日任务是否有可以领取的奖励
@@ -89,7 +99,7 @@ namespace UI
                 foreach (UITask task in GetPlayerDailyTasks())
                 {
                     // The task must be claimable, and the player must also reach its level limit.
-                    if (task.taskSate == 1 && StaticData.playerInfo.level >= task.taskHeroLimit)
+                    if (task.taskSate == 1 && StaticData.LoginUserInfo.localLevel >= task.taskHeroLimit)
                     {
                         return true;
                     }
@@ -108,7 +118,7 @@ namespace UI
             {
                 foreach (UITask task in GetPlayerNormalTasks())
                 {
-                    if (task.taskSate == 1 && StaticData.playerInfo.level >= task.taskHeroLimit)
+                    if (task.taskSate == 1 && StaticData.LoginUserInfo.localLevel >= task.taskHeroLimit)
                     {
                         return true;
                     }
@@ -131,7 +141,7 @@ namespace UI
 
         public UITask(InstPlayerTask task)
         {
-            taskId = task.taskId.Value;
+            taskId = task.TaskId.Value;
             taskCount = task.taskCount.Value;
 
             DictTask tk = DictTaskDataBlo.GetDictTaskById(taskId);
@@ -142,10 +152,10 @@ namespace UI
 
             taskTitle = DictTaskDataBlo.GetTaskTitleById(taskId);
             taskDesc = DictTaskDataBlo.GetTaskDescById(taskId);
-            taskSate = Convert.ToInt32(task.taskState);
+            taskSate = Convert.ToInt32(task.TaskState);
 
-            taskProgress = task.taskJd.Value;
-            taskTargetCount = task.taskTargetCount.Value;
+            taskProgress = task.CurValNum.Value;
+            taskTargetCount = (int)task.ValNum;
 
             taskHeroLimit = DictTaskDataBlo.GetTaskLevelLimit(taskId);
 
@@ -161,9 +171,9 @@ namespace UI
                 // Task 13 takes its reward amount from the player's VIP level, and it becomes
                 // claimable when that amount is above zero. This assumes the task has at least one
                 // award.
-                this.taskAwards[0].condCount = DictVIPDataBlo.GetWipeOutJuanByVIPLevel(StaticData.playerInfo.VIP);
+                this.taskAwards[0].ValNum = DictVIPDataBlo.GetWipeOutJuanByVIPLevel(StaticData.LoginUserInfo.vipLevel);
                 
-                if (taskAwards[0].condCount>0)
+                if (taskAwards[0].ValNum>0)
                 {
                     taskSate = 1;
                 }
@@ -199,21 +209,21 @@ namespace UI
         /// </summary>
         public void SetData(InstPlayerTask instPlayerTask, DictTask dictTask, List<DictTaskReward> dictTaskRewardList, List<DictTaskTarget> dictTaskTargetList)
         {
-            taskId = instPlayerTask.taskId.Value;
-            taskTitle = dictTask.taskTitle;
-            taskDesc = dictTask.taskDesc;
+            taskId = instPlayerTask.TaskId.Value;
+            taskTitle = dictTask.TaskName;
+            taskDesc = dictTask.TaskDesc;
             taskCount = instPlayerTask.taskCount.Value;
-            taskSate = Convert.ToInt32(instPlayerTask.taskState);
-            taskProgress = instPlayerTask.taskJd.Value;
-            taskTargetCount = instPlayerTask.taskTargetCount.Value;
-            taskHeroLimit = dictTask.taskHeroLimit.Value;
+            taskSate = Convert.ToInt32(instPlayerTask.TaskState);
+            taskProgress = instPlayerTask.CurValNum.Value;
+            taskTargetCount = (int)instPlayerTask.ValNum;
+            taskHeroLimit = dictTask.LimitPlayerlevel.Value;
 
             taskAwards = new List<DictTaskReward>();
             taskTargets = new List<DictTaskTarget>();
 
             foreach (DictTaskReward reward in dictTaskRewardList)
             {
-                if (reward.taskId == taskId)
+                if (reward.TaskId == taskId)
                 {
                     taskAwards.Add(reward);
                 }
@@ -221,7 +231,7 @@ namespace UI
 
             foreach (DictTaskTarget target in dictTaskTargetList)
             {
-                if (target.taskId == taskId)
+                if (target.TaskId == taskId)
                 {
                     taskTargets.Add(target);
                 }
@@ -232,8 +242,8 @@ namespace UI
             if (taskId == 13)
             {
                 // This also needs at least one matching reward row, or the index throws.
-                this.taskAwards[0].condCount = (double)DictVIPDataBlo.GetWipeOutJuanByVIPLevel(StaticData.playerInfo.VIP);
-                if (taskAwards[0].condCount>0)
+                this.taskAwards[0].ValNum = (double)DictVIPDataBlo.GetWipeOutJuanByVIPLevel(StaticData.LoginUserInfo.vipLevel);
+                if (taskAwards[0].ValNum>0)
                 {
                     taskSate = 1;
                 }
@@ -334,7 +344,7 @@ namespace UI
             {
                 // Only a task still at state 0 is opened by VIP, unlike the constructor, which
                 // opens it from any state.
-                if (t.taskId == 13 && t.taskSate == 0 && DictVIPDataBlo.GetWipeOutJuanByVIPLevel(StaticData.playerInfo.VIP) > 0)
+                if (t.taskId == 13 && t.taskSate == 0 && DictVIPDataBlo.GetWipeOutJuanByVIPLevel(StaticData.LoginUserInfo.vipLevel) > 0)
                 {
                     t.taskSate = 1;
                     push = true;

@@ -55,7 +55,7 @@ namespace UI
                 // is no match, such as for the default -1.
                 if (UIEquipment.GetEquipById((int)unionIcon) != null)
                 {
-                    return UIEquipment.GetEquipById((int)unionIcon).equipResourceName;
+                    return UIEquipment.GetEquipById((int)unionIcon).icon;
                 }
                 return string.Empty;
             }
@@ -79,10 +79,10 @@ namespace UI
         /// <param name="union"></param>
         public void SetData(InstUnion union)
         {
-            this.unionId = union.unionId;
-            this.unionName = union.unionName;
-            this.unionDesc = union.unionDesc;
-            this.unionIcon = union.unionIcon.Value;
+            this.unionId = union.UId;
+            this.unionName = union.UnionName;
+            this.unionDesc = union.UnionNotice;
+            this.unionIcon = union.UnionIcon.Value;
             this.unionLv = union.unionLevel.Value;
             this.unionContribution = union.unionContribution.Value;
             // isControl is read with .Value like the fields above, so a missing value throws.

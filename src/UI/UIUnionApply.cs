@@ -61,12 +61,12 @@ namespace UI
         {
             // The applicant id is read from the application, not from instPlayer. The caller must
             // pass the matching player.
-            this.playerId = instUnionApply.applyPlayerId;                                                      // 申请人Id
-            this.playerNumber = instPlayer.playerNumber;                                                       // 申请人编码
-            this.playerName = instPlayer.playerName;                                                           // 申请人姓名
-            this.playerLevel = instPlayer.playerLevel;                                                         // 申请人等级
+            this.playerId = instUnionApply.PId;                                                      // 申请人Id
+            this.playerNumber = instPlayer.PId;                                                       // 申请人编码
+            this.playerName = instPlayer.NickName;                                                           // 申请人姓名
+            this.playerLevel = instPlayer.PLId;                                                         // 申请人等级
             // The photo id is set first, because the URL lookup on the next line reads it.
-            this.playerHeadPhotoId = instPlayer.headPhotoId.Value;                                             // 申请人头像编号
+            this.playerHeadPhotoId = instPlayer.HPId;                                             // 申请人头像编号
             this.playerHeadPhotoUrl = DictPlayerInfoBlo.GetHeadPhotoResourceNameByHPId(this.playerHeadPhotoId);// 申请人头像url 
 
         }

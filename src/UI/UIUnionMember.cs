@@ -80,15 +80,15 @@ namespace UI
         {
             // Every nullable field is read with .Value, so a missing value throws before the later
             // fields are set.
-            this.playerId = instUnionPlayer.playerId.Value;                                                      // 玩家Id
-            this.playerName = instPlayer.playerName;                                                             // 玩家姓名
-            this.playerLevel = instPlayer.playerLevel;                                                           // 玩家等级
-            this.playerHeadPhotoId = instPlayer.headPhotoId.Value;                                               // 玩家头像编号
+            this.playerId = instUnionPlayer.PId.Value;                                                      // 玩家Id
+            this.playerName = instPlayer.NickName;                                                             // 玩家姓名
+            this.playerLevel = instPlayer.PLId;                                                           // 玩家等级
+            this.playerHeadPhotoId = instPlayer.HPId;                                               // 玩家头像编号
             this.playerHeadPhotoUrl = DictPlayerInfoBlo.GetHeadPhotoResourceNameByHPId(this.playerHeadPhotoId); // 玩家头像url
             this.playerUnionContribution = instUnionPlayer.unionContribution.Value;                              // 商会贡献值
             this.playerContribution = instUnionPlayer.personalContribution.Value;                                // 玩家个人贡献值
             this.playerAbilityValue = instPlayer.abilityValue.Value;                                             // 玩家战斗力
-            this.personalLocationRoleId = instUnionPlayer.unionRoleId.Value;                                     // 个人位置角色id
+            this.personalLocationRoleId = instUnionPlayer.URId.Value;                                     // 个人位置角色id
             // The role name is derived from the role id set just above, so this line must stay
             // after it.
             this.unionLocationRoleValue = DictGroupBlo.GetRoleNameByURId(this.personalLocationRoleId);         // 个人位置(商会角色名字)

@@ -63,9 +63,9 @@ namespace UI
 		{
 			get
 			{
-				// Compares against the VIP level in StaticData.H1Data, so H1Data must be set
+				// Compares against the VIP level in StaticData.LoginUserInfo, so LoginUserInfo must be set
 				// before this is read.
-				return StaticData.H1Data.vipLevel >= worshipNeedVipLevel;
+				return StaticData.LoginUserInfo.vipLevel >= worshipNeedVipLevel;
 			}
 		}
 
@@ -89,37 +89,37 @@ namespace UI
 		{
 			// Each row sets one value: WorshipType 0, 1 or 2 picks the worship kind, and NeedType
 			// "1" is a currency cost while "2" is stamina. A field without a matching row stays 0.
-			List<DictUnionWorshipNeed> needList = DictGroupBlo.GetWorShipNeed();
-			foreach (DictUnionWorshipNeed need in needList)
+			List<Com.Cyvenex.H1.DbModel.DictUnionWorshipNeed> needList = DictGroupBlo.GetWorShipNeed();
+			foreach (Com.Cyvenex.H1.DbModel.DictUnionWorshipNeed need in needList)
 			{
 				// Type 0 only reads stamina; a NeedType "1" row for it is ignored.
-				if (need.WorshipType == 0)
+				if (need.UWId == 0)
 				{
-					if (need.NeedType == "2")
+					if (need.Type == 2)
 					{
-						consumeStaminaFree = (int)need.NeedValue.Value;
+						consumeStaminaFree = (int)need.ValNum.Value;
 					}
 				}
-				else if (need.WorshipType == 1)
+				else if (need.UWId == 1)
 				{
-					if (need.NeedType == "1")
+					if (need.Type == 1)
 					{
-						costFeeCopper = (int)need.NeedValue.Value;
+						costFeeCopper = (int)need.ValNum.Value;
 					}
-					else if (need.NeedType == "2")
+					else if (need.Type == 2)
 					{
-						consumeStaminaFee = (int)need.NeedValue.Value;
+						consumeStaminaFee = (int)need.ValNum.Value;
 					}
 				}
-				else if (need.WorshipType == 2)
+				else if (need.UWId == 2)
 				{
-					if (need.NeedType == "1")
+					if (need.Type == 1)
 					{
-						costLotteryRuby = (int)need.NeedValue.Value;
+						costLotteryRuby = (int)need.ValNum.Value;
 					}
-					else if (need.NeedType == "2")
+					else if (need.Type == 2)
 					{
-						consumeStaminaLottery = (int)need.NeedValue.Value;
+						consumeStaminaLottery = (int)need.ValNum.Value;
 					}
 				}
 			}
@@ -185,7 +185,7 @@ namespace UI
 			CSModifyUnionNotice req = new CSModifyUnionNotice();
 			// Uses the ID of the guild held in StaticData.unionData, so SetUnionData must have run
 			// first.
-			req.unionId = (int)StaticData.unionData.unionData.ID;
+			req.unionId = (int)StaticData.unionData.unionData.unionId;
 			req.unionNotice = text;
 			NetManager.Instance.SendHttp(10176, req, callBack, true);
 		}
@@ -198,7 +198,7 @@ namespace UI
 		public static void UnionMemberManager(int pid,int type,HttpHandler callBack)
 		{
 			CSUnionManage req = new CSUnionManage();
-			req.unionId =(int) StaticData.unionData.unionData.ID;
+			req.unionId =(int) StaticData.unionData.unionData.unionId;
 			// The player id is widened from int to the long field the request expects.
 			req.PId = (long)pid;
 			req.type = type;
@@ -215,11 +215,11 @@ namespace UI
 		public static void ModifyUnion(int iconId,int lowerLev,int applyType,HttpHandler callBack)
 		{
 			CSModifyUnion req = new CSModifyUnion();
-			req.unionId = (int)StaticData.unionData.unionData.ID;
+			req.unionId = (int)StaticData.unionData.unionData.unionId;
 			// Name and notice are resent from local data, so only icon, level limit and apply type
 			// change here.
 			req.unionName = StaticData.unionData.unionData.unionName;
-			req.unionNotice = StaticData.unionData.unionData.unionNotice;
+			req.unionNotice = StaticData.unionData.unionData.unionDesc;
 			req.unionLevLimit = lowerLev;
 			req.unionApplyType = applyType;
 			req.unionIcon = iconId;
@@ -232,7 +232,7 @@ namespace UI
 		public static void AskUnionApplyInfo(HttpHandler callBack)
 		{
 			CSAskUnionApply req = new CSAskUnionApply();
-			req.unionId = (int)StaticData.unionData.unionData.ID;
+			req.unionId = (int)StaticData.unionData.unionData.unionId;
 			NetManager.Instance.SendHttp(10170, req, callBack, true);
 		}
 		/// <summary>
@@ -245,7 +245,7 @@ namespace UI
 		{
 			CSConfirmApply req = new CSConfirmApply();
 			req.applyId = applyid;
-			req.unionId = (int)StaticData.unionData.unionData.ID;
+			req.unionId = (int)StaticData.unionData.unionData.unionId;
 			req.yesOrno = yesOrNo;
 			NetManager.Instance.SendHttp(10174, req, callBack, true);
 		}
@@ -270,20 +270,20 @@ namespace UI
 				// The counter goes up on each worship, though SetWorShipTimeInfo fills it with the
 				// remaining count from the server.
 				this.haveWorshipTimes++;
-				StaticData.H1Data.AddPower(consumeStaminaFree);
+				StaticData.LoginUserInfo.AddPower(consumeStaminaFree);
 				
 			}
 			else if (type == 1)
 			{
 				this.haveWorshipTimes++;
-				StaticData.H1Data.AddPower(consumeStaminaFee);
-				StaticData.H1Data.AddMoney(-costFeeCopper);
+				StaticData.LoginUserInfo.AddPower(consumeStaminaFee);
+				StaticData.LoginUserInfo.AddMoney(-costFeeCopper);
 			}
 			else if (type == 2)
 			{
                 this.haveWorshipTimes++;
-                StaticData.H1Data.AddPower(consumeStaminaLottery);
-				StaticData.H1Data.AddRuby(costLotteryRuby);
+                StaticData.LoginUserInfo.AddPower(consumeStaminaLottery);
+				StaticData.LoginUserInfo.AddRuby(costLotteryRuby);
 			}
 		}
 		/// <summary>
@@ -300,7 +300,7 @@ namespace UI
 		/// </summary>
 		public void GetWorShipReward()
 		{
-			StaticData.H1Data.AddMoney(this.haveRewardCopper);
+			StaticData.LoginUserInfo.AddMoney(this.haveRewardCopper);
 			// Cleared so the same reward is not credited twice.
 			this.haveRewardCopper = 0;
 		}
@@ -340,7 +340,7 @@ namespace UI
 		public static void AskExitUnion(HttpHandler callBack)
 		{
 			CSLeaveUnion req = new CSLeaveUnion();
-			req.unionId = (int)StaticData.unionData.unionData.ID;
+			req.unionId = (int)StaticData.unionData.unionData.unionId;
 			NetManager.Instance.SendHttp(10184, req, callBack, true);
 		}
 		/// <summary>
@@ -350,7 +350,7 @@ namespace UI
 		public static void AskDismissUnion(HttpHandler callBack)
 		{
 			CSDissolveUnion req = new CSDissolveUnion();
-			req.unionId = (int)StaticData.unionData.unionData.ID;
+			req.unionId = (int)StaticData.unionData.unionData.unionId;
 			NetManager.Instance.SendHttp(10180, req, callBack, true);
 		}
 		/// <summary>
@@ -363,26 +363,26 @@ namespace UI
             if (data != null)
             {
                 isInUnion = true;
-                InstUnion inst = ProtoToModel.toInstUnion(data.union);
+                Com.Cyvenex.H1.DbModel.InstUnion inst = ProtoToModel.toInstUnion(data.union);
                 unionData.SetData(inst);
                 // The member list is rebuilt from scratch, so no members are duplicated between
                 // refreshes.
                 unionMemberList.Clear();
                 foreach (UnionPlayerInfo uInfo in data.info)
                 {
-                    InstPlayer player = ProtoToModel.toInstPlayer(uInfo.player);
-                    InstUnionPlayer uPlayer = ProtoToModel.toInstUnionPlayer(uInfo.unionPlayer);
+                    Com.Cyvenex.H1.DbModel.InstPlayer player = ProtoToModel.toInstPlayer(uInfo.player);
+                    Com.Cyvenex.H1.DbModel.InstUnionPlayer uPlayer = ProtoToModel.toInstUnionPlayer(uInfo.unionPlayer);
                     UIUnionMember member = new UIUnionMember();
                     member.SetUnionMemberData(player, uPlayer);
                     // If the player is not in the list, mineUnionIdentity keeps its earlier value,
                     // and permissions are then taken from that.
-                    if (player.ID == StaticData.H1Data.playerId)
+                    if (player.PId == StaticData.LoginUserInfo.playerId)
                     {
                         mineUnionIdentity = member;
                     }
                     unionMemberList.Add(member);
                 }			
-                unionAuthorizedFunctions = DictGroupBlo.GetHaveRoles(mineUnionIdentity.identity);
+                unionAuthorizedFunctions = DictGroupBlo.GetHaveRoles(mineUnionIdentity.personalLocationRoleId);
             }
 		}
 		/// <summary>
@@ -394,9 +394,9 @@ namespace UI
 			if (data != null)
 			{
 				isInUnion = false;
-				List<InstUnion> unions = ProtoToModel.toInstUnions(data.union);
+				List<Com.Cyvenex.H1.DbModel.InstUnion> unions = ProtoToModel.toInstUnions(data.union);
 				unionList.Clear();
-				foreach (InstUnion union in unions)
+				foreach (Com.Cyvenex.H1.DbModel.InstUnion union in unions)
 				{
 					UIUnion item = new UIUnion();
 					item.SetData(union);
@@ -413,8 +413,8 @@ namespace UI
 			myApplyList.Clear();
 			foreach (UnionApplyInfo info in list)
 			{
-				InstPlayer player = ProtoToModel.toInstPlayer(info.player);
-				InstUnionApply apply = ProtoToModel.toInstUnionApply(info.unionApply);
+				Com.Cyvenex.H1.DbModel.InstPlayer player = ProtoToModel.toInstPlayer(info.player);
+				Com.Cyvenex.H1.DbModel.InstUnionApply apply = ProtoToModel.toInstUnionApply(info.unionApply);
 				UIUnionApply app = new UIUnionApply();
 				app.SetUnionApplyData(player,apply);
 				myApplyList.Add(app);
@@ -431,7 +431,7 @@ namespace UI
 			int index = -1;
 			for(index = 0;index<myApplyList.Count;index++)
 			{
-				if(myApplyList[index].uid == playerID)
+				if(myApplyList[index].playerId == playerID)
 				{
 					break;
 				}
@@ -464,5 +464,10 @@ namespace UI
 		public bool isSearched = false;
 
 		public System.DateTime unionEnterTime;
+
+		/// <summary>
+		/// The worship flag of the guild info (SCAskUnionInfo.worshipStr "count|flag", flag not "0").
+		/// </summary>
+		public bool isWorshiped;
 	}
 }

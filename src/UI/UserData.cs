@@ -564,10 +564,10 @@ public class UserData
 		UI.UITask task = UI.UITask.GetPlayerTaskByTaskId(13);
 		if (task != null)
 		{
-			task.taskConditions[0].targetValue = (double)DictVIPDataBlo.GetWipeOutJuanByVIPLevel(StaticData.LoginUserInfo.vipLevel);
-			if (task.taskConditions[0].targetValue != 0 && task.status != 2 && task.status != 3)
+			task.taskAwards[0].ValNum = (double)DictVIPDataBlo.GetWipeOutJuanByVIPLevel(StaticData.LoginUserInfo.vipLevel);
+			if (task.taskAwards[0].ValNum != 0 && task.taskSate != 2 && task.taskSate != 3)
 			{
-				task.status = 1;
+				task.taskSate = 1;
 				DataMessageTool.AddMessage(DataMessage.TAG_CHANGE, 4);
 			}
 		}

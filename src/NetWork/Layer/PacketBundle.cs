@@ -21,8 +21,23 @@ namespace NetWork.Layer
 		/// </summary>
 		private static readonly Dictionary<int, Type[]> ops = new Dictionary<int, Type[]>
 		{
+			{ 10050, new Type[] { typeof(CSAskTaskList), typeof(SCAskTaskList) } },
 			{ 10084, new Type[] { typeof(CSInitPlayerExtends), typeof(SCInitPlayerExtends) } },
 			{ 10158, new Type[] { typeof(CSGameState), typeof(SCGameState) } },
+			{ 10164, new Type[] { typeof(CSAskUnionInfo), typeof(SCAskUnionInfo) } },
+			{ 10166, new Type[] { typeof(CSCreateUnion), typeof(SCCreateUnion) } },
+			{ 10168, new Type[] { typeof(CSSearchUnion), typeof(SCSearchUnion) } },
+			{ 10170, new Type[] { typeof(CSAskUnionApply), typeof(SCAskUnionApply) } },
+			{ 10172, new Type[] { typeof(CSApplyUnion), null } },
+			{ 10174, new Type[] { typeof(CSConfirmApply), typeof(SCConfirmApply) } },
+			{ 10176, new Type[] { typeof(CSModifyUnionNotice), null } },
+			{ 10178, new Type[] { typeof(CSModifyUnion), typeof(SCModifyUnion) } },
+			{ 10180, new Type[] { typeof(CSDissolveUnion), null } },
+			{ 10182, new Type[] { typeof(CSUnionManage), typeof(SCUnionManage) } },
+			{ 10184, new Type[] { typeof(CSLeaveUnion), null } },
+			{ 10186, new Type[] { typeof(CSWorshipGive), null } },
+			{ 10188, new Type[] { typeof(CSWorshipGet), null } },
+			{ 10190, new Type[] { typeof(CSGetWorshipInfo), typeof(SCGetWorshipInfo) } },
 			{ 10194, new Type[] { typeof(CSChangeLastLoginTime), null } },
 			{ 10196, new Type[] { typeof(CSRefreshData), typeof(SCRefreshData) } },
 			{ 10265, new Type[] { typeof(CSRefreshGoods), null } },

@@ -8,5 +8,7 @@ namespace Com.Cyvenex.H1.Communication
 	[ProtoContract]
 	public class UnionApplyInfo
 	{
+		[ProtoMember(1)] public DbModel.InstPlayer player { get; set; }
+		[ProtoMember(2)] public DbModel.InstUnionApply unionApply { get; set; }
 	}
 }

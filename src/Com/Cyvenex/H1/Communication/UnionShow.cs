@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace Com.Cyvenex.H1.Communication
@@ -8,5 +9,7 @@ namespace Com.Cyvenex.H1.Communication
 	[ProtoContract]
 	public class UnionShow
 	{
+		[ProtoMember(1)] public DbModel.InstUnion union { get; set; }
+		[ProtoMember(2)] public List<UnionPlayerInfo> info { get; set; }
 	}
 }

@@ -52,5 +52,7 @@ namespace Com.Cyvenex.H1.DbModel
 		public bool IsNewPlayer { get { return _IsNewPlayer; } set { _IsNewPlayer = value; } }
 		private long? _LastGoldFingerTime;
 		public long? LastGoldFingerTime { get { return _LastGoldFingerTime; } set { _LastGoldFingerTime = value; } }
+		private long? _abilityValue;
+		public long? abilityValue { get { return _abilityValue; } set { _abilityValue = value; } }
 	}
 }

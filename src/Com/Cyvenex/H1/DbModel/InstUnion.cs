@@ -18,5 +18,11 @@ namespace Com.Cyvenex.H1.DbModel
 		public long CreateTime { get { return _CreateTime; } set { _CreateTime = value; } }
 		private int _CurUnionNum;
 		public int CurUnionNum { get { return _CurUnionNum; } set { _CurUnionNum = value; } }
+		private int? _unionLevel;
+		public int? unionLevel { get { return _unionLevel; } set { _unionLevel = value; } }
+		private int? _unionContribution;
+		public int? unionContribution { get { return _unionContribution; } set { _unionContribution = value; } }
+		private int? _isControl;
+		public int? isControl { get { return _isControl; } set { _isControl = value; } }
 	}
 }

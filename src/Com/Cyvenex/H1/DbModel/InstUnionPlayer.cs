@@ -14,5 +14,9 @@ namespace Com.Cyvenex.H1.DbModel
 		public long? JoinTime { get { return _JoinTime; } set { _JoinTime = value; } }
 		private long _LeaveTime;
 		public long LeaveTime { get { return _LeaveTime; } set { _LeaveTime = value; } }
+		private long? _unionContribution;
+		public long? unionContribution { get { return _unionContribution; } set { _unionContribution = value; } }
+		private long? _personalContribution;
+		public long? personalContribution { get { return _personalContribution; } set { _personalContribution = value; } }
 	}
 }
