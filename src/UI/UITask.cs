@@ -142,7 +142,7 @@ namespace UI
         public UITask(InstPlayerTask task)
         {
             taskId = task.TaskId.Value;
-            taskCount = task.taskCount.Value;
+            taskCount = task.CurValNum.Value;
 
             DictTask tk = DictTaskDataBlo.GetDictTaskById(taskId);
             // With no dictionary entry, only the id and count are set. Title, state, awards and
@@ -163,7 +163,7 @@ namespace UI
             taskTargets = DictTaskDataBlo.GetTaskTargetsById(taskId);
 
             // A count of zero marks the task as deleted.
-            taskIsDel = task.taskCount.Value == 0 ? true : false;
+            taskIsDel = task.CurValNum.Value == 0 ? true : false;
 
             //vip3处理
             if(taskId == 13)
@@ -212,7 +212,7 @@ namespace UI
             taskId = instPlayerTask.TaskId.Value;
             taskTitle = dictTask.TaskName;
             taskDesc = dictTask.TaskDesc;
-            taskCount = instPlayerTask.taskCount.Value;
+            taskCount = instPlayerTask.CurValNum.Value;
             taskSate = Convert.ToInt32(instPlayerTask.TaskState);
             taskProgress = instPlayerTask.CurValNum.Value;
             taskTargetCount = (int)instPlayerTask.ValNum;
@@ -238,7 +238,7 @@ namespace UI
             }
 
 
-            taskIsDel = instPlayerTask.taskCount.Value == 0 ? true : false;
+            taskIsDel = instPlayerTask.CurValNum.Value == 0 ? true : false;
             if (taskId == 13)
             {
                 // This also needs at least one matching reward row, or the index throws.
@@ -380,7 +380,7 @@ namespace UI
                         case 7:
                             // Task 7 reopens from 05:00 while the player has refreshes left,
                             // unless it is in state 3. It has no end hour.
-                            if (ServerTimerTool.Now.Hour >= 5 && StaticData.playerInfo.refreshTaskCount > 0 && t.taskSate != 3)
+                            if (ServerTimerTool.Now.Hour >= 5 && StaticData.LoginUserInfo.refreshTaskCount > 0 && t.taskSate != 3)
                             {
                                 t.taskSate = 1;
                                 push = true;

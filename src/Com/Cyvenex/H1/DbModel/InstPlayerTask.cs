@@ -24,7 +24,5 @@ namespace Com.Cyvenex.H1.DbModel
 		public double ValNum { get { return _ValNum; } set { _ValNum = value; } }
 		private string _ValType;
 		public string ValType { get { return _ValType; } set { _ValType = value; } }
-		private int? _taskCount;
-		public int? taskCount { get { return _taskCount; } set { _taskCount = value; } }
 	}
 }
