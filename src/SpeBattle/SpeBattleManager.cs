@@ -60,27 +60,27 @@ namespace SpeBattle
             if (!isnew)
             {
                 SpeBattleStateMain statemain = new SpeBattleStateMain(StateID.UI_SPE_BATTLE_MAIN, this);
-                this.gamefsm.AddState(statemain);
-                this.gamefsm.SetDefaultState(statemain);
-                this.gamefsm.AddState(new SpeBattleStateSubUI(StateID.UI_SPE_BATTLE_SUBUI, this));
+                this.fsm.AddState(statemain);
+                this.fsm.SetDefaultState(statemain);
+                this.fsm.AddState(new SpeBattleStateSubUI(StateID.UI_SPE_BATTLE_SUBUI, this));
             }
             else
             {
                 SetChapterData();
                 SpeBattleStateSubUI substateui = new SpeBattleStateSubUI(StateID.UI_SPE_BATTLE_SUBUI, this);
-                this.gamefsm.AddState(substateui);
-                this.gamefsm.SetDefaultState(substateui);
-                this.gamefsm.AddState(new SpeBattleStateMain(StateID.UI_SPE_BATTLE_MAIN, this));
+                this.fsm.AddState(substateui);
+                this.fsm.SetDefaultState(substateui);
+                this.fsm.AddState(new SpeBattleStateMain(StateID.UI_SPE_BATTLE_MAIN, this));
             }
 
-            this.gamefsm.AddState(new SpeBattleStateExit(StateID.UI_SPE_BATTLE_EXIT, this));
+            this.fsm.AddState(new SpeBattleStateExit(StateID.UI_SPE_BATTLE_EXIT, this));
         }
 
         public void Update(float delaytime)
         {
-            if (this.gamefsm != null)
+            if (this.fsm != null)
             {
-                this.gamefsm.UpdateMachine(delaytime);
+                this.fsm.UpdateMachine(delaytime);
             }
         }
 
@@ -121,9 +121,9 @@ namespace SpeBattle
         public void OpenSubUI(ChapterData sdata)
         {
             this.data = sdata;
-            if (this.gamefsm.GetCurrentStateID() == StateID.UI_SPE_BATTLE_MAIN)
+            if (this.fsm.GetCurrentStateID() == StateID.UI_SPE_BATTLE_MAIN)
             {
-                ((SpeBattleStateMain)(this.gamefsm.GetCurrentState())).OpenSubUI();
+                ((SpeBattleStateMain)(this.fsm.GetCurrentState())).OpenSubUI();
             }
         }
 
@@ -132,9 +132,9 @@ namespace SpeBattle
         /// </summary>
         public void CloseSubUI()
         {
-            if (this.gamefsm.GetCurrentStateID() == StateID.UI_SPE_BATTLE_SUBUI)
+            if (this.fsm.GetCurrentStateID() == StateID.UI_SPE_BATTLE_SUBUI)
             {
-                ((SpeBattleStateSubUI)(this.gamefsm.GetCurrentState())).CloseSubUI();
+                ((SpeBattleStateSubUI)(this.fsm.GetCurrentState())).CloseSubUI();
             }
         }
 
@@ -151,8 +151,8 @@ namespace SpeBattle
         /// </summary>
         public void CloseCurUI()
         {
-            if ((this.gamefsm.GetCurrentStateID() == StateID.UI_SPE_BATTLE_MAIN)
-                || (this.gamefsm.GetCurrentStateID() == StateID.UI_SPE_BATTLE_SUBUI))
+            if ((this.fsm.GetCurrentStateID() == StateID.UI_SPE_BATTLE_MAIN)
+                || (this.fsm.GetCurrentStateID() == StateID.UI_SPE_BATTLE_SUBUI))
             {
                 this.isclose = true;
             }

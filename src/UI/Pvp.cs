@@ -163,7 +163,7 @@ namespace UI
         {
             if (StaticData.PlayerInfo.GuideManager.hasMoreStep)
             {
-                GuideManager.Instance.UpdateLevelIdToServer();
+                GuideManager.instance.UpdateLevelIdToServer();
             }
         }
 

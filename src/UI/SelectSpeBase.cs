@@ -59,11 +59,11 @@ namespace UI
         private void InitLogic(int prop, bool hasSub)
         {
             _sbControl = new SpeBattleControl(this, prop, hasSub);
-            _sbControl.CloseBefore = new SpeBtlUIFunc(CloseBeforeUI);
-            _sbControl.OpenBefore = new SpeBtlUIFunc(OpenBeforeUI);
+            _sbControl.fun_closetab = new SpeBtlUIFunc(CloseBeforeUI);
+            _sbControl.fun_show_ui = new SpeBtlUIFunc(OpenBeforeUI);
             // The control gets callbacks to show or hide the pre-battle panel and to close this
             // page.
-            _sbControl.CloseOneSelf = new SpeBtlUIFunc(Close);
+            _sbControl.fun_getzhanxun = new SpeBtlUIFunc(Close);
         }
 
         #region tools

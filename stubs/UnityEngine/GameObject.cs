@@ -271,5 +271,11 @@ namespace UnityEngine
             All.Remove(this);
             base.DestroyNow();
         }
+
+        /// <summary>The Renderer on this object (old engine API), or null.</summary>
+        public Renderer renderer
+        {
+            get { return GetComponent<Renderer>(); }
+        }
     }
 }
