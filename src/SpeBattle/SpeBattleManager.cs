@@ -101,7 +101,7 @@ namespace SpeBattle
 
                         foreach (ChapterData dat in StaticData.chapteresList)
                         {
-                            if (dat.id == curid)
+                            if (dat.prop == curid)
                             {
                                 this.data = dat;
                                 break;

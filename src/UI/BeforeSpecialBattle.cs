@@ -113,7 +113,7 @@ namespace UI
             int ind = 0;
             // Extra copies beyond any array length are skipped for that array, but btnClicks is
             // indexed here without checking its own length.
-            foreach(CopyData cData in data.copys)
+            foreach(CopyData cData in data.chapters)
             {
                 if (ind < btnClicks.Length)
                     btnClicks[ind].gameObject.name = cData.ID.ToString();

@@ -20,6 +20,12 @@ namespace UI
         public string chapterContent;
         public int restrictionTime;
         public double consumeEnergy;
+        // The prop (ticket) the chapter is entered with.
+        public int prop;
+        // Attempts allowed and used, and the server time (Java ms) of the last attempt.
+        public int total;
+        public int count;
+        public long resetTime;
 
         public List<DictBigCopyLimit> dbcLimits;
         public OrderDictionary<int, CopyData> chapters;
@@ -29,20 +35,20 @@ namespace UI
         /// </summary>
         public ChapterData(DictBigCopy dic)
         {
-            chapterId = dic.MId;
-            // MIconFile must have a value; a null throws InvalidOperationException.
-            chapterIcon = (int)(dic.MIconFile.Value);
-            chapterName = dic.FileName;
-            restrictionTime = dic.MRestrictionTime;
-            chapterContent = dic.MContent;
+            chapterId = dic.BCId;
+            chapterIcon = dic.bigCopyResourceId;
+            chapterName = dic.BigCopyName;
+            restrictionTime = dic.BattleLimit;
+            chapterContent = dic.remarks;
+            prop = dic.CopyPropId;
 
             isOpen = false;
-            displayOrder = dic.MDisplayOrder;
+            displayOrder = dic.OrderId;
             passStar = 0;
             openTime = 0;
-            dictType = dic.MDictType;
+            dictType = dic.CopyClassId;
             // Types other than these four go only into allChapters, and type keeps its default.
-            switch ((DictClassEnum)dic.MDictType)
+            switch ((DictClassEnum)dic.CopyClassId)
             {
                 case DictClassEnum.NormalCopy:
                     type = CopyType.LEVEL;
@@ -146,7 +152,7 @@ namespace UI
             foreach (DictBigCopyLimit limit in dbcLimits)
             {
                 //主角等级
-                if (limit.MLimitClassId == 26 && limit.MLimitValue > StaticData.userData.level)
+                if (limit.PropId == 26 && limit.ValNum > StaticData.userData.level)
                 {
                     return false;
                 }
@@ -163,12 +169,12 @@ namespace UI
             //前置大关
             foreach (DictBigCopyLimit limit in dbcLimits)
             {
-                if (limit.MLimitBigClassId == 3)
+                if (limit.ClassId == 3)
                 {
                     // The referenced chapter must exist in bigChapters. Elite ones need the elite
                     // pass, normal ones the normal pass, and other types never block.
-                    if ((StaticData.bigChapters[limit.MLimitValue].type == CopyType.ELITE && StaticData.bigChapters[limit.MLimitValue].passType != SubCopyType.ELITE_COPY_PASS)
-                         || (StaticData.bigChapters[limit.MLimitValue].type == CopyType.LEVEL && StaticData.bigChapters[limit.MLimitValue].passType != SubCopyType.NORMAL_COPY_PASS))
+                    if ((StaticData.bigChapters[limit.ObjId].type == CopyType.ELITE && StaticData.bigChapters[limit.ObjId].passType != SubCopyType.ELITE_COPY_PASS)
+                         || (StaticData.bigChapters[limit.ObjId].type == CopyType.LEVEL && StaticData.bigChapters[limit.ObjId].passType != SubCopyType.NORMAL_COPY_PASS))
                     {
                         return false;
                     }
@@ -194,14 +200,14 @@ namespace UI
             int timeLimitCount = 0;
             foreach (DictBigCopyLimit limit in dbcLimits)
             {
-                if (limit.MLimitBigClassId == 13 && limit.MLimitClassId == 54)
+                if (limit.ClassId == 13 && limit.PropId == 54)
                 {
-                    copyTimeArr[limit.MLimitValue] = 1;
+                    copyTimeArr[(int)limit.ValNum] = 1;
                     timeLimitCount++;
                 }
-                if (limit.MLimitBigClassId == 4 && limit.MLimitClassId == 55)
+                if (limit.ClassId == 4 && limit.PropId == 55)
                 {
-                    timeVol = limit.MLimitValue;
+                    timeVol = (int)limit.ValNum;
                     timeLimitCount++;
                 }
             }

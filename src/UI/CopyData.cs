@@ -5,5 +5,14 @@ namespace UI
     /// </summary>
     public class CopyData
     {
+        public int ID;
+        // Text id of the stage's name.
+        public int nameID;
+        // Stars won; 0 until the stage is passed.
+        public int star;
+        // Whether the stage can be entered.
+        public bool Enabled;
+        // The chapter holding this stage.
+        public ChapterData Chapter;
     }
 }

@@ -29,8 +29,8 @@ namespace UI
         {
             // PageOptions must contain "prop" as an integer and "sub"; a missing key or a bad
             // number throws here.
-            prop = int.Parse(PageOptions["prop"]);
-            string sub = PageOptions["sub"];
+            prop = int.Parse(optionParams["prop"]);
+            string sub = optionParams["sub"];
             if (sub.Equals("1"))
                 hasSub = true;
             else
@@ -95,10 +95,10 @@ namespace UI
             // Resets the page options to prop 0, no sub, before leaving for the description page.
             SetUIOptions(0, false);
 
-            // The chapter's needCoin is passed as the description ID; this returns null for props
+            // The chapter's prop is passed as the description ID; this returns null for props
             // not listed in GetChapterData, and then throws.
-            int id = GetChapterData(prop).needCoin;
-            PageManager.Instance.OpenPage("SpeBattleDesc", SpeBattleDesc.GetOption(id));
+            int id = GetChapterData(prop).prop;
+            PageManager.GetInstance().OpenPage("SpeBattleDesc", SpeBattleDesc.GetOption(id));
         }
         #endregion button Functions
 
@@ -129,8 +129,8 @@ namespace UI
 
         private void SetUIOptions(int prop, bool hasSub)
         {
-            PageOptions["prop"] = prop.ToString();
-            PageOptions["sub"] = hasSub ? "1" : "0";
+            optionParams["prop"] = prop.ToString();
+            optionParams["sub"] = hasSub ? "1" : "0";
         }
 
         
@@ -152,13 +152,13 @@ namespace UI
                 if (isOwn)
                 {
                     fightAnimation.Play("daiji", true);
-                    fightAnimation.Color = Color.white;
+                    fightAnimation.color = Color.white;
                 }
                 else
                 {
                     fightAnimation.Play("daiji", false);
                     fightAnimation.Pause();
-                    fightAnimation.Color = new Color(0.3f, 0.3f, 0.3f, 1f);
+                    fightAnimation.color = new Color(0.3f, 0.3f, 0.3f, 1f);
                 }
             }
         }
@@ -200,15 +200,15 @@ namespace UI
 
                     // Chapter types other than cavern and trial leave the option empty.
                     if (copyData.Chapter.type == CopyType.CAVERN)
-                        option = BattleBeforeCtrl.CreteOptions(BattleBeforeCtrl.BBCCopyType.cavern, copyData.Chapter.needCoin, copyData.ID, true);
+                        option = BattleBeforeCtrl.CreteOptions(BattleBeforeCtrl.BBCCopyType.cavern, copyData.Chapter.prop, copyData.ID, true);
                     else if (copyData.Chapter.type == CopyType.TRIAL)
-                        option = BattleBeforeCtrl.CreteOptions(BattleBeforeCtrl.BBCCopyType.trial, copyData.Chapter.needCoin, copyData.ID, true);
+                        option = BattleBeforeCtrl.CreteOptions(BattleBeforeCtrl.BBCCopyType.trial, copyData.Chapter.prop, copyData.ID, true);
 
                     // Saves prop and sub=1 in this page's options before opening battle
                     // preparation.
                     SetUIOptions(copyData.Chapter.prop, true);
 
-                    PageManager.Instance.OpenPage("BattleBefore", option);
+                    PageManager.GetInstance().OpenPage("BattleBefore", option);
 
                     DestroyFlash();
                 }

@@ -264,7 +264,7 @@ public class Town : Page
 		}
 		else
 		{
-			BoxManager.CreateMsgBox(string.Format(LanguageTools.GetText(4134), dictModule.openLevel, dictModule.moduleName));
+			BoxManager.CreateMsgBox(string.Format(LanguageTools.GetText(4134), dictModule.OpenPLId, dictModule.Name));
 		}
 	}
 
@@ -277,7 +277,7 @@ public class Town : Page
 		}
 		else
 		{
-			BoxManager.CreateMsgBox(string.Format(LanguageTools.GetText(4134), dictModule.openLevel, dictModule.moduleName));
+			BoxManager.CreateMsgBox(string.Format(LanguageTools.GetText(4134), dictModule.OpenPLId, dictModule.Name));
 		}
 	}
 
@@ -290,7 +290,7 @@ public class Town : Page
 		}
 		else
 		{
-			BoxManager.CreateMsgBox(string.Format(LanguageTools.GetText(4134), dictModule.openLevel, dictModule.moduleName));
+			BoxManager.CreateMsgBox(string.Format(LanguageTools.GetText(4134), dictModule.OpenPLId, dictModule.Name));
 		}
 	}
 
@@ -304,7 +304,7 @@ public class Town : Page
 		}
 		else
 		{
-			BoxManager.CreateMsgBox(string.Format(LanguageTools.GetText(4134), dictModule.openLevel, dictModule.moduleName));
+			BoxManager.CreateMsgBox(string.Format(LanguageTools.GetText(4134), dictModule.OpenPLId, dictModule.Name));
 		}
 	}
 
@@ -318,7 +318,7 @@ public class Town : Page
 		}
 		else
 		{
-			BoxManager.CreateMsgBox(string.Format(LanguageTools.GetText(4134), dictModule.openLevel, dictModule.moduleName));
+			BoxManager.CreateMsgBox(string.Format(LanguageTools.GetText(4134), dictModule.OpenPLId, dictModule.Name));
 		}
 	}
 
@@ -332,7 +332,7 @@ public class Town : Page
 		}
 		else
 		{
-			BoxManager.CreateMsgBox(string.Format(LanguageTools.GetText(4134), dictModule.openLevel, dictModule.moduleName));
+			BoxManager.CreateMsgBox(string.Format(LanguageTools.GetText(4134), dictModule.OpenPLId, dictModule.Name));
 		}
 	}
 
@@ -347,9 +347,9 @@ public class Town : Page
 		// checked, and the shop opens when that sub-copy's state is new or passed.
 		bool isSubCopyOpen = false;
 		Com.Cyvenex.H1.DbModel.DictUserGuideLimit userGuideLimit = DictUserGuideBlo.GetUserGuideLimit(2, 8);
-		if (userGuideLimit != null && userGuideLimit.conditionType == 3)
+		if (userGuideLimit != null && userGuideLimit.ClassId == 3)
 		{
-			if (StaticData.subCopyStates[userGuideLimit.conditionValue].state == SubCopyType.NORMAL_COPY_NEW || StaticData.subCopyStates[userGuideLimit.conditionValue].state == SubCopyType.NORMAL_COPY_PASS)
+			if (StaticData.subCopyStates[userGuideLimit.ObjId].state == SubCopyType.NORMAL_COPY_NEW || StaticData.subCopyStates[userGuideLimit.ObjId].state == SubCopyType.NORMAL_COPY_PASS)
 			{
 				isSubCopyOpen = true;
 			}
@@ -379,7 +379,7 @@ public class Town : Page
 		}
 		else
 		{
-			BoxManager.CreateMsgBox(string.Format(LanguageTools.GetText(4134), dictModule.openLevel, dictModule.moduleName));
+			BoxManager.CreateMsgBox(string.Format(LanguageTools.GetText(4134), dictModule.OpenPLId, dictModule.Name));
 		}
 	}
 
@@ -393,7 +393,7 @@ public class Town : Page
 		}
 		else
 		{
-			BoxManager.CreateMsgBox(string.Format(LanguageTools.GetText(4134), dictModule.openLevel, dictModule.moduleName));
+			BoxManager.CreateMsgBox(string.Format(LanguageTools.GetText(4134), dictModule.OpenPLId, dictModule.Name));
 		}
 	}
 
@@ -406,7 +406,7 @@ public class Town : Page
 		}
 		else
 		{
-			BoxManager.CreateMsgBox(string.Format(LanguageTools.GetText(4134), dictModule.openLevel, dictModule.moduleName));
+			BoxManager.CreateMsgBox(string.Format(LanguageTools.GetText(4134), dictModule.OpenPLId, dictModule.Name));
 		}
 	}
 
@@ -433,7 +433,7 @@ public class Town : Page
 		}
 		else
 		{
-			BoxManager.CreateMsgBox(string.Format(LanguageTools.GetText(4134), dictModule.openLevel, dictModule.moduleName));
+			BoxManager.CreateMsgBox(string.Format(LanguageTools.GetText(4134), dictModule.OpenPLId, dictModule.Name));
 		}
 	}
 
@@ -446,7 +446,7 @@ public class Town : Page
 		}
 		else
 		{
-			BoxManager.CreateMsgBox(string.Format(LanguageTools.GetText(4134), dictModule.openLevel, dictModule.moduleName));
+			BoxManager.CreateMsgBox(string.Format(LanguageTools.GetText(4134), dictModule.OpenPLId, dictModule.Name));
 		}
 	}
 
@@ -459,7 +459,7 @@ public class Town : Page
 		}
 		else
 		{
-			BoxManager.CreateMsgBox(string.Format(LanguageTools.GetText(4134), dictModule.openLevel, dictModule.moduleName));
+			BoxManager.CreateMsgBox(string.Format(LanguageTools.GetText(4134), dictModule.OpenPLId, dictModule.Name));
 		}
 	}
 
@@ -471,10 +471,10 @@ public class Town : Page
 		if (isSucceed)
 		{
 			SCAskUnionInfo sCAskUnionInfo = (SCAskUnionInfo)msg.PBody;
-			InstUnionPlayer instUnionPlayer = ProtoToModel.toInstUnionPlayer(sCAskUnionInfo.myUnionPlayer);
+			Com.Cyvenex.H1.DbModel.InstUnionPlayer instUnionPlayer = ProtoToModel.toInstUnionPlayer(sCAskUnionInfo.myUnionPlayer);
 			// joinTime is read before the union check, so the reply must always carry
 			// myUnionPlayer with a join time.
-			StaticData.unionData.joinTime = ServerTimerTool.Java2CSTime(instUnionPlayer.joinTime.Value);
+			StaticData.unionData.joinTime = ServerTimerTool.Java2CSTime(instUnionPlayer.JoinTime.Value);
 			if (sCAskUnionInfo.isHaveUion == 1)
 			{
 				StaticData.unionData.SetUnionData(sCAskUnionInfo.unionShow);
@@ -506,7 +506,7 @@ public class Town : Page
 		}
 		else
 		{
-			BoxManager.CreateMsgBox(string.Format(LanguageTools.GetText(4134), dictModule.openLevel, dictModule.moduleName));
+			BoxManager.CreateMsgBox(string.Format(LanguageTools.GetText(4134), dictModule.OpenPLId, dictModule.Name));
 		}
 		// Logged whether or not the page opened.
 		UnityEngine.Debug.Log("click wulindahui ");
@@ -530,7 +530,7 @@ public class Town : Page
 		}
 		else
 		{
-			BoxManager.CreateMsgBox(string.Format(LanguageTools.GetText(4134), dictModule.openLevel, dictModule.moduleName));
+			BoxManager.CreateMsgBox(string.Format(LanguageTools.GetText(4134), dictModule.OpenPLId, dictModule.Name));
 		}
 	}
 
@@ -545,7 +545,7 @@ public class Town : Page
 		}
 		else
 		{
-			BoxManager.CreateMsgBox(string.Format(LanguageTools.GetText(4134), dictModule.openLevel, dictModule.moduleName));
+			BoxManager.CreateMsgBox(string.Format(LanguageTools.GetText(4134), dictModule.OpenPLId, dictModule.Name));
 		}
 	}
 
@@ -563,7 +563,7 @@ public class Town : Page
 		}
 		else
 		{
-			BoxManager.CreateMsgBox(string.Format(LanguageTools.GetText(4134), dictModule.openLevel, dictModule.moduleName));
+			BoxManager.CreateMsgBox(string.Format(LanguageTools.GetText(4134), dictModule.OpenPLId, dictModule.Name));
 		}
 	}
 
