@@ -204,7 +204,7 @@ public class RedPointDisplay
                 {
                     StaticData.isAllGift = false;//不是全领
                     //判断是否已经到等级，达到了则优先显示该礼包图标
-                    if (StaticData.userLev.lev >= _intLev)
+                    if (StaticData.LoginUserInfo.localLevel >= _intLev)
                     {
                         StaticData.isGift = true;
                         // Stops at the first unclaimed gift the player has reached. isAllGift is

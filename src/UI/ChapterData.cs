@@ -26,6 +26,8 @@ namespace UI
         public int total;
         public int count;
         public long resetTime;
+        // How far the chapter's stages are passed (NORMAL_COPY_PASS / ELITE_COPY_PASS when all are).
+        public SubCopyType passType;
 
         public List<DictBigCopyLimit> dbcLimits;
         public OrderDictionary<int, CopyData> chapters;
@@ -152,7 +154,7 @@ namespace UI
             foreach (DictBigCopyLimit limit in dbcLimits)
             {
                 //主角等级
-                if (limit.PropId == 26 && limit.ValNum > StaticData.userData.level)
+                if (limit.PropId == 26 && limit.ValNum > StaticData.LoginUserInfo.localLevel)
                 {
                     return false;
                 }
@@ -173,8 +175,8 @@ namespace UI
                 {
                     // The referenced chapter must exist in bigChapters. Elite ones need the elite
                     // pass, normal ones the normal pass, and other types never block.
-                    if ((StaticData.bigChapters[limit.ObjId].type == CopyType.ELITE && StaticData.bigChapters[limit.ObjId].passType != SubCopyType.ELITE_COPY_PASS)
-                         || (StaticData.bigChapters[limit.ObjId].type == CopyType.LEVEL && StaticData.bigChapters[limit.ObjId].passType != SubCopyType.NORMAL_COPY_PASS))
+                    if ((StaticData.allChapters[limit.ObjId].type == CopyType.ELITE && StaticData.allChapters[limit.ObjId].passType != SubCopyType.ELITE_COPY_PASS)
+                         || (StaticData.allChapters[limit.ObjId].type == CopyType.LEVEL && StaticData.allChapters[limit.ObjId].passType != SubCopyType.NORMAL_COPY_PASS))
                     {
                         return false;
                     }

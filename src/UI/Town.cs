@@ -187,19 +187,19 @@ public class Town : Page
 	{
 		// Labels and head sprite are written only when the cached value differs, so a frame with
 		// no change writes nothing.
-		if (this.currentName != StaticData.userInfo.userName)
+		if (this.currentName != StaticData.LoginUserInfo.name)
 		{
-			this.currentName = StaticData.userInfo.userName;
+			this.currentName = StaticData.LoginUserInfo.name;
 			this.nameLabel.text = this.currentName;
 		}
-		if (this.currentLevel != StaticData.userInfo.level)
+		if (this.currentLevel != StaticData.LoginUserInfo.localLevel)
 		{
-			this.currentLevel = StaticData.userInfo.level;
+			this.currentLevel = StaticData.LoginUserInfo.localLevel;
 			this.levelLabel.text = this.currentLevel.ToString();
 		}
-		if (this.headSprite.spriteName != StaticData.userInfo.headIcon)
+		if (this.headSprite.spriteName != StaticData.LoginUserInfo.headPhotoResourceName)
 		{
-			this.headSprite.spriteName = StaticData.userInfo.headIcon;
+			this.headSprite.spriteName = StaticData.LoginUserInfo.headPhotoResourceName;
 		}
 		// Runs before the purchase check below, so in purchase mode icons 2 and 3 are forced off
 		// again in the same frame.
@@ -236,7 +236,7 @@ public class Town : Page
 			// Type 1 needs a nonzero VIP level that reaches the required level of the current
 			// sign-in entry, and that required level must be above 0. signInIndex must be a valid
 			// index into signInDatas.
-			if (StaticData.userInfo.vipLevel != 0 && StaticData.userInfo.vipLevel >= DictVIPDataBlo.GetVIPLevelById(StaticData.signInDatas[StaticData.signInIndex].vipDataId) && DictVIPDataBlo.GetVIPLevelById(StaticData.signInDatas[StaticData.signInIndex].vipDataId) > 0)
+			if (StaticData.LoginUserInfo.vipLevel != 0 && StaticData.LoginUserInfo.vipLevel >= DictVIPDataBlo.GetVIPLevelById(StaticData.signInDatas[StaticData.signInIndex].VLId) && DictVIPDataBlo.GetVIPLevelById(StaticData.signInDatas[StaticData.signInIndex].VLId) > 0)
 			{
 				return true;
 			}
