@@ -24,6 +24,13 @@ namespace pumpkin.swf
 			contexts.Remove(url);
 		}
 
+		/// <summary>Whether the swf at url is in the cache with its file found.</summary>
+		internal static bool IsLoaded(string url)
+		{
+			TextAsset swf;
+			return contexts.TryGetValue(url, out swf) && swf != null;
+		}
+
 		/// <summary>Drops every cached swf.</summary>
 		public static void clearContextCache()
 		{
