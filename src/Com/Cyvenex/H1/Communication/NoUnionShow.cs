@@ -9,6 +9,6 @@ namespace Com.Cyvenex.H1.Communication
 	[ProtoContract]
 	public class NoUnionShow
 	{
-		[ProtoMember(1)] public List<DbModel.InstUnion> union { get; set; }
+		[ProtoMember(1)] public List<DbModel.InstUnion> union { get; set; } = new List<DbModel.InstUnion>();
 	}
 }

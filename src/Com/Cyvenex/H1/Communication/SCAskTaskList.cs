@@ -9,6 +9,6 @@ namespace Com.Cyvenex.H1.Communication
 	[ProtoContract]
 	public class SCAskTaskList
 	{
-		[ProtoMember(1)] public List<DbModel.InstPlayerTask> playerTask { get; set; }
+		[ProtoMember(1)] public List<DbModel.InstPlayerTask> playerTask { get; set; } = new List<DbModel.InstPlayerTask>();
 	}
 }

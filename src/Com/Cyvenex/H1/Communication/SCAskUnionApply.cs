@@ -9,6 +9,6 @@ namespace Com.Cyvenex.H1.Communication
 	[ProtoContract]
 	public class SCAskUnionApply
 	{
-		[ProtoMember(1)] public List<UnionApplyInfo> info { get; set; }
+		[ProtoMember(1)] public List<UnionApplyInfo> info { get; set; } = new List<UnionApplyInfo>();
 	}
 }

@@ -10,6 +10,6 @@ namespace Com.Cyvenex.H1.Communication
 	public class SCGetWorshipInfo
 	{
 		[ProtoMember(1)] public int remainTimes { get; set; }
-		[ProtoMember(2)] public List<UnionReward> rewards { get; set; }
+		[ProtoMember(2)] public List<UnionReward> rewards { get; set; } = new List<UnionReward>();
 	}
 }

@@ -10,6 +10,6 @@ namespace Com.Cyvenex.H1.Communication
 	public class UnionShow
 	{
 		[ProtoMember(1)] public DbModel.InstUnion union { get; set; }
-		[ProtoMember(2)] public List<UnionPlayerInfo> info { get; set; }
+		[ProtoMember(2)] public List<UnionPlayerInfo> info { get; set; } = new List<UnionPlayerInfo>();
 	}
 }
