@@ -283,7 +283,7 @@ namespace UI
 			{
                 this.haveWorshipTimes++;
                 StaticData.LoginUserInfo.AddPower(consumeStaminaLottery);
-				StaticData.LoginUserInfo.AddRuby(costLotteryRuby);
+				StaticData.LoginUserInfo.AddRuby(-costLotteryRuby);
 			}
 		}
 		/// <summary>
