@@ -51,6 +51,30 @@ public class ChatPage : MonoBehaviour
     public ChatPVPViewCtrl pVPView;
     public UIButton Btn_Send;
 
+    /// <summary>
+    /// 输入提示
+    /// </summary>
+    public UILabel label_tip;
+
+    /// <summary>
+    /// 消息条目预设：自己的 / 其他玩家的
+    /// </summary>
+    public GameObject obj_mineItem;
+    public GameObject obj_playerItem;
+
+    /// <summary>
+    /// 聊天框（展开时上移）
+    /// </summary>
+    public GameObject obj_box;
+    public GameObject icon_collider;
+    public GameObject btn_toTheTop;
+    public GameObject obj_topArrow;
+
+    /// <summary>
+    /// 私聊输入框上的私聊对象名字
+    /// </summary>
+    public ChatInputRef inputRef;
+
     // Use this for initialization
     void Start()
     {
@@ -97,7 +121,7 @@ public class ChatPage : MonoBehaviour
     {
         // Platform states 61 and 62 have no world chat condition, matching the shorter cooldown in
         // StaticChatCtrl.CouldSend.
-        if (SDKTools.currentPlatformState == 61 || SDKTools.currentPlatformState == 62)
+        if (SDKTools.platformID == 61 || SDKTools.platformID == 62)
         {
             WorldConditionTips.gameObject.SetActive(false);
             WorldConditionPanel.SetActive(false);
@@ -125,13 +149,13 @@ public class ChatPage : MonoBehaviour
     {
         // Before the first search the click requests opening; after it, the click requests
         // narrowing. ChatCtrl acts on these flags.
-        if (!ctrl.couldSearch)
+        if (!ctrl.m_bChatBoxOnTheMainTop)
         {
-            ctrl.needOpen = true;
+            ctrl.m_bContinueFadeIn = true;
         }
         else
         {
-            ctrl.needNarrow = true;
+            ctrl.m_bContinueFadeOut = true;
         }
     }
 
@@ -144,6 +168,14 @@ public class ChatPage : MonoBehaviour
     {
         pVPView.gameObject.SetActive(true);
         pVPView.Init(item);
+    }
+
+    /// <summary>
+    /// Closes the box shown over the chat (the shared fight view).
+    /// </summary>
+    public void HideBox()
+    {
+        pVPView.Close();
     }
 
     public void EnableSendBtn()

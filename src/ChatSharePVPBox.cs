@@ -36,8 +36,8 @@ public class ChatSharePVPBox : MonoBehaviour {
 	public void Share() {
 		// From the tenth world message on, sending is paid, so the player has to confirm first;
 		// other channels, and world below ten, send right away.
-		if( (ChatType)(StaticChatCtrl.s_eCurChatType) == ChatType.CHAT_WORLD &&
-		   StaticChatCtrl.s_nWorldChatTimes >= 10 ) {
+		if( (ChatType)(StaticChatCtrl.currentChatType) == ChatType.CHAT_WORLD &&
+		   StaticChatCtrl.worldCount >= 10 ) {
 			// 发送付费世界聊天
 			BoxManager.CreateMessageBoxWithCofirmAndCancelButton(LanguageTools.GetText(2711),
 					new BoxManager.MessageBoxDelegate(_Send));
@@ -57,8 +57,8 @@ public class ChatSharePVPBox : MonoBehaviour {
 			// out.
 			csSend.baseInfo.chatContent = ipt_content.value;
 			BoxManager.CreateNetMask();
-			if(StaticChatCtrl.s_wwwCore != null) {
-				bool bSendRes = StaticChatCtrl.s_wwwCore.Send(10234, csSend, ShareDone);
+			if(StaticChatCtrl.sendManager != null) {
+				bool bSendRes = StaticChatCtrl.sendManager.Send(10234, csSend, ShareDone);
 				if(bSendRes == false) {
 					BoxManager.CreatePopupTextBox(LanguageTools.GetText(2714));
 				}
@@ -78,9 +78,9 @@ public class ChatSharePVPBox : MonoBehaviour {
 			BoxManager.CreatePopupTextBox(LanguageTools.GetText(2713));
 			// The world count only goes up and rubies only drop here when the count was already at
 			// ten or more, so free shares do not move the count.
-			if( (ChatType)(m_eType) == ChatType.CHAT_WORLD && StaticChatCtrl.s_nWorldChatTimes >= 10 ) {
-				StaticChatCtrl.s_nWorldChatTimes += 1;
-				StaticData.playerData.AddRuby(-5);
+			if( (ChatType)(m_eType) == ChatType.CHAT_WORLD && StaticChatCtrl.worldCount >= 10 ) {
+				StaticChatCtrl.worldCount += 1;
+				StaticData.LoginUserInfo.AddRuby(-5);
 			}
 		} else {
 			BoxManager.CreatePopupTextBox(LanguageTools.GetText(2714));

@@ -42,7 +42,7 @@ public class SetPrivateChatTargetBox : MonoBehaviour {
 	}
 	
 	public void SetPrivateChatTarget() {
-		if(StaticChatCtrl.s_wwwCore == null) {
+		if(StaticChatCtrl.sendManager == null) {
 			GameObject.Destroy(this.gameObject);
 			BoxManager.CreatePopupTextBox(LanguageTools.GetText(2715));
 			return;
@@ -50,17 +50,17 @@ public class SetPrivateChatTargetBox : MonoBehaviour {
 		// The level is stored in s_l64PrivateTargetId, the same field that MsgItem fills from
 		// sendPLId.
 		StaticChatCtrl.s_l64PrivateTargetId = m_level;
-		StaticChatCtrl.s_l64PrivateTargetPID = m_playerID;
+		StaticChatCtrl.privatePid = m_playerID;
 		StaticChatCtrl.s_nPrivateTargetHeroPID = m_headID;
-		StaticChatCtrl.s_strPrivateTargetNickName = m_strName;
+		StaticChatCtrl.privateName = m_strName;
 		// Only the next channel is set here; the change is applied when the change-mode state is
 		// entered.
-		StaticChatCtrl.s_eNextChatType = ChatType.CHAT_PRIVATE;
+		StaticChatCtrl.assignChatType = ChatType.CHAT_PRIVATE;
 		// When this box leads into private chat, all pages are closed and a flag is set to say the
 		// private channel was picked from outside.
 		if(m_bToPrivateChat) {
 			UI.PageManager.GetInstance().CloseAllPage();
-			StaticChatCtrl.s_bFromShowPrivate = true;
+			StaticChatCtrl.tipPriv = true;
 		}
 		Close();
 	}

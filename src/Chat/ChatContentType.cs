@@ -5,5 +5,7 @@ namespace Chat
     /// </summary>
     public enum ChatContentType
     {
+        CHAT_TEXT,
+        CHAT_PVP,
     }
 }

@@ -20,8 +20,8 @@ namespace Chat {
 		
 		public ChatCtrl(ChatPage page) {
 			m_mainPage = page;
-			StaticChatCtrl.s_eCurChatType = ChatType.CHAT_WORLD;
-			StaticChatCtrl.s_eNextChatType = ChatType.CHAT_WORLD;
+			StaticChatCtrl.currentChatType = ChatType.CHAT_WORLD;
+			StaticChatCtrl.assignChatType = ChatType.CHAT_WORLD;
 			
 			ChatIdle idle = new ChatIdle(StateID.UI_CHAT_IDLE, this);
 			fsm.AddState(idle);
@@ -41,22 +41,22 @@ namespace Chat {
 		private void StartInitUI() {
 			CleanInput();
 			m_mainPage.label_tip.text = LanguageTools.GetText(2704);
-			m_mainPage.ShowTop((int)StaticChatCtrl.s_eCurChatType);
+			m_mainPage.ShowTop((int)StaticChatCtrl.currentChatType);
 		}
 		
 		public void CleanInput() {
-			ClearInput(m_mainPage.ipt_world);
-			ClearInput(m_mainPage.ipt_group);
-			ClearInput(m_mainPage.ipt_private);
+			ClearInput(m_mainPage.WorldInput);
+			ClearInput(m_mainPage.GroupInput);
+			ClearInput(m_mainPage.PrivateInput);
 		}
 		
 		public void CleanInput(ChatType eType) {
 			if(eType == ChatType.CHAT_WORLD) {
-				ClearInput(m_mainPage.ipt_world);
+				ClearInput(m_mainPage.WorldInput);
 			} else if(eType == ChatType.CHAT_GROUP) {
-				ClearInput(m_mainPage.ipt_group);
+				ClearInput(m_mainPage.GroupInput);
 			} else if(eType == ChatType.CHAT_PRIVATE) {
-				ClearInput(m_mainPage.ipt_private);
+				ClearInput(m_mainPage.PrivateInput);
 			}
 		}
 		
@@ -83,15 +83,15 @@ namespace Chat {
 			switch(eType) {
 				case ChatType.CHAT_WORLD :
 					items = m_worldItems;
-					data = StaticChatCtrl.worldData;
+					data = StaticChatCtrl.worldChatList;
 					break;
 				case ChatType.CHAT_GROUP :
 					items = m_groupItems;
-					data = StaticChatCtrl.groupData;
+					data = StaticChatCtrl.groupChatList;
 					break;
 				case ChatType.CHAT_PRIVATE :
 					items = m_privateItems;
-					data = StaticChatCtrl.privateData;
+					data = StaticChatCtrl.privateChatList;
 					break;
 				default :
 					return;
@@ -115,9 +115,9 @@ namespace Chat {
 				if(bCreated) {
 					continue;
 				}
-				GameObject prefab = (item.sendPid == StaticData.playerData.playerId) ? m_mainPage.obj_mineItem : m_mainPage.obj_playerItem;
+				GameObject prefab = (item.sendPid == StaticData.LoginUserInfo.playerId) ? m_mainPage.obj_mineItem : m_mainPage.obj_playerItem;
 				GameObject obj = GameObject.Instantiate(prefab) as GameObject;
-				obj.transform.parent = m_mainPage.cmpScrollView;
+				obj.transform.parent = m_mainPage.scrollViewPanel;
 				obj.transform.localScale = Vector3.one;
 				obj.GetComponent<MsgItem>().Init(item, m_mainPage);
 				items.Add(obj);
@@ -144,8 +144,8 @@ namespace Chat {
 			
 			// Items for a channel that is not shown, or while the box is lowered, are built but
 			// kept hidden.
-			if(eType == StaticChatCtrl.s_eCurChatType && m_bChatBoxOnTheMainTop) {
-				m_mainPage.cmpScrollView.localPosition = Vector3.zero;
+			if(eType == StaticChatCtrl.currentChatType && m_bChatBoxOnTheMainTop) {
+				m_mainPage.scrollViewPanel.localPosition = Vector3.zero;
 			} else {
 				HideChatOf(eType);
 			}
@@ -185,17 +185,17 @@ namespace Chat {
 				BoxManager.CreateMsgBox(LanguageTools.GetText(2707));
 				return;
 			}
-			string strFailed = StaticChatCtrl.SendFaildRes(StaticChatCtrl.s_eCurChatType);
+			string strFailed = StaticChatCtrl.SendFaildRes(StaticChatCtrl.currentChatType);
 			if(!string.IsNullOrEmpty(strFailed)) {
 				BoxManager.CreateMsgBox(strFailed);
 				return;
 			}
 			
-			if(StaticChatCtrl.s_eCurChatType == ChatType.CHAT_WORLD &&
-			   StaticChatCtrl.s_nWorldChatTimes >= 10) {
+			if(StaticChatCtrl.currentChatType == ChatType.CHAT_WORLD &&
+			   StaticChatCtrl.worldCount >= 10) {
 				// These two platform ids send world messages past the free count without the paid
 				// confirmation or ruby deduction.
-				if(SDKTools.platformId == 61 || SDKTools.platformId == 62) {
+				if(SDKTools.platformID == 61 || SDKTools.platformID == 62) {
 					SendCurMsg();
 				} else {
 					// 发送付费世界聊天
@@ -211,7 +211,7 @@ namespace Chat {
 			if(result) {
 				SendCurMsg();
 				// Rubies are taken as soon as the send is started, before the server replies.
-				StaticData.playerData.AddRuby(-5);
+				StaticData.LoginUserInfo.AddRuby(-5);
 			}
 			BoxManager.CleanAllBox();
 		}
@@ -219,11 +219,11 @@ namespace Chat {
 		private void SendCurMsg() {
 			// The channel is remembered at send time so the reply refreshes that channel even if
 			// the player switches in between.
-			StaticChatCtrl.s_eSendChatType = StaticChatCtrl.s_eCurChatType;
+			StaticChatCtrl.s_eSendChatType = StaticChatCtrl.currentChatType;
 			CSChatSend csSend = new CSChatSend();
 			csSend.baseInfo = GetNormalSendInfo();
-			if(StaticChatCtrl.s_wwwCore != null) {
-				bool bSendRes = StaticChatCtrl.s_wwwCore.Send(10234, csSend, SendDone);
+			if(StaticChatCtrl.sendManager != null) {
+				bool bSendRes = StaticChatCtrl.sendManager.Send(10234, csSend, SendDone);
 				if(bSendRes) {
 					StaticChatCtrl.BeginSend();
 					m_mainPage.DisableSendBtn();
@@ -241,8 +241,8 @@ namespace Chat {
 				StaticChatCtrl.RefreshChatList(StaticChatCtrl.s_eSendChatType, chatGet.chatList);
 				CreateChatItem(StaticChatCtrl.s_eSendChatType);
 				// The world count is checked against the current channel, not s_eSendChatType.
-				if(StaticChatCtrl.s_eCurChatType == ChatType.CHAT_WORLD) {
-					StaticChatCtrl.s_nWorldChatTimes += 1;
+				if(StaticChatCtrl.currentChatType == ChatType.CHAT_WORLD) {
+					StaticChatCtrl.worldCount += 1;
 				}
 			} else if(response.cmdId == 10001) {
 				BoxManager.CreateMsgBox(((ErrorMessage)response.PBody).msg);
@@ -256,13 +256,13 @@ namespace Chat {
 		}
 		
 		public bool CurInputIsEmpty() {
-			switch(StaticChatCtrl.s_eCurChatType) {
+			switch(StaticChatCtrl.currentChatType) {
 				case ChatType.CHAT_WORLD :
-					return string.IsNullOrEmpty(m_mainPage.ipt_world.value);
+					return string.IsNullOrEmpty(m_mainPage.WorldInput.value);
 				case ChatType.CHAT_GROUP :
-					return string.IsNullOrEmpty(m_mainPage.ipt_group.value);
+					return string.IsNullOrEmpty(m_mainPage.GroupInput.value);
 				case ChatType.CHAT_PRIVATE :
-					return string.IsNullOrEmpty(m_mainPage.ipt_private.value);
+					return string.IsNullOrEmpty(m_mainPage.PrivateInput.value);
 			}
 			// An unknown channel counts as empty, which blocks the send.
 			return true;
@@ -273,22 +273,22 @@ namespace Chat {
 		/// </summary>
 		public ChatBaseInfo GetNormalSendInfo() {
 			ChatBaseInfo baseInfo = new ChatBaseInfo();
-			switch(StaticChatCtrl.s_eCurChatType) {
+			switch(StaticChatCtrl.currentChatType) {
 				case ChatType.CHAT_WORLD :
-					baseInfo.chatContent = m_mainPage.ipt_world.value;
+					baseInfo.chatContent = m_mainPage.WorldInput.value;
 					break;
 				case ChatType.CHAT_GROUP :
-					baseInfo.chatContent = m_mainPage.ipt_group.value;
+					baseInfo.chatContent = m_mainPage.GroupInput.value;
 					break;
 				case ChatType.CHAT_PRIVATE :
-					baseInfo.chatContent = m_mainPage.ipt_private.value;
-					baseInfo.targetPid = StaticChatCtrl.s_l64PrivateTargetPID;
-					baseInfo.targetNickName = StaticChatCtrl.s_strPrivateTargetNickName;
+					baseInfo.chatContent = m_mainPage.PrivateInput.value;
+					baseInfo.targetPid = StaticChatCtrl.privatePid;
+					baseInfo.targetNickName = StaticChatCtrl.privateName;
 					baseInfo.targetPLId = StaticChatCtrl.s_l64PrivateTargetId;
 					baseInfo.targetHPId = StaticChatCtrl.s_nPrivateTargetHeroPID;
 					break;
 			}
-			baseInfo.chatType = (int)StaticChatCtrl.s_eCurChatType;
+			baseInfo.chatType = (int)StaticChatCtrl.currentChatType;
 			baseInfo.contentType = (int)ChatContentType.CHAT_TEXT;
 			return baseInfo;
 		}
@@ -300,7 +300,7 @@ namespace Chat {
 		}
 		
 		public void ShowNewMsg() {
-			UIPanel panel = m_mainPage.cmpScrollView.GetComponentInParent<UIPanel>();
+			UIPanel panel = m_mainPage.scrollViewPanel.GetComponentInParent<UIPanel>();
 			if(panel != null) {
 				panel.gameObject.transform.localPosition = new Vector3(-400, 140, 0);
 				panel.clipOffset = new Vector2(0, -10);

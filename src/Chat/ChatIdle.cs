@@ -18,32 +18,39 @@ namespace Chat
 
         public ChatIdle(StateID stateID, FSMControl control) : base(stateID, control)
         {
-            this._chatCtrl = (ChatCtrl) base.gameControl;
+            this._chatCtrl = (ChatCtrl) base.control;
             this._Str = LanguageTools.GetText(0xad0);
             this._curTime = 0f;
+            // The chat starts on the world channel with no items and no box shown (moved from the
+            // second ChatIdle of ChatState.cs, whose Enter ran once, at the start).
+            StaticChatCtrl.currentChatType = ChatType.CHAT_WORLD;
+            StaticChatCtrl.assignChatType = StaticChatCtrl.currentChatType;
+            this._chatCtrl.HideAll();
+            this._chatCtrl.m_mainPage.ShowTop((int)ChatType.CHAT_WORLD);
+            this._chatCtrl.m_mainPage.HideBox();
         }
 
         public override StateID CheckTransitions()
         {
             // Checks run in order, so a pending fade-in wins over fade-out and mode change when
             // several hold at once.
-            if (!this._chatCtrl.isHide && this._chatCtrl.NewChannelMessageCountChange)
+            if (!this._chatCtrl.m_bChatBoxOnTheMainTop && this._chatCtrl.m_bContinueFadeIn)
             {
                 return StateID.UI_CHAT_FADE_IN;
             }
-            if (!this._chatCtrl.isHide && StaticChatCtrl.tipPriv)
+            if (!this._chatCtrl.m_bChatBoxOnTheMainTop && StaticChatCtrl.tipPriv)
             {
                 return StateID.UI_CHAT_FADE_IN;
             }
-            if (this._chatCtrl.isHide && this._chatCtrl.isNotSenMessage)
+            if (this._chatCtrl.m_bChatBoxOnTheMainTop && this._chatCtrl.m_bContinueFadeOut)
             {
                 return StateID.UI_CHAT_FADE_OUT;
             }
-            if (StaticChatCtrl.curType != StaticChatCtrl.privChatType)
+            if (StaticChatCtrl.currentChatType != StaticChatCtrl.assignChatType)
             {
                 return StateID.UI_CHAT_CHANGE_MODE;
             }
-            return this.stayID;
+            return this.stateID;
         }
 
         public override void Enter()
@@ -54,25 +61,25 @@ namespace Chat
 
         public override void Update(float delta)
         {
-            if (StaticChatCtrl.curType == ChatType.CHAT_WORLD)
+            if (StaticChatCtrl.currentChatType == ChatType.CHAT_WORLD)
             {
-                this._chatCtrl.uicontrollor.UpdateWorldInput();
+                this._chatCtrl.m_mainPage.UpdateWorldInput();
             }
-            else if (StaticChatCtrl.curType == ChatType.CHAT_PRIVATE)
+            else if (StaticChatCtrl.currentChatType == ChatType.CHAT_PRIVATE)
             {
                 // A private target id of -1 means no recipient is chosen, so the placeholder text
                 // is shown instead of a name.
-                if (StaticChatCtrl.privInId != -1L)
+                if (StaticChatCtrl.privatePid != -1L)
                 {
-                    this._chatCtrl.uicontrollor.inputRef.inpName = StaticChatCtrl.privInName;
+                    this._chatCtrl.m_mainPage.inputRef.inpName = StaticChatCtrl.privateName;
                 }
                 else
                 {
-                    this._chatCtrl.uicontrollor.inputRef.inpName = this._Str;
+                    this._chatCtrl.m_mainPage.inputRef.inpName = this._Str;
                 }
             }
             // Polling runs only while the chat is hidden.
-            if (this._chatCtrl.isHide)
+            if (this._chatCtrl.m_bChatBoxOnTheMainTop)
             {
                 this.NetTick(delta);
             }
@@ -92,16 +99,16 @@ namespace Chat
             this._curTime += delta;
             // At most one request is in flight; the timer keeps counting while waiting and is
             // reset only when the reply arrives.
-            if (!this._IsRequesting && (this._curTime >= 15f) && (StaticChatCtrl.networkHandler != null))
+            if (!this._IsRequesting && (this._curTime >= 15f) && (StaticChatCtrl.receiveManager != null))
             {
                 this._IsRequesting = true;
                 // The type is saved so the reply is applied to the channel that was asked for,
                 // even if the current type changes meanwhile.
-                StaticChatCtrl.syncChatType = StaticChatCtrl.curType;
+                StaticChatCtrl.syncChatType = StaticChatCtrl.currentChatType;
                 CSChatGet get = new CSChatGet {
                     chatType = (int) StaticChatCtrl.syncChatType
                 };
-                StaticChatCtrl.networkHandler.Send(0x27fb, get, new HttpHandler(this.GetChatDone));
+                StaticChatCtrl.receiveManager.Send(0x27fb, get, new HttpHandler(this.GetChatDone));
             }
         }
 
@@ -112,7 +119,7 @@ namespace Chat
             this._IsRequesting = false;
             this._curTime = 0f;
             // A reply arriving after the state was left, or after the chat was shown, is dropped.
-            if ((success && this.bselfenter) && this._chatCtrl.isHide)
+            if ((success && this.bselfenter) && this._chatCtrl.m_bChatBoxOnTheMainTop)
             {
                 SCChatGet info = (SCChatGet) packet.PBody;
                 StaticChatCtrl.RefreshChatList(StaticChatCtrl.syncChatType, info.chatList);

@@ -1,34 +1,9 @@
 using UnityEngine;
 using System;
 using Com.Cyvenex.H1.Communication;
+using Com.Game.Module.Widget;
 
 namespace Chat {
-	//***********************************
-	public class ChatIdle : FSMState {
-		ChatCtrl m_Control;
-		
-		/// <summary>
-		/// Idle state: it resets to the world channel on Enter and never leaves by itself, since
-		/// CheckTransitions always returns its own state.
-		/// </summary>
-		public ChatIdle(StateID s, FSMControl c) : base(s, c) {
-			m_Control = (ChatCtrl)control;
-		}
-		
-		public override void Enter() {
-		    StaticChatCtrl.s_eCurChatType = ChatType.CHAT_WORLD;
-			StaticChatCtrl.s_eNextChatType = StaticChatCtrl.s_eCurChatType;
-			m_Control.HideAll();
-			m_Control.m_mainPage.ShowTop((int)ChatType.CHAT_WORLD);
-			m_Control.m_mainPage.HideBox();
-			base.Enter();
-		}
-		
-		public override StateID CheckTransitions() {
-			return stateID;
-		}
-	}
-	
 	//***********************************
 	public class ChatChangeMode : FSMState {
 	    private ChatCtrl m_Control;
@@ -43,18 +18,18 @@ namespace Chat {
 		    
 			// The pending channel becomes current before the items and header are shown, so both
 			// use the new type.
-			StaticChatCtrl.s_eCurChatType = StaticChatCtrl.s_eNextChatType;
-			m_Control.ShowChatItems(StaticChatCtrl.s_eCurChatType);
-			m_Control.m_mainPage.ShowTop((int)(StaticChatCtrl.s_eCurChatType));
+			StaticChatCtrl.currentChatType = StaticChatCtrl.assignChatType;
+			m_Control.ShowChatItems(StaticChatCtrl.currentChatType);
+			m_Control.m_mainPage.ShowTop((int)(StaticChatCtrl.currentChatType));
 			
 			// This is set on Enter, so the next check always goes back to Idle and the fade
 			// branches below are not reached from here.
 			m_bPophandledone = true;
 			// The reply handlers use s_eLastChatType, which fixes the list for the channel that
 			// was requested even if the current channel changes in the meantime.
-			StaticChatCtrl.s_eLastChatType = StaticChatCtrl.s_eCurChatType;
-			if( StaticChatCtrl.s_wwwAskCore != null ) {
-				if(StaticChatCtrl.s_eCurChatType == ChatType.CHAT_WORLD) {
+			StaticChatCtrl.s_eLastChatType = StaticChatCtrl.currentChatType;
+			if( StaticChatCtrl.receiveManager != null ) {
+				if(StaticChatCtrl.currentChatType == ChatType.CHAT_WORLD) {
 					// The world channel first asks for the day's send count; the list request is
 					// made in the reply handler, so the count is known before the list is asked
 					// for.
@@ -93,13 +68,13 @@ namespace Chat {
 		private void AskWorldTimes() {
 			// 请求世界聊天次数
 			CSChatGetWorldTimes csGet = new CSChatGetWorldTimes();
-			StaticChatCtrl.s_wwwAskCore.Send(10237, csGet, AskWorldTimesDone);
+			StaticChatCtrl.receiveManager.Send(10237, csGet, AskWorldTimesDone);
 		}
 		
 		private void AskWorldTimesDone(NetWork.Layer.Packet response, bool result) {
 			if(result) {
-				StaticChatCtrl.s_nWorldChatTimes = ((SCChatGetWorldTimes)response.PBody).sendWorldTimes;
-				Debug.Log("ChatCtrl.s_nWorldChatTimes: " + StaticChatCtrl.s_nWorldChatTimes);
+				StaticChatCtrl.worldCount = ((SCChatGetWorldTimes)response.PBody).sendWorldTimes;
+				Debug.Log("ChatCtrl.s_nWorldChatTimes: " + StaticChatCtrl.worldCount);
 			}
 			// The list is asked for even when the count request failed, so the channel still
 			// loads.
@@ -109,10 +84,10 @@ namespace Chat {
 		private void AskChatList() {
 			if(NeedAskChatList()) {
 				CSChatGet chatGet = new CSChatGet();
-				chatGet.chatType = (int)StaticChatCtrl.s_eCurChatType;
-				StaticChatCtrl.s_wwwAskCore.Send(10235, chatGet, AskChatListDone);
+				chatGet.chatType = (int)StaticChatCtrl.currentChatType;
+				StaticChatCtrl.receiveManager.Send(10235, chatGet, AskChatListDone);
 			}
-			m_Control.m_mainPage.cmpScrollView.transform.localPosition = Vector3.zero;
+			m_Control.m_mainPage.scrollViewPanel.transform.localPosition = Vector3.zero;
 		}
 		
 		private void AskChatListDone(NetWork.Layer.Packet response, bool result) {
@@ -128,21 +103,21 @@ namespace Chat {
 		/// is reused.
 		/// </summary>
 		private bool NeedAskChatList() {
-			switch(StaticChatCtrl.s_eCurChatType) {
+			switch(StaticChatCtrl.currentChatType) {
 				case ChatType.CHAT_WORLD : {
-					if(StaticChatCtrl.worldData.Count <= 0) {
+					if(StaticChatCtrl.worldChatList.Count <= 0) {
 						return true;
 					}
 					break;
 				}
 				case ChatType.CHAT_GROUP : {
-					if(StaticChatCtrl.groupData.Count <= 0) {
+					if(StaticChatCtrl.groupChatList.Count <= 0) {
 						return true;
 					}
 					break;
 				}
 				case ChatType.CHAT_PRIVATE : {
-					if(StaticChatCtrl.privateData.Count <= 0) {
+					if(StaticChatCtrl.privateChatList.Count <= 0) {
 						return true;
 					}
 					break;
@@ -197,7 +172,7 @@ namespace Chat {
 		
 		public override void Exit() {
 		    m_Control.OpenNetTick();
-			m_Control.CreateChatItem(StaticChatCtrl.s_eCurChatType);
+			m_Control.CreateChatItem(StaticChatCtrl.currentChatType);
 			base.Exit();
 		}
 	}

@@ -54,7 +54,7 @@ namespace Chat {
 			chat_item = item;
 			m_mainPage = mPage;
 			
-			if(item.sendPid == StaticData.playerData.playerId) {
+			if(item.sendPid == StaticData.LoginUserInfo.playerId) {
 				chat_Target = ChatTarget.CHAT_TYPE_MINE;
 			} else {
 				chat_Target = ChatTarget.CHAT_TYPE_PLAYER;
@@ -158,9 +158,9 @@ namespace Chat {
 			// channels a target box is opened.
 			if(chat_Type == ChatType.CHAT_PRIVATE) {
 				StaticChatCtrl.s_l64PrivateTargetId = chat_item.sendPLId;
-				StaticChatCtrl.s_l64PrivateTargetPID = chat_item.sendPid;
+				StaticChatCtrl.privatePid = chat_item.sendPid;
 				StaticChatCtrl.s_nPrivateTargetHeroPID = chat_item.sendHPId;
-				StaticChatCtrl.s_strPrivateTargetNickName = chat_item.sendNickName;
+				StaticChatCtrl.privateName = chat_item.sendNickName;
 			} else {
 				BoxManager.SetPrivateChatTarget(chat_item);
 			}

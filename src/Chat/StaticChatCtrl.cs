@@ -189,7 +189,7 @@ namespace Chat
             // the first send pass the time check.
             TimeSpan span = DateTime.Now - chatTimeStamp;
             double interval = 10;
-            if (SDKTools.currentPlatformState == 61 || SDKTools.currentPlatformState == 62)
+            if (SDKTools.platformID == 61 || SDKTools.platformID == 62)
             {
                 interval = 3;
             }
@@ -211,14 +211,14 @@ namespace Chat
             switch (type)
             {
                 case ChatType.CHAT_WORLD:
-                    if (worldCount >= 10 && StaticData.player_vip.vip_level < 5)
+                    if (worldCount >= 10 && StaticData.LoginUserInfo.vipLevel < 5)
                     {
                         return LanguageTools.GetText(2710);
                     }
                     break;
 
                 case ChatType.CHAT_GROUP:
-                    if (!StaticData.player_guild.isHaveGuild)
+                    if (!StaticData.unionData.isInUnion)
                     {
                         return LanguageTools.GetText(2708);
                     }
@@ -237,6 +237,36 @@ namespace Chat
         }
 
         public static int worldCount = 0;
+
+        /// <summary>
+        /// 切换频道时请求聊天记录的频道
+        /// </summary>
+        public static ChatType s_eLastChatType;
+
+        /// <summary>
+        /// 定时刷新时请求聊天记录的频道
+        /// </summary>
+        public static ChatType syncChatType;
+
+        /// <summary>
+        /// 正在发送的消息的频道
+        /// </summary>
+        public static ChatType s_eSendChatType;
+
+        /// <summary>
+        /// 私聊对象等级
+        /// </summary>
+        public static long s_l64PrivateTargetId;
+
+        /// <summary>
+        /// 私聊对象头像id
+        /// </summary>
+        public static int s_nPrivateTargetHeroPID;
+
+        /// <summary>
+        /// 从外部选了私聊对象：聊天框展开一次
+        /// </summary>
+        public static bool tipPriv;
 
         public static void ChatSharePVP(ChatType currentType, string toName, long toPid)
         {

@@ -69,6 +69,20 @@ namespace UnityEngine
             }
             base.DestroyNow();
         }
+
+        /// <summary>The first T on this object or on one of its parents.</summary>
+        public T GetComponentInParent<T>()
+        {
+            for (Transform t = transform; t != null; t = t.parent)
+            {
+                T found = t.gameObject.GetComponent<T>();
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return default(T);
+        }
     }
 
     public class Behaviour : Component

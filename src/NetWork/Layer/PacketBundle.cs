@@ -25,6 +25,9 @@ namespace NetWork.Layer
 			{ 10158, new Type[] { typeof(CSGameState), typeof(SCGameState) } },
 			{ 10194, new Type[] { typeof(CSChangeLastLoginTime), null } },
 			{ 10196, new Type[] { typeof(CSRefreshData), typeof(SCRefreshData) } },
+			{ 10234, new Type[] { typeof(CSChatSend), typeof(SCChatGet) } },
+			{ 10235, new Type[] { typeof(CSChatGet), typeof(SCChatGet) } },
+			{ 10237, new Type[] { typeof(CSChatGetWorldTimes), typeof(SCChatGetWorldTimes) } },
 			{ 10265, new Type[] { typeof(CSRefreshGoods), null } },
 		};
 
