@@ -36,7 +36,7 @@ public class ChatSharePVPBox : MonoBehaviour {
 	public void Share() {
 		// From the tenth world message on, sending is paid, so the player has to confirm first;
 		// other channels, and world below ten, send right away.
-		if( (ChatType)(StaticChatCtrl.currentChatType) == ChatType.CHAT_WORLD &&
+		if( (ChatType)(m_eType) == ChatType.CHAT_WORLD &&
 		   StaticChatCtrl.worldCount >= 10 ) {
 			// 发送付费世界聊天
 			BoxManager.CreateMessageBoxWithCofirmAndCancelButton(LanguageTools.GetText(2711),

@@ -240,8 +240,7 @@ namespace Chat {
 				SCChatGet chatGet = (SCChatGet)response.PBody;
 				StaticChatCtrl.RefreshChatList(StaticChatCtrl.s_eSendChatType, chatGet.chatList);
 				CreateChatItem(StaticChatCtrl.s_eSendChatType);
-				// The world count is checked against the current channel, not s_eSendChatType.
-				if(StaticChatCtrl.currentChatType == ChatType.CHAT_WORLD) {
+				if(StaticChatCtrl.s_eSendChatType == ChatType.CHAT_WORLD) {
 					StaticChatCtrl.worldCount += 1;
 				}
 			} else if(response.cmdId == 10001) {

@@ -89,9 +89,7 @@ namespace Chat {
 			                               csTime.Second);
 			
 			System.DateTime curTime = ServerTimerTool.Now;
-			// Only the day of year is compared, so the same day in another year shows only the
-			// time.
-			if(curTime.DayOfYear != csTime.DayOfYear) {
+			if(curTime.Date != csTime.Date) {
 				strDate = string.Format("{0}/{1}/{2}",
 				                        csTime.Year,
 				                        csTime.Month,

@@ -270,9 +270,7 @@ namespace Chat
 
         public static void ChatSharePVP(ChatType currentType, string toName, long toPid)
         {
-            // The check uses the stored currentChatType, not the currentType argument, which only
-            // decides which share box opens.
-            string sendFaildRes = SendFaildRes(StaticChatCtrl.currentChatType);
+            string sendFaildRes = SendFaildRes(currentType);
             if (!string.IsNullOrEmpty(sendFaildRes))
             {
                 BoxManager.CreateMsgBox(sendFaildRes);
