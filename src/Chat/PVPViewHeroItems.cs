@@ -16,7 +16,7 @@ namespace Chat {
 		public void InitHeroHead(ChatArenaHeroInfo battleData) {
 			try {
 				var hero = UIHero.GetHeroById(battleData.heroId);
-				sp_Icon.spriteName = hero.headBigUrl;
+				sp_Icon.spriteName = hero.prefabID;
 			} catch (Exception e) {
 				Debug.Log("InitHeroHead Error: " + e);
 			}

@@ -496,10 +496,10 @@ namespace UI
             {
                 UIHero uiHero = UIHero.GetHeroById(StaticData.defenseHeroList[i]);
                 SimpleHeroInfo info = new SimpleHeroInfo();
-                info.cardTableId = uiHero.cardTableId;
+                info.cardTableId = uiHero.heroId;
                 info.heroId = uiHero.heroId;
-                info.heroTemplateId = uiHero.heroTemplateId;
-                info.rarity = uiHero.rarity;
+                info.heroTemplateId = uiHero.heroId;
+                info.rarity = uiHero.Quality;
                 info.isShowSuiNum = true;
 
                 PortraitIcon icon = Instantiate(portraitIcon) as PortraitIcon;
@@ -508,9 +508,9 @@ namespace UI
                 icon.transform.localScale = Vector3.one;
 
                 icon.gameObject.SetActive(true);
-                if (!precDefenceHeroIds.Contains(uiHero.id))
+                if (!precDefenceHeroIds.Contains(uiHero.heroId))
                 {
-                    precDefenceHeroIds.Add(uiHero.id);
+                    precDefenceHeroIds.Add(uiHero.heroId);
                 }
             }
 
@@ -606,17 +606,17 @@ namespace UI
             {
                 UIHero uiHero = UIHero.GetHeroById(playerArenaTeams[i].HeroId);
                 // Duplicate heroes in the server team are shown only once.
-                if (heroIds.Contains(uiHero.id))
+                if (heroIds.Contains(uiHero.heroId))
                 {
                     continue;
                 }
-                heroIds.Add(uiHero.id);
+                heroIds.Add(uiHero.heroId);
 
                 SimpleHeroInfo info = new SimpleHeroInfo();
-                info.cardTableId = uiHero.cardTableId;
+                info.cardTableId = uiHero.heroId;
                 info.heroId = uiHero.heroId;
-                info.heroTemplateId = uiHero.heroTemplateId;
-                info.rarity = uiHero.rarity;
+                info.heroTemplateId = uiHero.heroId;
+                info.rarity = uiHero.Quality;
                 info.isShowSuiNum = true;
 
                 PortraitIcon icon = Instantiate(portraitIcon) as PortraitIcon;

@@ -170,7 +170,7 @@ namespace UI
             Com.Cyvenex.H1.DbModel.InstPlayer player = ProtoToModel.toInstPlayer(fightingObj.instPlayers);
             instPlayer = player;
             heroInfos = fightingObj.heroInfos;
-            fightinstid = player.Id;
+            fightinstid = player.PId;
             nickName = player.NickName;
             SetHeroNormalLevelInst(fightingObj);
         }
@@ -192,7 +192,7 @@ namespace UI
             {
                 UIEmploy newEmploy = new UIEmploy();
                 newEmploy.heros = new List<UIHero>();
-                newEmploy.heros.Add(expeditionHeroInfo.HeroInst);
+                newEmploy.heros.Add(expeditionHeroInfo.Hero);
                 newEmploy.isEmployed = true;
                 newEmploy.canChange = false;
                 FillExpeditonEmploy(newEmploy);
@@ -213,7 +213,7 @@ namespace UI
                 {
                     expeditionHeroInfo = new ExpeditionHeroInfo();
                 }
-                expeditionHeroInfo.SetExpeditionHeroData(hero.HeroId, employ.hp, employ.anger);
+                expeditionHeroInfo.SetExpeditionHeroData(hero.heroId, employ.hp, employ.anger);
                 expeditionHeroInfo.Hero = hero;
             }
             return expeditionHeroInfo;
@@ -246,7 +246,7 @@ namespace UI
                 foreach (Com.Cyvenex.H1.DbModel.InstHeroEquip equip in equips)
                 {
                     // An EquipId of 0 marks an empty slot, so it is skipped.
-                    if (equip.EquipId == 0)
+                    if (equip.GoodsId == 0)
                     {
                         continue;
                     }
@@ -258,7 +258,7 @@ namespace UI
                     hero.SetSkill(skill);
                 }
 
-                heroid = hero.HeroId;
+                heroid = hero.heroId;
                 heroStar = hero.Star;
                 heroLev = hero.Level;
                 heroQuality = hero.Quality;
@@ -798,20 +798,20 @@ namespace UI
 
         public UIEquipment(Com.Cyvenex.H1.DbModel.DictGoods goods)
         {
-            useLevel = goods.UseLevel;
+            useLevel = goods.NeedHeroLevel;
             count = 0;
-            countMax = goods.MaxStack;
-            costGold = goods.SellGold;
-            icon = goods.Icon;
-            name = goods.Name;
-            id = goods.Id;
+            countMax = goods.StackNum;
+            costGold = goods.SellPrice;
+            icon = goods.ResourceName;
+            name = goods.GoodsName;
+            id = goods.GoodsId;
             Info = goods.Description;
             createUtcTime = -1L;
-            type = (EquipmentType)goods.GoodsType;
-            quality = (GoodsQuality)goods.Quality;
+            type = (EquipmentType)goods.GTId;
+            quality = (GoodsQuality)goods.GQId;
             sellDiamond = goods.SellDiamond;
-            goodsPiece = goods.PieceNum.Value;
-            composeValue = goods.ComposeValue.Value;
+            goodsPiece = DictGoodsBlo.GetGoodsNeedClipCount(goods.GoodsId);
+            composeValue = goods.CompoundPrice;
         }
 
         public UIEquipment()
@@ -962,8 +962,8 @@ namespace UI
             if (success)
             {
                 SCRefreshGoods screfreshGoods = (SCRefreshGoods)packet.PBody;
-                List<Com.Cyvenex.H1.Communication.InstPlayerGoods> playerGoods = screfreshGoods.playerGoods;
-                foreach (Com.Cyvenex.H1.Communication.InstPlayerGoods instPlayerGoods in playerGoods)
+                List<Com.Cyvenex.H1.Communication.DbModel.InstPlayerGoods> playerGoods = screfreshGoods.playerGoods;
+                foreach (Com.Cyvenex.H1.Communication.DbModel.InstPlayerGoods instPlayerGoods in playerGoods)
                 {
                     StaticData.Goods[instPlayerGoods.GoodsId].count = instPlayerGoods.StackNum;
                 }
@@ -974,7 +974,7 @@ namespace UI
         public void InitByGoods(Com.Cyvenex.H1.DbModel.InstPlayerGoods goods)
         {
             count = goods.StackNum;
-            createUtcTime = goods.CreateTime;
+            createUtcTime = goods.LastGetTime;
         }
 
         /// <summary>

@@ -55,7 +55,7 @@ namespace UI
                 // is no match, such as for the default -1.
                 if (UIEquipment.GetEquipById((int)unionIcon) != null)
                 {
-                    return UIEquipment.GetEquipById((int)unionIcon).equipResourceName;
+                    return UIEquipment.GetEquipById((int)unionIcon).icon;
                 }
                 return string.Empty;
             }

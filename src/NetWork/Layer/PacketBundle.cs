@@ -21,11 +21,13 @@ namespace NetWork.Layer
 		/// </summary>
 		private static readonly Dictionary<int, Type[]> ops = new Dictionary<int, Type[]>
 		{
+			{ 10034, new Type[] { typeof(CSSellGoodsInShop), null } },
 			{ 10084, new Type[] { typeof(CSInitPlayerExtends), typeof(SCInitPlayerExtends) } },
 			{ 10158, new Type[] { typeof(CSGameState), typeof(SCGameState) } },
 			{ 10194, new Type[] { typeof(CSChangeLastLoginTime), null } },
 			{ 10196, new Type[] { typeof(CSRefreshData), typeof(SCRefreshData) } },
-			{ 10265, new Type[] { typeof(CSRefreshGoods), null } },
+			{ 10216, new Type[] { typeof(CSGetHeroInfo), typeof(SCGetHeroInfo) } },
+			{ 10265, new Type[] { typeof(CSRefreshGoods), typeof(SCRefreshGoods) } },
 		};
 
 		/// <summary>

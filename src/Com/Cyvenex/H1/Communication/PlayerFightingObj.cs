@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace Com.Cyvenex.H1.Communication
@@ -8,5 +9,7 @@ namespace Com.Cyvenex.H1.Communication
 	[ProtoContract]
 	public class PlayerFightingObj
 	{
+		[ProtoMember(1)] public DbModel.InstPlayer instPlayers { get; set; }
+		[ProtoMember(2)] public List<HeroInfo> heroInfos { get; set; }
 	}
 }
