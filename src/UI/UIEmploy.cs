@@ -1094,7 +1094,7 @@ namespace UI
                         uiequipment.count = 0;
                     }
                 }
-                StaticData.Account.AddMoney(num);
+                StaticData.LoginUserInfo.AddMoney(num);
                 sellGoods.Clear();
             }
         }

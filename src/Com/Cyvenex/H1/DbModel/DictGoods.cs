@@ -26,5 +26,9 @@ namespace Com.Cyvenex.H1.DbModel
 		public string ResourceName { get { return _ResourceName; } set { _ResourceName = value; } }
 		private int _EnchantingExp;
 		public int EnchantingExp { get { return _EnchantingExp; } set { _EnchantingExp = value; } }
+		private string _Description;
+		public string Description { get { return _Description; } set { _Description = value; } }
+		private int _SellDiamond;
+		public int SellDiamond { get { return _SellDiamond; } set { _SellDiamond = value; } }
 	}
 }
