@@ -21,14 +21,16 @@ namespace NetWork.Layer
 		/// </summary>
 		private static readonly Dictionary<int, Type[]> ops = new Dictionary<int, Type[]>
 		{
+			{ 10034, new Type[] { typeof(CSSellGoodsInShop), null } },
 			{ 10084, new Type[] { typeof(CSInitPlayerExtends), typeof(SCInitPlayerExtends) } },
 			{ 10158, new Type[] { typeof(CSGameState), typeof(SCGameState) } },
 			{ 10194, new Type[] { typeof(CSChangeLastLoginTime), null } },
 			{ 10196, new Type[] { typeof(CSRefreshData), typeof(SCRefreshData) } },
+			{ 10216, new Type[] { typeof(CSGetHeroInfo), typeof(SCGetHeroInfo) } },
 			{ 10234, new Type[] { typeof(CSChatSend), typeof(SCChatGet) } },
 			{ 10235, new Type[] { typeof(CSChatGet), typeof(SCChatGet) } },
 			{ 10237, new Type[] { typeof(CSChatGetWorldTimes), typeof(SCChatGetWorldTimes) } },
-			{ 10265, new Type[] { typeof(CSRefreshGoods), null } },
+			{ 10265, new Type[] { typeof(CSRefreshGoods), typeof(SCRefreshGoods) } },
 		};
 
 		/// <summary>
