@@ -64,4 +64,8 @@ public class ArenaData
     /// 2比赛信息
     /// </summary>
     public static List<WuLinBattleInfo> _kBattle2 = new List<WuLinBattleInfo>();
+    /// <summary>
+    /// 盟主币
+    /// </summary>
+    public static int mengZhuMoney = 0;
 }

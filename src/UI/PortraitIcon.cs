@@ -1,4 +1,6 @@
 using UnityEngine;
+using Com.Cyvenex.H1.Blo;
+using Com.Cyvenex.H1.DbModel;
 
 namespace UI
 {
@@ -7,5 +9,22 @@ namespace UI
     /// </summary>
     public class PortraitIcon : MonoBehaviour
     {
+        public UISprite headIcon;       //头像
+        public UISprite frame;          //品质边框
+        public GameObject suiNum;       //碎片数量
+
+        /// <summary>
+        /// Shows the head of the dictionary hero and the frame of its rarity, e.g. UI_hero_kuang_3.
+        /// </summary>
+        public void Init(SimpleHeroInfo info)
+        {
+            DictHero dictHero = DictHeroDataBlo.GetDictHeroByHeroId(info.heroId);
+            if (dictHero != null)
+            {
+                headIcon.spriteName = dictHero.ResourceName;
+            }
+            frame.spriteName = "UI_hero_kuang_" + info.rarity;
+            suiNum.SetActive(info.isShowSuiNum);
+        }
     }
 }

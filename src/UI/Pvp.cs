@@ -108,17 +108,17 @@ namespace UI
             Init();
 
             this.Invoke("DisplayChildrenContent", 0.2f);
-            playerVipLevel = StaticData.PlayerInfo.VIPLev;
+            playerVipLevel = StaticData.LoginUserInfo.vipLevel;
             isOpenVipTimerSkip = DictVIPDataBlo.CheckFunctionOpenVIPLevel(playerVipLevel, 64);
             if (isOpenVipTimerSkip)
             {
                 coolingTimePvp = DictModuleCoolingBlo.GetCoolingCastById(0);
             }         
-            StaticData.buyCountNum = DictVIPDataBlo.GetVipCount(playerVipLevel, 0, 63) - StaticData.PlayerInfo.VipArenaBuyTime;
+            StaticData.buyCountNum = DictVIPDataBlo.GetVipCount(playerVipLevel, 0, 63) - StaticData.LoginUserInfo.VipArenaBuyTime;
             // 操作引导
-            if (!StaticData.PlayerInfo.GuideManager.isShowed[8])
+            if (!StaticData.LoginUserInfo.userGuide.showOnLevelList[8])
             {
-                StaticData.PlayerInfo.GuideManager.SetIsShowed(8);
+                StaticData.LoginUserInfo.userGuide.SetIsShowed(8);
             }
         }
         void OnEnable()
@@ -161,7 +161,7 @@ namespace UI
 
         protected override void DoClose()
         {
-            if (StaticData.PlayerInfo.GuideManager.hasMoreStep)
+            if (StaticData.LoginUserInfo.userGuide.isChanged)
             {
                 GuideManager.Instance.UpdateLevelIdToServer();
             }
@@ -331,7 +331,7 @@ namespace UI
                 rank = intoPvpResult.rankNum;
                 // Rank is copied into shared static state so other screens can read it after this
                 // page closes.
-                StaticData.Pvp = intoPvpResult.rankNum;//  保存排名
+                StaticData.userRank = intoPvpResult.rankNum;//  保存排名
                 playerInfos = intoPvpResult.playerInfos;
                 playerArenaTeams = intoPvpResult.playerArenaTeams;
                 InitPvpData();
@@ -440,14 +440,14 @@ namespace UI
                 RivalHeads[i].spriteName = DictPlayerInfoBlo.GetHeadPhotoResourceNameByHPId(playerInfos[i].HPId);
 
                 PvpRival pvpRival = RivalObjects[i].GetComponent<PvpRival>();
-                pvpRival.playerId = playerInfos[i].PId;
-                pvpRival.pPLId= playerInfos[i].PLId;
-                pvpRival.pvpNickName = playerInfos[i].playerName;
-                pvpRival.rankOfRival = playerInfos[i].rank;
+                pvpRival.PlayerId = playerInfos[i].PId;
+                pvpRival.Level= playerInfos[i].PLId;
+                pvpRival.PlayerName = playerInfos[i].playerName;
+                pvpRival.Rank = playerInfos[i].rank;
                 pvpRival.serverId = playerInfos[i].VLId;
 
                 //用于visit的头像
-                pvpRival.playerHeadId = playerInfos[i].HPId;
+                pvpRival.HeadId = playerInfos[i].HPId;
 
                 // One rival is filled per frame to spread the work.
                 yield return null;
@@ -520,9 +520,9 @@ namespace UI
                 // required heroes are all in the lineup.
                 totalStrength += UIHero.GetHeroById(heroId).fightingPower;
 
-                if (!RelationData.relationDataDic.ContainsKey(heroId)) continue;
+                if (!RelationData.mID_Relation.ContainsKey(heroId)) continue;
 
-                foreach (RelationData rd in RelationData.relationDataDic[heroId])
+                foreach (RelationData rd in RelationData.mID_Relation[heroId])
                 {
                     List<int> allHeroList = rd.GetAllNeedHeroId();
                     bool isCome = true;
@@ -600,9 +600,8 @@ namespace UI
             }
             List<int> heroIds = new List<int>();
 
-            // Walks the server team backwards and stops before index 5, so with more than five
-            // entries the loop never starts and nothing is shown.
-            for (int i = playerArenaTeams.Count - 1; i >= 0 && i < 5; i--)
+            // Walks the server team backwards from the fifth entry at most.
+            for (int i = Mathf.Min(playerArenaTeams.Count, 5) - 1; i >= 0; i--)
             {
                 UIHero uiHero = UIHero.GetHeroById(playerArenaTeams[i].HeroId);
                 // Duplicate heroes in the server team are shown only once.
@@ -647,9 +646,9 @@ namespace UI
             {
                 totalStrength += UIHero.GetHeroById(heroId).fightingPower;
 
-                if (!RelationData.relationDataDic.ContainsKey(heroId)) continue;
+                if (!RelationData.mID_Relation.ContainsKey(heroId)) continue;
 
-                foreach (RelationData rd in RelationData.relationDataDic[heroId])
+                foreach (RelationData rd in RelationData.mID_Relation[heroId])
                 {
                     List<int> allHeroList = rd.GetAllNeedHeroId();
                     bool isCome = true;
@@ -725,7 +724,7 @@ namespace UI
         /// <param name="button"></param>
         public void OnClickFight(GameObject button)
         {
-            StaticData.pvpRival = button.GetComponent<PvpRival>();
+            StaticData.PvpRivalData = button.GetComponent<PvpRival>();
             PageManager.GetInstance().OpenPage("SelectHero", SelectHeroCtrl.GetOption(19, 0));
         }
         /// <summary>
@@ -739,7 +738,7 @@ namespace UI
                 pvpRivalPopup.gameObject.SetActive(true);
             }
             PvpRival rival = button.GetComponent<PvpRival>();
-            pvpRivalPopup.OnOpenPvpRivalPopup(rival.playerId);
+            pvpRivalPopup.OnOpenPvpRivalPopup(rival.PlayerId);
         }
 
         public override void OnCoverPageRemove()
@@ -813,14 +812,14 @@ namespace UI
             // When all priced purchases are used, the last entry's VIP requirement is reused for
             // further buys; otherwise the entry at the current purchase count applies, and a VIP
             // level that is too low opens the charge page.
-            if (StaticData.PlayerInfo.VipArenaBuyTime >= StaticData.vipArenaBuyCount.Count 
-                && StaticData.PlayerInfo.VipLevel >= StaticData.vipArenaBuyCount[StaticData.vipArenaBuyCount.Count - 1])
+            if (StaticData.LoginUserInfo.VipArenaBuyTime >= StaticData.vipArenaBuyCount.Count 
+                && StaticData.LoginUserInfo.vipLevel >= StaticData.vipArenaBuyCount[StaticData.vipArenaBuyCount.Count - 1])
             {
                 pvpBuyCount.Init(StaticData.vipArenaBuyCount[StaticData.vipArenaBuyCount.Count - 1], this);
             }
-            else if (StaticData.PlayerInfo.VipLevel >= StaticData.vipArenaBuyCount[StaticData.PlayerInfo.VipArenaBuyTime])
+            else if (StaticData.LoginUserInfo.vipLevel >= StaticData.vipArenaBuyCount[StaticData.LoginUserInfo.VipArenaBuyTime])
             {
-                pvpBuyCount.Init(StaticData.vipArenaBuyCount[StaticData.PlayerInfo.VipArenaBuyTime], this);
+                pvpBuyCount.Init(StaticData.vipArenaBuyCount[StaticData.LoginUserInfo.VipArenaBuyTime], this);
             }
             else
             {
@@ -835,7 +834,7 @@ namespace UI
         {
             // coolingTimePvp is set in DoOpen only when the VIP skip is open and stays 0
             // otherwise, which this comparison always passes.
-            if (StaticData.PlayerInfo.VipLevel >= coolingTimePvp)
+            if (StaticData.LoginUserInfo.vipLevel >= coolingTimePvp)
             {
                 pvpResetTimer.Init(coolingTimePvp, this);
             }

@@ -102,16 +102,16 @@ namespace UI
 
                 // Rubies are taken off locally only after the server accepts the purchase; the
                 // amount is the one computed from the last discount reply.
-                StaticData.userRuby.AddRuby(-needRuby);            //扣除钻石数量
+                StaticData.LoginUserInfo.AddRuby(-needRuby);            //扣除钻石数量
 
-                PVPself.cantFight.SetActive(true);
-                PVPself.buyCount.SetActive(false);
-                PVPself.cantFightTime.SetActive(false);
+                PVPself.FightObj.SetActive(true);
+                PVPself.DefenseObj.SetActive(false);
+                PVPself.FightingObj.SetActive(false);
                 PVPself.SetFightable(true);
                 // Resets the fight counter and bumps the purchase count before re-entering the
                 // arena screen.
-                PVPself.currentCount = 0;
-                StaticData.userRuby.arenaTimes++;
+                PVPself.attackCnt = 0;
+                StaticData.LoginUserInfo.VipArenaBuyTime++;
                 PVPself.IntoPvp();
             }
         }

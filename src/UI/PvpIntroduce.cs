@@ -66,38 +66,38 @@ namespace UI
             int j = 0;
             foreach (DictArenaReward item in allRewards)
             {
-                if (item.itemId == -1)
+                if (item.ObjId == -1)
                 {
                     //显示其他
-                    if (item.itemType == 2)
+                    if (item.PropId == 2)
                     {
                         //寻找cash道具
-                        awardText1.text = item.cnt.ToString();
+                        awardText1.text = item.ValNum.ToString();
                     }
 
-                    if (item.itemType == 1)
+                    if (item.PropId == 1)
                     {
                         //寻找Gold道具
-                        awardText3.text = item.cnt.ToString();
+                        awardText3.text = item.ValNum.ToString();
                     }
 
-                    if (item.itemType == 27)
+                    if (item.PropId == 27)
                     {
                         //寻找Wildcard道具
-                        awardText2.text = item.cnt.ToString();
+                        awardText2.text = item.ValNum.ToString();
                     }
                 }
                 else
                 {
                     // The part1 arrays need as many slots as there are item rewards, or indexing
                     // with j throws.
-                    UIEquipment equip = UIEquipment.GetEquipById((int)item.itemId);
+                    UIEquipment equip = UIEquipment.GetEquipById((int)item.ObjId);
 
                     //将图标设置给icon
                     part1Pictures[j].gameObject.SetActive(true);
                     part1Pictures[j].spriteName = equip.icon;
                     //将数量赋值给text
-                    part1NameLabels[j].text = item.cnt.ToString();
+                    part1NameLabels[j].text = item.ValNum.ToString();
                     part1NameLabels[j].gameObject.SetActive(true);
 
                     //将品质图标给spr底框
@@ -115,25 +115,25 @@ namespace UI
                 j = 0;
                 foreach (DictArenaReward item in dictArenaRewards)
                 {
-                    if (item.itemId == -1)
+                    if (item.ObjId == -1)
                     {
                         //显示其他
-                        if (item.itemType == 2)
+                        if (item.PropId == 2)
                         {
                             //寻找cash道具
-                            part2NameLabels3[i].text = item.cnt.ToString();
+                            part2NameLabels3[i].text = item.ValNum.ToString();
                         }
 
-                        if (item.itemType == 1)
+                        if (item.PropId == 1)
                         {
                             //寻找Gold道具
-                            part2NameLabels4[i].text = item.cnt.ToString();
+                            part2NameLabels4[i].text = item.ValNum.ToString();
                         }
 
-                        if (item.itemType == 27)
+                        if (item.PropId == 27)
                         {
                             //寻找Wildcard道具
-                            part2NameLabels2[i].text = item.cnt.ToString();
+                            part2NameLabels2[i].text = item.ValNum.ToString();
                         }
                     }
                     else
@@ -142,13 +142,13 @@ namespace UI
                         // third item overwrites the first slot.
                         if (j % 2 == 0)
                         {
-                            UIEquipment equip = UIEquipment.GetEquipById((int)item.itemId);
+                            UIEquipment equip = UIEquipment.GetEquipById((int)item.ObjId);
 
                             //将图标设置给icon
                             part3Pictures1[i].gameObject.SetActive(true);
                             part3Pictures1[i].spriteName = equip.icon;
                             //将数量赋值给text
-                            part3NameLabels1[i].text = item.cnt.ToString();
+                            part3NameLabels1[i].text = item.ValNum.ToString();
                             part3NameLabels1[i].gameObject.SetActive(true);
 
                             //将品质图标给spr底框
@@ -157,13 +157,13 @@ namespace UI
                         }
                         else
                         {
-                            UIEquipment equip = UIEquipment.GetEquipById((int)item.itemId);
+                            UIEquipment equip = UIEquipment.GetEquipById((int)item.ObjId);
 
                             //将图标设置给icon
                             part3Pictures2[i].gameObject.SetActive(true);
                             part3Pictures2[i].spriteName = equip.icon;
                             //将数量赋值给text
-                            part3NameLabels2[i].text = item.cnt.ToString();
+                            part3NameLabels2[i].text = item.ValNum.ToString();
                             part3NameLabels2[i].gameObject.SetActive(true);
 
                             //将品质图标给spr底框
@@ -213,11 +213,11 @@ namespace UI
                 // Single-rank entries are shown as "1 to maxRank"; the first one at or above the
                 // player's rank wins, later single ones can still overwrite it, and the first
                 // range entry after a match stops the search.
-                if (item.minRank == item.maxRank)
+                if (item.Rank == item.RankMax)
                 {
-                    if (item.maxRank.HasValue && StaticData.userRank <= item.maxRank.Value)
+                    if (StaticData.userRank <= item.RankMax)
                     {
-                        text7.text = string.Format(format, 1, item.maxRank);
+                        text7.text = string.Format(format, 1, item.RankMax);
                         found = true;
                     }
                 }
@@ -230,9 +230,9 @@ namespace UI
 
                     // Ranges are checked in table order, so the list must be sorted by ascending
                     // maxRank for the first match to be the right tier.
-                    if (item.maxRank.HasValue && StaticData.userRank <= item.maxRank.Value)
+                    if (StaticData.userRank <= item.RankMax)
                     {
-                        text7.text = string.Format(format, item.minRank, item.maxRank);
+                        text7.text = string.Format(format, item.Rank, item.RankMax);
                         break;
                     }
                 }

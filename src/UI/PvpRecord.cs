@@ -28,8 +28,7 @@ namespace UI
         public void OnGlanceRivalInfo(GameObject obj)
         {
             PvpRecordItem recordItem = obj.GetComponent<PvpRecordItem>();
-            // recordId is passed as the player id to the rival popup.
-            long giftId = recordItem.recordId;          //获取玩家账号
+            long giftId = recordItem.PAId;          //获取玩家账号
 
             pvpRivalPopup.OnOpenPvpRivalPopup(giftId); 
         }
@@ -74,14 +73,7 @@ namespace UI
                 ri.transform.localScale = Vector3.one;
 
                 //把最新的战报数据传递给被击者
-                InstPlayerArenReport instPlayerArenReport = new InstPlayerArenReport();
-                instPlayerArenReport.job = item.victimJob;
-                instPlayerArenReport.name = item.victimName;
-                PlayerInfoItem temp = new PlayerInfoItem();
-                temp.PId = item.victimPId;
-                instPlayerArenReport.PId = temp;
-
-                ri.Init(item);
+                ri.Init(item.playerInfo, item.arenaReport);
             }
 
             // Reposition is requested once after every row has been added.

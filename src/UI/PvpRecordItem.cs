@@ -94,7 +94,7 @@ namespace UI
             }
             // The win flag and rank delta are read from whichever side the local player was on. If
             // the player was neither side, both stay false and 0.
-            if (StaticData.RoleData.PlayerId == record.AttackPId)
+            if (StaticData.LoginUserInfo.playerId == record.AttackPId)
             {
 
                 // AttackState is "1" when the attacker won, so the defender wins only on "0".
@@ -104,7 +104,7 @@ namespace UI
                 }
                 rank = record.AttackAfterRank - record.AttackBeforeRank;
             }
-            else if (StaticData.RoleData.PlayerId == record.AttackedPId)
+            else if (StaticData.LoginUserInfo.playerId == record.AttackedPId)
             {
                 if (record.AttackState.Equals("0"))
                 {

@@ -22,10 +22,17 @@ namespace NetWork.Layer
 		private static readonly Dictionary<int, Type[]> ops = new Dictionary<int, Type[]>
 		{
 			{ 10084, new Type[] { typeof(CSInitPlayerExtends), typeof(SCInitPlayerExtends) } },
+			{ 10092, new Type[] { typeof(CSInitArena), null } },
+			{ 10094, new Type[] { typeof(CSIntoArena), typeof(SCIntoArena) } },
+			{ 10096, new Type[] { typeof(CSChangeArenaEnemy), typeof(SCChangeArenaEnemy) } },
+			{ 10098, new Type[] { typeof(CSGetRankInfo), typeof(SCGetRankInfo) } },
+			{ 10100, new Type[] { typeof(CSGetArenaReport), typeof(SCGetArenaReport) } },
+			{ 10106, new Type[] { typeof(CSBuyArenaTimes), null } },
 			{ 10158, new Type[] { typeof(CSGameState), typeof(SCGameState) } },
 			{ 10194, new Type[] { typeof(CSChangeLastLoginTime), null } },
 			{ 10196, new Type[] { typeof(CSRefreshData), typeof(SCRefreshData) } },
 			{ 10265, new Type[] { typeof(CSRefreshGoods), null } },
+			{ 10269, new Type[] { typeof(CSGetDiscountState), typeof(SCGetDiscountState) } },
 		};
 
 		/// <summary>
