@@ -163,7 +163,7 @@ namespace UI
         {
             if (StaticData.LoginUserInfo.userGuide.isChanged)
             {
-                GuideManager.Instance.UpdateLevelIdToServer();
+                GuideManager.instance.UpdateLevelIdToServer();
             }
         }
 
