@@ -49,7 +49,7 @@ namespace UI
 
        
         /// <summary>
-        /// Rewards with itemId -1 are currencies told apart by itemType (2, 1, 27); any other id is
+        /// Rewards with ObjId -1 are currencies told apart by PropId (2, 1, 27); any other id is
         /// an item laid out in the next free slot.
         /// </summary>
         IEnumerator _SelectAwardList()
@@ -210,7 +210,7 @@ namespace UI
             bool found = false;
             foreach (DictArenaReward item in rankRewards)
             {
-                // Single-rank entries are shown as "1 to maxRank"; the first one at or above the
+                // Single-rank entries are shown as "1 to RankMax"; the first one at or above the
                 // player's rank wins, later single ones can still overwrite it, and the first
                 // range entry after a match stops the search.
                 if (item.Rank == item.RankMax)
@@ -229,7 +229,7 @@ namespace UI
                     }
 
                     // Ranges are checked in table order, so the list must be sorted by ascending
-                    // maxRank for the first match to be the right tier.
+                    // RankMax for the first match to be the right tier.
                     if (StaticData.userRank <= item.RankMax)
                     {
                         text7.text = string.Format(format, item.Rank, item.RankMax);
