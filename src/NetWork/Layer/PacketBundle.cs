@@ -21,8 +21,15 @@ namespace NetWork.Layer
 		/// </summary>
 		private static readonly Dictionary<int, Type[]> ops = new Dictionary<int, Type[]>
 		{
+			{ 10034, new Type[] { typeof(CSSellGoodsInShop), null } },
 			{ 10050, new Type[] { typeof(CSAskTaskList), typeof(SCAskTaskList) } },
 			{ 10084, new Type[] { typeof(CSInitPlayerExtends), typeof(SCInitPlayerExtends) } },
+			{ 10092, new Type[] { typeof(CSInitArena), null } },
+			{ 10094, new Type[] { typeof(CSIntoArena), typeof(SCIntoArena) } },
+			{ 10096, new Type[] { typeof(CSChangeArenaEnemy), typeof(SCChangeArenaEnemy) } },
+			{ 10098, new Type[] { typeof(CSGetRankInfo), typeof(SCGetRankInfo) } },
+			{ 10100, new Type[] { typeof(CSGetArenaReport), typeof(SCGetArenaReport) } },
+			{ 10106, new Type[] { typeof(CSBuyArenaTimes), null } },
 			{ 10158, new Type[] { typeof(CSGameState), typeof(SCGameState) } },
 			{ 10164, new Type[] { typeof(CSAskUnionInfo), typeof(SCAskUnionInfo) } },
 			{ 10166, new Type[] { typeof(CSCreateUnion), typeof(SCCreateUnion) } },
@@ -40,7 +47,12 @@ namespace NetWork.Layer
 			{ 10190, new Type[] { typeof(CSGetWorshipInfo), typeof(SCGetWorshipInfo) } },
 			{ 10194, new Type[] { typeof(CSChangeLastLoginTime), null } },
 			{ 10196, new Type[] { typeof(CSRefreshData), typeof(SCRefreshData) } },
-			{ 10265, new Type[] { typeof(CSRefreshGoods), null } },
+			{ 10216, new Type[] { typeof(CSGetHeroInfo), typeof(SCGetHeroInfo) } },
+			{ 10234, new Type[] { typeof(CSChatSend), typeof(SCChatGet) } },
+			{ 10235, new Type[] { typeof(CSChatGet), typeof(SCChatGet) } },
+			{ 10237, new Type[] { typeof(CSChatGetWorldTimes), typeof(SCChatGetWorldTimes) } },
+			{ 10265, new Type[] { typeof(CSRefreshGoods), typeof(SCRefreshGoods) } },
+			{ 10269, new Type[] { typeof(CSGetDiscountState), typeof(SCGetDiscountState) } },
 		};
 
 		/// <summary>
