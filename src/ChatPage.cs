@@ -97,7 +97,7 @@ public class ChatPage : MonoBehaviour
     {
         // Platform states 61 and 62 have no world chat condition, matching the shorter cooldown in
         // StaticChatCtrl.CouldSend.
-        if (SDKTools.currentPlatformState == 61 || SDKTools.currentPlatformState == 62)
+        if (SDKTools.platformID == 61 || SDKTools.platformID == 62)
         {
             WorldConditionTips.gameObject.SetActive(false);
             WorldConditionPanel.SetActive(false);

@@ -21,8 +21,8 @@ public class ExitListener : MonoBehaviour {
         
 		if (TickKit.canTick&&Input.GetKeyUp( KeyCode.Escape ))
 		{
-            if(SDKTools.platform == 37 || SDKTools.platform == 3 
-			|| SDKTools.platform == 4 || SDKTools.platform == 34)
+            if(SDKTools.platformID == 37 || SDKTools.platformID == 3 
+			|| SDKTools.platformID == 4 || SDKTools.platformID == 34)
             {
                 return;
             }

@@ -132,7 +132,7 @@ public class ManagerController : MonoBehaviour
     public void CGToLogin()
     {
         Login.SetActive(true);
-        Battle.AudioManager.i.Play("ui");
+        Battle.AudioManager.Instance.Play("ui");
     }
 
     public void LoadingToCG()

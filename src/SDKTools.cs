@@ -162,7 +162,7 @@ public class SDKTools
 		BoxManager.CleanShareBox();
 
 		CSShareInfo msg = new CSShareInfo();
-		msg.shareTyoe = (int)ShareBoxCtrl.g_shareType;
+		msg.shareTyoe = (int)ShareBoxCtrl.momoShareType;
 		NetManager.Instance.SendHttp(10218, msg, CheckShare, true);
 
 
@@ -215,9 +215,9 @@ public class SDKTools
 		Debug.Log("checkOrderCallBack Done");
 		if(ret)
 		{
-			InstPlayer player = null;
-			InstPlayerEconomy playerEconomy = null;
-			InstPlayerExtendsProp playerExtend =null;
+			Com.Cyvenex.H1.Communication.DbModel.InstPlayer player = null;
+			Com.Cyvenex.H1.Communication.DbModel.InstPlayerEconomy playerEconomy = null;
+			Com.Cyvenex.H1.Communication.DbModel.InstPlayerExtendsProp playerExtend =null;
 			string successOrder = string.Empty;
 
 			Debug.Log("checkOrderCallBack Success");
@@ -253,7 +253,7 @@ public class SDKTools
 					{
 						orderList.Add(temp);
 					}
-					string killKey = "TW_APP_ORDERID_" + StaticData.LoginUserInfo.userId;
+					string killKey = "TW_APP_ORDERID_" + StaticData.LoginUserInfo.playerId;
 					string orderKeyStr = PlayerPrefs.GetString(killKey, string.Empty);
 					string[] keys = orderKeyStr.Split(new string[] { "&%&" }, StringSplitOptions.RemoveEmptyEntries);
 					taiwanOrders.Clear();
@@ -298,14 +298,14 @@ public class SDKTools
 					if (playerExt != null && playerExt.isFirstPay == "1")
 					{
 						UI.UITask task = UI.UITask.GetPlayerTaskByTaskId(7);
-						if (task != null && task.taskStatus != (int)UI.UITask.TaskPlayerState.submited)
+						if (task != null && task.taskSate != (int)UI.UITask.TaskPlayerState.submited)
 						{
-							task.taskStatus = (int)UI.UITask.TaskPlayerState.doing;
+							task.taskSate = (int)UI.UITask.TaskPlayerState.doing;
 							
 							DataMessageTool.AddMessage(DataMessage.TAG_CHANGE, 4);
 						}
 
-						StaticData.LoginUserInfo.firstPayStatus = playerExt.status.Value;
+						StaticData.LoginUserInfo.firstPayStatus = playerExt.State.Value;
 					}
 				}
 				Debug.Log("order_4");

@@ -22,7 +22,7 @@ public class ShareBoxCtrl : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
         
-        if(SDKTools.channelID==42 || SDKTools.channelID==2 || SDKTools.channelID==1)
+        if(SDKTools.platformID==42 || SDKTools.platformID==2 || SDKTools.platformID==1)
         {
             _cancel.text = LanguageTools.GetText(2600);
             _post.text = LanguageTools.GetText(2601);

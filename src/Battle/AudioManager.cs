@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 namespace Battle
@@ -7,5 +8,63 @@ namespace Battle
     /// </summary>
     public class AudioManager : MonoBehaviour
     {
+        public static AudioManager Instance;
+
+        /// <summary>
+        /// Clips already loaded, by sound name; kept until UnloadAllClips.
+        /// </summary>
+        private Dictionary<string, AudioClip> clips = new Dictionary<string, AudioClip>();
+
+        /// <summary>
+        /// The background music now playing ("ui" in town, "fighting" in battle).
+        /// </summary>
+        private string backgroundName;
+
+        void Awake()
+        {
+            Instance = this;
+        }
+
+        /// <summary>
+        /// Switches the background music; the same name again keeps it playing.
+        /// </summary>
+        public void PlayBackgroud(string name)
+        {
+            if (backgroundName == name)
+            {
+                return;
+            }
+            backgroundName = name;
+            GetClip(name);
+        }
+
+        public void Play(string name)
+        {
+            GetClip(name);
+        }
+
+        /// <summary>
+        /// Frees every loaded clip, the background music's included; the next Play loads again.
+        /// </summary>
+        public void UnloadAllClips()
+        {
+            foreach (AudioClip clip in clips.Values)
+            {
+                Resources.UnloadAsset(clip);
+            }
+            clips.Clear();
+            backgroundName = null;
+        }
+
+        private AudioClip GetClip(string name)
+        {
+            AudioClip clip;
+            if (!clips.TryGetValue(name, out clip))
+            {
+                clip = Resources.Load<AudioClip>("Sound/" + name);
+                clips[name] = clip;
+            }
+            return clip;
+        }
     }
 }

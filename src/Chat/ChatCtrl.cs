@@ -195,7 +195,7 @@ namespace Chat {
 			   StaticChatCtrl.s_nWorldChatTimes >= 10) {
 				// These two platform ids send world messages past the free count without the paid
 				// confirmation or ruby deduction.
-				if(SDKTools.platformId == 61 || SDKTools.platformId == 62) {
+				if(SDKTools.platformID == 61 || SDKTools.platformID == 62) {
 					SendCurMsg();
 				} else {
 					// 发送付费世界聊天

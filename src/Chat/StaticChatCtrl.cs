@@ -189,7 +189,7 @@ namespace Chat
             // the first send pass the time check.
             TimeSpan span = DateTime.Now - chatTimeStamp;
             double interval = 10;
-            if (SDKTools.currentPlatformState == 61 || SDKTools.currentPlatformState == 62)
+            if (SDKTools.platformID == 61 || SDKTools.platformID == 62)
             {
                 interval = 3;
             }

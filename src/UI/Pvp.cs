@@ -709,7 +709,7 @@ namespace UI
             }
             pvpRecord.OpenRecord();
 
-            if (SDKTools.channelID == 42 || SDKTools.channelID == 2 || SDKTools.channelID == 1)
+            if (SDKTools.platformID == 42 || SDKTools.platformID == 2 || SDKTools.platformID == 1)
             {
                 momoShareBtn.SetActive(true);
             }

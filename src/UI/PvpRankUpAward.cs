@@ -68,9 +68,9 @@ namespace UI
         {
             // Only platforms 42, 2 and 1 show the share button, with the two buttons 240 units
             // apart; elsewhere the confirm button is centred alone.
-            if (SDKTools.platform == 42 ||
-                SDKTools.platform == 2 ||
-                SDKTools.platform == 1
+            if (SDKTools.platformID == 42 ||
+                SDKTools.platformID == 2 ||
+                SDKTools.platformID == 1
                 )  
             {
                 ConfirmBTN.transform.localPosition = new Vector3(-120, 0, 0);

@@ -681,7 +681,7 @@ public class Town : Page
 	private void SingaporeDoOpen()
 	{
 		// Platform 48 always shows the button; platform 49 shows it only outside purchase mode.
-		if ((SDKTools.platform == 49 && !AppStoreCtrl.isPurchase) || SDKTools.platform == 48)
+		if ((SDKTools.platformID == 49 && !AppStoreCtrl.isPurchase) || SDKTools.platformID == 48)
 		{
 			this.singaporeButton.SetActive(true);
 			return;

@@ -60,6 +60,18 @@ namespace UnityEngine
             get { return true; }
         }
 
+        /// <summary>
+        /// The app's version: the setting GAME_APP_VERSION, else 1.0.0.0.0.
+        /// </summary>
+        public static string version
+        {
+            get
+            {
+                string setting = Environment.GetEnvironmentVariable("GAME_APP_VERSION");
+                return string.IsNullOrEmpty(setting) ? "1.0.0.0.0" : setting;
+            }
+        }
+
         public static bool QuitRequested { get; private set; }
 
         public static void Quit()

@@ -5,5 +5,13 @@ namespace UnityEngine
     public static class Input
     {
         public static Vector3 mousePosition { get; set; }
+
+        /// <summary>
+        /// Whether the key was released this frame: there is no keyboard, so no key ever is.
+        /// </summary>
+        public static bool GetKeyUp(KeyCode key)
+        {
+            return false;
+        }
     }
 }

@@ -6,5 +6,9 @@ namespace UnityEngine
     {
         public static int width { get; set; } = 1280;
         public static int height { get; set; } = 720;
+        /// <summary>
+        /// Minutes before the screen dims (-1: never); kept, there is no screen to dim.
+        /// </summary>
+        public static int sleepTimeout { get; set; }
     }
 }

@@ -9,5 +9,94 @@ namespace UnityEngine
 
     public class Texture2D : Texture
     {
+        public TextureFormat format { get; private set; }
+
+        public Texture2D()
+        {
+        }
+
+        public Texture2D(int width, int height, TextureFormat format, bool mipmap)
+        {
+            this.width = width;
+            this.height = height;
+            this.format = format;
+        }
+
+        /// <summary>
+        /// Copies screen pixels; there is no screen, so the (blank) texture stays as it is.
+        /// </summary>
+        public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps)
+        {
+        }
+
+        /// <summary>
+        /// Uploads the pixels to the graphics card; there is none.
+        /// </summary>
+        public void Apply()
+        {
+        }
+
+        /// <summary>
+        /// Takes the size of a PNG image (its IHDR header); false, and no change, for other bytes.
+        /// </summary>
+        public bool LoadImage(byte[] data)
+        {
+            if (data == null || data.Length < 24 || data[0] != 0x89 || data[1] != (byte)'P' || data[2] != (byte)'N' || data[3] != (byte)'G')
+            {
+                return false;
+            }
+            width = System.Buffers.Binary.BinaryPrimitives.ReadInt32BigEndian(new System.ReadOnlySpan<byte>(data, 16, 4));
+            height = System.Buffers.Binary.BinaryPrimitives.ReadInt32BigEndian(new System.ReadOnlySpan<byte>(data, 20, 4));
+            return true;
+        }
+
+        /// <summary>
+        /// A PNG file of the texture's size; the pixels are blank (black), as no pixels are held.
+        /// </summary>
+        public byte[] EncodeToPNG()
+        {
+            System.IO.MemoryStream raw = new System.IO.MemoryStream();
+            using (System.IO.Compression.ZLibStream z = new System.IO.Compression.ZLibStream(raw, System.IO.Compression.CompressionLevel.Fastest, true))
+            {
+                byte[] row = new byte[1 + width * 3];
+                for (int y = 0; y < height; y++)
+                {
+                    z.Write(row, 0, row.Length);
+                }
+            }
+            System.IO.MemoryStream png = new System.IO.MemoryStream();
+            png.Write(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G', 0x0D, 0x0A, 0x1A, 0x0A }, 0, 8);
+            byte[] header = new byte[13];
+            System.Buffers.Binary.BinaryPrimitives.WriteInt32BigEndian(new System.Span<byte>(header, 0, 4), width);
+            System.Buffers.Binary.BinaryPrimitives.WriteInt32BigEndian(new System.Span<byte>(header, 4, 4), height);
+            header[8] = 8;
+            header[9] = 2;
+            WriteChunk(png, "IHDR", header);
+            WriteChunk(png, "IDAT", raw.ToArray());
+            WriteChunk(png, "IEND", new byte[0]);
+            return png.ToArray();
+        }
+
+        private static void WriteChunk(System.IO.Stream png, string type, byte[] data)
+        {
+            byte[] word = new byte[4];
+            System.Buffers.Binary.BinaryPrimitives.WriteInt32BigEndian(word, data.Length);
+            png.Write(word, 0, 4);
+            byte[] body = new byte[4 + data.Length];
+            System.Text.Encoding.ASCII.GetBytes(type, 0, 4, body, 0);
+            System.Array.Copy(data, 0, body, 4, data.Length);
+            png.Write(body, 0, body.Length);
+            uint crc = 0xFFFFFFFF;
+            foreach (byte b in body)
+            {
+                crc ^= b;
+                for (int k = 0; k < 8; k++)
+                {
+                    crc = (crc & 1) != 0 ? (crc >> 1) ^ 0xEDB88320 : crc >> 1;
+                }
+            }
+            System.Buffers.Binary.BinaryPrimitives.WriteUInt32BigEndian(word, ~crc);
+            png.Write(word, 0, 4);
+        }
     }
 }

@@ -21,10 +21,17 @@ namespace NetWork.Layer
 		/// </summary>
 		private static readonly Dictionary<int, Type[]> ops = new Dictionary<int, Type[]>
 		{
+			{ 10002, new Type[] { typeof(CSLogin), typeof(SCLogin) } },
+			{ 10004, new Type[] { typeof(CSAskZoneList), typeof(SCAskZoneList) } },
+			{ 10006, new Type[] { typeof(CSBeginGame), typeof(SCBeginGame) } },
+			{ 10008, new Type[] { typeof(CSAskChargeList), typeof(SCAskChargeList) } },
+			{ 10012, new Type[] { typeof(CSCheckSDK), typeof(SCCheckSDK) } },
 			{ 10084, new Type[] { typeof(CSInitPlayerExtends), typeof(SCInitPlayerExtends) } },
 			{ 10158, new Type[] { typeof(CSGameState), typeof(SCGameState) } },
+			{ 10162, new Type[] { typeof(CSGameVersion), typeof(SCGameVersion) } },
 			{ 10194, new Type[] { typeof(CSChangeLastLoginTime), null } },
 			{ 10196, new Type[] { typeof(CSRefreshData), typeof(SCRefreshData) } },
+			{ 10218, new Type[] { typeof(CSShareInfo), null } },
 			{ 10265, new Type[] { typeof(CSRefreshGoods), null } },
 		};
 

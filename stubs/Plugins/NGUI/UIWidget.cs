@@ -47,6 +47,8 @@ public class UITexture : UIWidget
 /// <summary>The sprite atlas a sprite's name refers to; no art is held.</summary>
 public class UIAtlas : MonoBehaviour
 {
+    /// <summary>The material the atlas's sprites are drawn with (its texture: the atlas image).</summary>
+    public Material spriteMaterial = new Material();
 }
 
 /// <summary>The font a label is drawn with; no glyphs are held.</summary>

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace Com.Cyvenex.H1.Communication
@@ -8,5 +9,6 @@ namespace Com.Cyvenex.H1.Communication
 	[ProtoContract]
 	public class SCAskZoneList
 	{
+		[ProtoMember(1)] public List<ConfigZone> zoneInfos { get; set; } = new List<ConfigZone>();
 	}
 }

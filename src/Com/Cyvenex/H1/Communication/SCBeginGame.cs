@@ -8,5 +8,18 @@ namespace Com.Cyvenex.H1.Communication
 	[ProtoContract]
 	public class SCBeginGame
 	{
+		[ProtoMember(1)] public long accountId { get; set; }
+		[ProtoMember(2)] public string token { get; set; }
+		/// <summary>
+		/// Milliseconds since 1970 (UTC).
+		/// </summary>
+		[ProtoMember(3)] public long registerTime { get; set; }
+		[ProtoMember(4)] public UserInfo userInfo { get; set; }
+		[ProtoMember(5)] public DbModel.InstPlayer player { get; set; }
+		[ProtoMember(6)] public DbModel.InstPlayerEconomy playerEconomy { get; set; }
+		/// <summary>
+		/// Server time in milliseconds since 1970 (UTC).
+		/// </summary>
+		[ProtoMember(7)] public long serverTime { get; set; }
 	}
 }

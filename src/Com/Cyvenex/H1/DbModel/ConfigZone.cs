@@ -174,5 +174,15 @@ namespace Com.Cyvenex.H1.DbModel
 			get { return ServerPath_; }
 			set { ServerPath_ = value; }
 		}
+		/// <summary>
+		/// The zone's number in ascending zone-id order (1 for the lowest), given by the login's zone
+		/// list; null until then.
+		/// </summary>
+		private System.Nullable<int> serverNO_;
+		public System.Nullable<int> serverNO
+		{
+			get { return serverNO_; }
+			set { serverNO_ = value; }
+		}
 	}
 }

@@ -31,6 +31,14 @@ namespace Com.Cyvenex.H1.Login
         public static string mSDKUid;
         public static string mSDKToken = string.Empty;
         /// <summary>
+        /// The local version the unzip flow ended with; kept for the whole session.
+        /// </summary>
+        public static string m_sVersion = string.Empty;
+        /// <summary>
+        /// GM sign appended to a platform sign-in ("$$" separated); empty for a player.
+        /// </summary>
+        public static string gmsign = string.Empty;
+        /// <summary>
         /// Stores the view and the HTTP address. It runs before InitState because the states are
         /// built with a reference to this object.
         /// </summary>
@@ -55,19 +63,19 @@ namespace Com.Cyvenex.H1.Login
             // Every state added after it can only be reached by a transition.
             LoginEnter loginEnter = new LoginEnter(StateID.LOGIN_ENTER, this);
 
-            mFSM.AddState(loginEnter);
-            mFSM.SetDefaultState(loginEnter);
+            fsm.AddState(loginEnter);
+            fsm.SetDefaultState(loginEnter);
 
-            mFSM.AddState(new LoginUnZip(StateID.LOGIN_UNZIP, this));
-            mFSM.AddState(new LoginQuick(StateID.LOGIN_QUICK, this));
-            mFSM.AddState(new LoginSelectType(StateID.LOGIN_SELECT_TYPE, this));
-            mFSM.AddState(new LoginAccountRL(StateID.LOGIN_ACCOUNT_REGISTER_LOGIN, this));
-            mFSM.AddState(new LoginCheck(StateID.LOGIN_CHECK, this));
-            mFSM.AddState(new LoginSdkLogin(StateID.LOGIN_SDK_LOGIN, this));
-            mFSM.AddState(new LoginGetZone(StateID.LOGIN_GET_ZONE, this));
-            mFSM.AddState(new LoginZoneUI(StateID.LOGIN_ZONE_UI, this));
-            mFSM.AddState(new Login2Begin(StateID.LOGIN_TO_BEGIN, this));
-            mFSM.AddState(new LoginAsycInit(StateID.LOGIN_ASYCINIT, this));
+            fsm.AddState(new LoginUnZip(StateID.LOGIN_UNZIP, this));
+            fsm.AddState(new LoginQuick(StateID.LOGIN_QUICK, this));
+            fsm.AddState(new LoginSelectType(StateID.LOGIN_SELECT_TYPE, this));
+            fsm.AddState(new LoginAccountRL(StateID.LOGIN_ACCOUNT_REGISTER_LOGIN, this));
+            fsm.AddState(new LoginCheck(StateID.LOGIN_CHECK, this));
+            fsm.AddState(new LoginSdkLogin(StateID.LOGIN_SDK_LOGIN, this));
+            fsm.AddState(new LoginGetZone(StateID.LOGIN_GET_ZONE, this));
+            fsm.AddState(new LoginZoneUI(StateID.LOGIN_ZONE_UI, this));
+            fsm.AddState(new Login2Begin(StateID.LOGIN_TO_BEGIN, this));
+            fsm.AddState(new LoginAsycInit(StateID.LOGIN_ASYCINIT, this));
         }
 
         /// <summary>
@@ -76,9 +84,9 @@ namespace Com.Cyvenex.H1.Login
         /// </summary>
         public virtual void Update(float dt)
         {
-            if (mFSM != null)
+            if (fsm != null)
             {
-                mFSM.UpdateMachine(dt);
+                fsm.UpdateMachine(dt);
             }
         }
 
@@ -108,26 +116,26 @@ namespace Com.Cyvenex.H1.Login
         /// </summary>
         public void STBtnSelectQuickLogin() 
         {
-            if (mFSM.GetCurrentStateID() == StateID.LOGIN_SELECT_TYPE)
+            if (fsm.GetCurrentStateID() == StateID.LOGIN_SELECT_TYPE)
             {
-                (mFSM.GetCurrentState() as LoginSelectType).ltype = LoginManager.LoginType.LOGIN_TYPE_QUICK;
+                (fsm.GetCurrentState() as LoginSelectType).m_iLoginType = LoginManager.LoginType.LOGIN_TYPE_QUICK;
             }
         }
 
         public void STBtnSelectAccountLogin() 
         {
-            if (mFSM.GetCurrentStateID() == StateID.LOGIN_SELECT_TYPE)
+            if (fsm.GetCurrentStateID() == StateID.LOGIN_SELECT_TYPE)
             {
-                (mFSM.GetCurrentState() as LoginSelectType).ltype = LoginManager.LoginType.LOGIN_TYPE_ACCOUNT;
+                (fsm.GetCurrentState() as LoginSelectType).m_iLoginType = LoginManager.LoginType.LOGIN_TYPE_ACCOUNT;
             }
         }
 
         #region ar
         public void BackToLoginType() 
         {
-            if (mFSM.GetCurrentStateID() == StateID.LOGIN_ACCOUNT_REGISTER_LOGIN)
+            if (fsm.GetCurrentStateID() == StateID.LOGIN_ACCOUNT_REGISTER_LOGIN)
             {
-                (mFSM.GetCurrentState() as LoginAccountRL).ToLoginType();
+                (fsm.GetCurrentState() as LoginAccountRL).ToLoginType();
             }
         }
 
@@ -135,9 +143,9 @@ namespace Com.Cyvenex.H1.Login
         {
             LoginManager.Instance.mUsername = username;
             LoginManager.Instance.mPassword = pwd;
-            if (mFSM.GetCurrentStateID() == StateID.LOGIN_ACCOUNT_REGISTER_LOGIN)
+            if (fsm.GetCurrentStateID() == StateID.LOGIN_ACCOUNT_REGISTER_LOGIN)
             {
-                (mFSM.GetCurrentState() as LoginAccountRL).arType = AccountType.ACCOUNT_TYPE_LOGIN;
+                (fsm.GetCurrentState() as LoginAccountRL).arType = AccountType.ACCOUNT_TYPE_LOGIN;
             }
         }
 
@@ -145,9 +153,9 @@ namespace Com.Cyvenex.H1.Login
         {
             LoginManager.Instance.mUsername = username;
             LoginManager.Instance.mPassword = pwd;
-            if (mFSM.GetCurrentStateID() == StateID.LOGIN_ACCOUNT_REGISTER_LOGIN)
+            if (fsm.GetCurrentStateID() == StateID.LOGIN_ACCOUNT_REGISTER_LOGIN)
             {
-                (mFSM.GetCurrentState() as LoginAccountRL).arType = AccountType.ACCOUNT_TYPE_REGISTER;
+                (fsm.GetCurrentState() as LoginAccountRL).arType = AccountType.ACCOUNT_TYPE_REGISTER;
             }
         }
 
@@ -158,17 +166,17 @@ namespace Com.Cyvenex.H1.Login
         /// </summary>
         public void CKSetNowLogin() 
         {
-            if (mFSM.GetCurrentStateID() == StateID.LOGIN_ACCOUNT_REGISTER_LOGIN)
+            if (fsm.GetCurrentStateID() == StateID.LOGIN_ACCOUNT_REGISTER_LOGIN)
             {
-                (mFSM.GetState(StateID.LOGIN_CHECK) as LoginCheck).InWhatType = CheckLoginType.LOGIN_NOW_ACCOUNT;
+                (fsm.GetState(StateID.LOGIN_CHECK) as LoginCheck).InWhatType = CheckLoginType.LOGIN_NOW_ACCOUNT;
             }
         }
 
         public void CKSetNowRegister() 
         {
-            if (mFSM.GetCurrentStateID() == StateID.LOGIN_ACCOUNT_REGISTER_LOGIN)
+            if (fsm.GetCurrentStateID() == StateID.LOGIN_ACCOUNT_REGISTER_LOGIN)
             {
-                (mFSM.GetState(StateID.LOGIN_CHECK) as LoginCheck).InWhatType = CheckLoginType.LOGIN_NOW_REGISTER;
+                (fsm.GetState(StateID.LOGIN_CHECK) as LoginCheck).InWhatType = CheckLoginType.LOGIN_NOW_REGISTER;
             }
         }
         #endregion
@@ -177,9 +185,9 @@ namespace Com.Cyvenex.H1.Login
 
         public void GZBtnSelectServer() 
         {
-            if (mFSM.GetCurrentStateID() == StateID.LOGIN_GET_ZONE)
+            if (fsm.GetCurrentStateID() == StateID.LOGIN_GET_ZONE)
             {
-                (mFSM.GetCurrentState() as LoginGetZone).ServerBtnType = ServerType.SERVER_TYPE_CHANGE_SERVER;
+                (fsm.GetCurrentState() as LoginGetZone).ServerBtnType = ServerType.SERVER_TYPE_CHANGE_SERVER;
             }
         }
 
@@ -189,13 +197,13 @@ namespace Com.Cyvenex.H1.Login
         /// </summary>
         public void GZBtnBeginGame() 
         {
-            if (mFSM.GetCurrentStateID() == StateID.LOGIN_SDK_LOGIN)
+            if (fsm.GetCurrentStateID() == StateID.LOGIN_SDK_LOGIN)
             {
-                (mFSM.GetCurrentState() as LoginSdkLogin).BeginGameBtn();
+                (fsm.GetCurrentState() as LoginSdkLogin).BeginGameBtn();
             }
-            else if (mFSM.GetCurrentStateID() == StateID.LOGIN_GET_ZONE)
+            else if (fsm.GetCurrentStateID() == StateID.LOGIN_GET_ZONE)
             {
-                (mFSM.GetCurrentState() as LoginGetZone).ServerBtnType = ServerType.SERVER_TYPE_BEGIN_GAME;
+                (fsm.GetCurrentState() as LoginGetZone).ServerBtnType = ServerType.SERVER_TYPE_BEGIN_GAME;
             }
         }
 
@@ -206,7 +214,7 @@ namespace Com.Cyvenex.H1.Login
         /// </summary>
         public void GZLogOut() 
         {
-            switch ((DictEnum.ConfigPlatformEnum)SDKTools.NowPlatID)
+            switch ((DictEnum.ConfigPlatformEnum)SDKTools.platformID)
             {
                 case DictEnum.ConfigPlatformEnum.andVietnamGP:
                 case DictEnum.ConfigPlatformEnum.iosVietnamAS:
@@ -221,9 +229,9 @@ namespace Com.Cyvenex.H1.Login
 
             LoginManager.CleanLoginAccount();
 
-            if (mFSM.GetCurrentStateID() == StateID.LOGIN_GET_ZONE) 
+            if (fsm.GetCurrentStateID() == StateID.LOGIN_GET_ZONE) 
             {
-                (mFSM.GetCurrentState() as LoginGetZone).LogoutToBegin();
+                (fsm.GetCurrentState() as LoginGetZone).LogoutToBegin();
             }
         }
         #endregion
@@ -240,15 +248,15 @@ namespace Com.Cyvenex.H1.Login
                 if (mCZ.ZoneId == id)
                 {
                     LoginManager.Instance.mLastServer = mCZ;
-                    Debug.Log("ZNSelectServer: " + mCZ.ZoneId + " path: " + mCZ.DNSName);
+                    Debug.Log("ZNSelectServer: " + mCZ.ZoneId + " path: " + mCZ.ServerPath);
                     break;
                 }
             }
 
 
-            if (mFSM.GetCurrentStateID() == StateID.LOGIN_ZONE_UI) 
+            if (fsm.GetCurrentStateID() == StateID.LOGIN_ZONE_UI) 
             {
-                (mFSM.GetCurrentState() as LoginZoneUI).IsOneToGetZone = true;
+                (fsm.GetCurrentState() as LoginZoneUI).m_bChooseZone = true;
             }
         }
 
@@ -258,9 +266,9 @@ namespace Com.Cyvenex.H1.Login
         /// </summary>
         public void ZNGoBack() 
         {
-            if (mFSM.GetCurrentStateID() == StateID.LOGIN_ZONE_UI)
+            if (fsm.GetCurrentStateID() == StateID.LOGIN_ZONE_UI)
             {
-                (mFSM.GetCurrentState() as LoginZoneUI).IsOneToGetZone = true;
+                (fsm.GetCurrentState() as LoginZoneUI).m_bChooseZone = true;
             } 
         }
         #endregion
@@ -283,21 +291,21 @@ namespace Com.Cyvenex.H1.Login
             // opens the main UI.
             if (StaticData.VersionInfoSC.userInfo.newUser.Befor == 0)
             {
-                ManagerController.Instance.LoginToBattle();
+                ManagerController.i.LoginToBattle();
             }
             else
             {
-                ManagerController.Instance.LoginToUI();
+                ManagerController.i.LoginToUI();
             }
             // Logging out only becomes possible once the main scene has been requested.
             TickKit.canTick = true;
-            if (SDKTools.NowPlatID == (int)DictEnum.ConfigPlatformEnum.andChina || SDKTools.NowPlatID == (int)DictEnum.ConfigPlatformEnum.iosChina)
+            if (SDKTools.platformID == (int)DictEnum.ConfigPlatformEnum.andChina || SDKTools.platformID == (int)DictEnum.ConfigPlatformEnum.iosChina)
             {
                 SDKTools.createFloat(StaticData.VersionInfoSC.accountId.ToString(), LoginManager.Instance.mLastServer.ZoneId.ToString(), string.Empty, StaticData.VersionInfoSC.accountId.ToString(), StaticData.VersionInfoSC.token, StaticData.VersionInfoSC.registerTime.ToString());
             }
-            SDKTools.SDKPrintLog("LoadMainScene End\nCurrent platform id is " + SDKTools.NowPlatID
-                + "\nSDK had init is " + SDKTools.SDKSetInit
-                + "\nSDK had login is " + SDKTools.SDKHadLogin
+            SDKTools.SDKPrintLog("LoadMainScene End\nCurrent platform id is " + SDKTools.platformID
+                + "\nSDK had init is " + SDKTools.initCallBackEnd
+                + "\nSDK had login is " + SDKTools.loginCallEnd
                 + "\nTick switch of had login is " + TickKit.canTick);
         }
 

@@ -119,8 +119,8 @@ namespace Com.Cyvenex.H1.Login
         /// </summary>
         private void LogoControl() 
         {
-            if (SDKTools.NowPlatID == (int)DictEnum.ConfigPlatformEnum.andChina ||
-                SDKTools.NowPlatID == (int)DictEnum.ConfigPlatformEnum.iosChina)
+            if (SDKTools.platformID == (int)DictEnum.ConfigPlatformEnum.andChina ||
+                SDKTools.platformID == (int)DictEnum.ConfigPlatformEnum.iosChina)
             {
                 mSDKLoginLogo.SetActive(false);
             }
@@ -297,7 +297,7 @@ namespace Com.Cyvenex.H1.Login
             mServerListUI.SetActive(true);
             // Assumes mLastServer is already set, which InitConfigZoneList guarantees whenever the
             // list has at least one zone.
-            this.mLabelLastServer.text = LoginManager.Instance.mLastServer.ChineseName;
+            this.mLabelLastServer.text = LoginManager.Instance.mLastServer.ZoneName;
             foreach (Transform t in mUIGird.GetChildList())
             {
                 Destroy(t.gameObject);
@@ -362,7 +362,7 @@ namespace Com.Cyvenex.H1.Login
             if (recomm != null)
             {
                 mLabelRecommendServer.text = string.Format(LanguageTools.GetText(2900), recomm.serverNO.Value);
-                mLabelRecommendName.text = recomm.ChineseName;
+                mLabelRecommendName.text = recomm.ZoneName;
 
                 mLabelRecommendUrl.text = LanguageTools.GetText(2901);
             }

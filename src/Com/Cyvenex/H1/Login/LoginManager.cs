@@ -78,6 +78,16 @@ namespace Com.Cyvenex.H1.Login
 
         public bool IsCheckServerList = false;
 
+        /// <summary>
+        /// 平台账号ID（sdk登录验证后服务器回发）
+        /// </summary>
+        public long curSdkId;
+
+        /// <summary>
+        /// 平台登录md5（sdk登录验证后服务器回发）
+        /// </summary>
+        public string curSdkMd5 = string.Empty;
+
         public static LoginManager Instance
         {
             get 
@@ -101,7 +111,7 @@ namespace Com.Cyvenex.H1.Login
 
         /// <summary>
         /// Rebuilds the list from the reply. A zone matching the saved last-server id becomes the
-        /// selection. An empty zoneInfos makes the final fallback index -1 and throw.
+        /// selection. An empty zoneInfos leaves no selection (null).
         /// </summary>
         public void InitConfigZoneList(Communication.SCAskZoneList zonelist)
         {
@@ -144,7 +154,7 @@ namespace Com.Cyvenex.H1.Login
                 mLastServer = GetNewZone();
             }
 
-            if (mLastServer == null)
+            if (mLastServer == null && mlstCZList.Count > 0)
             {
                 mLastServer = mlstCZList[mlstCZList.Count - 1];
             }
@@ -158,14 +168,14 @@ namespace Com.Cyvenex.H1.Login
         private int CompServerList(ConfigZone a, ConfigZone b)
         {
             int ia = 0;
-            if (a.idel)
+            if (a.IsNew)
             {
                 ia = 10000;
             }
             ia += a.ZoneId;
 
             int ib = 0;
-            if (b.idel)
+            if (b.IsNew)
             {
                 ib = 10000;
             }
@@ -185,7 +195,7 @@ namespace Com.Cyvenex.H1.Login
         {
             foreach (ConfigZone _CZ in mlstCZList)
             {
-                if (_CZ.idel)
+                if (_CZ.IsNew)
                 {
                     return _CZ;
                 }
@@ -396,6 +406,19 @@ namespace Com.Cyvenex.H1.Login
         public static void SaveLastLoginServerID(int id)
         {
             PlayerPrefs.SetInt(SaveLastServerIDKey, id);
+        }
+
+        /// <summary>
+        /// 登录成功：记下账号ID和key，并保存到本地供下次快速登录
+        /// </summary>
+        public void SetLoginAccount(long accountId, string accountKey, LoginType lt)
+        {
+            mAccountId = accountId;
+            mSdkUserToken = accountKey;
+            mLoginType = lt;
+            SaveAccountID(accountId);
+            SaveAccountKey(accountKey);
+            SetLoginType(lt);
         }
         #endregion
         #region [Test]

@@ -42,14 +42,14 @@ namespace Com.Cyvenex.H1.Login
             // Reset on every entry so a choice from an earlier visit cannot trigger a transition
             // at once.
             m_iLoginType = LoginManager.LoginType.LOGIN_TYPE_NO;
-            ((LoginLogic)logic).loginUI.ShowLoginTypeUI();
+            ((LoginLogic)control).LM.ShowLoginTypeUI();
 
             base.Enter();
         }
 
         public override void Exit()
         {
-            ((LoginLogic)logic).loginUI.HideLoginTypeUI();
+            ((LoginLogic)control).LM.HideLoginTypeUI();
             base.Exit();
         }
     }

@@ -13,7 +13,7 @@ namespace Com.Cyvenex.H1.Login
         public LoginUnZip(StateID id, FSMControl fsm)
             : base(id, fsm)
         {
-            m_logic = (LoginLogic)logic;
+            m_logic = (LoginLogic)control;
         }
 
         public override StateID CheckTransitions()
@@ -23,7 +23,7 @@ namespace Com.Cyvenex.H1.Login
             {
                 // With the flag set, a stored login type skips the selection screen and goes
                 // straight to quick login. Without it, the flow goes to the platform login.
-                if (SDKTools.m_bIsSDK)
+                if (SDKTools.isSdkMode)
                 {
                     if (LoginManager.GetLoginType() == LoginManager.LoginType.LOGIN_TYPE_NO)
                     {
@@ -64,7 +64,7 @@ namespace Com.Cyvenex.H1.Login
         public override void Exit()
         {
 
-            m_logic.loginUI.HideSliderUI();
+            m_logic.LM.HideSliderUI();
             // Copy the version out before the controller is dropped on the next line.
             LoginLogic.m_sVersion = m_unzipControl.m_sLocalVersion;
             m_unzipControl = null;

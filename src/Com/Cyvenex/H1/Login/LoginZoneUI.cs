@@ -29,13 +29,13 @@ namespace Com.Cyvenex.H1.Login
             // Without this reset, a second visit would jump straight to LOGIN_GET_ZONE.
             m_bChooseZone = false;
 
-            ((LoginLogic)logic).loginUI.ShowServerListUI(LoginManager.zoneStore.m_lstZoneData);
+            ((LoginLogic)control).LM.ShowServerListUI(LoginManager.Instance.mlstCZList);
             base.Enter();
         }
 
         public override void Exit()
         {
-            ((LoginLogic)logic).loginUI.HideServerListUI();
+            ((LoginLogic)control).LM.HideServerListUI();
             base.Exit();
         }
     }

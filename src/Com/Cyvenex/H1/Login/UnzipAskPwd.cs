@@ -18,7 +18,7 @@ namespace Com.Cyvenex.H1.Login
 
         public UnzipAskPwd(StateID id, FSMControl fsm) : base(id, fsm)
         {
-            m_unzipControl = (UnzipControl)logic;
+            m_unzipControl = (UnzipControl)control;
         }
 
         public override void Enter()
@@ -55,7 +55,7 @@ namespace Com.Cyvenex.H1.Login
         {
             CSSqliteUnzipPwd askUnzipPwd = new CSSqliteUnzipPwd();
             // The key is "<localVersion>|<platformId>", the same format UnzipAskVer sends.
-            askUnzipPwd.version = m_unzipControl.m_sLocalVersion + "|" + SDKTools.m_sPlatformId;
+            askUnzipPwd.version = m_unzipControl.m_sLocalVersion + "|" + SDKTools.platformID;
 
             // Clearing m_sDownloadData here means a later UnzipCheckApp pass sees no update flags.
             m_unzipControl.m_sSqlitePwd = string.Empty;

@@ -18,7 +18,7 @@ namespace Com.Cyvenex.H1.Login
 
         public UnzipAskVer(StateID id, FSMControl fsm) : base(id, fsm)
         {
-            m_unzipControl = (UnzipControl)logic;
+            m_unzipControl = (UnzipControl)control;
         }
 
         public override void Enter()
@@ -79,7 +79,7 @@ namespace Com.Cyvenex.H1.Login
         private void AskVersion()
         {
             CSGameVersion gameVersion = new CSGameVersion();
-            gameVersion.version = m_unzipControl.m_sLocalVersion + "|" + SDKTools.m_sPlatformId;
+            gameVersion.version = m_unzipControl.m_sLocalVersion + "|" + SDKTools.platformID;
             Debug.Log("Send Version is : " + gameVersion.version);
             // On failure, the callback shows a message box whose button calls AskVersion again.
             // The state stays put until a reply succeeds.

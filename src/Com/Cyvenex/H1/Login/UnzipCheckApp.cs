@@ -19,7 +19,7 @@ namespace Com.Cyvenex.H1.Login
 
         public UnzipCheckApp(StateID id, FSMControl fsm) : base(id, fsm)
         {
-            m_unzipControl = (UnzipControl)logic;
+            m_unzipControl = (UnzipControl)control;
         }
 
         public override void Enter()
@@ -70,7 +70,7 @@ namespace Com.Cyvenex.H1.Login
             m_unzipControl.m_bConfirmDownIpa = false;
             m_unzipControl.m_bCanDownIpa = false;
             AppStoreCtrl.SetIsAudit(false);
-            AppStoreCtrl.SetCurPlatformId(SDKTools.m_sPlatformId);
+            AppStoreCtrl.SetCurPlatformId(SDKTools.platformID);
 
             // Codes: 1 new data, 2 new resources, 3 forced app download, 4 optional app download,
             // 6 debug/audit mode. Unknown codes and empty entries are ignored. For example, "1|4"

@@ -59,7 +59,7 @@ namespace Com.Cyvenex.H1.Login
         public UnzipControl(LoginLogic logic)
         {
             fatherLogic = logic;
-            this.logic = fatherLogic.loginUI;
+            this.logic = fatherLogic.LM;
             m_bUnzipEnd = false;
             InitState();
         }
@@ -161,7 +161,7 @@ namespace Com.Cyvenex.H1.Login
 
         public void SetState(int iState)
         {
-            fatherLogic.loginUI.SetSliderState(iState);
+            fatherLogic.LM.SetSliderState(iState);
         }
     }
 }

@@ -14,7 +14,7 @@ namespace Com.Cyvenex.H1.Login
 
         public UnzipDownRes(StateID id, FSMControl fsm) : base(id, fsm)
         {
-            m_unzipControl = (UnzipControl)logic;
+            m_unzipControl = (UnzipControl)control;
         }
 
         public override void Enter()

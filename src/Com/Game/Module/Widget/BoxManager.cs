@@ -274,10 +274,10 @@ namespace Com.Game.Module.Widget
 		{
 			// Outside channels 1, 2 and 42 no box is created, and m_ShareBox keeps its previous
 			// value.
-			if (SDKTools.m_ChannelId != 1 && SDKTools.m_ChannelId != 42 && SDKTools.m_ChannelId != 2) return;
+			if (SDKTools.platformID != 1 && SDKTools.platformID != 42 && SDKTools.platformID != 2) return;
 			// Set before Instantiate, because the prefab's components run Awake during
 			// instantiation and may already read it.
-			ShareBoxCtrl.momoshareBtn = momoshareBtn;
+			ShareBoxCtrl.momoShareType = momoshareBtn;
 
 			GameObject box = Object.Instantiate(Resources.Load("UI/Popup/ShareBox")) as GameObject;
 			box.transform.parent = GameObject.Find("Camera").transform;

@@ -1,0 +1,41 @@
+using UnityEngine;
+
+namespace Com.Cyvenex.H1.Login
+{
+    /// <summary>
+    /// 异步初始化：打开字典数据库，然后进入主场景
+    /// </summary>
+    public class LoginAsycInit : FSMState
+    {
+        private LoginLogic m_logic;
+        private bool m_bLoaded;
+
+        public LoginAsycInit(StateID id, FSMControl fsm) : base(id, fsm)
+        {
+            m_logic = (LoginLogic)control;
+        }
+
+        public override void Enter()
+        {
+            m_bLoaded = false;
+            m_logic.LM.ShowSliderUI();
+            m_logic.ENSetSliderValue(1f);
+            base.Enter();
+        }
+
+        /// <summary>
+        /// Runs one frame after Enter, so the full bar shows before the scene changes; LoadMainScene
+        /// destroys the login screen, so it runs once.
+        /// </summary>
+        public override void Update(float deltaTime)
+        {
+            if (m_bLoaded)
+            {
+                return;
+            }
+            m_bLoaded = true;
+            SqliteGate.GetDao();
+            m_logic.LoadMainScene();
+        }
+    }
+}
