@@ -14,5 +14,10 @@ namespace Com.Cyvenex.H1.DbModel
 		public long Time { get { return _Time; } set { _Time = value; } }
 		private int? _State;
 		public int? State { get { return _State; } set { _State = value; } }
+		/// <summary>
+		/// "1" once the player's first payment went through (an order check's reply says so).
+		/// </summary>
+		private string _isFirstPay;
+		public string isFirstPay { get { return _isFirstPay; } set { _isFirstPay = value; } }
 	}
 }

@@ -14,5 +14,6 @@ namespace Com.Cyvenex.H1.Communication.DbModel
 		[ProtoMember(4)] public int Times { get; set; }
 		[ProtoMember(5)] public long Time { get; set; }
 		[ProtoMember(6)] public int? State { get; set; }
+		[ProtoMember(7)] public string isFirstPay { get; set; }
 	}
 }

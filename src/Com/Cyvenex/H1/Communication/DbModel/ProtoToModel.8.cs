@@ -139,7 +139,8 @@ namespace Com.Cyvenex.H1.Communication.DbModel
                 PropId = proto.PropId,
                 Times = proto.Times,
                 Time = proto.Time,
-                State = proto.State
+                State = proto.State,
+                isFirstPay = proto.isFirstPay
             };
             return model;
         }
