@@ -1,8 +1,9 @@
-// Stand-in of the engine's Material: the render queue it is drawn in; no shader or texture is held.
+// Stand-in of the engine's Material: the render queue it is drawn in and its main texture; no shader is held.
 namespace UnityEngine
 {
     public class Material : Object
     {
         public int renderQueue { get; set; }
+        public Texture mainTexture;
     }
 }

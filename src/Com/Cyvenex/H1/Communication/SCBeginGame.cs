@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace Com.Cyvenex.H1.Communication
@@ -21,5 +22,9 @@ namespace Com.Cyvenex.H1.Communication
 		/// Server time in milliseconds since 1970 (UTC).
 		/// </summary>
 		[ProtoMember(7)] public long serverTime { get; set; }
+		/// <summary>
+		/// The player's goods: goods id to count.
+		/// </summary>
+		[ProtoMember(8)] public Dictionary<int, int> EquipmentInfos { get; set; } = new Dictionary<int, int>();
 	}
 }
