@@ -26,13 +26,22 @@ namespace NetWork.Layer
 			{ 10006, new Type[] { typeof(CSBeginGame), typeof(SCBeginGame) } },
 			{ 10008, new Type[] { typeof(CSAskChargeList), typeof(SCAskChargeList) } },
 			{ 10012, new Type[] { typeof(CSCheckSDK), typeof(SCCheckSDK) } },
+			{ 10034, new Type[] { typeof(CSSellGoodsInShop), null } },
 			{ 10084, new Type[] { typeof(CSInitPlayerExtends), typeof(SCInitPlayerExtends) } },
+			{ 10092, new Type[] { typeof(CSInitArena), null } },
+			{ 10094, new Type[] { typeof(CSIntoArena), typeof(SCIntoArena) } },
+			{ 10096, new Type[] { typeof(CSChangeArenaEnemy), typeof(SCChangeArenaEnemy) } },
+			{ 10098, new Type[] { typeof(CSGetRankInfo), typeof(SCGetRankInfo) } },
+			{ 10100, new Type[] { typeof(CSGetArenaReport), typeof(SCGetArenaReport) } },
+			{ 10106, new Type[] { typeof(CSBuyArenaTimes), null } },
 			{ 10158, new Type[] { typeof(CSGameState), typeof(SCGameState) } },
 			{ 10162, new Type[] { typeof(CSGameVersion), typeof(SCGameVersion) } },
 			{ 10194, new Type[] { typeof(CSChangeLastLoginTime), null } },
 			{ 10196, new Type[] { typeof(CSRefreshData), typeof(SCRefreshData) } },
+			{ 10216, new Type[] { typeof(CSGetHeroInfo), typeof(SCGetHeroInfo) } },
 			{ 10218, new Type[] { typeof(CSShareInfo), null } },
-			{ 10265, new Type[] { typeof(CSRefreshGoods), null } },
+			{ 10265, new Type[] { typeof(CSRefreshGoods), typeof(SCRefreshGoods) } },
+			{ 10269, new Type[] { typeof(CSGetDiscountState), typeof(SCGetDiscountState) } },
 		};
 
 		/// <summary>
