@@ -55,6 +55,9 @@ namespace NetWork.Layer
 			{ 10196, new Type[] { typeof(CSRefreshData), typeof(SCRefreshData) } },
 			{ 10216, new Type[] { typeof(CSGetHeroInfo), typeof(SCGetHeroInfo) } },
 			{ 10218, new Type[] { typeof(CSShareInfo), null } },
+			{ 10234, new Type[] { typeof(CSChatSend), typeof(SCChatGet) } },
+			{ 10235, new Type[] { typeof(CSChatGet), typeof(SCChatGet) } },
+			{ 10237, new Type[] { typeof(CSChatGetWorldTimes), typeof(SCChatGetWorldTimes) } },
 			{ 10265, new Type[] { typeof(CSRefreshGoods), typeof(SCRefreshGoods) } },
 			{ 10269, new Type[] { typeof(CSGetDiscountState), typeof(SCGetDiscountState) } },
 		};
