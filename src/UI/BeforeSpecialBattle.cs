@@ -76,9 +76,9 @@ namespace UI
             DateTime ctime = ServerTimerTool.Java2CSTime(data.resetTime);
             DateTime ntime = ServerTimerTool.Now;
             TimeSpan ts = ntime - ctime;
-            // Empty means no cooldown: more than ten minutes since the reset, or a reset time in
+            // Empty means no cooldown: ten minutes or more since the reset, or a reset time in
             // the future.
-            if (ts.TotalSeconds > 10 * 60 || ntime < ctime)
+            if (ts.TotalSeconds >= 10 * 60 || ntime < ctime)
             {
                 return string.Empty;
             }
@@ -86,8 +86,7 @@ namespace UI
             int s = ts.Seconds;
             int m = ts.Minutes;
 
-            // Counts down from the elapsed time; 3 min 20 s elapsed shows "06:39". Exactly 600 s
-            // still passes the check above and gives "-1:-1".
+            // Counts down from the elapsed time; 3 min 20 s elapsed shows "06:39".
             string text = string.Format("{0:00}:{1:00}", 9 - m, 59 - s);
             return text;
         }
