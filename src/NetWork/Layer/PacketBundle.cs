@@ -21,6 +21,11 @@ namespace NetWork.Layer
 		/// </summary>
 		private static readonly Dictionary<int, Type[]> ops = new Dictionary<int, Type[]>
 		{
+			{ 10002, new Type[] { typeof(CSLogin), typeof(SCLogin) } },
+			{ 10004, new Type[] { typeof(CSAskZoneList), typeof(SCAskZoneList) } },
+			{ 10006, new Type[] { typeof(CSBeginGame), typeof(SCBeginGame) } },
+			{ 10008, new Type[] { typeof(CSAskChargeList), typeof(SCAskChargeList) } },
+			{ 10012, new Type[] { typeof(CSCheckSDK), typeof(SCCheckSDK) } },
 			{ 10034, new Type[] { typeof(CSSellGoodsInShop), null } },
 			{ 10050, new Type[] { typeof(CSAskTaskList), typeof(SCAskTaskList) } },
 			{ 10084, new Type[] { typeof(CSInitPlayerExtends), typeof(SCInitPlayerExtends) } },
@@ -31,6 +36,7 @@ namespace NetWork.Layer
 			{ 10100, new Type[] { typeof(CSGetArenaReport), typeof(SCGetArenaReport) } },
 			{ 10106, new Type[] { typeof(CSBuyArenaTimes), null } },
 			{ 10158, new Type[] { typeof(CSGameState), typeof(SCGameState) } },
+			{ 10162, new Type[] { typeof(CSGameVersion), typeof(SCGameVersion) } },
 			{ 10164, new Type[] { typeof(CSAskUnionInfo), typeof(SCAskUnionInfo) } },
 			{ 10166, new Type[] { typeof(CSCreateUnion), typeof(SCCreateUnion) } },
 			{ 10168, new Type[] { typeof(CSSearchUnion), typeof(SCSearchUnion) } },
@@ -48,6 +54,7 @@ namespace NetWork.Layer
 			{ 10194, new Type[] { typeof(CSChangeLastLoginTime), null } },
 			{ 10196, new Type[] { typeof(CSRefreshData), typeof(SCRefreshData) } },
 			{ 10216, new Type[] { typeof(CSGetHeroInfo), typeof(SCGetHeroInfo) } },
+			{ 10218, new Type[] { typeof(CSShareInfo), null } },
 			{ 10234, new Type[] { typeof(CSChatSend), typeof(SCChatGet) } },
 			{ 10235, new Type[] { typeof(CSChatGet), typeof(SCChatGet) } },
 			{ 10237, new Type[] { typeof(CSChatGetWorldTimes), typeof(SCChatGetWorldTimes) } },
