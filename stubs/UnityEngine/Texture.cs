@@ -5,6 +5,7 @@ namespace UnityEngine
     {
         public int width { get; set; }
         public int height { get; set; }
+        public TextureWrapMode wrapMode { get; set; }
     }
 
     public class Texture2D : Texture
@@ -37,17 +38,38 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Takes the size of a PNG image (its IHDR header); false, and no change, for other bytes.
+        /// Takes the size of a PNG (IHDR header) or JPEG (start-of-frame header) image; false, and no
+        /// change, for other bytes.
         /// </summary>
         public bool LoadImage(byte[] data)
         {
-            if (data == null || data.Length < 24 || data[0] != 0x89 || data[1] != (byte)'P' || data[2] != (byte)'N' || data[3] != (byte)'G')
+            if (data == null || data.Length < 24)
             {
                 return false;
             }
-            width = System.Buffers.Binary.BinaryPrimitives.ReadInt32BigEndian(new System.ReadOnlySpan<byte>(data, 16, 4));
-            height = System.Buffers.Binary.BinaryPrimitives.ReadInt32BigEndian(new System.ReadOnlySpan<byte>(data, 20, 4));
-            return true;
+            if (data[0] == 0x89 && data[1] == (byte)'P' && data[2] == (byte)'N' && data[3] == (byte)'G')
+            {
+                width = System.Buffers.Binary.BinaryPrimitives.ReadInt32BigEndian(new System.ReadOnlySpan<byte>(data, 16, 4));
+                height = System.Buffers.Binary.BinaryPrimitives.ReadInt32BigEndian(new System.ReadOnlySpan<byte>(data, 20, 4));
+                return true;
+            }
+            if (data[0] == 0xFF && data[1] == 0xD8)
+            {
+                int i = 2;
+                while (i + 9 < data.Length && data[i] == 0xFF)
+                {
+                    byte marker = data[i + 1];
+                    int length = (data[i + 2] << 8) | data[i + 3];
+                    if (marker >= 0xC0 && marker <= 0xCF && marker != 0xC4 && marker != 0xC8 && marker != 0xCC)
+                    {
+                        height = (data[i + 5] << 8) | data[i + 6];
+                        width = (data[i + 7] << 8) | data[i + 8];
+                        return true;
+                    }
+                    i += 2 + length;
+                }
+            }
+            return false;
         }
 
         /// <summary>
