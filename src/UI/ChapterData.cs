@@ -173,7 +173,7 @@ namespace UI
             {
                 if (limit.ClassId == 3)
                 {
-                    // The referenced chapter must exist in bigChapters. Elite ones need the elite
+                    // The referenced chapter must exist in allChapters. Elite ones need the elite
                     // pass, normal ones the normal pass, and other types never block.
                     if ((StaticData.allChapters[limit.ObjId].type == CopyType.ELITE && StaticData.allChapters[limit.ObjId].passType != SubCopyType.ELITE_COPY_PASS)
                          || (StaticData.allChapters[limit.ObjId].type == CopyType.LEVEL && StaticData.allChapters[limit.ObjId].passType != SubCopyType.NORMAL_COPY_PASS))

@@ -195,7 +195,7 @@ namespace UI
             {
                 HdPvpSharedDialog.gameObject.SetActive(true);
             }
-            string fromServer = StaticData.RoleData.ServerName;
+            string fromServer = Com.Cyvenex.H1.Login.LoginManager.Instance.mLastServer.ZoneName;
             HdPvpSharedDialog.Open(fromServer, playerName, RecordId);
         }
 

@@ -81,7 +81,7 @@ public class Town : Page
 		component.SetRect(0f, 0f, ScreenAdjust.screenSize.x + 4f, ScreenAdjust.screenSize.y);
 		// The channel button stays only for channel 7 with a non-empty channel URL; otherwise it
 		// is destroyed and the field nulled, so later code must not touch it.
-		if (((StaticData.userInfo.account.channel != 7) || !(StaticData.channelUrl != null)) || !(StaticData.channelUrl != string.Empty))
+		if (((SDKTools.platformID != 7) || !(StaticData.channelUrl != null)) || !(StaticData.channelUrl != string.Empty))
 		{
 			UnityEngine.Object.Destroy(this.channelButton);
 			this.channelButton = null;
@@ -177,7 +177,7 @@ public class Town : Page
 		this.topIcons[1].SetActive(true);
 		this.topIcons[2].SetActive(!StaticData.topIconTwoHidden);
 		// Top icon 3 shows only while the player's recharge total is zero or less.
-		this.topIcons[3].SetActive(StaticData.userInfo.rechargeTotal <= 0 || false);
+		this.topIcons[3].SetActive(StaticData.LoginUserInfo.rechargeTotal <= 0 || false);
 		this.topIcons[4].SetActive(StaticData.extraTagsEnabled);
 		this.topIcons[5].SetActive(StaticData.showTopIconFive);
 	}
@@ -349,7 +349,7 @@ public class Town : Page
 		Com.Cyvenex.H1.DbModel.DictUserGuideLimit userGuideLimit = DictUserGuideBlo.GetUserGuideLimit(2, 8);
 		if (userGuideLimit != null && userGuideLimit.ClassId == 3)
 		{
-			if (StaticData.subCopyStates[userGuideLimit.ObjId].state == SubCopyType.NORMAL_COPY_NEW || StaticData.subCopyStates[userGuideLimit.ObjId].state == SubCopyType.NORMAL_COPY_PASS)
+			if (StaticData.allChapters[userGuideLimit.ObjId].passType == SubCopyType.NORMAL_COPY_NEW || StaticData.allChapters[userGuideLimit.ObjId].passType == SubCopyType.NORMAL_COPY_PASS)
 			{
 				isSubCopyOpen = true;
 			}

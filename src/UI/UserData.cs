@@ -178,6 +178,12 @@ public class UserData
 	public int lastSelectIndex = -1;
 	//首充和月卡的状态
 	public int firstPayStatus;
+	//充值的钻石总数
+	public int rechargeTotal;
+	//今天买的竞技场次数
+	public int VipArenaBuyTime;
+	//剩余的任务刷新次数
+	public int refreshTaskCount;
 
 	public bool isVipMax
 	{
@@ -283,6 +289,7 @@ public class UserData
 		contributionInfo = data.ContributionInfo;
 		contribution = data.GuildMoney;
 		yzMoney = data.YZMoney;
+		rechargeTotal = data.RechargeRuby;
 		remainSkillUpgradePoint = localSkillLevel;
 		actionPoints =  data.WorldBossMoney;
 	}
