@@ -19,7 +19,7 @@ namespace UI
         {
             CSAskChargeList ask = new CSAskChargeList();
             ask.platformId = SDKTools.platformID;
-            NetManager.Instance.SendHttp(10008, ask, AskChargeListDone, false);
+            NetManager.Instance.SendHttp(10010, ask, AskChargeListDone, false);
         }
 
         private static void AskChargeListDone(Packet packet, bool success)

@@ -21,10 +21,10 @@ namespace NetWork.Layer
 		/// </summary>
 		private static readonly Dictionary<int, Type[]> ops = new Dictionary<int, Type[]>
 		{
-			{ 10002, new Type[] { typeof(CSLogin), typeof(SCLogin) } },
-			{ 10004, new Type[] { typeof(CSAskZoneList), typeof(SCAskZoneList) } },
-			{ 10006, new Type[] { typeof(CSBeginGame), typeof(SCBeginGame) } },
-			{ 10008, new Type[] { typeof(CSAskChargeList), typeof(SCAskChargeList) } },
+			{ 10004, new Type[] { typeof(CSLogin), typeof(SCLogin) } },
+			{ 10006, new Type[] { typeof(CSAskZoneList), typeof(SCAskZoneList) } },
+			{ 10008, new Type[] { typeof(CSBeginGame), typeof(SCBeginGame) } },
+			{ 10010, new Type[] { typeof(CSAskChargeList), typeof(SCAskChargeList) } },
 			{ 10012, new Type[] { typeof(CSCheckSDK), typeof(SCCheckSDK) } },
 			{ 10034, new Type[] { typeof(CSSellGoodsInShop), null } },
 			{ 10050, new Type[] { typeof(CSAskTaskList), typeof(SCAskTaskList) } },

@@ -3,7 +3,7 @@ using ProtoBuf;
 namespace Com.Cyvenex.H1.Communication
 {
 	/// <summary>
-	/// Op 10008: asks for the charge (top-up) offers of the player's platform.
+	/// Op 10010: asks for the charge (top-up) offers of the player's platform.
 	/// </summary>
 	[ProtoContract]
 	public class CSAskChargeList

@@ -3,7 +3,7 @@ using ProtoBuf;
 namespace Com.Cyvenex.H1.Communication
 {
 	/// <summary>
-	/// Op 10004: asks for the zones (servers) of the signed-in account.
+	/// Op 10006: asks for the zones (servers) of the signed-in account.
 	/// </summary>
 	[ProtoContract]
 	public class CSAskZoneList

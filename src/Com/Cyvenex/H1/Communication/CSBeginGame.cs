@@ -3,7 +3,7 @@ using ProtoBuf;
 namespace Com.Cyvenex.H1.Communication
 {
 	/// <summary>
-	/// Op 10006: enters the chosen zone with the signed-in account.
+	/// Op 10008: enters the chosen zone with the signed-in account.
 	/// </summary>
 	[ProtoContract]
 	public class CSBeginGame

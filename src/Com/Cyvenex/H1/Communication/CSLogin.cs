@@ -3,7 +3,7 @@ using ProtoBuf;
 namespace Com.Cyvenex.H1.Communication
 {
 	/// <summary>
-	/// Op 10002: signs in (or registers) an own account: quick sign-in by device, or name and password.
+	/// Op 10004: signs in (or registers) an own account: quick sign-in by device, or name and password.
 	/// </summary>
 	[ProtoContract]
 	public class CSLogin

@@ -4,7 +4,7 @@ using ProtoBuf;
 namespace Com.Cyvenex.H1.Communication
 {
 	/// <summary>
-	/// Reply to op 10008: the charge offers, as the recharge dictionary rows of the platform.
+	/// Reply to op 10010: the charge offers, as the recharge dictionary rows of the platform.
 	/// </summary>
 	[ProtoContract]
 	public class SCAskChargeList

@@ -3,7 +3,7 @@ using ProtoBuf;
 namespace Com.Cyvenex.H1.Communication
 {
 	/// <summary>
-	/// Reply to op 10002: the signed-in account and the key for the next quick sign-in.
+	/// Reply to op 10004: the signed-in account and the key for the next quick sign-in.
 	/// </summary>
 	[ProtoContract]
 	public class SCLogin

@@ -47,7 +47,7 @@ namespace Com.Cyvenex.H1.Login
             begin.accountId = LoginManager.Instance.mAccountId;
             begin.accountKey = LoginManager.Instance.mSdkUserToken;
             begin.zoneId = LoginManager.Instance.mLastServer.ZoneId;
-            NetManager.Instance.SendHttp(10006, begin, BeginGameDone, true);
+            NetManager.Instance.SendHttp(10008, begin, BeginGameDone, true);
         }
 
         /// <summary>

@@ -61,7 +61,7 @@ namespace Com.Cyvenex.H1.Login
             login.deviceKey = LoginManager.DeviceKey();
             login.accountId = -1;
             login.accountKey = string.Empty;
-            NetManager.Instance.SendHttp(10002, login, LoginDone, true);
+            NetManager.Instance.SendHttp(10004, login, LoginDone, true);
         }
 
         /// <summary>

@@ -88,7 +88,7 @@ namespace Com.Cyvenex.H1.Login
         {
             CSAskZoneList ask = new CSAskZoneList();
             ask.accountId = LoginManager.Instance.mAccountId;
-            NetManager.Instance.SendHttp(10004, ask, AskZoneListDone, true);
+            NetManager.Instance.SendHttp(10006, ask, AskZoneListDone, true);
         }
 
         private void AskZoneListDone(Packet packet, bool bIsSuccess)

@@ -55,7 +55,7 @@ namespace Com.Cyvenex.H1.Login
             login.deviceKey = LoginManager.DeviceKey();
             login.accountId = LoginManager.GetAccountID();
             login.accountKey = LoginManager.GetAccountKey();
-            NetManager.Instance.SendHttp(10002, login, LoginDone, true);
+            NetManager.Instance.SendHttp(10004, login, LoginDone, true);
         }
 
         /// <summary>
