@@ -52,11 +52,11 @@ namespace Game.Tests.Network
             using (StandIn server = new StandIn())
             {
                 NetManager.Instance.InitHttp(server.Url);
-                NetManager.Instance.SendHttp(10265, new CSRefreshGoods(), Handler, false);
+                NetManager.Instance.SendHttp(10194, new CSChangeLastLoginTime(), Handler, false);
                 Assert.True(StandIn.Frames(() => calls == 1));
             }
             Assert.True(success);
-            Assert.Equal(10265, packet.cmdId);
+            Assert.Equal(10194, packet.cmdId);
             Assert.Null(packet.PBody);
         }
     }

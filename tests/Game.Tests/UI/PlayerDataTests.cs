@@ -66,6 +66,7 @@ namespace Game.Tests.UI
             UserData player = new UserData();
             player.localLevelMax = 3;
             player.RefreshLevelData(1);
+            player.SetLastPowerTime(DateTimeOffset.UtcNow.ToUnixTimeMilliseconds());
             player.localExp = 90;
 
             player.AddExp(400);

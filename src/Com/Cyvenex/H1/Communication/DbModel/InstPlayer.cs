@@ -30,5 +30,6 @@ namespace Com.Cyvenex.H1.Communication.DbModel
 		[ProtoMember(20)] public int PlatformId { get; set; }
 		[ProtoMember(21)] public int PCId { get; set; }
 		[ProtoMember(22)] public long LastRequstTime { get; set; }
+		[ProtoMember(23)] public long? LastGoldFingerTime { get; set; }
 	}
 }

@@ -17,5 +17,6 @@ namespace Com.Cyvenex.H1.Communication.DbModel
 		[ProtoMember(7)] public int YZMoney { get; set; }
 		[ProtoMember(8)] public int GuildMoney { get; set; }
 		[ProtoMember(9)] public int WorldBossMoney { get; set; }
+		[ProtoMember(10)] public int? LearnSkillPoint { get; set; }
 	}
 }

@@ -515,6 +515,7 @@ namespace Com.Cyvenex.H1.Communication.DbModel
 				PlatformId = o.PlatformId,
 				PCId = o.PCId,
 				LastRequstTime = o.LastRequstTime,
+				LastGoldFingerTime = o.LastGoldFingerTime,
 			};
 		}
 

@@ -114,7 +114,8 @@ namespace Com.Cyvenex.H1.Communication.DbModel
                 PVPPoint = proto.PVPPoint,
                 YZMoney = proto.YZMoney,
                 GuildMoney = proto.GuildMoney,
-                WorldBossMoney = proto.WorldBossMoney
+                WorldBossMoney = proto.WorldBossMoney,
+                LearnSkillPoint = proto.LearnSkillPoint
             };
             return model;
         }
