@@ -75,8 +75,8 @@ public class StaticData
 	//出战的英雄ID
 	public static List<int> Camp = new List<int>();
 
-	//功能模块，按DictModuleEnum
-	public static List<DictModule> dictModules = new List<DictModule>();
+	//功能模块，按模块ID（DictModuleEnum的值）
+	public static Dictionary<int, DictModule> dictModules = new Dictionary<int, DictModule>();
 
 	//章节和关卡
 	public static OrderDictionary<int, ChapterData> allChapters = new OrderDictionary<int, ChapterData>();

@@ -1,9 +1,12 @@
+using Chat;
+using Com.Cyvenex.H1.Blo;
+using Com.Cyvenex.H1.DbModel;
 using UnityEngine;
 
 namespace Com.Cyvenex.H1.Login
 {
     /// <summary>
-    /// 异步初始化：打开字典数据库，然后进入主场景
+    /// 异步初始化：打开字典数据库，读出主城要用的数据，然后进入主场景
     /// </summary>
     public class LoginAsycInit : FSMState
     {
@@ -35,6 +38,17 @@ namespace Com.Cyvenex.H1.Login
             }
             m_bLoaded = true;
             SqliteGate.GetDao();
+            // What the town reads from the dictionary: the modules, the chapters, the guild data.
+            foreach (DictModule module in DictModuleBlo.GetModuleLimitedBlo())
+            {
+                StaticData.dictModules[module.MId] = module;
+            }
+            foreach (DictBigCopy copy in DictBigCopyBlo.GetAllBigCopys())
+            {
+                new UI.ChapterData(copy);
+            }
+            StaticData.unionData = new UI.UnionData();
+            StaticChatCtrl.chatServerUrl = StaticData.url;
             m_logic.LoadMainScene();
         }
     }
