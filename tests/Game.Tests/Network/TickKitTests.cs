@@ -1,4 +1,5 @@
 using System;
+using Game.Tests.Data;
 using UnityEngine;
 using Xunit;
 
@@ -9,6 +10,7 @@ namespace Game.Tests.Network
         [Fact]
         public void TheRefreshEveryFiveMinutesTakesThePlayersDataAndTheServerClock()
         {
+            ShippedDatabase.PutInPlace();
             FrameLoop.Reset();
             ServerTimerTool.CorrectTime(DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() - 3600000L);
             StaticData.LoginUserInfo = new UserData();
