@@ -1,3 +1,4 @@
+using Com.Game.Module.Widget;
 using NetWork.Layer;
 using UnityEngine;
 
@@ -37,7 +38,8 @@ public class NetManager : MonoBehaviour
 
 	/// <summary>
 	/// Sends op with msg; handler gets the reply on a later frame. Returns false when nothing was
-	/// sent (no server address yet). showMask is false only for background refreshes.
+	/// sent (no server address yet). With showMask the net mask covers the screen until the reply
+	/// comes; it is false only for background refreshes.
 	/// </summary>
 	public bool SendHttp(int op, object msg, HttpHandler handler, bool showMask)
 	{
@@ -45,7 +47,21 @@ public class NetManager : MonoBehaviour
 		m_kLastMsg = msg;
 		m_kLastHandler = handler;
 		m_bLastShowMask = showMask;
-		return HTTPManager.Instance.Send(op, msg, handler);
+		if (!showMask)
+		{
+			return HTTPManager.Instance.Send(op, msg, handler);
+		}
+		BoxManager.CreateNetMask();
+		bool sent = HTTPManager.Instance.Send(op, msg, delegate(Packet packet, bool success)
+		{
+			BoxManager.CleanAllBox();
+			handler(packet, success);
+		});
+		if (!sent)
+		{
+			BoxManager.CleanAllBox();
+		}
+		return sent;
 	}
 
 	/// <summary>

@@ -21,12 +21,19 @@ namespace Game.Tests.Network
         public void SendHttpReachesTheStandInAndTheHandlerGetsTheDecodedReply()
         {
             FrameLoop.Reset();
+            GameObject camera = new GameObject("Camera");
+            GameObject mask = new GameObject("NetMask");
+            mask.SetActive(false);
+            Resources.prefabs["UI/Popup/NetMask"] = mask;
             using (StandIn server = new StandIn())
             {
                 NetManager.Instance.InitHttp(server.Url);
                 Assert.True(NetManager.Instance.SendHttp(10196, new CSRefreshData(), Handler, true));
+                Assert.Equal(1, camera.transform.childCount);
                 Assert.True(StandIn.Frames(() => success.HasValue));
             }
+            FrameLoop.Step(0.02f);
+            Assert.Equal(0, camera.transform.childCount);
             Assert.True(success.Value);
             Assert.Equal(10196, packet.cmdId);
             SCRefreshData reply = Assert.IsType<SCRefreshData>(packet.PBody);
@@ -39,7 +46,7 @@ namespace Game.Tests.Network
         {
             FrameLoop.Reset();
             NetManager.Instance.InitHttp("http://127.0.0.1:" + StandIn.FreePort() + "/");
-            Assert.True(NetManager.Instance.SendHttp(10196, new CSRefreshData(), Handler, true));
+            Assert.True(NetManager.Instance.SendHttp(10196, new CSRefreshData(), Handler, false));
             Assert.True(StandIn.Frames(() => success.HasValue));
             Assert.False(success.Value);
             Assert.Null(packet.PBody);
@@ -53,7 +60,7 @@ namespace Game.Tests.Network
             {
                 NetManager.Instance.InitHttp(server.Url);
                 // 10002 is no op of the wire table, so the stand-in refuses it.
-                NetManager.Instance.SendHttp(10002, new CSRefreshData(), Handler, true);
+                NetManager.Instance.SendHttp(10002, new CSRefreshData(), Handler, false);
                 Assert.True(StandIn.Frames(() => success.HasValue));
             }
             Assert.False(success.Value);

@@ -32,7 +32,7 @@ namespace Game.Tests.Network
         {
             FrameLoop.Reset();
             NetManager.Instance.InitHttp("http://127.0.0.1:" + StandIn.FreePort() + "/");
-            NetManager.Instance.SendHttp(10196, new CSRefreshData(), Handler, true);
+            NetManager.Instance.SendHttp(10196, new CSRefreshData(), Handler, false);
             Assert.True(StandIn.Frames(() => calls == 1));
             Assert.False(success);
             using (StandIn server = new StandIn())
