@@ -91,7 +91,6 @@ public class StaticData
 	public static OrderDictionary<int, UITask> normalTask = new OrderDictionary<int, UITask>();
 
 	//竞技场
-	public static int Pvp;
 	public static int userRank;
 	public static int upRank;
 	public static int awardRank;
@@ -100,7 +99,6 @@ public class StaticData
 	public static int buyCountNum;
 	public static List<int> vipArenaBuyCount = new List<int>();
 	public static List<int> defenseHeroList;
-	public static PvpRival pvpRival;
 	public static PvpRival PvpRivalData;
 
 	//限时商店，按商店ID

@@ -26,5 +26,9 @@ namespace Com.Cyvenex.H1.Communication
 		/// The player's goods: goods id to count.
 		/// </summary>
 		[ProtoMember(8)] public Dictionary<int, int> EquipmentInfos { get; set; } = new Dictionary<int, int>();
+		/// <summary>
+		/// Where the player is in the guide: the action step and the level flags shown.
+		/// </summary>
+		[ProtoMember(9)] public DbModel.InstPlayerUserGuide userGuide { get; set; }
 	}
 }

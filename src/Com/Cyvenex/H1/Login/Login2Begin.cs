@@ -69,6 +69,10 @@ namespace Com.Cyvenex.H1.Login
                 {
                     StaticData.LoginUserInfo.SetData(ProtoToModel.toInstPlayerEconomy(ret.playerEconomy));
                 }
+                if (ret.userGuide != null)
+                {
+                    StaticData.LoginUserInfo.userGuide = new UI.UIUserGuide(ret.userGuide.ActionId, ret.userGuide.ActionFlag != 0, ret.userGuide.LevelId, ret.userGuide.LevelFlag != 0);
+                }
                 ServerTimerTool.CorrectTime(ret.serverTime);
 
                 LoginManager.SaveLastLoginServerID(LoginManager.Instance.mLastServer.ZoneId);
