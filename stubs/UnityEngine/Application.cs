@@ -40,24 +40,9 @@ namespace UnityEngine
             get { return Path.GetDirectoryName(Resources.RootPath); }
         }
 
-        public static string streamingAssetsPath
-        {
-            get { return Path.Combine(dataPath, "StreamingAssets"); }
-        }
-
         public static RuntimePlatform platform
         {
             get { return RuntimePlatform.LinuxPlayer; }
-        }
-
-        public static bool isEditor
-        {
-            get { return false; }
-        }
-
-        public static bool isPlaying
-        {
-            get { return true; }
         }
 
         /// <summary>

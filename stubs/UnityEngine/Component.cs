@@ -105,10 +105,5 @@ namespace UnityEngine
                 }
             }
         }
-
-        public bool isActiveAndEnabled
-        {
-            get { return enabledValue && gameObject.activeInHierarchy; }
-        }
     }
 }

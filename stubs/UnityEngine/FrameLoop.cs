@@ -28,9 +28,8 @@ namespace UnityEngine
         public static void Step(float deltaTime)
         {
             Time.deltaTime = deltaTime;
-            Time.time += deltaTime * Time.timeScale;
+            Time.time += deltaTime;
             Time.realtimeSinceStartup += deltaTime;
-            Time.frameCount++;
             foreach (Component c in live.ToArray())
             {
                 if (IsRunning(c) && !c.started)
@@ -189,16 +188,6 @@ namespace UnityEngine
             invokes.Add(new Invocation { target = target, method = method, at = Time.time + time, repeat = repeat });
         }
 
-        internal static void CancelInvoke(MonoBehaviour target, string method)
-        {
-            invokes.RemoveAll(i => ReferenceEquals(i.target, target) && (method == null || i.method == method));
-        }
-
-        internal static bool IsInvoking(MonoBehaviour target, string method)
-        {
-            return invokes.Exists(i => ReferenceEquals(i.target, target) && i.method == method);
-        }
-
         private static void RunInvokes()
         {
             foreach (Invocation inv in invokes.ToArray())
@@ -225,37 +214,6 @@ namespace UnityEngine
             coroutines.Add(co);
             Advance(co);
             return co;
-        }
-
-        internal static void StopCoroutine(Coroutine co)
-        {
-            if (co != null)
-            {
-                co.done = true;
-                coroutines.Remove(co);
-            }
-        }
-
-        internal static void StopCoroutine(IEnumerator routine)
-        {
-            foreach (Coroutine co in coroutines.ToArray())
-            {
-                if (co.routine == routine)
-                {
-                    StopCoroutine(co);
-                }
-            }
-        }
-
-        internal static void StopAllCoroutines(MonoBehaviour owner)
-        {
-            foreach (Coroutine co in coroutines.ToArray())
-            {
-                if (ReferenceEquals(co.owner, owner))
-                {
-                    StopCoroutine(co);
-                }
-            }
         }
 
         private static void RunCoroutines(bool endOfFrame)

@@ -15,21 +15,6 @@ namespace UnityEngine
             FrameLoop.AddInvoke(this, methodName, time, repeatRate);
         }
 
-        public void CancelInvoke()
-        {
-            FrameLoop.CancelInvoke(this, null);
-        }
-
-        public void CancelInvoke(string methodName)
-        {
-            FrameLoop.CancelInvoke(this, methodName);
-        }
-
-        public bool IsInvoking(string methodName)
-        {
-            return FrameLoop.IsInvoking(this, methodName);
-        }
-
         public Coroutine StartCoroutine(IEnumerator routine)
         {
             return FrameLoop.StartCoroutine(this, routine);
@@ -40,25 +25,6 @@ namespace UnityEngine
             return StartCoroutine((IEnumerator)FrameLoop.CallMethod(this, methodName, null));
         }
 
-        public void StopCoroutine(Coroutine routine)
-        {
-            FrameLoop.StopCoroutine(routine);
-        }
-
-        public void StopCoroutine(IEnumerator routine)
-        {
-            FrameLoop.StopCoroutine(routine);
-        }
-
-        public void StopAllCoroutines()
-        {
-            FrameLoop.StopAllCoroutines(this);
-        }
-
-        public static void print(object message)
-        {
-            Debug.Log(message);
-        }
     }
 
     public class YieldInstruction

@@ -24,14 +24,6 @@ namespace UnityEngine
             Destroy(obj);
         }
 
-        public static void DestroyImmediate(Object obj)
-        {
-            if (obj != null)
-            {
-                obj.DestroyNow();
-            }
-        }
-
         public static void DontDestroyOnLoad(Object target)
         {
         }

@@ -52,20 +52,9 @@ namespace UnityEngine
             Save();
         }
 
-        public static bool HasKey(string key)
-        {
-            return Values.ContainsKey(key);
-        }
-
         public static void DeleteKey(string key)
         {
             Values.Remove(key);
-            Save();
-        }
-
-        public static void DeleteAll()
-        {
-            Values.Clear();
             Save();
         }
 
@@ -79,18 +68,6 @@ namespace UnityEngine
             string s;
             int v;
             return Values.TryGetValue(key, out s) && int.TryParse(s, out v) ? v : defaultValue;
-        }
-
-        public static void SetFloat(string key, float value)
-        {
-            Put(key, value.ToString(System.Globalization.CultureInfo.InvariantCulture));
-        }
-
-        public static float GetFloat(string key, float defaultValue = 0f)
-        {
-            string s;
-            float v;
-            return Values.TryGetValue(key, out s) && float.TryParse(s, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out v) ? v : defaultValue;
         }
 
         public static void SetString(string key, string value)

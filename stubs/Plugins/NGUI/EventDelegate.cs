@@ -14,11 +14,6 @@ public class EventDelegate
         mCallback = call;
     }
 
-    public bool isValid
-    {
-        get { return mCallback != null; }
-    }
-
     public void Execute()
     {
         if (mCallback != null)

@@ -23,7 +23,6 @@ public class UISlider : UIProgressBar
 public class UIInput : MonoBehaviour
 {
     public UILabel label;
-    public string defaultText = string.Empty;
     public string value = string.Empty;
 }
 

@@ -37,12 +37,6 @@ public abstract class UITweener : MonoBehaviour
     private float mDirection = 1f;
     private float mFactor;
 
-    public float tweenFactor
-    {
-        get { return mFactor; }
-        set { mFactor = Mathf.Clamp01(value); }
-    }
-
     private void Start()
     {
         Update();

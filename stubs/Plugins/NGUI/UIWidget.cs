@@ -20,18 +20,12 @@ public class UIWidget : MonoBehaviour
         width = w;
         height = h;
     }
-
-    /// <summary>Sizes the widget to its content; nothing is measured here, so the size stays.</summary>
-    public virtual void MakePixelPerfect()
-    {
-    }
 }
 
 public class UILabel : UIWidget
 {
     public string text = string.Empty;
     public UIFont font;
-    public FontStyle fontStyle = FontStyle.Normal;
 }
 
 public class UISprite : UIWidget
