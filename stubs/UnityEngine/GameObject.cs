@@ -1,5 +1,6 @@
 // Stand-in of the engine's GameObject: name, tag, active state, components and the registry of live objects.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 
@@ -228,7 +229,8 @@ namespace UnityEngine
 
         /// <summary>
         /// Copies the object with its components and children; a copied component's fields that named a
-        /// part of the original (an object, a component, or an array of them) name the same part of the copy.
+        /// part of the original (an object, a component, or an array or list of them) name the same part of
+        /// the copy, and its lists are its own.
         /// </summary>
         internal GameObject Clone(Transform parent)
         {
@@ -297,6 +299,15 @@ namespace UnityEngine
                             {
                                 items.SetValue(mapped, i);
                             }
+                        }
+                        f.SetValue(c, items);
+                    }
+                    else if (value != null && value.GetType().IsGenericType && value.GetType().GetGenericTypeDefinition() == typeof(List<>))
+                    {
+                        IList items = (IList)Activator.CreateInstance(value.GetType());
+                        foreach (object item in (IList)value)
+                        {
+                            items.Add(item != null && map.TryGetValue(item, out mapped) ? mapped : item);
                         }
                         f.SetValue(c, items);
                     }

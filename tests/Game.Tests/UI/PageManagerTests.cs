@@ -99,5 +99,39 @@ namespace Game.Tests.UI
             Assert.Equal("x=y", options["b"]);
             Assert.Empty(Page.ParseOptions(null));
         }
+
+        [Fact]
+        public void ADragOverTheMapTurnsItAChapterThatThePageKeeps()
+        {
+            PageManager manager = NewManager();
+            GameObject prefab = new GameObject("SelectMap2");
+            prefab.SetActive(false);
+            SelectMap map = prefab.AddComponent<SelectMap>();
+            GameObject chapters = new GameObject("Chapters");
+            chapters.transform.parent = prefab.transform;
+            chapters.AddComponent<UIPanel>();
+            map.centerView = chapters.AddComponent<CenterView>();
+            map.centerView.grid = chapters.AddComponent<CenterGrid>();
+            for (int i = 0; i < 3; i++)
+            {
+                map.centerView.grid.AddChild(new GameObject("Chapter" + i));
+            }
+            GameObject dragArea = new GameObject("DragArea");
+            dragArea.transform.parent = prefab.transform;
+            dragArea.AddComponent<DragCenterView>().selectMapRef = map;
+            Resources.prefabs["UI/Page/SelectMap2"] = prefab;
+
+            manager.OpenPage("SelectMap2", SelectMap.GetOptionDefault());
+            GameObject page = manager.CurShowPage;
+            FrameLoop.Step(0.02f);
+            GameObject area = page.transform.Find("DragArea").gameObject;
+            area.SendMessage("OnPress", true);
+            area.SendMessage("OnDrag", new Vector2(-60f, 5f));
+            area.SendMessage("OnPress", false);
+            FrameLoop.Run(5, 0.02f);
+
+            Assert.Equal("1", page.GetComponent<SelectMap>().optionParams["chapter"]);
+            Assert.Equal(-100f, page.transform.Find("Chapters").localPosition.x);
+        }
     }
 }
