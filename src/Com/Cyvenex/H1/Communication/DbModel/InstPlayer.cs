@@ -31,5 +31,6 @@ namespace Com.Cyvenex.H1.Communication.DbModel
 		[ProtoMember(21)] public int PCId { get; set; }
 		[ProtoMember(22)] public long LastRequstTime { get; set; }
 		[ProtoMember(23)] public long? LastGoldFingerTime { get; set; }
+		[ProtoMember(24)] public long? abilityValue { get; set; }
 	}
 }

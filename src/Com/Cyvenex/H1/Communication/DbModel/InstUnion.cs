@@ -16,5 +16,8 @@ namespace Com.Cyvenex.H1.Communication.DbModel
 		[ProtoMember(6)] public int LimitLev { get; set; }
 		[ProtoMember(7)] public long CreateTime { get; set; }
 		[ProtoMember(8)] public int CurUnionNum { get; set; }
+		[ProtoMember(9)] public int? unionLevel { get; set; }
+		[ProtoMember(10)] public int? unionContribution { get; set; }
+		[ProtoMember(11)] public int? isControl { get; set; }
 	}
 }

@@ -14,5 +14,7 @@ namespace Com.Cyvenex.H1.Communication.DbModel
 		[ProtoMember(4)] public int? URId { get; set; }
 		[ProtoMember(5)] public long? JoinTime { get; set; }
 		[ProtoMember(6)] public long LeaveTime { get; set; }
+		[ProtoMember(7)] public long? unionContribution { get; set; }
+		[ProtoMember(8)] public long? personalContribution { get; set; }
 	}
 }

@@ -516,6 +516,7 @@ namespace Com.Cyvenex.H1.Communication.DbModel
 				PCId = o.PCId,
 				LastRequstTime = o.LastRequstTime,
 				LastGoldFingerTime = o.LastGoldFingerTime,
+				abilityValue = o.abilityValue,
 			};
 		}
 

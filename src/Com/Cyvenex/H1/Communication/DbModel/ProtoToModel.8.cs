@@ -611,7 +611,10 @@ namespace Com.Cyvenex.H1.Communication.DbModel
                 UAId = proto.UAId,
                 LimitLev = proto.LimitLev,
                 CreateTime = proto.CreateTime,
-                CurUnionNum = proto.CurUnionNum
+                CurUnionNum = proto.CurUnionNum,
+                unionLevel = proto.unionLevel,
+                unionContribution = proto.unionContribution,
+                isControl = proto.isControl
             };
             return model;
         }
@@ -743,7 +746,9 @@ namespace Com.Cyvenex.H1.Communication.DbModel
                 UId = proto.UId,
                 URId = proto.URId,
                 JoinTime = proto.JoinTime,
-                LeaveTime = proto.LeaveTime
+                LeaveTime = proto.LeaveTime,
+                unionContribution = proto.unionContribution,
+                personalContribution = proto.personalContribution
             };
             return model;
         }
