@@ -234,4 +234,8 @@ public class StaticData
 			extendProps[prop.PropId] = prop;
 		}
 	}
+
+	//矿战：数据、已搜索的次数
+	public static GumuData mineralData;
+	public static int searchedMineralCount;
 }

@@ -7,6 +7,7 @@ using Com.Cyvenex.H1.Blo.ContractBLo;
 using Com.Cyvenex.H1.Blo.NetInterface;
 using NetWork.Layer;
 using Blo.NetInterface.Mineral;
+using Com.Game.Module.Widget;
 
 namespace UI
 {
@@ -41,6 +42,22 @@ namespace UI
         public GumuRuleIntroduce introuduce;
 
         public GameObject btnShare;
+
+        public GameObject btnSetDefend;
+        //搜索时的雷达：整圈、两层转圈、两层刻度；搜索时隐藏矿的地图
+        public GameObject fullCircle;
+        public GameObject searchUI;
+        public GameObject refreshUI;
+        public UIWidget ScaleLevel;
+        public UIWidget scaleScope;
+        public GameObject miningMap;
+
+        /// <summary>
+        /// The page open now (set by its state machine); the attack page sets isSetRealBattle when
+        /// the defenders are to be set after the battle.
+        /// </summary>
+        public static GumuPage instance;
+        public bool isSetRealBattle = false;
 
         /// <summary>
         /// Made on first open and dropped on close, so each open starts a fresh state machine.
@@ -81,13 +98,13 @@ namespace UI
         {
             // VIP level sets how many mines may be defended at once; searching is blocked when
             // that count is reached.
-            int canSetCount = Com.Cyvenex.H1.Blo.DictVIPDataBlo.GetVipCount(StaticData.account.VipLevel, 0, (int)VIPEFFECTYPE.ADD_MINERAL_DEFEND_COUNT);
-            int setedCount = StaticData.mineral.DefendCount();
+            int canSetCount = Com.Cyvenex.H1.Blo.DictVIPDataBlo.GetVipCount(StaticData.LoginUserInfo.vipLevel, 0, (int)VIPEFFECTYPE.ADD_MINERAL_DEFEND_COUNT);
+            int setedCount = StaticData.mineralData.DefendCount();
             if (setedCount >= canSetCount)
             {
                 BoxManager.CreatePopupTextBox(LanguageTools.GetText(2529));
             }
-            else if ((int)(mineralControl.robTime * mineralControl.ratePerSecond) > StaticData.account.PiecesMineral)
+            else if ((int)(mineralControl.robTime * mineralControl.ratePerSecond) > StaticData.LoginUserInfo.PiecesMineral)
             {
                 BoxManager.CreatePopupTextBox(LanguageTools.GetText(2519));
             }
@@ -97,7 +114,7 @@ namespace UI
                 // Clear the previous attack hero selection before searching so it does not carry
                 // over.
                 UIEmploy.ClearMineralAttackHeroEmploy();
-                UIEmploy.employHandler = null;
+                UIEmploy.selectHero = null;
             }
         }
         public void MomoShare()
@@ -116,11 +133,11 @@ namespace UI
                 mineralControl = new Mineral.FSM.MineralControl(this);
             }
             // Marks the first-open guide as shown only once.
-            if (StaticData.account.FirstIinteractiveInfo.IsFirst[(int)FIRST_INTERACTIVE_TYPE.OPEN_MINERAL] == false)
+            if (StaticData.LoginUserInfo.userGuide.showOnLevelList[(int)FIRST_INTERACTIVE_TYPE.OPEN_MINERAL] == false)
             {
-                StaticData.account.FirstIinteractiveInfo.SetIsShowed((int)FIRST_INTERACTIVE_TYPE.OPEN_MINERAL);
+                StaticData.LoginUserInfo.userGuide.SetIsShowed((int)FIRST_INTERACTIVE_TYPE.OPEN_MINERAL);
             }
-            if(SDKTools.platform==EChannel.TW_Betta||SDKTools.platform==EChannel.KR_Test||SDKTools.platform==EChannel.DEBUG)
+            if(SDKTools.platformID==EChannel.TW_Betta||SDKTools.platformID==EChannel.KR_Test||SDKTools.platformID==EChannel.DEBUG)
             {
                 btnShare.SetActive(true);
             }
@@ -146,11 +163,10 @@ namespace UI
             // reference.
             UnityEngine.Object.Destroy(mineralControl.enter);
             mineralControl = null;
-            parentPage.mainMenuHud.Show();
-            parentPage.mainCameraHud.Show();
-            if (StaticData.account.FirstIinteractiveInfo.UnderGuiding)
+            pageManager.ShowUI();
+            if (StaticData.LoginUserInfo.userGuide.isChanged)
             {
-                GuideManager.Instance.UpdateLevelIdToServer();
+                GuideManager.instance.UpdateLevelIdToServer();
             }
         }
 

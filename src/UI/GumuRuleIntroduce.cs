@@ -35,7 +35,7 @@ namespace UI
             tweenScale.PlayForward();
             // Text is filled only after the scale tween's delay, so it does not show while the
             // panel grows.
-            Invoke("BeginInit", tweenScale.DelayTime);
+            Invoke("BeginInit", tweenScale.delay);
         }
 
         private void BeginInit()

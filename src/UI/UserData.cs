@@ -581,4 +581,7 @@ public class UserData
 			}
 		}
 	}
+
+	//矿石碎片
+	public int PiecesMineral;
 }

@@ -25,7 +25,7 @@ namespace Mineral.FSM {
 		private bool isRefresh ;
 		public MineralEnter( StateID ID , FSMControl ctrl ) : base( ID , ctrl )
 		{
-			mineral = ( MineralControl )gameControl ;
+			mineral = ( MineralControl )control ;
 			page = mineral.page;
 			
 		}
@@ -39,7 +39,7 @@ namespace Mineral.FSM {
 				return StateID.UI_MINERAL_WAIT ;
 			}
 			
-			return nullTransition ; 
+			return stateID ; 
 		}
 		//状态进入 
 		public override void Enter()
@@ -47,7 +47,7 @@ namespace Mineral.FSM {
 			isReceive = false ;
 			isRefresh = false ;
 			//获取该VIP等级可挖掘的最大矿数
-			StaticData.mineralStateMaxCount = Com.Cyvenex.H1.Blo.DictVIPDataBlo.GetMineralMaxCountByVip( StaticData.playerData.vipLev ) ;
+			StaticData.mineralMaxCount = Com.Cyvenex.H1.Blo.DictVIPDataBlo.GetMineralMaxCountByVip( StaticData.LoginUserInfo.vipLevel ) ;
 			//搜寻一次矿产需要的费用（根据已搜矿的次数）
 			mineral.costMoney = Com.Cyvenex.H1.Blo.DictSearchCostBlo.GetCostByCurCount( StaticData.searchedMineralCount + 1 ) ;
 			// With no cached data the UI is shown once the reply arrives; with cached data it is

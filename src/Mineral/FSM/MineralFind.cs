@@ -35,7 +35,7 @@ namespace Mineral.FSM {
 		
 		public MineralFind( StateID ID , FSMControl ctrl ) : base( ID , ctrl )
 		{
-			mineral = ( MineralControl )gameControl ;
+			mineral = ( MineralControl )control ;
 			
 			page = mineral.page ;
 			
@@ -48,7 +48,7 @@ namespace Mineral.FSM {
 				return StateID.UI_MINERAL_WAIT ;
 			}
 			
-			return nullTransition ; 
+			return stateID ; 
 		}
 		
 		//状态进入 
@@ -137,7 +137,7 @@ namespace Mineral.FSM {
 				{
 					// Only the first entry of type Search is removed, so at most one previous
 					// search result is replaced.
-					if ( StaticData.mineralData.AllMineral[i].mineralType == MineralInfo.MineralType.Search )
+					if ( StaticData.mineralData.AllMineral[i].Type == MineralInfo.MineralType.Search )
 					{
 						StaticData.mineralData.AllMineral.RemoveAt( i );
 						break ;
@@ -150,13 +150,13 @@ namespace Mineral.FSM {
 				StaticData.mineralData.ReSort(); 
 				
 				//消耗钱财
-				StaticData.playerData.SubMoney((int)( mineral.costMoney * mineral.mineralRate )) ;
+				StaticData.LoginUserInfo.SubMoney((int)( mineral.costMoney * mineral.mineralRate )) ;
 				
 				StaticData.searchedMineralCount ++ ;
 				//搜寻一次矿产需要的费用（根据已搜矿的次数）
 				mineral.costMoney = Com.Cyvenex.H1.Blo.DictSearchCostBlo.GetCostByCurCount( StaticData.searchedMineralCount + 1 ) ;
 				
-				Debug.Log( "State: " + nullTransition + " Cost money" ) ;
+				Debug.Log( "State: " + stateID + " Cost money" ) ;
 				
 				
 				

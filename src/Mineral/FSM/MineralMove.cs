@@ -29,7 +29,7 @@ namespace Mineral.FSM {
 		private Vector3 leftPostion= new Vector3( -1000 , 0 , 0 );
 		public MineralMove( StateID ID , FSMControl ctrl ) : base( ID , ctrl )
 		{
-			mineral = ( MineralControl )gameControl ;
+			mineral = ( MineralControl )control ;
 			
 		}
 		//判断是否进入UI_MINERAL_WAIT状态  
@@ -47,7 +47,7 @@ namespace Mineral.FSM {
 			{
 				return StateID.UI_MINERAL_WAIT ;
 			}
-			return nullTransition ; 
+			return stateID ; 
 		}
 		//状态进入 
 		public override void Enter()

@@ -16,7 +16,7 @@ namespace Mineral.FSM {
 		private bool isRequest ;
 		public MineralSetDefend( StateID ID , FSMControl ctrl ) : base( ID , ctrl )
 		{
-			mine = ( MineralControl )gameControl ;
+			mine = ( MineralControl )control ;
 			
 		}
 		//判断是否进入UI_MINERAL_WAIT状态  
@@ -27,7 +27,7 @@ namespace Mineral.FSM {
 				return StateID.UI_MINERAL_WAIT ;
 			}
 			
-			return nullTransition ; 
+			return stateID ; 
 		}
 		//状态进入 
 		public override void Enter()

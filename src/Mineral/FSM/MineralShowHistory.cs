@@ -20,7 +20,7 @@ namespace Mineral.FSM {
 		private bool isDone ;
 		public MineralShowHistory( StateID ID , FSMControl ctrl ) : base( ID , ctrl )
 		{
-			mineral = ( MineralControl )gameControl ;
+			mineral = ( MineralControl )control ;
 			
 			page = mineral.page ;
 			
@@ -33,7 +33,7 @@ namespace Mineral.FSM {
 				return StateID.UI_MINERAL_WAIT ;
 			}
 			
-			return nullTransition ; 
+			return stateID ; 
 		}
 		//状态进入 
 		public override void Enter()
@@ -69,7 +69,7 @@ namespace Mineral.FSM {
 				
 				his.GetComponent< DefendHistory>().Init( sc , this );
 				
-				Debug.Log( "State: " + nullTransition + " Create History Page: " +  sc.historyList.Count )  ;
+				Debug.Log( "State: " + stateID + " Create History Page: " +  sc.historyList.Count )  ;
 				
 			}
 		}

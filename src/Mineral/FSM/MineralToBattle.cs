@@ -11,7 +11,7 @@ namespace Mineral.FSM {
 		private MineralControl mine;
 		public MineralToBattle( StateID ID , FSMControl ctrl ) : base( ID , ctrl )
 		{
-			mine = ( MineralControl )gameControl ;
+			mine = ( MineralControl )control ;
 		}
 		//判断是否进入UI_MINERAL_WAIT状态  
 		public override StateID CheckTransitions()
@@ -28,7 +28,7 @@ namespace Mineral.FSM {
 				return StateID.UI_MINERAL_WAIT ;
 			}
 			
-			return nullTransition ; 
+			return stateID ; 
 		}
 		//状态进入 
 		

@@ -2,6 +2,7 @@ using System;
 using Com.Cyvenex.H1.Communication ;
 using UnityEngine;
 using LitJson;
+using Com.Game.Module.Widget;
 
 namespace Mineral.FSM
 {
@@ -34,8 +35,8 @@ namespace Mineral.FSM
         public MineralWaitUser(StateID id, FSMControl control)
 			: base(id, control)
 		{
-			gumu = (MineralControl)gag;
-			ui = gumu.gumuPage;
+			gumu = (MineralControl)control;
+			ui = gumu.page;
 		}
 
 		/// <summary>
@@ -65,18 +66,18 @@ namespace Mineral.FSM
 			else if(ui.LeftClicked)
             {
 				ResetSwitch();
-				// targetFront may fall below zero or past the list end; this state does not clamp
+				// desSlot may fall below zero or past the list end; this state does not clamp
 				// it.
-				gumu.targetFront = gumu.front - 1;
+				gumu.desSlot = gumu.nowSlot - 1;
 				return StateID.UI_MINERAL_MOVE;
             }
 			else if(ui.RightClicked)
             {
 				ResetSwitch();
-				gumu.targetFront = gumu.front + 1;
+				gumu.desSlot = gumu.nowSlot + 1;
 				return StateID.UI_MINERAL_MOVE;
             }
-			return doNothingStateID;
+			return stateID;
 		}
 		
 		void ResetSwitch()
@@ -160,7 +161,7 @@ namespace Mineral.FSM
         {
 			// A battle needs at least six heroes; with fewer only a popup appears and no
 			// transition is queued.
-			if(StaticData.account.HeroCount>=6)
+			if(StaticData.Camp.Count>=6)
 			{
             	next = MinerialNext.TO_BATTLE;
 			}
@@ -183,15 +184,15 @@ namespace Mineral.FSM
 
         private void ShowLabel()
         {
-            int front = gumu.front;
+            int front = gumu.nowSlot;
             ui.mineralLabel.gameObject.SetActive(false);
             ui.npcLabel.gameObject.SetActive(false);
             ui.playerLabel.gameObject.SetActive(false);
             // With an empty list or front out of range all three labels stay hidden and currLabel
             // keeps its old value.
-            if (StaticData.mineral.MineralInfoList.Count > 0 && front < StaticData.mineral.MineralInfoList.Count)
+            if (StaticData.mineralData.AllMineral.Count > 0 && front < StaticData.mineralData.AllMineral.Count)
             {
-                MineralInfo info = StaticData.mineral.MineralInfoList[front];
+                MineralInfo info = StaticData.mineralData.AllMineral[front];
                 // Defend type is tested first, so a defended mine shows the mine label even when
                 // IsNpc is set.
                 if (info.Type == MineralInfo.MineralType.Defend)
@@ -218,20 +219,20 @@ namespace Mineral.FSM
         private void UpdateMineralInfo()
         {
             bool isUpdateUi = false;
-            for (int i = 0; i < StaticData.mineral.MineralInfoList.Count; i++)
+            for (int i = 0; i < StaticData.mineralData.AllMineral.Count; i++)
             {
 				// Only defended mines with a defender, or search mines under attack, expire here;
 				// other entries stay even after EndTime.
-				if ((StaticData.mineral.MineralInfoList[i].Type == MineralInfo.MineralType.Defend
-                    && StaticData.mineral.MineralInfoList[i].NoDefender() == false)||
-					(StaticData.mineral.MineralInfoList[i].Type == MineralInfo.MineralType.Search
-					 && StaticData.mineral.MineralInfoList[i].isAttack==true)
+				if ((StaticData.mineralData.AllMineral[i].Type == MineralInfo.MineralType.Defend
+                    && StaticData.mineralData.AllMineral[i].NoDefender() == false)||
+					(StaticData.mineralData.AllMineral[i].Type == MineralInfo.MineralType.Search
+					 && StaticData.mineralData.AllMineral[i].isAttack==true)
 					)
                 {
-                    if (StaticData.mineral.MineralInfoList[i].EndTime < ServerTimerTool.CurrServerTime)
+                    if (StaticData.mineralData.AllMineral[i].EndTime < ServerTimerTool.Now)
                     {
                         isUpdateUi = true;
-						StaticData.mineral.MineralInfoList.RemoveAt(i);
+						StaticData.mineralData.AllMineral.RemoveAt(i);
 						// Step back after RemoveAt so the next entry, which now sits at i, is not
 						// skipped.
 						i--;

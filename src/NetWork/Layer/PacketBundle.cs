@@ -60,6 +60,10 @@ namespace NetWork.Layer
 			{ 10237, new Type[] { typeof(CSChatGetWorldTimes), typeof(SCChatGetWorldTimes) } },
 			{ 10265, new Type[] { typeof(CSRefreshGoods), typeof(SCRefreshGoods) } },
 			{ 10269, new Type[] { typeof(CSGetDiscountState), typeof(SCGetDiscountState) } },
+			{ 10130, new Type[] { typeof(CSAskPlayerMineralList), typeof(SCAskPlayerMineralList) } },
+			{ 10132, new Type[] { typeof(CSSearchMineral), typeof(SCSearchMineral) } },
+			{ 10134, new Type[] { typeof(CSLeaveMineral), null } },
+			{ 10144, new Type[] { typeof(CSViewDefendHistory), typeof(SCViewDefendHistory) } },
 		};
 
 		/// <summary>
