@@ -6,16 +6,16 @@ public class PVPSDSelect : SelectHeroSelectBase
     private int CurMoveObjIndex;
     public PVPSDSelect(StateID id, FSMControl Machine) : base(id, Machine)
     {
-        pvpSetDefendCtrl = (PVPSetDefendCtrl)skillPoolManager;
+        pvpSetDefendCtrl = (PVPSetDefendCtrl)mHeroCtrl;
     }
 
     public override void Enter()
     {
-        TopList = pvpSetDefendCtrl.curSelectList;
-        IdList = pvpSetDefendCtrl.list;
+        mTargetHeroList = pvpSetDefendCtrl.mBottomHeroItems;
+        mFilteredBag = pvpSetDefendCtrl.mTenHeroIDLst;
         // Despite its name this holds a hero id, matched against object names to find the moving
         // item.
-        CurMoveObjIndex = pvpSetDefendCtrl.curProtagonist.id;
+        CurMoveObjIndex = pvpSetDefendCtrl.curProtagonist.heroId;
         base.Enter();
     }
 
@@ -27,28 +27,28 @@ public class PVPSDSelect : SelectHeroSelectBase
     public override void CreateObject()
     {
         GameObject go = null;
-        go = Object.Instantiate(skillPoolManager.uiSettings.itemPrefab) as GameObject;
+        go = Object.Instantiate(mHeroCtrl.mSelectHeroPage.Item) as GameObject;
         PVPSDItem itemBase = go.GetComponent<PVPSDItem>();
         if (itemBase != null)
         {
             itemBase.Init(pvpSetDefendCtrl, pvpSetDefendCtrl.curProtagonist, true, true);
             go.transform.position = pvpSetDefendCtrl.selectGameObjectItem.transform.position;
-            go.transform.parent = skillPoolManager.uiSettings.itemUIAnchor;
+            go.transform.parent = mHeroCtrl.mSelectHeroPage.mTopHeroPosition;
             go.transform.localScale = Vector3.one;
-            go.name = pvpSetDefendCtrl.curProtagonist.id.ToString();
+            go.name = pvpSetDefendCtrl.curProtagonist.heroId.ToString();
         }
 
         // Sorting after the add means the new item and everything after it may need to move, which
         // GetMoveObjsAfterCreated collects.
-        TopList.Add(go);
-        TopList.Sort(CompList);
-        IdList.Clear();
-        foreach (var t in TopList)
+        mTargetHeroList.Add(go);
+        mTargetHeroList.Sort(CompList);
+        mFilteredBag.Clear();
+        foreach (var t in mTargetHeroList)
         {
             // Each object's name must be a hero id, because the id list is rebuilt by parsing
             // names after sorting.
             int id = int.Parse(t.name);
-            IdList.Add(id);
+            mFilteredBag.Add(id);
         }
 
         //去寻找当前添加物体的坐标
@@ -56,13 +56,13 @@ public class PVPSDSelect : SelectHeroSelectBase
         Debug.Log("[DEBUG] kCurPosition:" + curPos);
         //寻找当前移动物体的序号
         int moveIndex = 0;
-        if (TopList != null)
+        if (mTargetHeroList != null)
         {
             // If the id is not found, moveIndex stays 0 and the new item heads for the first team
             // slot.
-            for (int i = 0; i < TopList.Count; i++)
+            for (int i = 0; i < mTargetHeroList.Count; i++)
             {
-                if (CurMoveObjIndex == int.Parse(TopList[i].name))
+                if (CurMoveObjIndex == int.Parse(mTargetHeroList[i].name))
                 {
                     moveIndex = i;
                     break;
@@ -71,23 +71,23 @@ public class PVPSDSelect : SelectHeroSelectBase
         }
 
         //现在开始查找物体的最终移动位置
-        Vector3 skPosition = skillPoolManager.GetTeamPosition(moveIndex);
+        Vector3 skPosition = mHeroCtrl.GetTeamPosition(moveIndex);
 
 
-        curMoveObject.Add(go);
-        curMoveObjPosition.Add(curPos);
-        skMoveObjPosition.Add(skPosition);
-        curMoveObjNum += 1;
+        mAfterMoveObjList.Add(go);
+        mBeforeMovePositionList.Add(curPos);
+        mAfterMovePositionList.Add(skPosition);
+        mCurrentEmptyIndex += 1;
     }
 
     public override void GetMoveObjsAfterCreated()
     {
-        if (TopList != null)
+        if (mTargetHeroList != null)
         {
             int curIndex = -1;
-            for (int i = 0; i < TopList.Count; i++)
+            for (int i = 0; i < mTargetHeroList.Count; i++)
             {
-                if (int.Parse(TopList[i].name) == CurMoveObjIndex)
+                if (int.Parse(mTargetHeroList[i].name) == CurMoveObjIndex)
                 {
                     curIndex = i;
                     break;
@@ -102,13 +102,13 @@ public class PVPSDSelect : SelectHeroSelectBase
 
             // Only items after the new one are shifted, each toward the team slot matching its new
             // index.
-            for (int i = curIndex + 1; i < TopList.Count; i++)
+            for (int i = curIndex + 1; i < mTargetHeroList.Count; i++)
             {
-                curMoveObject.Add(TopList[i]);
-                Vector3 curPos = TopList[i].transform.localPosition;
-                curMoveObjPosition.Add(curPos);
-                skMoveObjPosition.Add(skillPoolManager.GetTeamPosition(i));
-                curMoveObjNum += 1;
+                mAfterMoveObjList.Add(mTargetHeroList[i]);
+                Vector3 curPos = mTargetHeroList[i].transform.localPosition;
+                mBeforeMovePositionList.Add(curPos);
+                mAfterMovePositionList.Add(mHeroCtrl.GetTeamPosition(i));
+                mCurrentEmptyIndex += 1;
             }
         }
     }

@@ -16,40 +16,40 @@ public class SelectHeroChangeTypeBase : FSMState
 	public SelectHeroChangeTypeBase(StateID stateID, FSMControl fsmControl)
 		: base(stateID, fsmControl)
 	{
-		mHeroCtrl = (SelectHeroCtrlBase)mFSMControl;
+		mHeroCtrl = (SelectHeroCtrlBase)control;
 	}
 
 	public override StateID CheckTransitions()
 	{
 		if (mCompleteState)
 			return StateID.UI_SELECT_HERO_IDLE;
-		return mStateID;
+		return stateID;
 	}
 
 	public override void Enter()
 	{
 		mCompleteState = false;
-		mSelectHeroType = mHeroCtrl.mChooseType;
+		mSelectHeroType = mHeroCtrl.mSHType;
 		Change();
 	}
 
 	public override void Exit()
 	{
-		mHeroCtrl.mSelectHeroPanel.ShowTypeBtn(mSelectHeroType);
-		mHeroCtrl.mSelectHeroPanel.ResetGridViewToTop ();
+		mHeroCtrl.mSelectHeroPage.ShowTypeBtn(mSelectHeroType);
+		mHeroCtrl.mSelectHeroPage.ResetGridViewToTop ();
 	}
 
 	protected void Change()
 	{
         _Change(mSelectHeroType);
 		// Reposition after toggling so the grid closes the gaps left by hidden items.
-		mHeroCtrl.mSelectHeroPanel.mHeroGrid.RepositionActive();
+		mHeroCtrl.mSelectHeroPage._gridView.RepositionActive();
 		mCompleteState = true;
 	}
 
 	private void _Change(SelectHeroType type)
 	{
-		List<GameObject> items = mHeroCtrl.mAllHeroItemList;
+		List<GameObject> items = mHeroCtrl.mTopHeroItems;
 		SelectheroItemBase heroItem = null;
         foreach (GameObject item in items)
 		{
@@ -71,7 +71,7 @@ public class SelectHeroChangeTypeBase : FSMState
 				}
 				else
 				{
-					if(type == SelectHeroType.SHT_Total ||
+					if(type == SelectHeroType.SHT_All ||
 					   (type == SelectHeroType.SHT_Qian &&	heroItem.mHero.PosType == PositionType.FRONT) ||
 					   (type == SelectHeroType.SHT_Zhong && heroItem.mHero.PosType == PositionType.MIDDLE) ||
 					   (type == SelectHeroType.SHT_Hou && heroItem.mHero.PosType == PositionType.REAR) )
@@ -95,13 +95,13 @@ public class SelectHeroChangeTypeBase : FSMState
     /// </summary>
     protected virtual void EmployConditionLimit(List<UIEmploy> genieArry)
     {
-        int level = StaticData.Instance.mWorldRank;
+        int level = StaticData.LoginUserInfo.localLevel;
         foreach (UIEmploy genie in genieArry)
         {
-            if (level < genie.mUnlockLevel)
+            if (level < genie.level)
             {
                 //显示遮罩
-                genie.mIstance = false;
+                genie.canChange = false;
             }
         }
     }
@@ -112,20 +112,20 @@ public class SelectHeroChangeTypeBase : FSMState
     /// </summary>
     protected virtual int CompEmploy(UIEmploy x, UIEmploy y)
     {
-        if (x.mIstance && y.mIstance)
+        if (x.canChange && y.canChange)
         {
-            if (x.mUnlockLevel > y.mUnlockLevel)
+            if (x.level > y.level)
                 return -1;
-            else if (x.mUnlockLevel < y.mUnlockLevel)
+            else if (x.level < y.level)
                 return 1;
             else
                 return 0;
         }
-        else if (!x.mIstance && y.mIstance)
+        else if (!x.canChange && y.canChange)
         {
             return 1;
         }
-        else if (x.mIstance && !y.mIstance)
+        else if (x.canChange && !y.canChange)
         {
             return -1;
         }

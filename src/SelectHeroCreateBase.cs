@@ -13,24 +13,24 @@ public class SelectHeroCreateBase : FSMState
     public SelectHeroCreateBase(StateID stateID, FSMControl fsmControl)
 		: base(stateID, fsmControl)
     {
-        mHeroCtrl = (SelectHeroCtrlBase)mFSMControl;
+        mHeroCtrl = (SelectHeroCtrlBase)control;
     }
 
     public override StateID CheckTransitions()
     {
         if (mCompleteState)
             return StateID.UI_SELECT_HERO_IDLE;
-        return mStateID;
+        return stateID;
     }
 
     public override void Enter()
     {
         mCompleteState = false;
-        mHeroCtrl.mSelectHeroPanel.StartCoroutine(EnterArena());
+        mHeroCtrl.mSelectHeroPage.StartCoroutine(EnterArena());
     }
     public override void Exit()
     {
-        mHeroCtrl.mSelectHeroPanel.ResetGridViewToTop();
+        mHeroCtrl.mSelectHeroPage.ResetGridViewToTop();
     }
     /// <summary>
     /// Clearing and creating are split across frames by the yields, so old objects are cleaned up

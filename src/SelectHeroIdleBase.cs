@@ -20,8 +20,8 @@ public class SelectHeroIdleBase : FSMState
 		mChangeTypeTrigger = false;
 		mSelectTrigger = false;
 		mUnselectTrigger = false;
-		((SelectHeroCtrlBase)mFSMControl).mSelectHeroPanel.RefreashTeamScore();
-        ((SelectHeroCtrlBase)mFSMControl).RefreshYuanInfo();
+		((SelectHeroCtrlBase)control).mSelectHeroPage.RefreashTeamScore();
+        ((SelectHeroCtrlBase)control).RefreshYuanInfo();
 	}
 
 	public override StateID CheckTransitions()
@@ -33,6 +33,6 @@ public class SelectHeroIdleBase : FSMState
         if (mUnselectTrigger) 
             return StateID.UI_SELECT_HERO_UNSELECT;
 
-        return mStateID;
+        return stateID;
     }
 }

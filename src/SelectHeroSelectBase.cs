@@ -26,14 +26,14 @@ public class SelectHeroSelectBase : FSMState
     public SelectHeroSelectBase(StateID stateID, FSMControl fsmControl)
 		: base(stateID, fsmControl)
     {
-        mHeroCtrl = (SelectHeroCtrlBase)mFSMControl;
+        mHeroCtrl = (SelectHeroCtrlBase)control;
     }
 
     public override StateID CheckTransitions()
     {
         if (mCurrentTimeCount > MAX_MOVE_INTERVAL)
             return StateID.UI_SELECT_HERO_IDLE;
-        else return mStateID;
+        else return stateID;
     }
 	public override void Update(float deltaTime)
     {
@@ -78,7 +78,7 @@ public class SelectHeroSelectBase : FSMState
 		UIHero x = UIHero.GetHeroById(int.Parse(tx.name));
 		UIHero y = UIHero.GetHeroById(int.Parse(ty.name));
 		if (x != null && y != null)
-			return x.mTableHeroInfo.CompareTo(y.mTableHeroInfo);
+			return x.fightingPower.CompareTo(y.fightingPower);
 		return 0;
 	}
 

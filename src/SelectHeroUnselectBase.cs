@@ -21,14 +21,14 @@ public class SelectHeroUnselectBase : FSMState
     protected List<Vector3> mAfterMovePositionList = new List<Vector3>();
     public SelectHeroUnselectBase(StateID stateID, FSMControl fsmControl) : base(stateID, fsmControl)
     {
-        mHeroCtrl = (SelectHeroCtrlBase)mFSMControl;
+        mHeroCtrl = (SelectHeroCtrlBase)control;
     }
 
     public override StateID CheckTransitions()
     {
         if (mCurrentTimeCount > MAX_MOVE_INTERVAL)
             return StateID.UI_SELECT_HERO_IDLE;
-        else return mStateID;
+        else return stateID;
     }
     /// <summary>
     /// Order matters: subclasses set mTargetHeroList before GetMoveObjs reads it, and the bottom

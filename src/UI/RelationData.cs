@@ -29,5 +29,10 @@ namespace UI
             }
             return ids;
         }
+
+        /// <summary>
+        /// The name the team shows for the relation.
+        /// </summary>
+        public string relationName;
     }
 }

@@ -53,9 +53,9 @@ namespace UI
 		//update each frame.
 		public virtual void Update(float dt)
 		{
-			if(cur_fsm != null)
+			if(fsm != null)
 			{
-				cur_fsm.UpdateMachine(dt);
+				fsm.UpdateMachine(dt);
 			}
 		}
 
@@ -65,13 +65,13 @@ namespace UI
 			mTenItemsLst.Clear();
 				
 			// remove all items.
-			for(int i = mSelectHeroPage.mUIItems.itemList.Count-1; i >= 0; i--)
+			for(int i = mSelectHeroPage._gridView._children.Count-1; i >= 0; i--)
 			{
-				var obj = mSelectHeroPage.mUIItems.itemList[i];
-				mSelectHeroPage.mUIItems.itemList.Remove(obj);
+				var obj = mSelectHeroPage._gridView._children[i];
+				mSelectHeroPage._gridView._children.Remove(obj);
 				UnityEngine.Object.Destroy(obj);
 			}
-			mSelectHeroPage.mUIItems.itemList.Clear();	
+			mSelectHeroPage._gridView._children.Clear();	
 			
 			// remove all childs from top pos.
 			for(int i = mSelectHeroPage.mTopHeroPosition.childCount - 1; i >= 0; i--)
@@ -97,21 +97,21 @@ namespace UI
 		{
 			// Position outweighs grade and grade outweighs rarity, as long as grade stays under 10
 			// and rarity under 100; e.g. pos 2, grade 3, rarity 5 gives 2305.
-			int xscore = x.pos * 1000 + x.grade * 100 + x.rarity;
-			int yscore = y.pos * 1000 + y.grade * 100 + y.rarity;
+			int xscore = (int)x.PosType * 1000 + x.Star * 100 + x.Quality;
+			int yscore = (int)y.PosType * 1000 + y.Star * 100 + y.Quality;
 
 			// Higher score sorts first; equal scores fall back to ascending id so the order is
 			// stable.
 			if(xscore != yscore)
 				return yscore.CompareTo(xscore);
 
-			return x.id.CompareTo(y.id);
+			return x.heroId.CompareTo(y.heroId);
 		}
 
 		public void ShowGameObject(SelectHeroType type, PositionType position, GameObject go)
 		{
 			// SHT_ALL shows every position; the other types show only their matching position.
-			if( (type == SelectHeroType.SHT_ALL) || 
+			if( (type == SelectHeroType.SHT_All) || 
 			    (type == SelectHeroType.SHT_Qian && position == PositionType.FRONT) ||
 			    (type == SelectHeroType.SHT_Zhong && position == PositionType.MIDDLE) ||
 			    (type == SelectHeroType.SHT_Hou && position == PositionType.REAR)
@@ -132,8 +132,8 @@ namespace UI
 			{
 				// Item names must be hero ids; a bad name or unknown hero is logged and treated as
 				// equal, so sorting still completes.
-				int servera = UIHero.GetHeroById(int.Parse(a.name)).force;
-				int serverb = UIHero.GetHeroById(int.Parse(b.name)).force;
+				int servera = UIHero.GetHeroById(int.Parse(a.name)).fightingPower;
+				int serverb = UIHero.GetHeroById(int.Parse(b.name)).fightingPower;
 				
 				return servera.CompareTo(serverb);
 			}
@@ -164,8 +164,8 @@ namespace UI
 		// could we cilck on hero panel now ?
 		public virtual bool CouldSelectHero()
 		{
-			// Needs InitFSM to have set cur_fsm, or this throws.
-			return cur_fsm.GetCurrentStateID() == StateID.UI_SELECT_HERO_IDLE;
+			// Needs InitFSM to have set fsm, or this throws.
+			return fsm.GetCurrentStateID() == StateID.UI_SELECT_HERO_IDLE;
 		}
 		
 		// select
@@ -190,12 +190,12 @@ namespace UI
 		public virtual void ChangeType(SelectHeroType type)
 		{
 			// Outside idle the type change is ignored.
-			if(cur_fsm.GetCurrentStateID() == StateID.UI_SELECT_HERO_IDLE)
+			if(fsm.GetCurrentStateID() == StateID.UI_SELECT_HERO_IDLE)
 			{
 				mSHType = type;
 				
 				// 切换类别的话。。不需要播放动画，直接刷新界面。
-				((SelectHeroIdleBase)cur_fsm.GetCurrentState()).mbimediate = true;
+				((SelectHeroIdleBase)fsm.GetCurrentState()).mChangeTypeTrigger = true;
 			}
 		}
 		
@@ -219,7 +219,7 @@ namespace UI
 				}
 				
 				var hero = mBottomHeroItems[i].GetComponent<SelectheroItemBase>().mHero;
-				int heroid = hero.id;
+				int heroid = hero.heroId;
 				
 				if(!RelationData.mID_Relation.ContainsKey(heroid))
 				{

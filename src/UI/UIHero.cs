@@ -103,5 +103,13 @@ namespace UI
                 }
             }
         }
+    
+        /// <summary>
+        /// The row the hero fights in (Dict_Hero.BattlePos).
+        /// </summary>
+        public PositionType PosType
+        {
+            get { return (PositionType)DictHeroDataBlo.GetDictHeroByHeroId(heroId).BattlePos; }
+        }
     }
 }

@@ -1,0 +1,4 @@
+// SHNCreate imports this namespace; the first commit declares nothing in it.
+namespace Communication.Message
+{
+}
