@@ -41,11 +41,11 @@ namespace UI
         {
             ChapterData cd = this.GetChapterData(DictPropEnum.Dwarf);
 
-            Debug.Log(cd.name);
+            Debug.Log(cd.chapterName);
 
             if (this._isOpenLaoliu)
             {
-                this.slidemgr.OpenSubUI(cd);
+                this._sbControl.OpenSubUI(cd);
             }
             else
             {
@@ -60,11 +60,11 @@ namespace UI
         {
             ChapterData cd = this.GetChapterData(DictPropEnum.Temple);
 
-            Debug.Log(cd.name);
+            Debug.Log(cd.chapterName);
 
             if (this._isOpenTemple)
             {
-                this.slidemgr.OpenSubUI(cd);
+                this._sbControl.OpenSubUI(cd);
             }
             else
             {
@@ -142,9 +142,9 @@ namespace UI
             base.DoOpen();
 
             // Flag 9 records that this screen has been shown, and is only set the first time.
-            if (!StaticData.gameData.User.showedFlags[9])
+            if (!StaticData.LoginUserInfo.userGuide.showOnLevelList[9])
             {
-                StaticData.gameData.User.SetIsShowed(9);
+                StaticData.LoginUserInfo.userGuide.SetIsShowed(9);
             }
         }
 
@@ -169,9 +169,9 @@ namespace UI
                 this.obj_flash_taohuazhen = null;
             }
 
-            if (StaticData.gameData.User.IsCalGuide)
+            if (StaticData.LoginUserInfo.userGuide.isChanged)
             {
-                GuideManager.Instance.UpdateLevelIdToServer();
+                GuideManager.instance.UpdateLevelIdToServer();
             }
         }
 

@@ -49,7 +49,7 @@ namespace UI
 
             if (this._isOpenWudang)
             {
-                this.slidemgr.OpenSubUI(cd);
+                this._sbControl.OpenSubUI(cd);
             }
             else
             {
@@ -66,7 +66,7 @@ namespace UI
 
             if (this._isOpenShaolin)
             {
-                this.slidemgr.OpenSubUI(cd);
+                this._sbControl.OpenSubUI(cd);
             }
             else
             {
@@ -83,7 +83,7 @@ namespace UI
 
             if (this._isOpenEmei)
             {
-                this.slidemgr.OpenSubUI(cd);
+                this._sbControl.OpenSubUI(cd);
             }
             else
             {
@@ -176,9 +176,9 @@ namespace UI
             base.DoOpen();
 
             // Flag 11 records that this screen has been shown, set only the first time.
-            if (!StaticData.gameData.User.showedFlags[11])
+            if (!StaticData.LoginUserInfo.userGuide.showOnLevelList[11])
             {
-                StaticData.gameData.User.SetIsShowed(11);
+                StaticData.LoginUserInfo.userGuide.SetIsShowed(11);
             }
         }
 
@@ -216,9 +216,9 @@ namespace UI
                 obj_flash_qingcheng = null;
             }
 
-            if (StaticData.gameData.User.IsCalGuide)
+            if (StaticData.LoginUserInfo.userGuide.isChanged)
             {
-                GuideManager.Instance.UpdateLevelIdToServer();
+                GuideManager.instance.UpdateLevelIdToServer();
             }
         }
 

@@ -64,6 +64,7 @@ namespace NetWork.Layer
 			{ 10132, new Type[] { typeof(CSSearchMineral), typeof(SCSearchMineral) } },
 			{ 10134, new Type[] { typeof(CSLeaveMineral), null } },
 			{ 10144, new Type[] { typeof(CSViewDefendHistory), typeof(SCViewDefendHistory) } },
+			{ 10267, new Type[] { typeof(CSGetCopyOpenState), typeof(SCGetCopyOpenState) } },
 		};
 
 		/// <summary>
