@@ -170,13 +170,19 @@ namespace UnityEngine
                         continue;
                     }
                     int count = m.GetParameters().Length;
-                    if (count == 0)
+                    if (count > 1)
                     {
-                        return m.Invoke(target, null);
+                        continue;
                     }
-                    if (count == 1)
+                    try
                     {
-                        return m.Invoke(target, new object[] { arg });
+                        return m.Invoke(target, count == 0 ? null : new object[] { arg });
+                    }
+                    catch (TargetInvocationException e)
+                    {
+                        // as the engine does: the script's exception is logged and the frame goes on
+                        Debug.LogError(e.InnerException);
+                        return null;
                     }
                 }
             }

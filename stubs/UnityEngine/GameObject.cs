@@ -70,6 +70,12 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>Sets the active flag with no lifecycle calls: a view's objects while it is read.</summary>
+        internal void SetActiveQuietly(bool value)
+        {
+            activeSelfValue = value;
+        }
+
         private void Attach(Component comp)
         {
             comp.gameObject = this;
@@ -192,7 +198,7 @@ namespace UnityEngine
                         {
                             return root;
                         }
-                        if (found != null)
+                        if (found != null && found.gameObject.activeInHierarchy)
                         {
                             return found.gameObject;
                         }
@@ -230,18 +236,24 @@ namespace UnityEngine
         /// <summary>
         /// Copies the object with its components and children; a copied component's fields that named a
         /// part of the original (an object, a component, or an array or list of them) name the same part of
-        /// the copy, and its lists are its own.
+        /// the copy, and its lists are its own. The copies wake (Awake, OnEnable) once all of them are made.
         /// </summary>
         internal GameObject Clone(Transform parent)
         {
             Dictionary<object, object> map = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
             GameObject copy = CloneTree(parent, map);
+            List<Component> added = new List<Component>();
             foreach (object c in map.Values)
             {
-                if (c is Component)
+                if (c is Component && !(c is Transform))
                 {
                     Remap(c, map);
+                    added.Add((Component)c);
                 }
+            }
+            foreach (Component c in added)
+            {
+                FrameLoop.Added(c);
             }
             return copy;
         }
@@ -268,7 +280,6 @@ namespace UnityEngine
                 c.started = false;
                 c.awoken = false;
                 copy.components.Add(c);
-                FrameLoop.Added(c);
             }
             foreach (Transform child in transform)
             {
@@ -283,36 +294,58 @@ namespace UnityEngine
             {
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    object value = f.GetValue(c);
-                    object mapped;
-                    if (value != null && map.TryGetValue(value, out mapped))
-                    {
-                        f.SetValue(c, mapped);
-                    }
-                    else if (value is Object[])
-                    {
-                        Array items = (Array)((Array)value).Clone();
-                        for (int i = 0; i < items.Length; i++)
-                        {
-                            object item = items.GetValue(i);
-                            if (item != null && map.TryGetValue(item, out mapped))
-                            {
-                                items.SetValue(mapped, i);
-                            }
-                        }
-                        f.SetValue(c, items);
-                    }
-                    else if (value != null && value.GetType().IsGenericType && value.GetType().GetGenericTypeDefinition() == typeof(List<>))
-                    {
-                        IList items = (IList)Activator.CreateInstance(value.GetType());
-                        foreach (object item in (IList)value)
-                        {
-                            items.Add(item != null && map.TryGetValue(item, out mapped) ? mapped : item);
-                        }
-                        f.SetValue(c, items);
-                    }
+                    f.SetValue(c, CopyValue(f.GetValue(c), map, 0));
                 }
             }
+        }
+
+        /// <summary>
+        /// A field's value in the copy: a part of the original becomes that part of the copy; arrays, lists and
+        /// serializable plain objects (an EventDelegate) are copied, as the engine copies what it serializes.
+        /// </summary>
+        private static object CopyValue(object value, Dictionary<object, object> map, int depth)
+        {
+            object mapped;
+            if (value == null || value is Object || value is string || value.GetType().IsPrimitive || depth > 7)
+            {
+                return value != null && map.TryGetValue(value, out mapped) ? mapped : value;
+            }
+            Type type = value.GetType();
+            if (type.IsArray)
+            {
+                Array items = (Array)((Array)value).Clone();
+                for (int i = 0; i < items.Length; i++)
+                {
+                    items.SetValue(CopyValue(items.GetValue(i), map, depth + 1), i);
+                }
+                return items;
+            }
+            if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
+            {
+                IList items = (IList)Activator.CreateInstance(type);
+                foreach (object item in (IList)value)
+                {
+                    items.Add(CopyValue(item, map, depth + 1));
+                }
+                return items;
+            }
+            if (type.IsClass && type.IsSerializable && !(value is Delegate) && (type.Namespace == null || !type.Namespace.StartsWith("System")))
+            {
+                object copy = MemberwiseCopy(value);
+                foreach (FieldInfo f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+                {
+                    f.SetValue(copy, CopyValue(f.GetValue(copy), map, depth + 1));
+                }
+                return copy;
+            }
+            return value;
+        }
+
+        private static readonly MethodInfo memberwiseClone = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        private static object MemberwiseCopy(object value)
+        {
+            return memberwiseClone.Invoke(value, null);
         }
 
         internal override void DestroyNow()

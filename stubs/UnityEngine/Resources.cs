@@ -1,7 +1,7 @@
 // Stand-in of the engine's Resources: Load reads files under the repository's Resources/ folder (a TextAsset from
-// a text or binary file); art that no file holds comes back as a blank placeholder of the asked type; prefabs are
-// not written, so a prefab's path gives null, as the engine gives for a missing asset, unless the host or a test has
-// handed one in by its path (prefabs).
+// a text or binary file); art that no file holds comes back as a blank placeholder of the asked type; a prefab is
+// the view Resources/<path>.prefab (ViewReader), read once; a path with no file gives null, as the engine gives
+// for a missing asset.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -72,15 +72,20 @@ namespace UnityEngine
             return Load(path, typeof(T)) as T;
         }
 
-        /// <summary>The prefabs handed in by path; Instantiate copies them.</summary>
+        /// <summary>The prefabs read so far, by path; Instantiate copies them.</summary>
         public static readonly Dictionary<string, Object> prefabs = new Dictionary<string, Object>();
 
         public static Object Load(string path, Type type)
         {
             Object prefab;
-            if (prefabs.TryGetValue(path, out prefab))
+            string view = Path.Combine(RootPath, path + ".prefab");
+            if (!prefabs.TryGetValue(path, out prefab) && File.Exists(view))
             {
-                return prefab;
+                prefab = prefabs[path] = ViewReader.Read(view);
+            }
+            if (prefab != null)
+            {
+                return typeof(Component).IsAssignableFrom(type) ? ((GameObject)prefab).GetComponent(type) : prefab;
             }
             string file = FindFile(path);
             if (file != null && (type == typeof(TextAsset) || type == typeof(Object)))

@@ -1,12 +1,19 @@
 // Replacement of NGUI's EventDelegate: a callback kept in a list (a tween's onFinished, a button's onClick)
-// and run by its owner.
+// and run by its owner: either a callback set in code, or, as a view serializes it, a target component and the
+// name of its method.
+using System;
 using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
 
+[Serializable]
 public class EventDelegate
 {
     public delegate void Callback();
 
     private Callback mCallback;
+    private MonoBehaviour mTarget;
+    private string mMethodName;
     public bool oneShot;
 
     public EventDelegate(Callback call)
@@ -19,6 +26,10 @@ public class EventDelegate
         if (mCallback != null)
         {
             mCallback();
+        }
+        else if (mTarget != null)
+        {
+            mTarget.GetType().GetMethod(mMethodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes).Invoke(mTarget, null);
         }
     }
 
