@@ -1,0 +1,123 @@
+using Com.Game.Module.Widget;
+using Game.Tests.Data;
+using Game.Tests.Network;
+using NetWork.Layer;
+using UI;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests.Mining
+{
+    public class MiningTests
+    {
+        private static GameObject camera;
+
+        /// <summary>The mine page opened from its view, as Town does, against the server stand-in.</summary>
+        private static GumuPage OpenGumu(StandIn server, int money)
+        {
+            FrameLoop.Reset();
+            ShippedDatabase.PutInPlace();
+            LanguageTools.Init();
+            camera = new GameObject("Camera");
+            StaticData.LoginUserInfo = new UserData();
+            StaticData.LoginUserInfo.userGuide = new UIUserGuide(0, false, 0, false);
+            StaticData.LoginUserInfo.localMoney = money;
+            StaticData.mineralData = null;
+            StaticData.searchedMineralCount = 0;
+            NetManager.Instance.InitHttp(server.Url);
+            PageManager manager = new GameObject("UI Root").AddComponent<PageManager>();
+            manager.OpenPage("Gumu", string.Empty);
+            GumuPage page = manager.CurShowPage.GetComponent<GumuPage>();
+            Assert.True(StandIn.Frames(() => StaticData.mineralData != null && page.mineralLabel.gameObject.activeSelf));
+            return page;
+        }
+
+        private static string Popup()
+        {
+            PopupTextBox box = camera.GetComponentInChildren<PopupTextBox>();
+            return box == null ? null : box.m_Text.GetComponent<UILabel>().text;
+        }
+
+        [Fact]
+        public void EnteringSearchingBrowsingAndTheHistoryRunThroughTheMineStates()
+        {
+            using (StandIn server = new StandIn())
+            {
+                GumuPage page = OpenGumu(server, 1000);
+                // 10130: the mine the player holds, shown first with its label and map.
+                Assert.Single(StaticData.mineralData.AllMineral);
+                Assert.Equal("Silver mine", page.mineralLabel.nameLabel.text);
+                Assert.Equal(1000, StaticData.LoginUserInfo.PiecesMineral);
+                Assert.True(page.btnSetDefend.activeSelf);
+                Assert.False(page.RightArrow1.activeSelf);
+                Assert.Equal("900", page.tipLabel.text);
+
+                // 10132: the found mine joins the list after the radar's two seconds; the search costs its price.
+                page.Search();
+                Assert.True(StandIn.Frames(() => StaticData.mineralData.AllMineral.Count == 2 && page.miningMap.activeSelf && !page.FindClicked));
+                Assert.Equal(900, StaticData.LoginUserInfo.localMoney);
+                Assert.Equal(1, StaticData.searchedMineralCount);
+                Assert.Equal(MineralInfo.MineralType.Search, StaticData.mineralData.AllMineral[1].Type);
+                Assert.True(page.RightArrow1.activeSelf);
+
+                // Browsing right slides the found mine in; its holder shows.
+                page.TurnRight();
+                Assert.True(StandIn.Frames(() => page.playerLabel.gameObject.activeSelf));
+                Assert.Equal("Rival One Lv.18", page.playerLabel.ownerLabel.text);
+                Assert.Same(StaticData.mineralData.AllMineral[1], GumuPage.currMineralInfo);
+
+                // 10144: the defence history panel until it is closed.
+                page.ShowBattleHistory();
+                Assert.True(StandIn.Frames(() => page.GetComponentInChildren<DefendHistory>() != null));
+                DefendHistory history = page.GetComponentInChildren<DefendHistory>();
+                Assert.Contains("Rival Three -40", history.listLabel.text);
+                history.Close();
+                Assert.True(StandIn.Frames(() => page.GetComponentInChildren<DefendHistory>() == null));
+
+                page.Close();
+                FrameLoop.Step(0.02f);
+                Assert.Null(PageManager.GetInstance().CurShowPage);
+            }
+        }
+
+        [Fact]
+        public void ASearchIsRefusedWhenTheVipMinesAreHeldOrThePiecesFallShort()
+        {
+            using (StandIn server = new StandIn())
+            {
+                GumuPage page = OpenGumu(server, 1000);
+                // VIP 0 may hold two mines; the player holds one, so only the pieces stand in the way.
+                StaticData.LoginUserInfo.PiecesMineral = 899;
+                page.Search();
+                Assert.Equal("Not enough mineral pieces", Popup());
+                Assert.False(page.FindClicked);
+
+                StaticData.LoginUserInfo.PiecesMineral = 900;
+                StaticData.mineralData.AllMineral.Add(StaticData.mineralData.AllMineral[0]);
+                page.Search();
+                FrameLoop.Step(0.02f);
+                Assert.Equal("No more defending heroes can be placed", Popup());
+                Assert.False(page.FindClicked);
+            }
+        }
+
+        [Fact]
+        public void LeavingAHeldMineDropsItFromTheList()
+        {
+            using (StandIn server = new StandIn())
+            {
+                GumuPage page = OpenGumu(server, 1000);
+                MineralMap map = page.miningMap.GetComponentInChildren<MineralMap>();
+                map.defendMine.OnLeave();
+                LeaveWarningBox box = page.GetComponentInChildren<LeaveWarningBox>();
+                Assert.Equal("UI_yinbi_little", box.icon.spriteName);
+                Assert.Equal("120", box.labelPick.text);
+                box.Leave();
+                Assert.True(StandIn.Frames(() => StaticData.mineralData.AllMineral.Count == 0 && page.GetComponentInChildren<LeaveWarningBox>() == null));
+                FrameLoop.Step(0.02f);
+                Assert.Null(page.miningMap.GetComponentInChildren<MineralMap>());
+                Assert.Null(GumuPage.currMineralInfo);
+            }
+        }
+    }
+}
