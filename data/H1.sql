@@ -138,3 +138,8 @@ INSERT INTO Dict_Module_Cooling VALUES (0, 'PVP', 600, 10, 'PVP');
 -- Mines (ProductPropId 1 silver, 2 diamonds) and the mines a VIP level may hold at once (prop 87)
 INSERT INTO Dict_Mineral VALUES (1, 'Silver mine', 0, 1, 1, 0.5, 100, 0, 1, 0, 5, 10, 'bg_mine_silver', 600, 1800), (2, 'Diamond mine', 0, 1, 1, 0.1, 20, 0, 2, 0, 10, 5, 'bg_mine_diamond', 600, 1800);
 INSERT INTO Dict_VIP_Auth VALUES (15, 0, 0, 0, 87, 2, ''), (16, 1, 0, 0, 87, 2, ''), (17, 2, 0, 0, 87, 3, '');
+-- More heroes for a full team of five (the PVP defence picker)
+INSERT INTO Dict_Hero VALUES
+	(21, 'Brom', 1, 1, 1, 22, 8, 6, 45, 5, 20, 12, 500, 0.04, 0, 1000, 'A shield bearer', '', 1, 10, 2.0, 2.8, 0.5, 1, 'hero_brom', 0, ''),
+	(22, 'Sela', 2, 2, 1, 10, 20, 10, 30, 10, 10, 10, 350, 0.08, 0, 1000, 'A blade dancer', '', 2, 10, 1.8, 3.2, 0.5, 1, 'hero_sela', 0, ''),
+	(23, 'Tove', 1, 3, 1, 12, 18, 12, 32, 12, 12, 12, 380, 0.06, 0, 1000, 'A spear hunter', '', 2, 10, 1.9, 3.0, 0.5, 1, 'hero_tove', 0, '');
