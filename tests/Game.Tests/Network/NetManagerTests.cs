@@ -22,9 +22,6 @@ namespace Game.Tests.Network
         {
             FrameLoop.Reset();
             GameObject camera = new GameObject("Camera");
-            GameObject mask = new GameObject("NetMask");
-            mask.SetActive(false);
-            Resources.prefabs["UI/Popup/NetMask"] = mask;
             using (StandIn server = new StandIn())
             {
                 NetManager.Instance.InitHttp(server.Url);

@@ -5,30 +5,24 @@ using Xunit;
 
 namespace Game.Tests.UI
 {
-    /// <summary>The boxes built as their prefabs hold them (the prefabs themselves are not in the repository).</summary>
+    /// <summary>The boxes opened from their shipped views through BoxManager, under the object "Camera".</summary>
     public class BoxTests
     {
-        private static UILabel Label(GameObject parent, string name)
+        private static T Opened<T>() where T : Component
         {
-            GameObject go = new GameObject(name);
-            go.transform.parent = parent.transform;
-            return go.AddComponent<UILabel>();
+            return GameObject.Find("Camera").GetComponentInChildren<T>();
         }
 
         [Fact]
         public void OneButtonBoxShowsItsTextAndCallsItsListener()
         {
             FrameLoop.Reset();
-            GameObject box = new GameObject("OneDelMsgBox");
-            box.SetActive(false);
-            MessageBoxDelegateCtrl ctrl = box.AddComponent<MessageBoxDelegateCtrl>();
-            ctrl.m_tip = Label(box, "tip");
-            ctrl.gotoLable = Label(box, "goto");
-            box.SetActive(true);
+            new GameObject("Camera");
             int clicks = 0;
 
-            ctrl.Init("Version check failed", () => clicks++);
-            ctrl.Click();
+            BoxManager.CreateOneDelMsgBox("Version check failed", () => clicks++);
+            MessageBoxDelegateCtrl ctrl = Opened<MessageBoxDelegateCtrl>();
+            ctrl.m_GotoButton.SendMessage("OnClick");
 
             Assert.Equal("OK", ctrl.gotoLable.text);
             Assert.Equal("Version check failed", ctrl.m_tip.text);
@@ -39,15 +33,12 @@ namespace Game.Tests.UI
         public void PopupTextStaysOneSecondThenFadesOutAndGoes()
         {
             FrameLoop.Reset();
-            GameObject box = new GameObject("PopupTextBox");
-            UIPanel panel = box.AddComponent<UIPanel>();
-            TweenAlpha tween = box.AddComponent<TweenAlpha>();
-            tween.enabled = false;
-            PopupTextBox popup = box.AddComponent<PopupTextBox>();
-            tween.SetOnFinished(popup.OnTweenAlphaDone);
-            popup.m_Text = Label(box, "Text").gameObject;
+            new GameObject("Camera");
 
-            popup.Init("Saved");
+            BoxManager.CreatePopupTextBox("Saved");
+            PopupTextBox popup = Opened<PopupTextBox>();
+            GameObject box = popup.gameObject;
+            UIPanel panel = box.GetComponent<UIPanel>();
             Assert.Equal("Saved", popup.m_Text.GetComponent<UILabel>().text);
             FrameLoop.Run(45, 0.02f);
             Assert.Equal(1f, panel.alpha);
@@ -60,34 +51,16 @@ namespace Game.Tests.UI
             Assert.Equal(0f, panel.alpha);
             Assert.True(box == null);
         }
-    
-        /// <summary>The confirm box as its prefab holds it: the message, two buttons and their labels.</summary>
-        internal static MessageBoxWidth2BtnController ConfirmBoxPrefab()
-        {
-            GameObject prefab = new GameObject("MessageBoxWithConfirmAndCancelButton");
-            prefab.SetActive(false);
-            MessageBoxWidth2BtnController ctrl = prefab.AddComponent<MessageBoxWidth2BtnController>();
-            ctrl.m_MessageLabel = Label(prefab, "Message");
-            ctrl.m_LeftButton = new GameObject("Left");
-            ctrl.m_LeftButton.transform.parent = prefab.transform;
-            ctrl.m_RightButton = new GameObject("Right");
-            ctrl.m_RightButton.transform.parent = prefab.transform;
-            ctrl.m_LeftButtonLabel = Label(ctrl.m_LeftButton, "Label");
-            ctrl.m_RightButtonLabel = Label(ctrl.m_RightButton, "Label");
-            Resources.prefabs["UI/Popup/MessageBoxWithConfirmAndCancelButton"] = prefab;
-            return ctrl;
-        }
 
         [Fact]
         public void ConfirmBoxCallsBackTrueOnConfirmAndFalseOnCancel()
         {
             FrameLoop.Reset();
             new GameObject("Camera");
-            ConfirmBoxPrefab();
             List<bool> answers = new List<bool>();
 
             BoxManager.CreateMessageBoxWithCofirmAndCancelButton("Leave the guild?", answers.Add);
-            MessageBoxWidth2BtnController box = GameObject.Find("Camera").GetComponentInChildren<MessageBoxWidth2BtnController>();
+            MessageBoxWidth2BtnController box = Opened<MessageBoxWidth2BtnController>();
             Assert.Equal("Leave the guild?", box.m_MessageLabel.text);
             Assert.Equal("OK", box.m_LeftButtonLabel.text);
             box.m_LeftButton.SendMessage("OnClick");
@@ -100,11 +73,11 @@ namespace Game.Tests.UI
         public void ReversedConfirmBoxConfirmsOnTheRightButton()
         {
             FrameLoop.Reset();
-            MessageBoxWidth2BtnController box = ConfirmBoxPrefab();
-            box.gameObject.SetActive(true);
+            new GameObject("Camera");
             List<bool> answers = new List<bool>();
 
-            box.Init("Buy?", "Buy", "Later", true, answers.Add);
+            BoxManager.CreateMessageBoxWithCofirmAndCancelButton("Buy?", "Buy", "Later", true, answers.Add);
+            MessageBoxWidth2BtnController box = Opened<MessageBoxWidth2BtnController>();
             box.m_RightButton.SendMessage("OnClick");
 
             Assert.Equal("Later", box.m_LeftButtonLabel.text);
