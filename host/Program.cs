@@ -95,7 +95,7 @@ namespace Host
         }
 
         /// <summary>What the game's scene holds: the manager object, the UI root with its camera, the login.</summary>
-        private static void BuildScene()
+        public static void BuildScene()
         {
             GameObject uiRoot = new GameObject("UI Root");
             uiRoot.AddComponent<UIRoot>();

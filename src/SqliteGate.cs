@@ -20,6 +20,7 @@ public static class SqliteGate
                 db = new SQLiteDB();
             }
             db.Open(path);
+            Debug.Log("database opened: " + path);
             dbPath = path;
         }
         return db;

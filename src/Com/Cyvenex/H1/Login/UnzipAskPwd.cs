@@ -70,6 +70,7 @@ namespace Com.Cyvenex.H1.Login
             // there. If the asset is missing, db is null and this throws.
             TextAsset db = Resources.Load<TextAsset>("DB/H1");
             File.WriteAllBytes(m_unzipControl.m_sPersistentFullPathSqlite, db.bytes);
+            Debug.Log("DB/H1 copied to " + m_unzipControl.m_sPersistentFullPathSqlite);
             // Releases the asset's bytes once they are on disk.
             Resources.UnloadAsset(db);
             m_bGetLocalFile = true;

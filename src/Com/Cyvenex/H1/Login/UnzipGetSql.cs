@@ -53,6 +53,7 @@ namespace Com.Cyvenex.H1.Login
             if (LoginManager.Instance.UnzipFile(m_unzipControl.m_sPersistentFullPathSqlite, m_unzipControl.m_sPersistentFullPathDir, Application.persistentDataPath))
             {
                 File.Delete(m_unzipControl.m_sPersistentFullPathSqlite);
+                Debug.Log("database unpacked to " + m_unzipControl.m_sPersistentFullPathDir);
                 m_bUnzipDone = true;
             }
             else

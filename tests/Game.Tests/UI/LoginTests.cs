@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Com.Cyvenex.H1.Communication;
+using Com.Cyvenex.H1.Login;
+using Game.Tests.Network;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests.UI
+{
+    /// <summary>The start as the host makes it: the shipped login view against the server stand-in, a new player.</summary>
+    public class LoginTests
+    {
+        private static GameObject StartGame(StandIn server)
+        {
+            FrameLoop.Reset();
+            Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "h1-login-" + Guid.NewGuid().ToString("N"));
+            LoginManager.CleanLoginAccount();
+            LoginManager.Reset();
+            StaticData.sendAddress = StaticData.url = StaticData.httpURL = server.Url;
+            Host.Program.BuildScene();
+            GameObject login = GameObject.Find("UI Root/LoginMain");
+            Assert.True(StandIn.Frames(() => GameObject.Find("UI Root/LoginMain/LoginType") != null));
+            return login;
+        }
+
+        private static void Click(string path)
+        {
+            GameObject button = GameObject.Find(path);
+            Assert.True(button != null, path);
+            button.SendMessage("OnClick");
+        }
+
+        [Fact]
+        public void ANewPlayerRegistersChoosesAZoneAndReachesTheTown()
+        {
+            using (StandIn server = new StandIn())
+            {
+                StartGame(server);
+                Assert.True(File.Exists(Application.persistentDataPath + "/H1"));
+                Click("UI Root/LoginMain/LoginType/AccountLogin");
+                Assert.True(StandIn.Frames(() => GameObject.Find("UI Root/LoginMain/Login") != null));
+                GameObject.Find("UI Root/LoginMain/Login/Account").GetComponent<UIInput>().value = "alice";
+                GameObject.Find("UI Root/LoginMain/Login/Password").GetComponent<UIInput>().value = "secret";
+                Click("UI Root/LoginMain/Login/Register");
+                Assert.True(StandIn.Frames(() => GameObject.Find("UI Root/LoginMain/Main") != null));
+                Assert.Equal("Zone 2", GameObject.Find("UI Root/LoginMain/Main/Name").GetComponent<UILabel>().text);
+
+                Click("UI Root/LoginMain/Main/SelectServer");
+                Assert.True(StandIn.Frames(() => GameObject.Find("UI Root/LoginMain/ServerList/Grid/1") != null));
+                Click("UI Root/LoginMain/ServerList/Grid/1");
+                Assert.True(StandIn.Frames(() => GameObject.Find("UI Root/LoginMain/Main") != null));
+                Assert.Equal("Zone 1", GameObject.Find("UI Root/LoginMain/Main/Name").GetComponent<UILabel>().text);
+                Click("UI Root/LoginMain/Main/Begin");
+                global::UI.PageManager pages = GameObject.Find("ManagerController").GetComponent<global::UI.PageManager>();
+                Assert.True(StandIn.Frames(() => pages.CurShowPage != null));
+                TickKit.canTick = false;
+
+                Assert.Equal("Town", pages.CurShowPage.name);
+                Assert.True(GameObject.Find("UI Root/LoginMain") == null);
+                Assert.Equal(1, LoginManager.GetLastLoginServerID());
+                Assert.Equal("Player", StaticData.LoginUserInfo.name);
+                Assert.Equal(5000, StaticData.LoginUserInfo.localMoney);
+            }
+        }
+
+        [Fact]
+        public void AnEmptyAccountOrPasswordIsRefusedWithItsBox()
+        {
+            using (StandIn server = new StandIn())
+            {
+                StartGame(server);
+                Click("UI Root/LoginMain/LoginType/AccountLogin");
+                Assert.True(StandIn.Frames(() => GameObject.Find("UI Root/LoginMain/Login") != null));
+                GameObject.Find("UI Root/LoginMain/Login/Account").GetComponent<UIInput>().value = "alice";
+                Click("UI Root/LoginMain/Login/Login");
+                FrameLoop.Run(10, 0.02f);
+
+                Assert.Equal("登录账号密码不能为空", GameObject.Find("UI Root/Camera/MessageBox/Message").GetComponent<UILabel>().text);
+                Assert.True(GameObject.Find("UI Root/LoginMain/Login") != null);
+                Assert.Equal(-1L, LoginManager.GetAccountID());
+            }
+        }
+
+        [Fact]
+        public void ZonesAreNumberedByIdListedNewFirstAndTheLastOneChosen()
+        {
+            PlayerPrefs.SetInt("KEY_LASTSERVER", 0);
+            LoginManager.Reset();
+            LoginManager.SaveLastLoginServerID(5);
+            SCAskZoneList reply = new SCAskZoneList { zoneInfos = new List<ConfigZone>() };
+            foreach (int id in new[] { 9, 5, 2, 7 })
+            {
+                reply.zoneInfos.Add(new ConfigZone { ZoneId = id, ZoneName = "Zone " + id, IsNew = id == 2 });
+            }
+
+            LoginManager.Instance.InitConfigZoneList(reply);
+
+            List<Com.Cyvenex.H1.DbModel.ConfigZone> zones = LoginManager.Instance.mlstCZList;
+            Assert.Equal(new[] { 2, 9, 7, 5 }, zones.ConvertAll(z => z.ZoneId));
+            Assert.Equal(new[] { 1, 4, 3, 2 }, zones.ConvertAll(z => z.serverNO.Value));
+            Assert.Equal(5, LoginManager.Instance.mLastServer.ZoneId);
+
+            LoginManager.Reset();
+            LoginManager.SaveLastLoginServerID(4);
+            LoginManager.Instance.InitConfigZoneList(reply);
+            Assert.Equal(2, LoginManager.Instance.mLastServer.ZoneId);
+        }
+    }
+}
