@@ -34,60 +34,60 @@ public class BagItemCell : CellBase
     {
         // These are read before the displayed count is clamped, so ItemCount keeps the real
         // amount.
-        m_nChangeNum = uiequip.m_iChangeNum;
-        m_nItemCount = uiequip.m_iNum;
+        m_nChangeNum = uiequip.id;
+        m_nItemCount = uiequip.count;
         m_eGoodType = iGoodType;
         //设置显示数量
-        uiequip.m_iNum = UnityEngine.Mathf.Clamp(uiequip.m_iNum, uiequip.m_iNum, 999);
+        uiequip.count = UnityEngine.Mathf.Clamp(uiequip.count, uiequip.count, 999);
         // A single item shows no number.
-        string sCount = uiequip.m_iNum == 1 ? string.Empty : uiequip.m_iNum + string.Empty;
+        string sCount = uiequip.count == 1 ? string.Empty : uiequip.count + string.Empty;
         //设置显示颜色
         string bgcolor = COLOR_NAME;
         bool isShowUpGradeArrow = false;
         //是否显示上浮箭头
-        if (uiequip.m_eEquipmentType == EquipmentType.ROULEAU_FRAGMEN || uiequip.m_eEquipmentType == EquipmentType.EQUIP_FRAGMEN)
+        if (uiequip.type == EquipmentType.ROULEAU_FRAGMEN || uiequip.type == EquipmentType.EQUIP_FRAGMEN)
         {
             // The upgrade arrow is shown when the held count, after capping, reaches the number of
             // fragments needed for the item they combine into.
-            var curGoodList = Com.Cyvenex.H1.Blo.DictGoodsBlo.GetGoodsByClipID(uiequip.m_iChangeNum);
+            var curGoodList = Com.Cyvenex.H1.Blo.DictGoodsBlo.GetGoodsByClipID(uiequip.id);
             if (curGoodList.Count != 0)
             {
-                int tNum = Com.Cyvenex.H1.Blo.DictGoodsBlo.GetGoodsNeedClipCount(uiequip.m_iChangeNum);
-                if (tNum <= uiequip.m_iNum)
+                int tNum = Com.Cyvenex.H1.Blo.DictGoodsBlo.GetGoodsNeedClipCount(uiequip.id);
+                if (tNum <= uiequip.count)
                 {
                     isShowUpGradeArrow = true;
                 }
             }
             bgcolor = COLOR_NAME_FRAGMENT;
-            base.Init(bgcolor + (int)uiequip.m_shColor, uiequip.m_strIconPath,  sCount, false, isShowUpGradeArrow);
+            base.Init(bgcolor + (int)uiequip.quality, uiequip.icon,  sCount, false, isShowUpGradeArrow);
         }
-        else if (uiequip.m_eEquipmentType == EquipmentType.SOUL_STONE)
+        else if (uiequip.type == EquipmentType.SOUL_STONE)
         {
             bgcolor = COLOR_NAME_SOUL_STONE;
-            base.Init(bgcolor, uiequip.m_strIconPath, sCount, false, isShowUpGradeArrow);
+            base.Init(bgcolor, uiequip.icon, sCount, false, isShowUpGradeArrow);
             m_cornerIcon.gameObject.SetActive(true);
-            m_cornerIcon.spriteName = uiequip.m_strIconPath;
+            m_cornerIcon.spriteName = uiequip.icon;
             // Fixed depth for the corner icon.
             m_cornerIcon.depth = 201;
         }
         else
         {
-            base.Init(bgcolor + (int)uiequip.m_shColor, uiequip.m_strIconPath,  sCount, false, isShowUpGradeArrow);
+            base.Init(bgcolor + (int)uiequip.quality, uiequip.icon,  sCount, false, isShowUpGradeArrow);
         }
 
-        string keyStr = ((long)(m_lCellKey - uiequip.m_iCellID)) + string.Empty;
+        string keyStr = ((long)(m_lCellKey - uiequip.id)) + string.Empty;
         if (iGoodType == BagList.GoodsType.CLIP)
         {
             // For fragments, a "0" prefix puts cells that are ready to combine before the "1"
             // cells when sorted by name.
             if (isShowUpGradeArrow)
-                gameObject.name = "0" + keyStr + "[" + uiequip.m_strIconPath + "]";
+                gameObject.name = "0" + keyStr + "[" + uiequip.icon + "]";
             else
-                gameObject.name = "1" + keyStr + "[" + uiequip.m_strIconPath + "]";
+                gameObject.name = "1" + keyStr + "[" + uiequip.icon + "]";
         }
         else
         {
-            gameObject.name = keyStr + "[" + uiequip.m_strIconPath + "]";
+            gameObject.name = keyStr + "[" + uiequip.icon + "]";
         }
         m_uiEquip = uiequip;
     }

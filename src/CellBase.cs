@@ -16,4 +16,8 @@ public class CellBase : ItemIcon
         set { m_nInitialize = value; }
     }
 
+    /// <summary>
+    /// The small icon in the cell's corner (a soul stone's hero).
+    /// </summary>
+    public UISprite m_cornerIcon;
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -59,5 +60,53 @@ public class SimpleGrid : MonoBehaviour
 	{
 		pressed = isPressed;
 		lastPoint = point;
+	}
+
+	public float cellWidth = 100f;
+
+	public float cellHeight = 100f;
+
+	/// <summary>
+	/// Cells in a row; 0 puts them all in one row.
+	/// </summary>
+	public int maxPerLine;
+
+	/// <summary>
+	/// The rows laid out, in their order.
+	/// </summary>
+	public List<GameObject> m_grid = new List<GameObject>();
+
+	/// <summary>
+	/// Puts the object under the grid and at the end of its rows (once).
+	/// </summary>
+	public void AddChild(GameObject go)
+	{
+		go.transform.parent = transform;
+		if (!m_grid.Contains(go))
+		{
+			m_grid.Add(go);
+		}
+	}
+
+	/// <summary>
+	/// Orders the rows by their objects' names and lays them all out.
+	/// </summary>
+	public void Reposition()
+	{
+		m_grid.Sort((a, b) => string.CompareOrdinal(a.name, b.name));
+		Reposition(0);
+	}
+
+	/// <summary>
+	/// Lays out the rows from that index on, each in its cell; the rows before it stay.
+	/// </summary>
+	public void Reposition(int fromIndex)
+	{
+		for (int i = Mathf.Max(fromIndex, 0); i < m_grid.Count; i++)
+		{
+			int x = maxPerLine > 0 ? i % maxPerLine : i;
+			int y = maxPerLine > 0 ? i / maxPerLine : 0;
+			m_grid[i].transform.localPosition = new Vector3(cellWidth * x, -cellHeight * y, 0f);
+		}
 	}
 }

@@ -234,4 +234,12 @@ public class StaticData
 			extendProps[prop.PropId] = prop;
 		}
 	}
+
+	//预加载的资源个数（预加载时累加）
+	public static int preLoadResourceCount;
+	//装备刷新标记，-1为无
+	public static int isAdvEqRefresh = -1;
+	public static int eqEQLvUp = -1;
+	//背包页最近一次列出的物品
+	public static List<UIEquipment> currentEquipments = new List<UIEquipment>();
 }

@@ -51,7 +51,7 @@ namespace UI
         /// </summary>
         private bool isFragmen ( UIEquipment x )
         {
-            return ( x.equipmentType == EquipmentType.EQUIP_FRAGMEN || x.equipmentType == EquipmentType.ROULEAU_FRAGMEN ) ;
+            return ( x.type == EquipmentType.EQUIP_FRAGMEN || x.type == EquipmentType.ROULEAU_FRAGMEN ) ;
         }
 
         /// <summary>
@@ -66,13 +66,13 @@ namespace UI
                 t.depth = d ;
                 if ( first )
                 {
-                    t.Value = true ;
+                    t.value = true ;
                     first = false ;
                     t.force = true ;
                 }
                 else
                 {
-                    t.Value = false ;
+                    t.value = false ;
                     t.force = false ;
                 }
             }
@@ -163,7 +163,7 @@ namespace UI
             {
                 currentEquipment = UIEquipment . GetEquipById ( int . Parse ( optionParams [ "currentGoods" ] ) ) ;
 
-                if ( currentEquipment . Count != 0 )
+                if ( currentEquipment . count != 0 )
                 {
                     var introduce = Introduce . GetComponent < Introduce > ( ) ;
                     introduce . Init ( currentEquipment ) ;
@@ -188,7 +188,7 @@ namespace UI
             optionParams [ "GoodsCategory" ] = "" + (int)currentPackage ;
 
             if ( currentEquipment != null )
-                optionParams [ "currentGoods" ] = "" + currentEquipment . GoodsID ;
+                optionParams [ "currentGoods" ] = "" + currentEquipment . id ;
         }
 
         public override void DoReopen ( )
@@ -232,9 +232,9 @@ namespace UI
         /// </summary>
         private void DisplayPacketCell ( UIEquipment equip )
         {
-            if ( m_goodsItems . ContainsKey ( equip.GoodsID ) )
+            if ( m_goodsItems . ContainsKey ( equip.id ) )
             {
-                GoodsGameObject zVGoodsGameObject = m_goodsItems [ equip.GoodsID ] ;
+                GoodsGameObject zVGoodsGameObject = m_goodsItems [ equip.id ] ;
                 zVGoodsGameObject . gameObject . GetComponent < BagItemCell > ( ) . Init ( equip , currentGoodsType ) ;
                 zVGoodsGameObject . equipment = equip ;
                 if ( !zVGoodsGameObject . gameObject . activeSelf )
@@ -244,7 +244,7 @@ namespace UI
             else
             {
                 StaticPool itemPool = StaticPool . GetPool ( "EquipmentPool" ) ;
-                var obj = itemPool . Pop ( equip.GoodsID ) . GetComponent < BagItemCell > ( ) ;
+                var obj = itemPool . Pop ( equip.id ) . GetComponent < BagItemCell > ( ) ;
                 var onClick = obj.gameObject.GetComponent < UIEventTrigger > ( ) ;
                 // Pooled cells may still carry handlers from an earlier use, so they are cleared
                 // before this page's click handler is added.
@@ -252,7 +252,7 @@ namespace UI
                 EventDelegate . Add ( onClick . onClick , ( ) => { OnClick ( obj . gameObject ) ; } ) ;
                 obj . ModifCell ( equip , currentGoodsType ) ;
                 obj . gameObject . SetActive ( true ) ;
-                m_goodsItems . Add ( equip.GoodsID , new GoodsGameObject ( equip , obj.gameObject ) ) ;
+                m_goodsItems . Add ( equip.id , new GoodsGameObject ( equip , obj.gameObject ) ) ;
                 grid . AddChild ( obj . gameObject ) ;
             }
         }
@@ -263,7 +263,7 @@ namespace UI
         /// </summary>
         private void SubDeleteItem ( GameObject copy )
         {
-            grid . childs . Remove ( copy ) ;
+            grid . m_grid . Remove ( copy ) ;
             grid . Reposition ( ) ;
             copy . SetActive ( false ) ;
         }
@@ -281,8 +281,8 @@ namespace UI
             }
 
             // Throws if the GoodsID is no longer a key in StaticData.Equipments.
-            currentEquipment = StaticData . Equipments [ currentEquipment.GoodsID ] ;
-            if ( currentEquipment . Count > 0 )
+            currentEquipment = StaticData . Goods [ currentEquipment.id ] ;
+            if ( currentEquipment . count > 0 )
             {
                 var introduce = Introduce . GetComponent < Introduce > ( ) ;
                 if ( !Introduce . activeSelf )
@@ -294,21 +294,21 @@ namespace UI
 
                 var countLab = currentBagItem . GetComponentInChildren < UILabel > ( ) ;
                 // This branch runs only when Count > 0, so the empty-text case cannot happen here.
-                if ( currentEquipment . Count == 0 )
+                if ( currentEquipment . count == 0 )
                     countLab . text = string . Empty ;
                 else
-                    countLab . text = currentEquipment . Count + string . Empty ;
+                    countLab . text = currentEquipment . count + string . Empty ;
 
-                m_goodsItems [ currentEquipment.GoodsID ] . gameObject . GetComponent < BagItemCell > ( ) . ModifCell ( currentEquipment , currentGoodsType ) ;
+                m_goodsItems [ currentEquipment.id ] . gameObject . GetComponent < BagItemCell > ( ) . ModifCell ( currentEquipment , currentGoodsType ) ;
             }
             else
             {
                 Introduce . GetComponent < Introduce > ( ) . Close ( ) ;
                 var countLab = currentBagItem . GetComponentInChildren < UILabel > ( ) ;
-                countLab . text = currentEquipment . Count + string . Empty ;
+                countLab . text = currentEquipment . count + string . Empty ;
                 // Index is read before SubDeleteItem removes the cell. -1 means the cell was not
                 // in the grid.
-                int index = grid . childs . IndexOf ( currentBagItem );
+                int index = grid . m_grid . IndexOf ( currentBagItem );
                 SubDeleteItem ( currentBagItem ) ;
                 if ( index != -1 )
                     grid . Reposition ( index );
@@ -318,9 +318,9 @@ namespace UI
 
         private void HidePacketCell ( UIEquipment equip )
         {
-            if ( m_goodsItems . ContainsKey ( equip.GoodsID ) )
+            if ( m_goodsItems . ContainsKey ( equip.id ) )
             {
-                m_goodsItems [ equip.GoodsID ] . gameObject . SetActive ( false ) ;
+                m_goodsItems [ equip.id ] . gameObject . SetActive ( false ) ;
             }
         }
 
@@ -332,7 +332,7 @@ namespace UI
         private void ShowIntroduce ( GameObject clickItem )
         {
             var cell = clickItem.GetComponent < BagItemCell > ( ) ;
-            currentEquipment = cell . MakeCell ;
+            currentEquipment = cell . m_uiEquip ;
 
             var introduce = Introduce . GetComponent < Introduce > ( ) ;
             introduce . Init ( currentEquipment ) ;
@@ -347,7 +347,7 @@ namespace UI
 
         public void OpenFieldGuide ( )
         {
-            currentpage . OpenPage ( "FieldGuide" , string . Empty );
+            pageManager . OpenPage ( "FieldGuide" , string . Empty );
         }
 
         /// <summary>
@@ -369,7 +369,7 @@ namespace UI
         {
             foreach ( var obj in m_goodsItems . Values )
             {
-                grid . childs . Remove ( obj.gameObject ) ;
+                grid . m_grid . Remove ( obj.gameObject ) ;
                 obj . gameObject . SetActive ( false ) ;
             }
             grid . Reposition ( ) ;
@@ -395,12 +395,12 @@ namespace UI
         private IEnumerator _ReFillData ( GoodsCategory GoodType )
         {
             int
-                currentEquipId = currentEquipment == null ? 0 : currentEquipment . GoodsID ;
+                currentEquipId = currentEquipment == null ? 0 : currentEquipment . id ;
 
-            foreach ( UIEquipment equip in StaticData . Equipments . Values )
+            foreach ( UIEquipment equip in StaticData . Goods )
             {
                 // ALL lets every type through, while other categories need equip.type to match.
-                if ( ( GoodType != GoodsCategory.ALL && equip.type != GoodType ) || ( equip . Count == 0 ) )
+                if ( ( GoodType != GoodsCategory.ALL && (GoodsCategory)equip.type != GoodType ) || ( equip . count == 0 ) )
                     continue ;
 
                 DisplayPacketCell ( equip ) ;

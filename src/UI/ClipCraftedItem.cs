@@ -6,6 +6,7 @@ using System.Collections ;
 using System.Collections.Generic ;
 using Com.Cyvenex.H1.Blo ;
 using Com.Cyvenex.H1.Communication ;
+using Com.Game.Module.Widget ;
 
 
 namespace UI
@@ -78,45 +79,45 @@ namespace UI
         {
             InitLanguage ( ) ;
             int id = int . Parse ( optionParams [ "id" ] ) ;
-            currentEquip = StaticData . Equipments[ id ] ;
+            currentEquip = StaticData . Goods[ id ] ;
 
-            var equips = DictGoodsBlo . GetGoodsByClipID ( currentEquip . GoodsID ) ;
+            var equips = DictGoodsBlo . GetGoodsByClipID ( currentEquip . id ) ;
             // Only the first weapon made from this fragment is used. If there is none, the indexer
             // throws.
             currentWeaponEquip = new UIEquipment ( equips[0] ) ;
 
-            weaponBox . spriteName = weaponPrefix + (int)currentWeaponEquip.category ;
-            weaponIcon . spriteName = currentWeaponEquip . iconPath ;
+            weaponBox . spriteName = weaponPrefix + (int)currentWeaponEquip.quality ;
+            weaponIcon . spriteName = currentWeaponEquip . icon ;
 
-            clipBox . spriteName = clipPrefix + (int)currentEquip.category ;
-            clipIcon . spriteName = currentEquip . iconPath ;
+            clipBox . spriteName = clipPrefix + (int)currentEquip.quality ;
+            clipIcon . spriteName = currentEquip . icon ;
 
-            武器Name . text = 武器属性 + currentWeaponEquip . Name ;
+            武器Name . text = 武器属性 + currentWeaponEquip . name ;
 
-            武器描述 . text = currentWeaponEquip . Name ;
+            武器描述 . text = currentWeaponEquip . name ;
 
-            needCount = DictGoodsBlo . GetGoodsNeedClipCount ( currentEquip . GoodsID ) ;
+            needCount = DictGoodsBlo . GetGoodsNeedClipCount ( currentEquip . id ) ;
 
-            碎片Count . text = "[000000]" + currentEquip . Count + "/" + needCount ;
+            碎片Count . text = "[000000]" + currentEquip . count + "/" + needCount ;
 
-            消费 . text = currentWeaponEquip . Price + string . Empty ;
+            消费 . text = currentWeaponEquip . composeValue + string . Empty ;
             // Enough fragments and money gives the craft label. Enough money only gives the
             // short-fragment label with the owned count in red. Too little money gives the top-up
             // label and a red price.
-            if ( currentEquip . Count >= needCount && StaticData . characterInfo . GetMoney ( ) >= currentWeaponEquip . Price )
+            if ( currentEquip . count >= needCount && StaticData . LoginUserInfo . GetMoney ( ) >= currentWeaponEquip . composeValue )
             {
                 cmdSubmit . text = 合成状态1 ;
-                碎片Count . text = "[000000]" + currentEquip.Count + "/" + needCount ;
+                碎片Count . text = "[000000]" + currentEquip.count + "/" + needCount ;
             }
-            else if ( StaticData . characterInfo . GetMoney ( ) >= currentWeaponEquip . Price )
+            else if ( StaticData . LoginUserInfo . GetMoney ( ) >= currentWeaponEquip . composeValue )
             {
                 cmdSubmit . text = 合成状态2 ;
-                碎片Count . text = "[880000]" + currentEquip.Count + "[000000]/" + needCount ;
+                碎片Count . text = "[880000]" + currentEquip.count + "[000000]/" + needCount ;
             }
             else
             {
                 cmdSubmit . text = 及时充值 ;
-                消费 . text = "[990909]" + currentWeaponEquip.Price + "[-]" ;
+                消费 . text = "[990909]" + currentWeaponEquip.composeValue + "[-]" ;
             }
         }
 
@@ -199,8 +200,8 @@ namespace UI
             if ( cmdSubmit . text != 合成状态1 )
                 return ;
             CSGoodsCompound cs = new CSGoodsCompound ( ) ;
-            cs . goodsID = currentWeaponEquip . GoodsID ;
-            NetManager . netManager . SendHttp ( 10016 , cs , NetCallback , true ) ;
+            cs . goodsID = currentWeaponEquip . id ;
+            NetManager . Instance . SendHttp ( 10016 , cs , NetCallback , true ) ;
         }
 
         private IEnumerator _WaitForHide ( )
@@ -212,7 +213,7 @@ namespace UI
         public void OnCraftedSuccess ( )
         {
             var craftedSuccesss = Instantiate ( craftedSuccess ) as CraftedSuccess ;
-            craftedSuccesss . transform . parent = currentpage . gameObject . transform ;
+            craftedSuccesss . transform . parent = pageManager . gameObject . transform ;
             craftedSuccesss . gameObject . transform . localPosition = Vector3 . zero ;
             craftedSuccesss . gameObject . transform . localScale = Vector3 . one ;
             craftedSuccesss . gameObject . SetActive ( true ) ;
@@ -228,8 +229,8 @@ namespace UI
             {
                 var temp = new Dictionary < int , int > ( ) ;
 
-                temp[currentEquip.GoodsID] = - needCount ;
-                temp[currentWeaponEquip.GoodsID] = 1 ;
+                temp[currentEquip.id] = - needCount ;
+                temp[currentWeaponEquip.id] = 1 ;
 
                 StaticData . AddEquipment ( temp ) ;
 
@@ -238,25 +239,25 @@ namespace UI
 
                 // Here the label is rebuilt before SubMoney runs, so the money check still uses
                 // the balance from before the craft.
-                if ( currentEquip . Count >= needCount && StaticData . characterInfo . GetMoney ( ) >= currentWeaponEquip . Price )
+                if ( currentEquip . count >= needCount && StaticData . LoginUserInfo . GetMoney ( ) >= currentWeaponEquip . composeValue )
                 {
                     cmdSubmit . text = 合成状态1 ;
-                    碎片Count . text = "[000000]" + currentEquip.Count + "/" + needCount ;
+                    碎片Count . text = "[000000]" + currentEquip.count + "/" + needCount ;
                 }
-                else if ( StaticData . characterInfo . GetMoney ( ) >= currentWeaponEquip . Price )
+                else if ( StaticData . LoginUserInfo . GetMoney ( ) >= currentWeaponEquip . composeValue )
                 {
                     cmdSubmit . text = 合成状态2 ;
-                    碎片Count . text = "[880000]" + currentEquip.Count + "[000000]/" + needCount ;
+                    碎片Count . text = "[880000]" + currentEquip.count + "[000000]/" + needCount ;
                 }
                 else
                 {
                     cmdSubmit . text = 及时充值 ;
-                    消费 . text = "[990909]" + currentWeaponEquip.Price + "[-]" ;
+                    消费 . text = "[990909]" + currentWeaponEquip.composeValue + "[-]" ;
                 }
 
                 // Overwrites the red price that the top-up branch may have just set.
-                消费 . text = currentWeaponEquip . Price + string . Empty ;
-                StaticData . characterInfo . SubMoney ( currentWeaponEquip . Price ) ;
+                消费 . text = currentWeaponEquip . composeValue + string . Empty ;
+                StaticData . LoginUserInfo . SubMoney ( currentWeaponEquip . composeValue ) ;
                 OnCraftedSuccess ( ) ;
                 OnClickClose ( ) ;
             }

@@ -55,8 +55,8 @@ namespace UI
         public void Init(UIEquipment equip, bool CanPress, bool numShow, int NowNum, int ConsumeNum)
         {
             this.mEquip = equip;
-            this.mHeadIcon.spriteName = equip.iconName;
-            this.mBgSpr.spriteName = equip.bgName;
+            this.m_icon.spriteName = equip.icon;
+            this.mBgSpr.spriteName = equip.FrameSprite;
             // Both the scale effect and the collider are toggled, so a disabled icon neither
             // animates nor takes clicks.
             if (!CanPress)

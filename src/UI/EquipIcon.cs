@@ -29,12 +29,12 @@ namespace UI
 			if (isPressed)
 			{
 				is_Show = true;
-				DescManager.Instance.CallItemDesc(base.gameObject.transform, new Vector3(0f, -20f, 0f), UIEquipment.GetEquipById(ID));
+				DescManager.instance.CallItemDesc(base.gameObject.transform, new Vector3(0f, -20f, 0f), UIEquipment.GetEquipById(ID));
 			}
 			else
 			{
 				is_Show = false;
-				DescManager.Instance.HideDesc();
+				DescManager.instance.HideDesc();
 			}
 		}
 

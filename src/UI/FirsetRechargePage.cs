@@ -101,7 +101,7 @@ namespace UI
                 if (m_lstFirstChargeData[i].classId == 2)
                 {
                     UIEquipment equip = UIEquipment.GetEquipById(m_lstFirstChargeData[i].objId);
-                    if(equip.m_eEquipmentType == EquipmentType.SOUL_STONE)
+                    if(equip.type == EquipmentType.SOUL_STONE)
                     {
                         List<UIHero> data = UIHero.GetAllHeroData();
                         foreach (UIHero hero in data)
@@ -110,7 +110,7 @@ namespace UI
                             // later match overwrites heroId.
                             if (hero.m_iEquipID == m_lstFirstChargeData[i].objId)
                             {
-                                heroId = hero.m_iID;
+                                heroId = hero.heroId;
                                 break;
                             }
                         }
@@ -155,31 +155,31 @@ namespace UI
                 nameInit.Add("xingzou");
                 nameInit.Add("dazhao");
                 nameInit.Add("qingzhu");
-                m_heroDisplay.GetComponent<HeroDisplay>().Init(heroId, UIHero.GetHeroById(heroId).m_iHeroStatueID, nameInit);
+                m_heroDisplay.GetComponent<HeroDisplay>().Init(heroId, UIHero.GetHeroById(heroId).prefabID, nameInit);
 
-                List<DictHeroSkill> skill = DictHeroSkillBlo.GetAll(heroId.ToString());
+                List<Com.Cyvenex.H1.DbModel.DictHeroSkill> skill = DictHeroSkillBlo.GetAll(heroId.ToString());
                 foreach (var item in skill)
                 {
                     // Skill types 0, 2, 3 and 4 map to icon slots 0 to 3; other types are ignored.
                     // m_skillIconList must hold at least four entries.
-                    if (item.type == 0)
+                    if (item.SCId == 0)
                     {
-                        m_skillIconList[0].GetComponent<UISprite>().spriteName = item.icon;
+                        m_skillIconList[0].GetComponent<UISprite>().spriteName = item.SkillImage;
                     }
-                    else if (item.type == 2)
+                    else if (item.SCId == 2)
                     {
-                        m_skillIconList[1].GetComponent<UISprite>().spriteName = item.icon;
+                        m_skillIconList[1].GetComponent<UISprite>().spriteName = item.SkillImage;
                     }
-                    else if (item.type == 3)
+                    else if (item.SCId == 3)
                     {
-                        m_skillIconList[2].GetComponent<UISprite>().spriteName = item.icon;
+                        m_skillIconList[2].GetComponent<UISprite>().spriteName = item.SkillImage;
                     }
-                    else if (item.type == 4)
+                    else if (item.SCId == 4)
                     {
-                        m_skillIconList[3].GetComponent<UISprite>().spriteName = item.icon;
+                        m_skillIconList[3].GetComponent<UISprite>().spriteName = item.SkillImage;
                     }
                 }
-                m_HeroName.GetComponent<UILabel>().text = UIHero.GetHeroById(heroId).m_strHeroName;
+                m_HeroName.GetComponent<UILabel>().text = UIHero.GetHeroById(heroId).HeroName;
                 // Compared with 0 instead of a named value; AGILITY and INTELLIGENCE get their own
                 // sprites, and any other value keeps the old sprite.
                 if (UIHero.GetHeroById(heroId).m_eBigProperty == 0)

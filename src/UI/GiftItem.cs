@@ -65,15 +65,15 @@ namespace UI
             else if (level.classId == 2)
             {
                 UIEquipment item = UIEquipment.GetEquipById(level.objId);
-                if (item.m_eEquipmentType == EquipmentType.SOUL_STONE)
+                if (item.type == EquipmentType.SOUL_STONE)
                 {
 
                     createobj = Instantiate(heroIconPrefab) as GameObject;
                     createobj.transform.parent = transform;
                     createobj.transform.localPosition = new Vector3(-108f, 0, 0);
                     createobj.transform.localScale = Vector3.one;
-                    createobj.GetComponent<PresentIcon>().InitIcon(item.m_strIconName, item.m_strIconPath, level.valNum, item.m_strItemName);
-                    Level.text = item.m_strItemName + "x" + level.valNum;
+                    createobj.GetComponent<PresentIcon>().InitIcon(item.FrameSprite, item.icon, level.valNum, item.name);
+                    Level.text = item.name + "x" + level.valNum;
                     desc.text = level.descName;
                 }
                 else
@@ -82,8 +82,8 @@ namespace UI
                     createobj.transform.parent = transform;
                     createobj.transform.localPosition = new Vector3(-108f, 0, 0);
                     createobj.transform.localScale = Vector3.one;
-                    createobj.GetComponent<PresentIcon>().InitIcon(item.m_strIconName, item.m_strIconPath, level.valNum, item.m_strItemName);
-                    Level.text = item.m_strItemName + "x" + level.valNum;
+                    createobj.GetComponent<PresentIcon>().InitIcon(item.FrameSprite, item.icon, level.valNum, item.name);
+                    Level.text = item.name + "x" + level.valNum;
                     desc.text = level.descName;
                 }
 

@@ -28,11 +28,11 @@ namespace UI
         /// </summary>
         private void OnEnable()
         {
-            foreach (GameObject obj in grid.childList)
+            foreach (GameObject obj in grid.m_grid)
             {
                 Destroy(obj);
             }
-            grid.childList.Clear();
+            grid.m_grid.Clear();
             List<GameObject> unusualList = new List<GameObject>();
 
             // The prefab is switched on only while it is cloned, so the copies start active; it is
@@ -40,7 +40,7 @@ namespace UI
             HeroHeadIconPrefab.SetActive(true);
             foreach (UIHero hero in UIHero.GetAllHeroData())
             {
-                if (hero.isCanSole == false)
+                if (hero.exist == false)
                 {
                     continue;
                 }
@@ -59,7 +59,7 @@ namespace UI
             {
                 for (int j = i; j < unusualList.Count; j++)
                 {
-                    if (unusualList[i].GetComponent<HeroHeadIcon>().m_uiHero.m_iLandID < unusualList[j].GetComponent<HeroHeadIcon>().m_uiHero.m_iLandID)
+                    if (unusualList[i].GetComponent<HeroHeadIcon>().Hero.Level < unusualList[j].GetComponent<HeroHeadIcon>().Hero.Level)
                     {
                         GameObject obj = unusualList[i];
                         unusualList[i] = unusualList[j];
@@ -88,7 +88,7 @@ namespace UI
         public void OnIconClick(GameObject item)
         {
             Debug.Log("HeadIconClick!!!!!!");
-            int cardid = item.GetComponent<HeroHeadIcon>().m_uiHero.m_iID;
+            int cardid = item.GetComponent<HeroHeadIcon>().Hero.heroId;
             PageManager.GetInstance().m_pEnchantPage.GetComponent<EnchantPage>().OnChoseHeroDone(cardid);
         }
 

@@ -27,15 +27,15 @@ namespace UI
             this.mHero = hero;
             string bgName = string.Empty;
             // A frame level of -1 uses frame 1.
-            if (this.mHero.HeroFrameLevel == -1)
+            if (this.mHero.Quality == -1)
             {
                 bgName = "UI_hero_kuang_1";
             }
             else
             {
-                bgName = "UI_hero_kuang_" + this.mHero.HeroFrameLevel;
+                bgName = "UI_hero_kuang_" + this.mHero.Quality;
             }
-            this.Init(bgName, this.mHero.iconName, this.mHero.star, this.mHero.level, isShowPercent, isShowStar, isShowLevel);
+            this.Init(bgName, this.mHero.prefabID, this.mHero.Star, this.mHero.Level, isShowPercent, isShowStar, isShowLevel);
         }
 
         public void Init(string bgName, string spName, int starNum, int lvl, bool b, bool isShowStar, bool isShowLevel)
@@ -95,7 +95,7 @@ namespace UI
                 }
                 this.stars.Clear();
                 // Spacing is a seventh of the head width, and each star is 1.3 times that spacing.
-                float num = this.mHeadIcon.width / 7f;
+                float num = this.m_icon.width / 7f;
                 this.starSpr.gameObject.SetActive(true);
                 for (int i = 0; i < sNum; i++)
                 {

@@ -46,31 +46,31 @@ namespace UI
                     switch (one.mOnlyID)
                     {
                         case (int)MoneyType.MDT_GOLD:
-                            StaticData.playerData.AddMoney((int)one.mNum);
+                            StaticData.LoginUserInfo.AddMoney((int)one.mNum);
                             break;
                         case (int)MoneyType.MDT_DIAMOND:
-                            StaticData.playerData.AddRuby((int)one.mNum);
+                            StaticData.LoginUserInfo.AddRuby((int)one.mNum);
                             break;
                         case (int)MoneyType.MDT_RIDE_TIMES:
                             break;
                         case (int)MoneyType.MDT_EXP:
-                            StaticData.playerData.AddExp((int)one.mNum);
+                            StaticData.LoginUserInfo.AddExp((int)one.mNum);
                             break;
                         case (int)MoneyType.MDT_POWER:
-                            StaticData.playerData.AddPower((int)one.mNum);
+                            StaticData.LoginUserInfo.AddPower((int)one.mNum);
                             break;
                         case (int)MoneyType.MDT_PVP_MONEY:
-                            StaticData.playerData.AddPvpMoney((int)one.mNum);
+                            StaticData.LoginUserInfo.AddPvpMoney((int)one.mNum);
                             break;
                         case (int)MoneyType.MDT_HUNTING_MONEY:
-                            StaticData.playerData.AddYZMoney((int)one.mNum);
+                            StaticData.LoginUserInfo.AddYZMoney((int)one.mNum);
                             break;
                         case (int)MoneyType.MDT_BAG_EXTEND:
                             break;
                         case (int)MoneyType.VIGOUR:
                             break;
                         case (int)MoneyType.BOSS_COIN:
-                            StaticData.playerData.AddWorldBossMoney((int)one.mNum);
+                            StaticData.LoginUserInfo.AddWorldBossMoney((int)one.mNum);
                             break;
                     }
                 }

@@ -211,5 +211,17 @@ namespace UI
 			top.gameObject.SetActive(true);
 			top.DoReopen();
 		}
+
+		/// <summary>
+		/// The object of the equipment page kept, or null.
+		/// </summary>
+		public GameObject m_pEnchantPage
+		{
+			get
+			{
+				Page page = pages.Find(p => p is EnchantPage);
+				return page == null ? null : page.gameObject;
+			}
+		}
 	}
 }

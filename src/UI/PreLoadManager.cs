@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using Communication.Message.ICMessage;
 using UnityEngine;
 
 namespace UI
@@ -20,20 +19,20 @@ namespace UI
             UIHero heroData = UIHero.GetHeroById(heroID);
             // skinType picks which of the two row prefabs and matching component is used; both
             // paths push into the same pool keyed by uid.
-            if(heroData.skinType)
+            if(heroData.exist)
             {
                 item = Instantiate(originObjOfSkin1) as GameObject;
-                item.GetComponent<HeroListItem_1>().Init(heroData.uid);
+                item.GetComponent<HeroListItem_1>().Init(heroData.heroId);
             }
             else
             {
                 item = Instantiate(originObjOfSkin2) as GameObject;
-                item.GetComponent<HeroListItem_2>().Init(heroData.uid);
+                item.GetComponent<HeroListItem_2>().Init(heroData.heroId);
             }
 
-            item.name = heroData.uid.ToString();
+            item.name = heroData.heroId.ToString();
             StaticPool p = StaticPool.GetPool("HeroListItemPool");
-            p.Push(heroData.uid, item);
+            p.Push(heroData.heroId, item);
         }
 
         public static IEnumerator _PreLoadAllHeroListItems(GameObject originObjOfSkin1, GameObject originObjOfSkin2)
@@ -43,20 +42,20 @@ namespace UI
             foreach (UIHero heroData in UIHero.GetAllHeroData())
             {
                 GameObject item;
-                if (heroData.skinType)
+                if (heroData.exist)
                 {
                     item = Instantiate(originObjOfSkin1) as GameObject;
-                    item.GetComponent<HeroListItem_1>().Init(heroData.uid);
+                    item.GetComponent<HeroListItem_1>().Init(heroData.heroId);
                 }
                 else
                 {
                     item = Instantiate(originObjOfSkin2) as GameObject;
-                    item.GetComponent<HeroListItem_2>().Init(heroData.uid);
+                    item.GetComponent<HeroListItem_2>().Init(heroData.heroId);
                 }
 
-                item.name = heroData.uid.ToString();
+                item.name = heroData.heroId.ToString();
                 StaticPool p = StaticPool.GetPool("HeroListItemPool");
-                p.Push(heroData.uid, item);
+                p.Push(heroData.heroId, item);
             }
 
             yield break;
@@ -77,7 +76,7 @@ namespace UI
         {
             // Same counting rule as the hero rows: one for the batch plus one per equipment entry.
             ++StaticData.preLoadResourceCount;
-            StaticData.preLoadResourceCount += StaticData.allEquipments.Count;
+            StaticData.preLoadResourceCount += StaticData.Goods.Count;
             PreLoadEquipment();
         }
 
@@ -88,19 +87,19 @@ namespace UI
 
         public static IEnumerator _PreLoadEquipment()
         {
-            StaticPool p = StaticPool.GetPool("BagItemCellPool");
-            foreach (UIEquipment equip in StaticData.allEquipments)
+            StaticPool p = StaticPool.GetPool("EquipmentPool");
+            foreach (UIEquipment equip in StaticData.Goods)
             {
                 GameObject originGO = Resources.Load("Prefab/BagItemCell") as GameObject;
                 GameObject item = Instantiate(originGO) as GameObject;
                 BagItemCell cell = item.GetComponent<BagItemCell>();
                 // A null gemlevel counts as level 0; otherwise only the first entry is used.
-                cell.Init(equip.equipmentType, equip.strength, equip.gemlevel == null ? 0 : equip.gemlevel[0]);
+                cell.Init(equip, BagList.GoodsType.ALL);
 
-                item.name = equip.equipmentType.ToString();
+                item.name = equip.type.ToString();
                 // The pool key is the equipment type, so several items of the same type share one
                 // key.
-                p.Push(equip.equipmentType, item);
+                p.Push(equip.id, item);
             }
 
             yield break;

@@ -13,5 +13,19 @@ namespace UI
         /// Whether the icon shows the hero's fragment count.
         /// </summary>
         public bool isShowSuiNum;
+
+        public string heroName;
+        public string icon;
+        public int level;
+        /// <summary>
+        /// Whether the icon comes from the awakened heroes' atlas.
+        /// </summary>
+        public bool isHero;
+        /// <summary>
+        /// Whether the awakened mark shows.
+        /// </summary>
+        public bool isMain;
+        public string damage;
+        public string hp;
     }
 }

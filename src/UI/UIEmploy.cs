@@ -1098,6 +1098,53 @@ namespace UI
                 sellGoods.Clear();
             }
         }
+
+        /// <summary>
+        /// The physical attack the item gives (its Dict_Goods_Prop rows of that prop).
+        /// </summary>
+        public int GetTurpitude
+        {
+            get { return SumProp(Com.Cyvenex.H1.DictEnum.DictPropEnum.PhyATK); }
+        }
+
+        /// <summary>
+        /// The magic attack the item gives.
+        /// </summary>
+        public int GetAntichrist
+        {
+            get { return SumProp(Com.Cyvenex.H1.DictEnum.DictPropEnum.MagATK); }
+        }
+
+        private int SumProp(Com.Cyvenex.H1.DictEnum.DictPropEnum prop)
+        {
+            double sum = 0;
+            foreach (Com.Cyvenex.H1.DbModel.DictGoodsProp row in DictGoodsBlo.GetGoodsAllBasePropByid(id))
+            {
+                if (row.PropId == (int)prop)
+                {
+                    sum += row.ValNum;
+                }
+            }
+            return (int)sum;
+        }
+
+        /// <summary>
+        /// The enchanting name of the item's quality at level 0.
+        /// </summary>
+        public string skill_Name
+        {
+            get { return DictEquipEnchantData.GetEnchantNameByLevelAndQuality((int)quality, 0); }
+        }
+
+        // Kept by UIHeroEquipment's copy of an equipment.
+        public int equipConditionEnjoyLevel;
+        public int equipConditionPotential;
+        public int equipConditionstrengthLevel;
+        public bool equipIsFromServer;
+        public bool equipIsPay;
+        public long equipPersonalId;
+        public int equipStar;
+        public List<int> equipwakeUpMaterials = new List<int>();
     }
 
     public class HeroAttr

@@ -43,6 +43,10 @@ namespace UI
             heroId = dictHero.HeroId;
             prefabID = dictHero.ResourceName;
             Star = dictHero.DefaultStarId;
+            HeroName = dictHero.HeroName;
+            m_iEquipID = dictHero.StarGoodsId;
+            m_eBigProperty = dictHero.DefaultSTR >= dictHero.DefaultAGI && dictHero.DefaultSTR >= dictHero.DefaultINT ? AttributeType.STRENGTH
+                : dictHero.DefaultAGI >= dictHero.DefaultINT ? AttributeType.AGILITY : AttributeType.INTELLIGENCE;
         }
 
         /// <summary>
@@ -72,6 +76,8 @@ namespace UI
             Star = playerHero.StartId;
             Level = playerHero.LevelId;
             Quality = playerHero.HQId;
+            Exp = playerHero.CurrentExp;
+            exist = true;
         }
 
         /// <summary>
@@ -102,6 +108,82 @@ namespace UI
                     break;
                 }
             }
+        }
+
+        public string HeroName;
+        /// <summary>
+        /// The goods id of the hero's soul stone (Dict_Hero.StarGoodsId).
+        /// </summary>
+        public int m_iEquipID;
+        /// <summary>
+        /// The greatest of the hero's three base attributes.
+        /// </summary>
+        public AttributeType m_eBigProperty;
+        /// <summary>
+        /// True for a hero the player owns.
+        /// </summary>
+        public bool exist;
+        public int Exp;
+        /// <summary>
+        /// What the worn equipment adds, by prop id (Dict_Goods_Prop.PropId).
+        /// </summary>
+        public Dictionary<int, float> equipProps = new Dictionary<int, float>();
+
+        /// <summary>
+        /// The heroes the game shows (Dict_Hero.IsShow), in id order.
+        /// </summary>
+        public static List<UIHero> GetAllHeroData()
+        {
+            List<UIHero> list = new List<UIHero>();
+            foreach (DictHero dictHero in DictHeroDao.GetList(string.Empty, string.Empty))
+            {
+                if (dictHero.IsShow)
+                {
+                    list.Add(GetHeroById(dictHero.HeroId));
+                }
+            }
+            list.Sort((x, y) => x.heroId.CompareTo(y.heroId));
+            return list;
+        }
+
+        /// <summary>
+        /// The equipment worn on a slot, or null.
+        /// </summary>
+        public InstHeroEquip GetEquip(int pos)
+        {
+            InstHeroEquip equip;
+            return equips.TryGetValue(pos, out equip) ? equip : null;
+        }
+
+        /// <summary>
+        /// Adds the base props of the equipment worn on the slot.
+        /// </summary>
+        public void ATTR_AddEquip(int pos)
+        {
+            ATTR_EnchantEquip(pos, 1);
+        }
+
+        /// <summary>
+        /// Adds the base props of the equipment worn on the slot, once for each level gained.
+        /// </summary>
+        public void ATTR_EnchantEquip(int pos, int levels)
+        {
+            InstHeroEquip equip = GetEquip(pos);
+            if (equip == null)
+            {
+                return;
+            }
+            foreach (DictGoodsProp prop in DictGoodsBlo.GetGoodsAllBasePropByid(equip.GoodsId))
+            {
+                float value;
+                equipProps.TryGetValue(prop.PropId, out value);
+                equipProps[prop.PropId] = value + (float)prop.ValNum * levels;
+            }
+        }
+
+        public void AddHeroExp(int exp)
+        {
+            Exp += exp;
         }
     }
 }

@@ -71,7 +71,7 @@ namespace UI
                 {
                     // The table lookup is keyed by the equipment quality here, while EnchantEquip
                     // keys the same lookup by the goods level.
-                    totalExp += DictEquipEnchantData.GetEquipEnchantLevelUpExp(i,(int)equipQuality);
+                    totalExp += DictEquipEnchantData.GetEquipEnchantLevelUpExp(i,(int)quality);
                 }
                 totalExp += enchantExpAtFake;
                 return totalExp;
@@ -104,17 +104,17 @@ namespace UI
          	// Copies every display field from the source equipment, then resets all enchant values
          	// to zero and the state to NOT_HAVE.
          	this.equipConditionEnjoyLevel = equip.equipConditionEnjoyLevel;
-         	this.equipConditionLevel = equip.equipConditionLevel;
+         	this.useLevel = equip.useLevel;
         	this.equipConditionPotential = equip.equipConditionPotential;
         	this.equipConditionstrengthLevel = equip.equipConditionstrengthLevel;
-        	this.equipDesc = equip.equipDesc;
-        	this.equipId = equip.equipId;
+        	this.Info = equip.Info;
+        	this.id = equip.id;
         	this.equipIsFromServer = equip.equipIsFromServer;
         	this.equipIsPay = equip.equipIsPay;
         	this.equipPersonalId = equip.equipPersonalId;
-        	this.equipPrice = equip.equipPrice;
-        	this.equipQuality = equip.equipQuality;
-        	this.equipResourceName = equip.equipResourceName;
+        	this.costGold = equip.costGold;
+        	this.quality = equip.quality;
+        	this.icon = equip.icon;
         	this.equipStar = equip.equipStar;
         	this.equipwakeUpMaterials = equip.equipwakeUpMaterials;
         	this.heroId = heroId;//重要
@@ -177,17 +177,17 @@ namespace UI
         {
             // Entries are overwritten per attribute and never removed, so keys from an earlier
             // item stay in the dictionaries.
-            List<DictGoodsProp> attrs = DictGoodsBlo.GetGoodsAllBasePropByid(equipId);
+            List<DictGoodsProp> attrs = DictGoodsBlo.GetGoodsAllBasePropByid(id);
             foreach (DictGoodsProp attr in attrs)
             {
-                effectValuesAtFake[(int)attr.wzClassify] = (float)attr.wzValue;  //可加成的剩余部分
-                effectValuesAtFakeBase[(int)attr.wzClassify] = (float)attr.wzFloatingRange;   //普通浮动
+                effectValuesAtFake[(int)attr.PropId] = (float)attr.ValNum;  //可加成的剩余部分
+                effectValuesAtFakeBase[(int)attr.PropId] = (float)attr.LevelProp;   //普通浮动
                 // At enchant level 0 the dress value is not touched and keeps whatever it held
                 // before.
                 if (enchantLevelAtFake > 0)
                 {
                     //强化部分的加成
-                    effectValuesAtDress[(int)attr.wzClassify] = effectValuesAtFake[(int)attr.wzClassify] * enchantLevelAtFake;
+                    effectValuesAtDress[(int)attr.PropId] = effectValuesAtFake[(int)attr.PropId] * enchantLevelAtFake;
                 }
             }
             return;
@@ -211,7 +211,7 @@ namespace UI
                     {
                         // Zero or fewer spare copies means NOT_HAVE, whatever state was set
                         // before.
-                        int cnt = UIEquipment.GetEquipById(equipId).CouldCompoundCount();
+                        int cnt = UIEquipment.GetEquipById(id).CouldCompoundCount();
                         if (cnt <= 0)
                         {
                             state = EquipmentState.NOT_HAVE;
@@ -219,10 +219,10 @@ namespace UI
                         }
                         else
                         {
-                            int level = UIHero.GetHeroById(heroId).heroLevel;
+                            int level = UIHero.GetHeroById(heroId).Level;
                             // Only a hero level at or above the equip requirement can dress. For
                             // example, hero level 20 with requirement 20 gives HAVE_CAN_DRESS.
-                            if (level >= equipConditionLevel)
+                            if (level >= useLevel)
                             {
                                 state = EquipmentState.HAVE_CAN_DRESS;
                                 return state;
@@ -245,16 +245,16 @@ namespace UI
         /// <param name="equip"></param>
         public void SetData(InstHeroEquip equip)
         {
-            equipId = equip.ITEMID;
-            heroEquipId = equip.personalId;
-            heroId = equip.heroId;
-            enchantLevelAtFake = equip.enchantLevel;
-            enchantExpAtFake = equip.enchantExpAtLevel;
+            id = equip.GoodsId;
+            heroEquipId = equip.HEId;
+            heroId = equip.HeroId;
+            enchantLevelAtFake = equip.CurrentLevel;
+            enchantExpAtFake = equip.CurrentExp;
             // The maximum level must be set before the next-level exp, and both must be set before
             // UpdateAttributes, which reads enchantLevelAtFake.
-            enchantLevelMax = DictEquipEnchantData.GetEquipEnchantMaxLevelById(DictGoodsBlo.GetGoodById(equip.ITEMID).wzLevel);
-            enchantLevelNextExp = DictEquipEnchantData.GetEquipEnchantLevelUpExp(enchantLevelAtFake, (int)equipQuality);
-            enchantLevel = equip.pos;
+            enchantLevelMax = DictEquipEnchantData.GetEquipEnchantMaxLevelById(DictGoodsBlo.GetGoodById(equip.GoodsId).GQId);
+            enchantLevelNextExp = DictEquipEnchantData.GetEquipEnchantLevelUpExp(enchantLevelAtFake, (int)quality);
+            enchantLevel = equip.EquipLocation;
             UpdateAttributes();
             // The state is set last. Server data always means the item is worn.
             state = EquipmentState.HAD_DRESS;
@@ -270,8 +270,8 @@ namespace UI
             // Enchant progress is reset to level 0 with no exp, because a newly worn item starts
             // unenchanted.
             enchantExpAtFake = 0;
-            enchantLevelMax = DictEquipEnchantData.GetEquipEnchantMaxLevelById(DictGoodsBlo.GetGoodById(equipId).wzLevel);
-            enchantLevelNextExp = DictEquipEnchantData.GetEquipEnchantLevelUpExp(enchantLevelAtFake, (int)equipQuality);
+            enchantLevelMax = DictEquipEnchantData.GetEquipEnchantMaxLevelById(DictGoodsBlo.GetGoodById(id).GQId);
+            enchantLevelNextExp = DictEquipEnchantData.GetEquipEnchantLevelUpExp(enchantLevelAtFake, (int)quality);
 
             // The item is marked worn before the count and the hero attributes are changed, so
             // listeners see a consistent slot.
@@ -284,7 +284,7 @@ namespace UI
 
 
             //修改可用装备个数（减1）
-            UIEquipment.GetEquipById(equipId).AddCount(-1);
+            UIEquipment.GetEquipById(id).AddCount(-1);
 
             //修改英雄身上的属性
             UIHero.GetHeroById(heroId).ATTR_AddEquip(enchantLevel);
@@ -314,12 +314,12 @@ namespace UI
         /// <param name="datas"></param>
         public void FirstEquip(InstHeroEquip datas)
         {
-            // The server data is applied first, so equipId, heroId and the slot are set before
+            // The server data is applied first, so id, heroId and the slot are set before
             // they are used for the count and the attributes.
             SetData(datas);
 
             //修改可用装备个数（减1）
-            UIEquipment.GetEquipById(equipId).AddCount(-1);
+            UIEquipment.GetEquipById(id).AddCount(-1);
 
             //修改英雄身上的属性
             //根据基础技能表
@@ -352,12 +352,12 @@ namespace UI
                     // level's cost, so later calls add exp up to that cost and then level past the
                     // cap again.
                     enchantExpAtFake = 0;
-                    enchantLevelNextExp = DictEquipEnchantData.GetEquipEnchantLevelUpExp(enchantLevelMax - 1, DictGoodsBlo.GetGoodById(equipId).wzLevel);
+                    enchantLevelNextExp = DictEquipEnchantData.GetEquipEnchantLevelUpExp(enchantLevelMax - 1, DictGoodsBlo.GetGoodById(id).GQId);
                 }
                 else
                 {
                     enchantExpAtFake -= enchantLevelNextExp;
-                    enchantLevelNextExp = DictEquipEnchantData.GetEquipEnchantLevelUpExp(enchantLevelAtFake, DictGoodsBlo.GetGoodById(equipId).wzLevel);
+                    enchantLevelNextExp = DictEquipEnchantData.GetEquipEnchantLevelUpExp(enchantLevelAtFake, DictGoodsBlo.GetGoodById(id).GQId);
                 }
             }
             // Only the number of levels gained is passed to the hero, not the new level total.

@@ -6,5 +6,6 @@ namespace UnityEngine
     {
         public Vector3 center;
         public Vector3 size;
+        public bool enabled = true;
     }
 }

@@ -101,5 +101,11 @@ namespace UnityEngine
         {
             return name;
         }
+
+        /// <summary>The engine's older name of Destroy.</summary>
+        public static void DestroyObject(Object obj)
+        {
+            Destroy(obj);
+        }
     }
 }

@@ -29,4 +29,8 @@ public class UIInput : MonoBehaviour
 public class UIToggle : MonoBehaviour
 {
     public bool value;
+    /// <summary>The depth of its widgets.</summary>
+    public int depth;
+    /// <summary>Whether the toggle stays on when clicked again (the tab shown).</summary>
+    public bool force;
 }

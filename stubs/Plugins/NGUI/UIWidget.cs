@@ -31,6 +31,7 @@ public class UILabel : UIWidget
 public class UISprite : UIWidget
 {
     public string spriteName;
+    public UIAtlas atlas;
 }
 
 public class UITexture : UIWidget

@@ -19,5 +19,7 @@ namespace Com.Cyvenex.H1.DictEnum
 		Halberd,
 		Curse,
 		FemaleWarlord,
+		PhyATK = 3,
+		MagATK = 4,
 	}
 }

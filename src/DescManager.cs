@@ -1,0 +1,50 @@
+using UI;
+using UnityEngine;
+
+/// <summary>
+/// Shows the hero or item details popup beside the icon held down, and hides it on release.
+/// </summary>
+public class DescManager : MonoBehaviour
+{
+	public static DescManager instance;
+
+	public HeroDesc heroDesc;
+
+	public ItemDesc itemDesc;
+
+	private void Awake()
+	{
+		instance = this;
+	}
+
+	public void CallHeroDesc(Transform target, Vector3 offset, SimpleHeroInfo info)
+	{
+		HideDesc();
+		Place(heroDesc.transform, target, offset);
+		heroDesc.gameObject.SetActive(true);
+		heroDesc.Init(info);
+	}
+
+	public void CallItemDesc(Transform target, Vector3 offset, UIEquipment equip)
+	{
+		HideDesc();
+		Place(itemDesc.transform, target, offset);
+		itemDesc.gameObject.SetActive(true);
+		itemDesc.Init(equip);
+	}
+
+	public void HideDesc()
+	{
+		heroDesc.gameObject.SetActive(false);
+		itemDesc.gameObject.SetActive(false);
+	}
+
+	/// <summary>
+	/// Puts the popup at the target's place, moved by the offset; the popup then keeps itself inside its panel.
+	/// </summary>
+	private static void Place(Transform popup, Transform target, Vector3 offset)
+	{
+		popup.position = target.position;
+		popup.localPosition = popup.localPosition + offset;
+	}
+}

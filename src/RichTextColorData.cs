@@ -1,0 +1,14 @@
+/// <summary>
+/// Colours of the texts written with NGUI's colour tags ("[rrggbb]text[-]").
+/// </summary>
+public class RichTextColorData
+{
+	public const string RED = "ff0000";
+
+	public const string MainHighColor = "fff0c8";
+
+	public static string GetColoredRichText(string text, string color)
+	{
+		return "[" + color + "]" + text + "[-]";
+	}
+}
