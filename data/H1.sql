@@ -135,3 +135,23 @@ INSERT INTO Dict_Gold_Finger VALUES (1, 1, 0, 1.0), (2, 2, 10, 1.5), (3, 3, 20, 
 -- Modules by DictModuleEnum value: shown from level 1, open from the level given
 INSERT INTO Dict_Module VALUES (0, 'Arena', 1, 3, 0, 0, 'ARENA'), (1, 'Lottery', 1, 1, 0, 0, 'LOTTERY'), (2, 'Copy', 1, 1, 0, 0, 'COPY'), (3, 'Mail', 1, 1, 0, 0, 'MAIL'), (4, 'Time copy', 1, 8, 0, 0, 'TIME_COPY'), (5, 'Shop', 1, 1, 0, 0, 'SHOP_LEVEL1'), (6, 'Hero copy', 1, 10, 0, 0, 'HERO_COPY'), (7, 'Enchant', 1, 12, 0, 0, 'ENCHANT'), (8, 'Expedition', 1, 15, 0, 0, 'LONG_COPY'), (9, 'Guild', 1, 18, 0, 0, 'GROUP'), (10, 'Mine', 1, 5, 0, 0, 'MINE'), (11, 'Shop II', 1, 20, 0, 0, 'SHOP_LEVEL2'), (12, 'Shop III', 1, 30, 0, 0, 'SHOP_LEVEL3'), (13, 'Sign in', 1, 1, 0, 0, 'SIGN'), (14, 'Recharge', 1, 1, 0, 0, 'RECHARGE'), (21, 'World boss', 1, 25, 0, 0, 'WB'), (22, 'Martial meet', 1, 28, 0, 0, 'WLDH');
 INSERT INTO Dict_Module_Cooling VALUES (0, 'PVP', 600, 10, 'PVP');
+
+-- Goods of the bag (GTId 1 equipment, 2 equipment fragment, 3 scroll fragment, 4 soul stone, 5 sell only; GQId quality),
+-- the crafting rules (GoodsId made from NeedNum of NeedGoodsId), the attack they give (PropId 3 physical, 4 magic)
+-- and the enchant levels of quality 2
+INSERT INTO Dict_Goods VALUES (12001, 1, 'Iron sword', 99, 100, '', 500, 1, 2, 1, 'icon_sword', 10),
+	(12002, 2, 'Iron sword fragment', 999, 10, '', 0, 1, 2, 1, 'icon_sword_clip', 1),
+	(12003, 1, 'Storm bow', 99, 150, '', 800, 1, 3, 1, 'icon_bow', 15),
+	(12004, 2, 'Storm bow fragment', 999, 15, '', 0, 1, 3, 1, 'icon_bow_clip', 1),
+	(12005, 3, 'Healing scroll fragment', 999, 5, '', 0, 1, 1, 1, 'icon_scroll_clip', 1),
+	(12006, 5, 'Old coin', 999, 50, '', 0, 1, 1, 1, 'icon_coin', 0),
+	(3001, 4, 'Ares soul stone', 999, 20, '', 0, 1, 2, 1, 'icon_soul_ares', 0),
+	(3002, 4, 'Lyra soul stone', 999, 20, '', 0, 1, 2, 1, 'icon_soul_lyra', 0);
+INSERT INTO Dict_Goods_Compound_Rule VALUES (1201, 12001, 12002, 10), (1202, 12003, 12004, 20);
+INSERT INTO Dict_Prop VALUES (3, 'Physical attack', 'PHY_ATK'), (4, 'Magic attack', 'MAG_ATK');
+INSERT INTO Dict_Goods_Prop VALUES (1201, 12001, 0, 0, 3, 25, 5, ''), (1202, 12003, 0, 0, 4, 30, 6, '');
+INSERT INTO Dict_Equip_Quality_Level VALUES (1201, 2, 0, 100, 'Plain'), (1202, 2, 1, 200, 'Sharp'), (1203, 2, 2, 400, 'Keen'),
+	(1204, 2, 3, 0, 'Masterwork');
+-- Skills of Lyra by slot type (SCId 0, 2, 3, 4) with their icons
+INSERT INTO Dict_Hero_Skill (HSId, SCId, HeroId, SkillName, SkillImage) VALUES (1201, 0, 2, 'Spark', 'skill_spark'),
+	(1202, 2, 2, 'Gale', 'skill_gale'), (1203, 3, 2, 'Thunder', 'skill_thunder'), (1204, 4, 2, 'Storm', 'skill_storm');

@@ -12,7 +12,10 @@ public class DescManager : MonoBehaviour
 
 	public ItemDesc itemDesc;
 
-	private void Awake()
+	/// <summary>
+	/// The page shown holds the manager of its popups.
+	/// </summary>
+	private void OnEnable()
 	{
 		instance = this;
 	}
@@ -33,10 +36,19 @@ public class DescManager : MonoBehaviour
 		itemDesc.Init(equip);
 	}
 
+	/// <summary>
+	/// Hides the popups this page has (a page may hold only one of the two).
+	/// </summary>
 	public void HideDesc()
 	{
-		heroDesc.gameObject.SetActive(false);
-		itemDesc.gameObject.SetActive(false);
+		if (heroDesc != null)
+		{
+			heroDesc.gameObject.SetActive(false);
+		}
+		if (itemDesc != null)
+		{
+			itemDesc.gameObject.SetActive(false);
+		}
 	}
 
 	/// <summary>

@@ -153,7 +153,7 @@ public class StaticData
 
 	/// <summary>
 	/// Adds to the bag the goods of each id by its count (a negative count takes away); a goods item
-	/// whose count comes to nothing leaves the bag.
+	/// whose count comes to nothing stays with none, as the goods never had do.
 	/// </summary>
 	public static void AddEquipment(Dictionary<int, int> goods)
 	{
@@ -164,11 +164,7 @@ public class StaticData
 				Goods.Add(pair.Key, new UIEquipment(DictGoodsBlo.GetGoodById(pair.Key)));
 			}
 			UIEquipment equipment = Goods[pair.Key];
-			equipment.count += pair.Value;
-			if (equipment.count <= 0)
-			{
-				Goods.Remove(pair.Key);
-			}
+			equipment.count = Math.Max(equipment.count + pair.Value, 0);
 		}
 	}
 

@@ -389,13 +389,16 @@ namespace UI
         }
 
         /// <summary>
-        /// Adds one cell per frame for owned goods in the category. A count of zero is skipped. The
-        /// selected item is looked up again by id once the loop ends.
+        /// Takes the cells shown out of the grid, then adds one cell per frame for owned goods in the
+        /// category. A count of zero is skipped. The selected item is looked up again by id once the loop
+        /// ends.
         /// </summary>
         private IEnumerator _ReFillData ( GoodsCategory GoodType )
         {
             int
                 currentEquipId = currentEquipment == null ? 0 : currentEquipment . id ;
+
+            HideAllCell ( ) ;
 
             foreach ( UIEquipment equip in StaticData . Goods )
             {

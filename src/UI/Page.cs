@@ -20,6 +20,9 @@ namespace UI
 
 		public PageManager pageManager;
 
+		//弹出页：打开时下面的页面仍然显示
+		public bool isPopup;
+
 		public void Open()
 		{
 			optionParams = ParseOptions(contentstr);

@@ -83,6 +83,10 @@ namespace UI
 			page.pageName = pageName;
 			page.pageManager = this;
 			page.contentstr = options;
+			if (page.isPopup && top != null)
+			{
+				top.gameObject.SetActive(true);
+			}
 			pages.Add(page);
 			page.Open();
 		}

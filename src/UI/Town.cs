@@ -697,5 +697,15 @@ public class Town : Page
 	private void AppstoreAudit()
 	{
 	}
+
+	public void OnOpenBag()
+	{
+		pageManager.OpenPage("BagList", "GoodType=0");
+	}
+
+	public void OnOpenHeroList()
+	{
+		pageManager.OpenPage("HeroList", string.Empty);
+	}
 }
 }

@@ -329,6 +329,11 @@ namespace UnityEngine
                 }
                 return items;
             }
+            if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Dictionary<,>))
+            {
+                // The engine does not serialize a dictionary: the copy starts with its own, empty.
+                return Activator.CreateInstance(type);
+            }
             if (type.IsClass && type.IsSerializable && !(value is Delegate) && (type.Namespace == null || !type.Namespace.StartsWith("System")))
             {
                 object copy = MemberwiseCopy(value);

@@ -60,6 +60,8 @@ namespace NetWork.Layer
 			{ 10237, new Type[] { typeof(CSChatGetWorldTimes), typeof(SCChatGetWorldTimes) } },
 			{ 10265, new Type[] { typeof(CSRefreshGoods), typeof(SCRefreshGoods) } },
 			{ 10269, new Type[] { typeof(CSGetDiscountState), typeof(SCGetDiscountState) } },
+			{ 10016, new Type[] { typeof(CSGoodsCompound), null } },
+			{ 10202, new Type[] { typeof(CSAskRechargeReward), typeof(SCAskRechargeReward) } },
 		};
 
 		/// <summary>

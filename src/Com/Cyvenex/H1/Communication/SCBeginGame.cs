@@ -30,5 +30,9 @@ namespace Com.Cyvenex.H1.Communication
 		/// Where the player is in the guide: the action step and the level flags shown.
 		/// </summary>
 		[ProtoMember(9)] public DbModel.InstPlayerUserGuide userGuide { get; set; }
+		/// <summary>
+		/// The player's heroes with their equipment and skills.
+		/// </summary>
+		[ProtoMember(10)] public List<HeroInfo> heroInfos { get; set; } = new List<HeroInfo>();
 	}
 }

@@ -52,5 +52,38 @@ namespace Com.Cyvenex.H1.Dao
             CacheManager.Set(memKey, model);
             return model;
         }
+
+        /// <summary>
+        /// 获取列表 (where and order are SQL text; the key is prefix_where_order)
+        /// </summary>
+        public static IList<DictGoods> GetList(string where, string order)
+        {
+            string memkey = CACHE_KEY;
+            if(!string.IsNullOrEmpty(where))
+                memkey += "_" + where;
+            if(!string.IsNullOrEmpty(order))
+                memkey += "_" + order;
+            if(CacheManager.IsExist(memkey))
+            {
+                return (IList<DictGoods>)CacheManager.Get(memkey);
+            }
+
+            string sql = "SELECT GoodsId,GTId,GoodsName,StackNum,SellPrice,Voiceover,CompoundPrice,NeedHeroLevel,GQId,ViewLev,ResourceName,EnchantingExp FROM Dict_Goods";
+            if(!string.IsNullOrEmpty(where))
+                sql += " WHERE " + where;
+            if(!string.IsNullOrEmpty(order))
+                sql += " ORDER BY " + order;
+
+            SQLiteQuery sqliteQuery = SqliteGate.GetDao().Query(sql);
+            IList<DictGoods> list = new List<DictGoods>();
+            while(sqliteQuery.Step())
+            {
+                list.Add(GenerateModel(sqliteQuery));
+            }
+            sqliteQuery.Release();
+
+            CacheManager.Set(memkey, list);
+            return list;
+        }
     }
 }

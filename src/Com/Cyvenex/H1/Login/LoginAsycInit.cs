@@ -48,8 +48,34 @@ namespace Com.Cyvenex.H1.Login
                 new UI.ChapterData(copy);
             }
             StaticData.unionData = new UI.UnionData();
+            UseBeginData(StaticData.VersionInfoSC);
             StaticChatCtrl.chatServerUrl = StaticData.url;
             m_logic.LoadMainScene();
+        }
+
+        /// <summary>
+        /// Puts the begin-game reply's heroes and every goods of the dictionary in place, then sends PRELOAD: its
+        /// handlers add the player's goods to the bag and preload the hero list's rows and the bag's cells.
+        /// </summary>
+        public static void UseBeginData(Communication.SCBeginGame begin)
+        {
+            foreach (Communication.HeroInfo info in begin.heroInfos)
+            {
+                UI.UIHero hero = UI.UIHero.GetHeroById(info.instPlayerHeros.HeroId);
+                hero.SetHeroData(Communication.DbModel.ProtoToModel.toInstPlayerHero(info.instPlayerHeros));
+                foreach (InstHeroEquip equip in Communication.DbModel.ProtoToModel.toInstHeroEquips(info.instHeroEquips))
+                {
+                    hero.SetEquip(equip);
+                }
+            }
+            foreach (DictGoods goods in Dao.DictGoodsDao.GetList(string.Empty, string.Empty))
+            {
+                StaticData.Goods.Add(goods.GoodsId, new UI.UIEquipment(goods));
+            }
+            DataMessageTool.AddListener(DataMessage.PRELOAD, UI.UIEquipment.AddEquipemnt);
+            DataMessageTool.AddListener(DataMessage.PRELOAD, UI.PreLoadManager.PreLoadAllHeroListItems);
+            DataMessageTool.AddListener(DataMessage.PRELOAD, UI.PreLoadManager.OnPreLoadEquipmentHandler);
+            DataMessageTool.AddMessage(DataMessage.PRELOAD, null);
         }
     }
 }
