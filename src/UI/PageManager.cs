@@ -83,6 +83,10 @@ namespace UI
 			page.pageName = pageName;
 			page.pageManager = this;
 			page.contentstr = options;
+			if (page.isPopup && top != null)
+			{
+				top.gameObject.SetActive(true);
+			}
 			pages.Add(page);
 			page.Open();
 		}
@@ -210,6 +214,18 @@ namespace UI
 			}
 			top.gameObject.SetActive(true);
 			top.DoReopen();
+		}
+
+		/// <summary>
+		/// The object of the equipment page kept, or null.
+		/// </summary>
+		public GameObject m_pEnchantPage
+		{
+			get
+			{
+				Page page = pages.Find(p => p is EnchantPage);
+				return page == null ? null : page.gameObject;
+			}
 		}
 	}
 }
