@@ -153,7 +153,7 @@ public class StaticData
 
 	/// <summary>
 	/// Adds to the bag the goods of each id by its count (a negative count takes away); a goods item
-	/// whose count comes to nothing leaves the bag.
+	/// whose count comes to nothing stays with none, as the goods never had do.
 	/// </summary>
 	public static void AddEquipment(Dictionary<int, int> goods)
 	{
@@ -164,11 +164,7 @@ public class StaticData
 				Goods.Add(pair.Key, new UIEquipment(DictGoodsBlo.GetGoodById(pair.Key)));
 			}
 			UIEquipment equipment = Goods[pair.Key];
-			equipment.count += pair.Value;
-			if (equipment.count <= 0)
-			{
-				Goods.Remove(pair.Key);
-			}
+			equipment.count = Math.Max(equipment.count + pair.Value, 0);
 		}
 	}
 
@@ -238,4 +234,11 @@ public class StaticData
 	//矿战：数据、已搜索的次数
 	public static GumuData mineralData;
 	public static int searchedMineralCount;
+	//预加载的资源个数（预加载时累加）
+	public static int preLoadResourceCount;
+	//装备刷新标记，-1为无
+	public static int isAdvEqRefresh = -1;
+	public static int eqEQLvUp = -1;
+	//背包页最近一次列出的物品
+	public static List<UIEquipment> currentEquipments = new List<UIEquipment>();
 }

@@ -65,6 +65,8 @@ namespace NetWork.Layer
 			{ 10134, new Type[] { typeof(CSLeaveMineral), null } },
 			{ 10144, new Type[] { typeof(CSViewDefendHistory), typeof(SCViewDefendHistory) } },
 			{ 10267, new Type[] { typeof(CSGetCopyOpenState), typeof(SCGetCopyOpenState) } },
+			{ 10016, new Type[] { typeof(CSGoodsCompound), null } },
+			{ 10202, new Type[] { typeof(CSAskRechargeReward), typeof(SCAskRechargeReward) } },
 		};
 
 		/// <summary>
