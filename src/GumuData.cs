@@ -26,7 +26,7 @@ public class GumuData
 		AllMineral.Clear();
 		foreach (Com.Cyvenex.H1.Communication.DbModel.InstPlayerMineral mineral in sc.minerals)
 		{
-			AllMineral.Add(new MineralInfo(mineral, sc.defenders));
+			AllMineral.Add(new MineralInfo(mineral, sc.defenders, sc.defenderHeros));
 		}
 		if (sc.searchInfo != null && sc.searchInfo.mineral != null)
 		{

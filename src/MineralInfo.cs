@@ -29,6 +29,8 @@ public class MineralInfo
 	public bool isAttack;
 	public DateTime EndTime;
 	public List<Com.Cyvenex.H1.DbModel.InstMineralDefenderPlayer> defenders = new List<Com.Cyvenex.H1.DbModel.InstMineralDefenderPlayer>();
+	//防守的武将
+	public List<int> defenderHeroIds = new List<int>();
 
 	/// <summary>
 	/// The mine a search found.
@@ -44,9 +46,9 @@ public class MineralInfo
 	}
 
 	/// <summary>
-	/// A mine the player holds, with those of the defenders that are set on it.
+	/// A mine the player holds, with those of the defenders (and their heroes) that are set on it.
 	/// </summary>
-	public MineralInfo(Com.Cyvenex.H1.Communication.DbModel.InstPlayerMineral mineral, List<Com.Cyvenex.H1.Communication.DbModel.InstMineralDefenderPlayer> allDefenders)
+	public MineralInfo(Com.Cyvenex.H1.Communication.DbModel.InstPlayerMineral mineral, List<Com.Cyvenex.H1.Communication.DbModel.InstMineralDefenderPlayer> allDefenders, List<Com.Cyvenex.H1.Communication.DbModel.InstMineralDefenderHero> allHeros)
 	{
 		SetMineral(mineral);
 		Type = MineralType.Defend;
@@ -56,6 +58,13 @@ public class MineralInfo
 			if (defender.PMId == Id)
 			{
 				defenders.Add(Com.Cyvenex.H1.Communication.DbModel.ProtoToModel.toInstMineralDefenderPlayer(defender));
+			}
+		}
+		foreach (Com.Cyvenex.H1.Communication.DbModel.InstMineralDefenderHero hero in allHeros)
+		{
+			if (defenders.Exists(d => d.MDPId == hero.MDPId))
+			{
+				defenderHeroIds.Add(hero.HeroId);
 			}
 		}
 	}

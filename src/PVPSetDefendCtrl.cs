@@ -19,10 +19,18 @@ public class PVPSetDefendCtrl : SelectHeroCtrlBase
 
 	public PVPSetDefendCtrl(SelectHeroPageBase page) : base(page)
 	{
-		if (StaticData.defenseHeroList != null)
+		if (StartTeam() != null)
 		{
-			mTenHeroIDLst.AddRange(StaticData.defenseHeroList);
+			mTenHeroIDLst.AddRange(StartTeam());
 		}
+	}
+
+	/// <summary>
+	/// The team the picker begins with.
+	/// </summary>
+	protected virtual List<int> StartTeam()
+	{
+		return StaticData.defenseHeroList;
 	}
 
 	protected override void InitFSM()
@@ -110,7 +118,7 @@ public class PVPSetDefendCtrl : SelectHeroCtrlBase
 	/// <summary>
 	/// The team becomes the defence team; the PVP page sends it when it shows again.
 	/// </summary>
-	public void Confirm()
+	public virtual void Confirm()
 	{
 		StaticData.defenseHeroList = new List<int>(mTenHeroIDLst);
 		Pvp.isChangeDefenseHero = true;

@@ -63,6 +63,7 @@ namespace NetWork.Layer
 			{ 10130, new Type[] { typeof(CSAskPlayerMineralList), typeof(SCAskPlayerMineralList) } },
 			{ 10132, new Type[] { typeof(CSSearchMineral), typeof(SCSearchMineral) } },
 			{ 10134, new Type[] { typeof(CSLeaveMineral), null } },
+			{ 10136, new Type[] { typeof(CSSetMineralDefender), null } },
 			{ 10144, new Type[] { typeof(CSViewDefendHistory), typeof(SCViewDefendHistory) } },
 			{ 10267, new Type[] { typeof(CSGetCopyOpenState), typeof(SCGetCopyOpenState) } },
 			{ 10016, new Type[] { typeof(CSGoodsCompound), null } },

@@ -102,6 +102,32 @@ namespace Game.Tests.Mining
         }
 
         [Fact]
+        public void TheDefendersAreSetInTheirPickerAndTheMinesReloaded()
+        {
+            using (StandIn server = new StandIn())
+            {
+                GumuPage page = OpenGumu(server, 1000);
+                StaticData.Camp = new System.Collections.Generic.List<int> { 1, 2 };
+                page.btnSetDefend.SendMessage("OnClick");
+                PageManager manager = PageManager.GetInstance();
+                Assert.True(StandIn.Frames(() => manager.CurShowPage.GetComponent<MineralSelectDefends>() != null));
+                MineralSelectDefends picker = manager.CurShowPage.GetComponent<MineralSelectDefends>();
+                Assert.True(StandIn.Frames(() => picker.ctrl.CouldSelectHero()));
+                // The mine's defender is the team the picker begins with.
+                Assert.Equal(new System.Collections.Generic.List<int> { 1 }, picker.ctrl.mTenHeroIDLst);
+                picker._gridView.transform.Find("2").gameObject.SendMessage("OnClick");
+                Assert.True(StandIn.Frames(() => picker.ctrl.mTenHeroIDLst.Count == 2 && picker.ctrl.CouldSelectHero()));
+
+                MineralInfo before = StaticData.mineralData.AllMineral[0];
+                picker.OnOk();
+                // 10136 answered, the mines come again (10130) and the screen shows the reloaded mine.
+                Assert.True(StandIn.Frames(() => StaticData.mineralData.AllMineral.Count == 1 && StaticData.mineralData.AllMineral[0] != before
+                    && GumuPage.currMineralInfo == StaticData.mineralData.AllMineral[0]));
+                Assert.Same(page.gameObject, manager.CurShowPage);
+            }
+        }
+
+        [Fact]
         public void LeavingAHeldMineDropsItFromTheList()
         {
             using (StandIn server = new StandIn())

@@ -29,5 +29,9 @@ namespace Com.Cyvenex.H1.Communication
 		/// The player's mineral pieces.
 		/// </summary>
 		[ProtoMember(5)] public int piecesMineral { get; set; }
+		/// <summary>
+		/// The heroes of those defenders (MDPId names the defender).
+		/// </summary>
+		[ProtoMember(6)] public List<DbModel.InstMineralDefenderHero> defenderHeros { get; set; } = new List<DbModel.InstMineralDefenderHero>();
 	}
 }
