@@ -163,3 +163,6 @@ INSERT INTO Dict_Equip_Quality_Level VALUES (1201, 2, 0, 100, 'Plain'), (1202, 2
 -- Skills of Lyra by slot type (SCId 0, 2, 3, 4) with their icons
 INSERT INTO Dict_Hero_Skill (HSId, SCId, HeroId, SkillName, SkillImage) VALUES (1201, 0, 2, 'Spark', 'skill_spark'),
 	(1202, 2, 2, 'Gale', 'skill_gale'), (1203, 3, 2, 'Thunder', 'skill_thunder'), (1204, 4, 2, 'Storm', 'skill_storm');
+-- The special battle chapters (BCId = their prop, DictPropEnum Temple 45 .. FemaleWarlord 49): time copies and hero copies
+INSERT INTO Dict_Big_Copy VALUES (45, 3, 45, 'Peach temple', 0, 45, 'bg_temple'), (46, 3, 46, 'Dwarf cave', 0, 46, 'bg_dwarf'),
+	(47, 4, 47, 'Halberd hall', 0, 47, 'bg_halberd'), (48, 4, 48, 'Cursed tomb', 0, 48, 'bg_curse'), (49, 4, 49, 'Warlord keep', 0, 49, 'bg_warlord');

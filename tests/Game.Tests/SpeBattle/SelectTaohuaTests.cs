@@ -1,0 +1,53 @@
+using Com.Cyvenex.H1.Blo;
+using Com.Cyvenex.H1.DbModel;
+using Game.Tests.Data;
+using Game.Tests.Network;
+using UI;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests.SpeBattle
+{
+    public class SelectTaohuaTests
+    {
+        [Fact]
+        public void TheOpenChaptersFromTheServerShowTheirFiguresAndOpenTheirStages()
+        {
+            FrameLoop.Reset();
+            ShippedDatabase.PutInPlace();
+            LanguageTools.Init();
+            new GameObject("Camera");
+            StaticData.LoginUserInfo = new UserData();
+            StaticData.LoginUserInfo.userGuide = new UIUserGuide(0, false, 0, false);
+            StaticData.allChapters.Clear();
+            StaticData.endlessChapters.Clear();
+            StaticData.trialChapters.Clear();
+            StaticData.normalChapters.Clear();
+            // The chapters as the start reads them.
+            foreach (DictBigCopy copy in DictBigCopyBlo.GetAllBigCopys())
+            {
+                new ChapterData(copy);
+            }
+            using (StandIn server = new StandIn())
+            {
+                NetManager.Instance.InitHttp(server.Url);
+                PageManager manager = new GameObject("UI Root").AddComponent<PageManager>();
+                manager.OpenPage("SelectTaohua", SelectSpeBase.GetDefault());
+                SelectTaohua page = manager.CurShowPage.GetComponent<SelectTaohua>();
+                // 10267 opens the Dwarf chapter (46) and not the Temple (45).
+                Assert.True(StandIn.Frames(() => page.obj_flash_taohuazhen != null));
+                Assert.Same(page.root_laoliu_taohua, page.obj_flash_laoliu_taohua.transform.parent);
+
+                page.CallFurenmu();
+                Assert.True(StandIn.Frames(() => page.bBefore.gameObject.activeSelf));
+                Assert.Equal("No attempts left today", page.bBefore.lblTimes.text);
+                page.CloseSubUI();
+                Assert.True(StandIn.Frames(() => !page.bBefore.gameObject.activeSelf));
+
+                page.CallTaohuaZhen();
+                Assert.NotNull(manager.CurShowPage.GetComponent<SpeBattleDesc>());
+                Assert.Equal("0", page.optionParams["prop"]);
+            }
+        }
+    }
+}
