@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -59,5 +60,22 @@ public class SimpleGrid : MonoBehaviour
 	{
 		pressed = isPressed;
 		lastPoint = point;
+	}
+
+	/// <summary>
+	/// The rows, in their order from the top.
+	/// </summary>
+	public List<GameObject> GridList = new List<GameObject>();
+
+	public float cellHeight = 100f;
+
+	/// <summary>
+	/// Puts the row under the grid, below the last one.
+	/// </summary>
+	public void AddChild(GameObject child)
+	{
+		child.transform.parent = transform;
+		child.transform.localPosition = new Vector3(0f, -cellHeight * GridList.Count, 0f);
+		GridList.Add(child);
 	}
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using UnityEngine;
+using Com.Game.Module.Widget;
 using Com.Cyvenex.H1.Communication;
 using NetWork.Layer;
 
@@ -54,12 +55,12 @@ namespace UI
         private void ApplyCallBack(Packet packet, bool success)
         {
             SCAskUnionApply result = (SCAskUnionApply)packet.PBody;
-            StaticData.Union.SetApplyList(result.info);
+            StaticData.unionData.SetApplyList(result.info);
             Refresh();
         }
 
         /// <summary>
-        /// Rebuilds the visible page from StaticData.Union.applyUnions and destroys every old row
+        /// Rebuilds the visible page from StaticData.unionData.myApplyList and destroys every old row
         /// first.
         /// </summary>
         public void Refresh()
@@ -72,8 +73,8 @@ namespace UI
             grid.GridList.Clear();
 
             //计算Page总数
-            pageAllNum = StaticData.Union.applyUnions.Count / COUNT;
-            if (StaticData.Union.applyUnions.Count % COUNT > 0) //余数不为0
+            pageAllNum = StaticData.unionData.myApplyList.Count / COUNT;
+            if (StaticData.unionData.myApplyList.Count % COUNT > 0) //余数不为0
             {
                 pageAllNum++;
             }
@@ -81,7 +82,7 @@ namespace UI
             int minIndex = curPage * COUNT;
             // If requests were removed while a reply was pending, the current page can start past
             // the end. Step back one page, but never below page 0.
-            if (StaticData.Union.applyUnions.Count <= minIndex && curPage != 0)
+            if (StaticData.unionData.myApplyList.Count <= minIndex && curPage != 0)
             {
                 curPage--;
             }
@@ -89,9 +90,9 @@ namespace UI
             // The end index is clamped to the list size, so the last page may hold fewer than
             // COUNT rows.
             int maxIndex = (curPage + 1) * COUNT;
-            if (maxIndex > StaticData.Union.applyUnions.Count)
+            if (maxIndex > StaticData.unionData.myApplyList.Count)
             {
-                maxIndex = StaticData.Union.applyUnions.Count;
+                maxIndex = StaticData.unionData.myApplyList.Count;
             }
 
             for (int i = (curPage * COUNT); i < maxIndex; i++)
@@ -100,7 +101,7 @@ namespace UI
                 go.transform.parent = grid.transform;
                 go.transform.localPosition = Vector3.zero;
                 go.transform.localScale = Vector3.one;
-                go.GetComponent<ApplyListItem>().Init(StaticData.Union.applyUnions[i], OnItemDone);
+                go.GetComponent<ApplyListItem>().Init(StaticData.unionData.myApplyList[i], OnItemDone);
                 grid.AddChild(go);
             }
             // The label shows the page as 1-based. With an empty list it reads "1 / 0".
@@ -134,15 +135,15 @@ namespace UI
         {
             // The id is saved because the reply carries no id, and OnItemDoneCallBack removes this
             // entry by it.
-            dealId = (int)obj.GetComponent<ApplyListItem>().UnionApply.ownUnionId;
+            dealId = (int)obj.GetComponent<ApplyListItem>().UnionApply.playerId;
             if (operation)
             {
                 // The server reply flag is 1 for accept and 0 for reject.
-                UnionData.ReplyApplyInfo((int)obj.GetComponent<ApplyListItem>().UnionApply.ownUnionId, 1, OnItemDoneCallBack);
+                UnionData.ReplyApplyInfo((int)obj.GetComponent<ApplyListItem>().UnionApply.playerId, 1, OnItemDoneCallBack);
             }
             else
             {
-                UnionData.ReplyApplyInfo((int)obj.GetComponent<ApplyListItem>().UnionApply.ownUnionId, 0, OnItemDoneCallBack);
+                UnionData.ReplyApplyInfo((int)obj.GetComponent<ApplyListItem>().UnionApply.playerId, 0, OnItemDoneCallBack);
             }
         }
         public void OnItemDoneCallBack(Packet packet, bool success)
@@ -151,11 +152,11 @@ namespace UI
             {
 
                 SCConfirmApply result = (SCConfirmApply)packet.PBody;
-                StaticData.Union.SetUnionData(result.unionShow);
+                StaticData.unionData.SetUnionData(result.unionShow);
 
                 // The request is only removed locally after the server confirms it. On failure the
                 // row stays.
-                StaticData.Union.RemoveApply(dealId);
+                StaticData.unionData.RemoveApply(dealId);
                 Refresh();
 
                 //弹窗

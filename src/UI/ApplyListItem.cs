@@ -41,10 +41,9 @@ namespace UI
         {
             unionApply = n;
             afterDo = del;
-            headIcon.spriteName = unionApply.gicon;
-            name.text = unionApply.gname.ToString();
-            // The level label is filled with the chairman field as it stands.
-            level.text=unionApply.chairman;
+            headIcon.spriteName = unionApply.playerHeadPhotoUrl;
+            name.text = unionApply.playerName.ToString();
+            level.text=unionApply.playerLevel.ToString();
         }
 
         public void OnAgreeBtnClick()

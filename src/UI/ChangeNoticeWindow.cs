@@ -1,4 +1,5 @@
 using UnityEngine;
+using Com.Game.Module.Widget;
 using NetWork.Layer;
 using Com.Cyvenex.H1.Communication;
 
@@ -43,7 +44,7 @@ namespace UI
         {
             if (success)
             {
-                StaticData.Union.MyUnion.notice = changeNoticeInput.GetComponent<UIInput>().value;
+                StaticData.unionData.unionData.unionDesc = changeNoticeInput.GetComponent<UIInput>().value;
                 BoxManager.CreateMsgBox(LanguageTools.GetText(4237));
             }
             // The window closes whether or not the request succeeded. Only a success updates the

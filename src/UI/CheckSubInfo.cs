@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using Com.Game.Module.Widget;
 using NetWork;
 using NetWork.Layer;
 using Com.Cyvenex.H1.Communication;
@@ -52,22 +53,22 @@ namespace UI
                 //返回的仙盟如果没有时，返回一个null
                 if (result.union == null)
                 {
-                    StaticData.Union.SearchResult = null;
+                    StaticData.unionData.searchUnion = null;
                 }
                 else
                 {
-                    StaticData.Union.SetSearchResult(ProtoToModel.toInstUnion(result.union));
+                    StaticData.unionData.SetSearchResult(ProtoToModel.toInstUnion(result.union));
                 }
                 
 
-                if (StaticData.Union.SearchResult == null)
+                if (StaticData.unionData.searchUnion == null)
                 {
                     BoxManager.CreatePopupTextBox(LanguageTools.GetText(4234));
                 }
                 else
                 {
                     isOk.SetActive(true);
-                    isOk.GetComponent<UnionListItem>().Init(StaticData.Union.SearchResult);
+                    isOk.GetComponent<UnionListItem>().Init(StaticData.unionData.searchUnion);
                 }
             }
         }

@@ -93,7 +93,7 @@ namespace UI
             //创建仙盟消耗
             int consume = UnionData.unionConsume;
 
-           UnionData.CreateNewUnion(unionName, announce, consume, flag, openType, CreateNewUnionCallBack);
+           UnionData.CreateNewUnion(unionName, announce, consume, openType, flag, CreateNewUnionCallBack);
         }
 
         private void CreateNewUnionCallBack(Packet packet, bool success)
@@ -102,10 +102,10 @@ namespace UI
             {
                 SCCreateUnion result = (SCCreateUnion) packet.PBody;
                 //设置工会父类信息
-                StaticData.Union.SetUnionData(result.unionShow);
+                StaticData.unionData.SetUnionData(result.unionShow);
                 // Deducts the same truncated discounted cost shown in the label. If the discount
                 // reply never arrived, the multiplier is still 0 and nothing is deducted.
-                StaticData.game.AddRuby(-(int)(UnionData.unionCost*unionCostModifier));
+                StaticData.LoginUserInfo.AddRuby(-(int)(UnionData.unionCost*unionCostModifier));
                 if (PageManager.GetInstance().CurShowPage.GetComponent<GroupPage>() != null)
                 {
                     PageManager.GetInstance().CurShowPage.GetComponent<GroupPage>().Refresh();

@@ -1,4 +1,5 @@
 using UnityEngine;
+using Com.Game.Module.Widget;
 using NetWork.Layer;
 
 
@@ -27,11 +28,11 @@ namespace UI
         public void OnConfirmButtonClick()
         {
             //权限判断  解除权限list中包含该权限
-            if (StaticData.Union.Offices.Contains(5) && StaticData.Union.MyUnion.level == 1)
+            if (StaticData.unionData.unionAuthorizedFunctions.Contains(5) && StaticData.unionData.unionData.unionLv == 1)
             {
                 UnionData.AskDismissUnion(DismissUnionCallBack);
             }
-            else if (StaticData.Union.Offices.Contains(5))
+            else if (StaticData.unionData.unionAuthorizedFunctions.Contains(5))
             {
                 BoxManager.CreatePopupTextBox(LanguageTools.GetText(4267));
                 gameObject.SetActive(false);
@@ -57,7 +58,7 @@ namespace UI
             {
 
                 // Local guild state is cleared only after the server confirms the disband.
-                StaticData.Union.exitUnion();
+                StaticData.unionData.exitUnion();
 
                 this.gameObject.SetActive(false);
 

@@ -33,21 +33,21 @@ namespace UI
         private void InitAllEmploys()
         {
             allEmploys.Clear();
-            allEmploys.AddRange(UIEmploy.nomals);
-            allEmploys.AddRange(UIEmploy.battles);
+            allEmploys.AddRange(UIEmploy.myEmploys);
+            allEmploys.AddRange(UIEmploy.otherEmploys);
             allEmploys.Sort(CompareUIEmploy);
 
             for (int i = 0; i < allEmploys.Count; i++)
             {
                 UIEmploy uiEmploy = allEmploys[i];
-                long uiPlayerId = uiEmploy.playerId;
-                int uiHeroId = uiEmploy.heroId;
+                long uiPlayerId = uiEmploy.fightinstid;
+                int uiHeroId = uiEmploy.heroid;
                 bool isFound = false;
                 foreach (Transform item in grid.GetChildList())
                 {
                     GameObject child = item.gameObject;
                     EmploySmallIcon emplyIcon = item.GetComponent<EmploySmallIcon>();
-                    if (emplyIcon.PlayerId == uiPlayerId && emplyIcon.HeroId == uiHeroId)
+                    if (emplyIcon.employId == uiPlayerId && emplyIcon.heroId == uiHeroId)
                     {
                         emplyIcon.Init(uiEmploy);
                         isFound = true;
@@ -68,12 +68,12 @@ namespace UI
 
         private int CompareUIEmploy(UIEmploy x,UIEmploy y)
         {
-            int xS = x.starLevel;
-            int yS = y.starLevel;
-            int xQuality = x.quality;
-            int yQuality = y.quality;
-            int xLevel = x.heroLevel;
-            int yLevel = y.heroLevel;
+            int xS = x.heroStar;
+            int yS = y.heroStar;
+            int xQuality = x.heroQuality;
+            int yQuality = y.heroQuality;
+            int xLevel = x.heroLev;
+            int yLevel = y.heroLev;
             // Sort key level*100000 + quality*1000 + stars. For example level 30, quality 4, stars
             // 5 gives 3004005. The order stays correct only while quality is below 100 and stars
             // below 1000. Level up to about 21474 fits in an int.
@@ -93,12 +93,12 @@ namespace UI
             {
                 GameObject child = item.gameObject;
                 EmploySmallIcon emplyIcon = item.GetComponent<EmploySmallIcon>();
-                long playerId = emplyIcon.PlayerId;
-                int heroId =emplyIcon.HeroId;
+                long playerId = emplyIcon.employId;
+                int heroId =emplyIcon.heroId;
                 bool isFound = false;
                 foreach (UIEmploy uiEmploy in allEmploys)
                 {
-                    if (uiEmploy.playerId == playerId && uiEmploy.heroId == heroId)
+                    if (uiEmploy.fightinstid == playerId && uiEmploy.heroid == heroId)
                     {
                         isFound = true;
                         break;
@@ -111,7 +111,7 @@ namespace UI
                 }
 
                 Destroy(item.gameObject);
-                grid.isRepositionNeed = true;
+                grid.repositionNow = true;
             }
         }
 

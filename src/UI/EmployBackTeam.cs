@@ -1,4 +1,5 @@
 using UnityEngine;
+using Com.Game.Module.Widget;
 
 namespace UI
 {
@@ -24,9 +25,9 @@ namespace UI
 
         bool CanEmployBack(int heroId)
         {
-            foreach (UIEmploy employ in UIEmploy.nomals)
+            foreach (UIEmploy employ in UIEmploy.myEmploys)
             {
-                if (heroId == employ.heroId)
+                if (heroId == employ.heroid)
                 {
                     // hadUserTime is in milliseconds. The hero can only be recalled after 30
                     // minutes, so 1,800,000 ms gives exactly 30.
@@ -43,7 +44,7 @@ namespace UI
                    
                 }
             }
-            // A hero id not in UIEmploy.nomals is refused without any message.
+            // A hero id not in UIEmploy.myEmploys is refused without any message.
             return false;
         }
  
@@ -58,7 +59,7 @@ namespace UI
             scale.PlayForward();
 
             // Both amounts are added to the player's money locally.
-            StaticData.game.AddMoney(ownMoney + calledMoney);
+            StaticData.LoginUserInfo.AddMoney(ownMoney + calledMoney);
         }
         public void Close()
         {

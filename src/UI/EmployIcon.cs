@@ -44,18 +44,18 @@ namespace UI
 
             SimpleHeroInfo simpleHeroInfo = new SimpleHeroInfo();
             //---------------------------------
-            string strHeroPic = UIHero.GetHeroById(heroID).bc;
-            simpleHeroInfo.heroid = (null == employObj) ? hero.heroId : employObj.heroId;
+            string strHeroPic = UIHero.GetHeroById(heroID).prefabID;
+            simpleHeroInfo.heroId = (null == employObj) ? hero.heroId : employObj.heroid;
             simpleHeroInfo.p = strHeroPic;
-            simpleHeroInfo.step = (null == employObj) ? hero.lv : employObj.step;
-            simpleHeroInfo.star = (null == employObj) ? hero.pz : employObj.star;
+            simpleHeroInfo.rarity = (null == employObj) ? hero.Quality : employObj.heroQuality;
+            simpleHeroInfo.star = (null == employObj) ? hero.Star : employObj.heroStar;
             simpleHeroInfo.exist = true;
             portraitIcon.Init(simpleHeroInfo);
             //-------------------------------------------------
             EmploySetted setted = employSettedGameObj.GetComponent<EmploySetted>();
             // The level shown is hero.bj when no stationed record exists, otherwise
             // employObj.level.
-            setted.Init((null == employObj) ? hero.bj : employObj.level);
+            setted.Init((null == employObj) ? hero.Level : employObj.heroLev);
             //-------------------------------------------------
             employExpLabel.text = exp + string.Empty;
             //------------------------------------------------------------------
@@ -65,7 +65,7 @@ namespace UI
             string minStr = string.Format(LanguageTools.GetText(2521), minute);
             employTimeLabel.text = hourStr + minStr;
             //---------------------------------------------------------
-            portraitIcon.gameObject.GetComponent<EmployHeroId>().m_HeroID = heroID;
+            portraitIcon.gameObject.GetComponent<EmployHeroId>().heroId = heroID;
         }
 
         /// <summary>

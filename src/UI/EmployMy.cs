@@ -1,4 +1,5 @@
 using UnityEngine;
+using Com.Game.Module.Widget;
 using System.Collections.Generic;
 using System;
 using Com.Cyvenex.H1.Blo;
@@ -85,7 +86,7 @@ namespace UI
             m_CurrentPlaceHeroCount = UIEmploy.GetMyEmployCount();
             // ModifyEmploy skips heroes already marked through UIEmploy.Is, so repeated refreshes
             // do not place a hero twice.
-            foreach(UIEmploy employ in UIEmploy.m_EmployHeroList)
+            foreach(UIEmploy employ in UIEmploy.myEmploys)
             {
                 ModifyEmploy(employ);
             }
@@ -100,12 +101,12 @@ namespace UI
             {
                 SubEmployGameObject subEmployObj = kvp.Value;
                 if (subEmployObj.m_Active == false && 
-                    UIEmploy.Is(employ.heroId) == false)
+                    UIEmploy.Is(employ.heroid) == false)
                 {
-                    subEmployObj.m_GameObj.GetComponent<EmployIcon>().Switch(employ.heroId, employ.exp,employ.time);
+                    subEmployObj.m_GameObj.GetComponent<EmployIcon>().Switch(employ.heroid, employ.EarnMoney,employ.hadUserTime);
                     subEmployObj.m_Active = true;
                     subEmployObj.m_EmployObj = employ;
-                    UIEmploy.Add(employ.heroId);
+                    UIEmploy.Add(employ.heroid);
                     SetPlaceHeroCount();
                     return;
                 }
@@ -115,8 +116,8 @@ namespace UI
         //初始化派驻武将
         public void Init()
         {
-            // The slot limit comes from the VIP table, keyed by the player's pID.
-            int level = StaticData.Player.pID;
+            // The slot limit comes from the VIP table, keyed by the player's VIP level.
+            int level = StaticData.LoginUserInfo.vipLevel;
             m_AllowPlaceHeroCount = DictVIPDataBlo.GetVipCount(level, 0, 104);
             // Placed heroes go in first so they take keys 0..n-1. Empty slots then start at
             // m_CurrentPlaceHeroCount. Existing keys are skipped, so calling Init again adds no
@@ -150,11 +151,11 @@ namespace UI
         void InitHasPlaced()
         {
             int index = 0;
-            foreach (UIEmploy info in UIEmploy.m_EmployHeroList)
+            foreach (UIEmploy info in UIEmploy.myEmploys)
             {
                 if (!_placeHeroDic.ContainsKey(index))
                 {
-                    GameObject obj = GetEmployInst(info.heroId, info.exp, info.time);
+                    GameObject obj = GetEmployInst(info.heroid, info.EarnMoney, info.hadUserTime);
                     grid.AddChild(obj.transform);
                     obj.transform.localScale = Vector3.one;
                     _placeHeroDic.Add(index, new SubEmployGameObject(true,obj,info));
@@ -223,13 +224,13 @@ namespace UI
                         subEmployObj.m_Active = false;
                         subEmployObj.m_EmployObj = null;
                         //移除武将
-                        for (int i = 0; i < UIEmploy.m_EmployHeroList.Count; i++)
+                        for (int i = 0; i < UIEmploy.myEmploys.Count; i++)
                         {
-                            UIEmploy temp = UIEmploy.m_EmployHeroList[i];
-                            if (temp.heroId == heroId)
+                            UIEmploy temp = UIEmploy.myEmploys[i];
+                            if (temp.heroid == heroId)
                             {
                                 // Only the first record with this hero id is removed.
-                                UIEmploy.m_EmployHeroList.Remove(temp);
+                                UIEmploy.myEmploys.Remove(temp);
                                 break;
                             }
                         }
@@ -245,7 +246,7 @@ namespace UI
         //召回武将
         public void OnClickBackTeamButton(GameObject heroIconObj)
         {
-            m_BackTeamHeroID = heroIconObj.GetComponent<EmployHeroId>().m_HeroID;
+            m_BackTeamHeroID = heroIconObj.GetComponent<EmployHeroId>().heroId;
             employBackTeamGameObj.GetComponent<EmployBackTeam>().Open(m_BackTeamHeroID);
         }
 
@@ -267,9 +268,9 @@ namespace UI
                     subEmployObj.m_Active = true;
                     UIHero hero = UIHero.GetHeroById(heroId);
                     // The new record starts with time 0.
-                    UIEmploy temp = new UIEmploy(StaticData.Player.Name, hero.heroId, hero.bj, hero.pz, hero.lv, StaticData.Player.Vip, exp, level, 0L);
+                    UIEmploy temp = new UIEmploy(StaticData.LoginUserInfo.playerId, hero.heroId, hero.Level, hero.Star, hero.Quality, StaticData.LoginUserInfo.name, 0, exp, 0L);
                     UIEmploy.Add(heroId);
-                    UIEmploy.m_EmployHeroList.Add(temp);
+                    UIEmploy.myEmploys.Add(temp);
                     subEmployObj.m_EmployObj = temp;
                     m_CurrentPlaceHeroCount++;
                     SetPlaceHeroCount();
@@ -324,9 +325,9 @@ namespace UI
                 SubEmployGameObject subEmployObj = kvp.Value;
                 if (subEmployObj.m_Active == true && subEmployObj.m_EmployObj != null)
                 {
-                    subEmployObj.m_GameObj.GetComponent<EmployIcon>().Switch(subEmployObj.m_EmployObj.heroId, 
-                        subEmployObj.m_EmployObj.exp, 
-                        subEmployObj.m_EmployObj.time);
+                    subEmployObj.m_GameObj.GetComponent<EmployIcon>().Switch(subEmployObj.m_EmployObj.heroid, 
+                        subEmployObj.m_EmployObj.EarnMoney, 
+                        subEmployObj.m_EmployObj.hadUserTime);
                 }
                 else
                 {
@@ -343,8 +344,8 @@ namespace UI
             int index = 0;
             for (index = 0; index < _employGameObjectList.Count; index++)
             {
-                if (UIHero.GetHeroById(_employGameObjectList[index].GetComponent<EmployIcon>().GetHeroID()).bj >
-                    UIHero.GetHeroById(emloyGameObj.GetComponent<EmployIcon>().GetHeroID()).bj)
+                if (UIHero.GetHeroById(_employGameObjectList[index].GetComponent<EmployIcon>().GetHeroID()).Level >
+                    UIHero.GetHeroById(emloyGameObj.GetComponent<EmployIcon>().GetHeroID()).Level)
                 {
                     _employGameObjectList.Insert(index, emloyGameObj);
                     _employObjList.Insert(index, employ);

@@ -114,7 +114,7 @@ namespace UI
         {
             if (issucced)
             {
-                UIEmploy.PrepareGlanceEmployHeroInfo((PlayerFightingObj)packet.PBody, false);
+                UIEmploy.PrepareGlanceEmployHeroInfo(((SCGetHeroInfo)packet.PBody).heroInfo, false);
             }
         }
     }

@@ -1,4 +1,5 @@
 using UnityEngine;
+using Com.Game.Module.Widget;
 using System.Collections.Generic;
 
 namespace UI
@@ -29,7 +30,7 @@ namespace UI
             unLockPageAlpha.PlayForward();
             lockPageAlpha.PlayReverse();
             List<int> tempHeroVec = new List<int>();
-            foreach (UIHero ownedHero in StaticData.m_OwnedHeroList)
+            foreach (UIHero ownedHero in UIHero.GetAllHeroData())
             {
                 if (ownedHero.exist)
                 {
@@ -94,8 +95,8 @@ namespace UI
             UIHero tempHeroB = UIHero.GetHeroById(heroIdB);
 
             // A larger value sorts first because the comparison is reversed.
-            int hero1value = tempHeroA.pz * 10000 + tempHeroA.lv * 1000 + tempHeroA.bj;
-            int hero2value = tempHeroB.pz * 10000 + tempHeroB.lv * 1000 + tempHeroB.bj;
+            int hero1value = tempHeroA.Star * 10000 + tempHeroA.Quality * 1000 + tempHeroA.Level;
+            int hero2value = tempHeroB.Star * 10000 + tempHeroB.Quality * 1000 + tempHeroB.Level;
 
             return hero2value.CompareTo(hero1value);
         }
@@ -112,10 +113,10 @@ namespace UI
         private GameObject GetEmployInst(UIHero hero)
         {
             SimpleHeroInfo simpleInfo = new SimpleHeroInfo();
-            simpleInfo.heroid = hero.heroId;
-            simpleInfo.p = hero.bc;
-            simpleInfo.step = hero.lv;
-            simpleInfo.star = hero.pz;
+            simpleInfo.heroId = hero.heroId;
+            simpleInfo.p = hero.prefabID;
+            simpleInfo.rarity = hero.Quality;
+            simpleInfo.star = hero.Star;
             simpleInfo.exist = true;
 
             EmploySmallHero temp = Instantiate(employSmallHero) as EmploySmallHero;
@@ -127,9 +128,9 @@ namespace UI
             {
                 strText = LanguageTools.GetText(4624);
             }
-            temp.Init(simpleInfo, strText, hero.bj);
+            temp.Init(simpleInfo, strText, hero.Level);
             //绑定ID
-            temp.gameObject.GetComponent<EmployHeroId>().m_HeroID = hero.heroId;
+            temp.gameObject.GetComponent<EmployHeroId>().heroId = hero.heroId;
             return temp.gameObject;
         }
 
@@ -156,7 +157,7 @@ namespace UI
                 return;
             }
             //先记录添加的序号
-            m_TempHeroId = heroObj.GetComponent<EmployHeroId>().m_HeroID;
+            m_TempHeroId = heroObj.GetComponent<EmployHeroId>().heroId;
             // Mineral heroes are listed but cannot be picked.
             if (UIEmploy.IsInMineral(m_TempHeroId))
             {

@@ -50,18 +50,18 @@ namespace UI
             // and heroId are copied out below for the same purpose.
             employ = data;
             SimpleHeroInfo heroInfo = new SimpleHeroInfo();
-            heroInfo.ࡾ = true;
-            heroInfo.cjy = data.ckt;
-            heroInfo.cka = data.ࢃ;
-            heroInfo.ࡷ = data.ࢠ;
-            heroInfo.ckb = data.cku;
+            heroInfo.exist = true;
+            heroInfo.heroId = data.heroid;
+            heroInfo.level = data.heroLev;
+            heroInfo.star = data.heroStar;
+            heroInfo.rarity = data.heroQuality;
             // The hero's base definition is looked up by hero id; this assumes the id resolves to
             // a known hero.
-            heroInfo.cke = UIHero.GetHeroById(data.ckt).clw;
-            nameLabel.ilk = data.ࢱ;
-            employId = data.cks;
-            heroId = data.ckt;
-            levelLabel.ilk = data.ࢃ.ToString();
+            heroInfo.p = UIHero.GetHeroById(data.heroid).prefabID;
+            nameLabel.text = data.nickName;
+            employId = data.fightinstid;
+            heroId = data.heroid;
+            levelLabel.text = data.heroLev.ToString();
             // The portrait is drawn only after every field above is set, so it shows the complete
             // snapshot.
             Init(heroInfo);
@@ -97,7 +97,7 @@ namespace UI
             EmployAll employAll = GameObject.Find("AllEmploy").GetComponent<EmployAll>();
             // Saves the list's scroll position under "slider" so GroupPage.Refresh can restore it
             // when the player returns from the detail page.
-            groupPage.ࠁ["slider"] = string.Empty + employAll.fjw.ࠄ;
+            groupPage.optionParams["slider"] = string.Empty + employAll.limitDirection.value;
             PageManager.GetInstance().OpenPage("HeroDetailInfo", args);
         }
     }

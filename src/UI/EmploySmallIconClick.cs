@@ -1,4 +1,5 @@
 using UnityEngine;
+using Com.Game.Module.Widget;
 using Com.Cyvenex.H1.Blo;
 
 namespace UI

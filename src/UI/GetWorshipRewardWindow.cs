@@ -33,11 +33,11 @@ namespace UI
         void Start()
     	{
             // Tapping the dimmed background anywhere closes the window.
-            UIEventListener.Get(maskBackground).ࡣ = new UIEventListener.VoidDelegate(OnMaskBGClick);
+            UIEventListener.Get(maskBackground).onClick = new UIEventListener.VoidDelegate(OnMaskBGClick);
 
             // Both labels are given the same text key, 1060.
-            goldTitle.GetComponent<UILabel>().ilk = LanguageTools.GetText(1060);
-            goldUnit.GetComponent<UILabel>().ilk = LanguageTools.GetText(1060);
+            goldTitle.GetComponent<UILabel>().text = LanguageTools.GetText(1060);
+            goldUnit.GetComponent<UILabel>().text = LanguageTools.GetText(1060);
         }
 
         /// <summary>
@@ -63,7 +63,7 @@ namespace UI
         public void Show(int amount)
         {
             // Sets the amount before showing so the window never appears with an old value.
-            amountLabel.GetComponent<UILabel>().ilk = amount.ToString();
+            amountLabel.GetComponent<UILabel>().text = amount.ToString();
             gameObject.SetActive(true);
         }
     }

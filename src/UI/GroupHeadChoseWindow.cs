@@ -57,27 +57,27 @@ namespace UI
         {
             // Destroys the previous icons before rebuilding so repeated opens do not stack
             // duplicates.
-            foreach (GameObject item in iconGrid.ࢪ)
+            foreach (GameObject item in iconGrid.GridList)
             {
                 GameObject.Destroy(item);
             }
 
-            iconGrid.ࢪ.Clear();
+            iconGrid.GridList.Clear();
 
             List<GameObject> icons = new List<GameObject>();
 
             // Only entries of type EQUIPMENT are offered as emblems.
-            foreach (var item in StaticData.cgx)
+            foreach (var item in StaticData.Goods)
             {
-                if (item.ࢅ == EquipmentType.EQUIPMENT)
+                if (item.type == EquipmentType.EQUIPMENT)
                 {
                     GameObject icon = Instantiate(iconTemplate) as GameObject;
                     icon.transform.localPosition = Vector3.zero;
                     icon.transform.localScale = Vector3.one;
-                    icon.GetComponent<TemplateIcon>().Init("UI_hero_kuang_1", item.ࠇ);
+                    icon.GetComponent<TemplateIcon>().Init("UI_hero_kuang_1", item.icon);
                     // The object name holds the numeric id; sorting and OnIconClick parse it back
                     // with Convert.ToInt32.
-                    icon.name = item.clc.ToString();
+                    icon.name = item.id.ToString();
                     icon.SetActive(true);
 
                     icons.Add(icon);
@@ -124,7 +124,7 @@ namespace UI
             int equipId = Convert.ToInt32(icon.name);
             // Writes the picked id into the target icon's name; GroupSettingWindow reads that name
             // when the settings are confirmed.
-            targetIcon.GetComponent<TemplateIcon>().Init("UI_hero_kuang_1", UIEquipment.GetEquipById(equipId).ࠇ);
+            targetIcon.GetComponent<TemplateIcon>().Init("UI_hero_kuang_1", UIEquipment.GetEquipById(equipId).icon);
             targetIcon.name = equipId.ToString();
             gameObject.SetActive(false);
         }

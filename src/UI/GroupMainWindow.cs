@@ -1,4 +1,5 @@
 using UnityEngine;
+using Com.Game.Module.Widget;
 using Com.Cyvenex.H1.DbModel;
 using Com.Cyvenex.H1.Blo;
 using System;
@@ -162,16 +163,16 @@ namespace UI
     	void Start()
     	{
             // Label texts come from the language table and are set once on start.
-            recordLabel.GetComponent<UILabel>().ilk = LanguageTools.GetText(4203);
-            applyLabel.GetComponent<UILabel>().ilk = LanguageTools.GetText(4213);
-            worshipLabel.GetComponent<UILabel>().ilk = LanguageTools.GetText(4215);
-            manageLabel.GetComponent<UILabel>().ilk = LanguageTools.GetText(4216);
-            campLabel.GetComponent<UILabel>().ilk = LanguageTools.GetText(4217);
-            shopLabel.GetComponent<UILabel>().ilk = LanguageTools.GetText(4218);
-            goldLabel.GetComponent<UILabel>().ilk = LanguageTools.GetText(4219);
+            recordLabel.GetComponent<UILabel>().text = LanguageTools.GetText(4203);
+            applyLabel.GetComponent<UILabel>().text = LanguageTools.GetText(4213);
+            worshipLabel.GetComponent<UILabel>().text = LanguageTools.GetText(4215);
+            manageLabel.GetComponent<UILabel>().text = LanguageTools.GetText(4216);
+            campLabel.GetComponent<UILabel>().text = LanguageTools.GetText(4217);
+            shopLabel.GetComponent<UILabel>().text = LanguageTools.GetText(4218);
+            goldLabel.GetComponent<UILabel>().text = LanguageTools.GetText(4219);
 
-            // When AppStoreCtrl.ࠐ is set, both store entries are hidden; otherwise both are shown.
-            if (AppStoreCtrl.ࠐ)
+            // When AppStoreCtrl.isPurchase is set, both store entries are hidden; otherwise both are shown.
+            if (AppStoreCtrl.isPurchase)
             {
                 firstStoreEntry.SetActive(false);
                 secondStoreEntry.SetActive(false);
@@ -195,24 +196,24 @@ namespace UI
         /// </summary>
     	public void Refresh()
     	{
-            groupIcon.GetComponent<TemplateIcon>().Init("UI_hero_kuang_1", StaticData.cgg.ࡵ.ࠆ);
-            groupNameLabel.GetComponent<UILabel>().ilk = StaticData.cgg.ࡵ.ࠊ;
-            groupLevelLabel.GetComponent<UILabel>().ilk = StaticData.cgg.ࡵ.ࠁ.ToString();
+            groupIcon.GetComponent<TemplateIcon>().Init("UI_hero_kuang_1", StaticData.unionData.unionData.resourceIcon);
+            groupNameLabel.GetComponent<UILabel>().text = StaticData.unionData.unionData.unionName;
+            groupLevelLabel.GetComponent<UILabel>().text = StaticData.unionData.unionData.unionLv.ToString();
             // Shown as current/maximum, for example 12/30.
-            memberCountLabel.GetComponent<UILabel>().ilk = StaticData.cgg.ࡵ.ࢺ.ToString() + "/" + UIUnion.ࢠ.ToString();
+            memberCountLabel.GetComponent<UILabel>().text = StaticData.unionData.unionData.unionMemberNum.ToString() + "/" + UIUnion.currentGroupMax.ToString();
 
             // An empty notice shows placeholder text 4214 instead.
-            if (StaticData.cgg.ࡵ.ࡼ != string.Empty)
+            if (StaticData.unionData.unionData.unionDesc != string.Empty)
             {
-                noticeLabel.GetComponent<UILabel>().ilk = StaticData.cgg.ࡵ.ࡼ;
+                noticeLabel.GetComponent<UILabel>().text = StaticData.unionData.unionData.unionDesc;
             }
             else 
             {
-                noticeLabel.GetComponent<UILabel>().ilk = LanguageTools.GetText(4214);
+                noticeLabel.GetComponent<UILabel>().text = LanguageTools.GetText(4214);
             }
 
             // restrictedEntry is hidden only when ࡩ.ࠈ is 2.
-            if (StaticData.cgg.ࡩ.ࠈ == 2)
+            if (StaticData.unionData.mineUnionIdentity.personalLocationRoleId == 2)
             {
                 restrictedEntry.SetActive(false);
             }
@@ -223,16 +224,16 @@ namespace UI
 
             // Old rows are destroyed and the list cleared before rebuilding, so calling Refresh
             // again leaves no duplicates.
-            foreach (GameObject item in memberGrid.ࢪ)
+            foreach (GameObject item in memberGrid.GridList)
             {
                 GameObject.Destroy(item);
             }
 
-            memberGrid.ࢪ.Clear();
+            memberGrid.GridList.Clear();
 
             List<GameObject> listItems = new List<GameObject>();
             
-            foreach (UIUnionMember item in StaticData.cgg.cnu)
+            foreach (UIUnionMember item in StaticData.unionData.unionMemberList)
             {
                 GameObject listItem = Instantiate(memberItemTemplate) as GameObject;
                 // Each row is parented and reset to local zero position and unit scale before it
@@ -265,7 +266,7 @@ namespace UI
             }
             
             // statusMark mirrors the cgg.ࠍ flag.
-            if (StaticData.cgg.ࠍ)
+            if (StaticData.unionData.isWorshiped)
             {
                 statusMark.SetActive(true);
             }
@@ -340,7 +341,7 @@ namespace UI
         public void OnManageApplyButtonClick()
         {
             // Right code 0 covers join requests; without it, text 4236 is shown and nothing opens.
-            if (StaticData.cgg.ࠅ.Contains(0))
+            if (StaticData.unionData.unionAuthorizedFunctions.Contains(0))
             {
                 manageWindow.SetActive(false);
                 applyWindow.GetComponent<ApplyController>().Show();
@@ -357,7 +358,7 @@ namespace UI
         public void OnManageMemberButtonClick()
         {
             // Right code 1 covers member management.
-            if (StaticData.cgg.ࠅ.Contains(1))
+            if (StaticData.unionData.unionAuthorizedFunctions.Contains(1))
             {
                 manageWindow.SetActive(false);
                 memberManageWindow.SetActive(true);
@@ -375,7 +376,7 @@ namespace UI
         public void OnChangeNoticeButtonClick()
         {
             // Right code 2 covers editing the notice.
-            if (StaticData.cgg.ࠅ.Contains(2))
+            if (StaticData.unionData.unionAuthorizedFunctions.Contains(2))
             {
                 manageWindow.SetActive(false);
                 noticeWindow.SetActive(true);
@@ -394,7 +395,7 @@ namespace UI
         {
             // Right code 3 covers guild settings; the window is refreshed before it is shown so it
             // never appears with old values.
-            if (StaticData.cgg.ࠅ.Contains(3))
+            if (StaticData.unionData.unionAuthorizedFunctions.Contains(3))
             {
                 manageWindow.SetActive(false);
                 settingWindow.GetComponent<GroupSettingWindow>().Refresh();
@@ -421,7 +422,7 @@ namespace UI
         public void OnDismissGroupButtonClick()
         {
             // Right code 5 covers dissolving the guild.
-            if (StaticData.cgg.ࠅ.Contains(5))
+            if (StaticData.unionData.unionAuthorizedFunctions.Contains(5))
             {
                 manageWindow.SetActive(false);
                 dismissWindow.SetActive(true);

@@ -1,8 +1,6 @@
 using UnityEngine;
 using Com.Cyvenex.H1.DbModel;
 using Com.Cyvenex.H1.Communication;
-using Com.Cyvenex.H1.Core;
-using Com.Cyvenex.H1.Type;
 using UI;
 
 namespace UI
@@ -45,9 +43,9 @@ namespace UI
             // page opens.
             Refresh();
 
-            if (!StaticData.cga.ࡄ.coe[13])
+            if (!StaticData.LoginUserInfo.userGuide.showOnLevelList[13])
             {
-                StaticData.cga.ࡄ.SetIsShowed(13);
+                StaticData.LoginUserInfo.userGuide.SetIsShowed(13);
             }
         }
 
@@ -57,9 +55,9 @@ namespace UI
         protected override void DoClose()
         {
             // When the ࡄ.ࠇ flag is set, the level id is sent to the server on closing.
-            if (StaticData.cga.ࡄ.ࠇ)
+            if (StaticData.LoginUserInfo.userGuide.isChanged)
             {
-                GuideManager.ࡘ.UpdateLevelIdToServer();
+                GuideManager.instance.UpdateLevelIdToServer();
             }
         }
 
@@ -68,7 +66,7 @@ namespace UI
         /// </summary>
         public void Refresh()
         {
-            if (StaticData.cgg.cnt)
+            if (StaticData.unionData.isInUnion)
             {
                 // 在军团中
                 groupMainWindow.SetActive(true);
@@ -77,20 +75,20 @@ namespace UI
                 
                 // A "slider" key means the player is coming back from hero detail: the hired list
                 // is reopened and its scroll position restored.
-                if (ࠁ.ContainsKey("slider"))
+                if (optionParams.ContainsKey("slider"))
                 {
                     // Assumes the saved text is a valid float; EmploySmallIcon writes it.
-                    float sliderValue = float.Parse(ࠁ["slider"]);
+                    float sliderValue = float.Parse(optionParams["slider"]);
                     Employ employ = groupMainWindow.GetComponent<GroupMainWindow>().employWindow.GetComponent<Employ>();
                     employ.gameObject.SetActive(true);
                     employ.DefaultInit();
                     EmployAll employAll = GameObject.Find("AllEmploy").GetComponent<EmployAll>();
                     // Cleared before the value is applied so the next Refresh does not reopen the
                     // list.
-                    ࠁ.Clear();
+                    optionParams.Clear();
                     // Set after DefaultInit, which would otherwise overwrite the restored
                     // position.
-                    employAll.fjw.ࠄ = sliderValue;
+                    employAll.limitDirection.value = sliderValue;
                 }    
             }
             else 

@@ -1,4 +1,5 @@
 using UnityEngine;
+using Com.Game.Module.Widget;
 using Com.Cyvenex.H1.Communication;
 using System;
 using System.Collections.Generic;
@@ -79,11 +80,11 @@ namespace UI
         /// </summary>
     	void Start()
     	{
-            titleLabel.ilk = LanguageTools.GetText(4226);
-            applyLabel.ilk = LanguageTools.GetText(4209);
-            iconTitleLabel.ilk = LanguageTools.GetText(4245);
-            nameTitleLabel.ilk = LanguageTools.GetText(4246);
-            levelHintLabel.ilk = LanguageTools.GetText(4253);
+            titleLabel.text = LanguageTools.GetText(4226);
+            applyLabel.text = LanguageTools.GetText(4209);
+            iconTitleLabel.text = LanguageTools.GetText(4245);
+            nameTitleLabel.text = LanguageTools.GetText(4246);
+            levelHintLabel.text = LanguageTools.GetText(4253);
         }
 
         /// <summary>
@@ -99,23 +100,23 @@ namespace UI
         public void Refresh()
         {
             // Clears the old options before refilling, so they are not duplicated.
-            applySelector.GetComponent<SelectFromMutiLabel>().ࡹ.Clear();
-            List<DictUnionApply> applies = DictGroupBlo.GetUnionApplys();
+            applySelector.GetComponent<SelectFromMutiLabel>().m_StrList.Clear();
+            List<Com.Cyvenex.H1.DbModel.DictUnionApply> applies = DictGroupBlo.GetUnionApplys();
             foreach (var item in applies)
             {
-                applySelector.GetComponent<SelectFromMutiLabel>().AddString(item.ࡔ);
+                applySelector.GetComponent<SelectFromMutiLabel>().AddString(item.ApplyName);
             }
 
             // Selects the guild's current joining rule by index in the list just built.
-            applySelector.GetComponent<SelectFromMutiLabel>().Refresh(StaticData.cgg.ࡵ.ࢇ);
+            applySelector.GetComponent<SelectFromMutiLabel>().Refresh(StaticData.unionData.unionData.unionApplyType);
 
-            groupIcon.GetComponent<TemplateIcon>().Init("UI_hero_kuang_1", StaticData.cgg.ࡵ.ࠆ);
+            groupIcon.GetComponent<TemplateIcon>().Init("UI_hero_kuang_1", StaticData.unionData.unionData.resourceIcon);
             // The current emblem id is kept in the object name; a pick in the chooser overwrites
             // it.
-            groupIcon.name = StaticData.cgg.ࡵ.ࢯ.ToString();
+            groupIcon.name = StaticData.unionData.unionData.unionIcon.ToString();
 
             // Pre-fills the input with the current minimum level.
-            levelInput.ࢅ = StaticData.cgg.ࡵ.cnq.ToString();
+            levelInput.value = StaticData.unionData.unionData.unionLevLimit.ToString();
         }
 
         /// <summary>
@@ -124,16 +125,16 @@ namespace UI
         public void OnConfirmButtonClick()
     	{
             // An empty input is rejected before the conversion, which would throw on it.
-            if (levelInput.ࢅ == string.Empty)
+            if (levelInput.value == string.Empty)
             {
                 BoxManager.CreateMsgBox(LanguageTools.GetText(4562));
                 return;
             }
 
             // Text that is not a number makes Convert.ToInt32 throw here.
-            int minLevel = Convert.ToInt32(levelInput.ࢅ);
+            int minLevel = Convert.ToInt32(levelInput.value);
             int icon = Convert.ToInt32(groupIcon.name);
-            int apply = applySelector.GetComponent<SelectFromMutiLabel>().jvk;
+            int apply = applySelector.GetComponent<SelectFromMutiLabel>().CurSelectIndex;
 
             // Only levels 32 through 90 inclusive are sent to the server.
             if (minLevel < 32 || minLevel > 90)
@@ -166,13 +167,13 @@ namespace UI
                 // copy.
                 SCModifyUnion data = (SCModifyUnion)packet.PBody;
 
-                InstUnion union = ProtoToModel.toInstUnion(data.union);
-                StaticData.cgg.UpdateUnionData(union);
+                Com.Cyvenex.H1.DbModel.InstUnion union = ProtoToModel.toInstUnion(data.union);
+                StaticData.unionData.UpdateUnionData(union);
                 gameObject.SetActive(false);
 
                 // Refreshes the group page only when the current page carries a GroupPage
                 // component.
-                GroupPage groupPage = PageManager.GetInstance().gvk.GetComponent<GroupPage>();
+                GroupPage groupPage = PageManager.GetInstance().CurShowPage.GetComponent<GroupPage>();
                 if (groupPage != null)
                 {
                     groupPage.Refresh();

@@ -24,10 +24,10 @@ namespace UI
     	void Start()
     	{
             // Tapping the dimmed background closes this sub window.
-            UIEventListener.Get(maskBackground).ࡣ = new UIEventListener.VoidDelegate(OnMaskBGClick);
+            UIEventListener.Get(maskBackground).onClick = new UIEventListener.VoidDelegate(OnMaskBGClick);
 
-            // When AppStoreCtrl.ࠐ is set, the store entry is hidden; otherwise it is shown.
-            if (AppStoreCtrl.ࠐ)
+            // When AppStoreCtrl.isPurchase is set, the store entry is hidden; otherwise it is shown.
+            if (AppStoreCtrl.isPurchase)
             {
                 storeEntry.SetActive(false);
             }

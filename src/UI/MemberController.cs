@@ -32,7 +32,7 @@ namespace UI
         /// </summary>
     	void Start()
     	{
-            titleLabel.GetComponent<UILabel>().ilk = LanguageTools.GetText(4224);
+            titleLabel.GetComponent<UILabel>().text = LanguageTools.GetText(4224);
         }
 
         /// <summary>
@@ -57,18 +57,18 @@ namespace UI
         public void Refresh()
         {
             // Destroys old rows first so reopening never duplicates them.
-            foreach (GameObject item in memberGrid.ࢪ)
+            foreach (GameObject item in memberGrid.GridList)
             {
                 GameObject.Destroy(item);
             }
 
-            memberGrid.ࢪ.Clear();
+            memberGrid.GridList.Clear();
             
-            foreach (var item in StaticData.cgg.cnu)
+            foreach (var item in StaticData.unionData.unionMemberList)
             {
                 GameObject memberItem = Instantiate(itemTemplate) as GameObject;
                 // The player's own row gets no click handler and cannot be opened for management.
-                if (item.ࡖ != StaticData.cga.cok)
+                if (item.playerId != StaticData.LoginUserInfo.playerId)
                 {
                     memberItem.GetComponent<MemberControllerItem>().Init(item, OnItemClick);
                 }

@@ -24,7 +24,7 @@ namespace UI
 
         void Start ()
     	{
-            loginTitleLabel.GetComponent<UILabel>().ilk = LanguageTools.GetText(4238);
+            loginTitleLabel.GetComponent<UILabel>().text = LanguageTools.GetText(4238);
         }
 
         void Update()
@@ -48,15 +48,15 @@ namespace UI
 
         public void Refresh()
         {
-            headSprite.GetComponent<UISprite>().imj = member.cnl;
-            levelLabel.GetComponent<UILabel>().ilk = member.cnk.ToString();
-            nameLabel.GetComponent<UILabel>().ilk = member.ࡊ;
+            headSprite.GetComponent<UISprite>().spriteName = member.playerHeadPhotoUrl;
+            levelLabel.GetComponent<UILabel>().text = member.playerLevel.ToString();
+            nameLabel.GetComponent<UILabel>().text = member.playerName;
 
             // A post title is shown only for ࠈ values 0 and 1.
-            if (member.ࠈ == 0 || member.ࠈ == 1)
+            if (member.personalLocationRoleId == 0 || member.personalLocationRoleId == 1)
             {
                 postLabel.SetActive(true);
-                postLabel.GetComponent<UILabel>().ilk = member.cnp;
+                postLabel.GetComponent<UILabel>().text = member.unionLocationRoleValue;
             }
             else
             {
@@ -64,7 +64,7 @@ namespace UI
             }
 
             DateTime now = ServerTimerTool.Now;
-            DateTime lastLogin = ServerTimerTool.Java2CSTime(member.cno);
+            DateTime lastLogin = ServerTimerTool.Java2CSTime(member.playerLastLoginTime);
 
             TimeSpan elapsed = now - lastLogin;
             string text = string.Empty;
@@ -83,7 +83,7 @@ namespace UI
                 text = string.Format(LanguageTools.GetText(4240), elapsed.Days);
             }
 
-            loginTimeLabel.GetComponent<UILabel>().ilk = text;
+            loginTimeLabel.GetComponent<UILabel>().text = text;
         }
 
         public void OnClick()

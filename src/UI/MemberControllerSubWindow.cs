@@ -1,4 +1,5 @@
 using UnityEngine;
+using Com.Game.Module.Widget;
 using Com.Cyvenex.H1.DbModel;
 using Com.Cyvenex.H1.Blo;
 using Com.Cyvenex.H1.Communication;
@@ -81,8 +82,8 @@ namespace UI
         /// </summary>
     	void Start()
     	{
-            upgradeLeaderLabel.GetComponent<UILabel>().ilk = LanguageTools.GetText(4241);
-            kickOutLabel.GetComponent<UILabel>().ilk = LanguageTools.GetText(4243);
+            upgradeLeaderLabel.GetComponent<UILabel>().text = LanguageTools.GetText(4241);
+            kickOutLabel.GetComponent<UILabel>().text = LanguageTools.GetText(4243);
         }
 
         /// <summary>
@@ -107,7 +108,7 @@ namespace UI
         {
             // Transferring leadership asks for confirmation first.
             BoxManager.CreateMessageBoxWithCofirmAndCancelButton(
-                string.Format(LanguageTools.GetText(4558), member.ࡊ), 
+                string.Format(LanguageTools.GetText(4558), member.playerName), 
                 ConfirmUpgradeLeader);
         }
 
@@ -121,7 +122,7 @@ namespace UI
             {
                 // Post code 2 is sent; requestedPost is set after sending and read only in the
                 // callback.
-                UnionData.UnionMemberManager((int)member.ࡖ, 2, UnionMemberManagerCallBack);
+                UnionData.UnionMemberManager((int)member.playerId, 2, UnionMemberManagerCallBack);
                 requestedPost = 2;
             }
             else
@@ -137,14 +138,14 @@ namespace UI
         {
             // A member whose ࠈ is 1 is sent code 4, anyone else code 1; the button acts as a
             // toggle.
-            if (member.ࠈ == 1)
+            if (member.personalLocationRoleId == 1)
             {
-                UnionData.UnionMemberManager((int)member.ࡖ, 4, UnionMemberManagerCallBack);
+                UnionData.UnionMemberManager((int)member.playerId, 4, UnionMemberManagerCallBack);
                 requestedPost = 4;
             }
             else 
             {
-                UnionData.UnionMemberManager((int)member.ࡖ, 1, UnionMemberManagerCallBack);
+                UnionData.UnionMemberManager((int)member.playerId, 1, UnionMemberManagerCallBack);
                 requestedPost = 1;
             }
 
@@ -156,7 +157,7 @@ namespace UI
         public void OnKickOutButtonClick()
         {
             BoxManager.CreateMessageBoxWithCofirmAndCancelButton(
-                string.Format(LanguageTools.GetText(4258), member.ࡊ),
+                string.Format(LanguageTools.GetText(4258), member.playerName),
                 ConfirmKickOut);
         }
 
@@ -169,7 +170,7 @@ namespace UI
             if (confirmed)
             {
                 // Removal uses code 3 and asks for confirmation first.
-                UnionData.UnionMemberManager((int)member.ࡖ, 3, UnionMemberManagerCallBack);
+                UnionData.UnionMemberManager((int)member.playerId, 3, UnionMemberManagerCallBack);
                 requestedPost = 3;
             }
             else 
@@ -189,7 +190,7 @@ namespace UI
             {
                 SCUnionManage data = (SCUnionManage)packet.PBody;
                 // Replaces the stored union data with the server's version.
-                StaticData.cgg.SetUnionData(data.unionShow);
+                StaticData.unionData.SetUnionData(data.unionShow);
                 // After a leadership transfer the list is closed, since the player's own rights
                 // have changed; any other action just refreshes it.
                 if (requestedPost == 2)
@@ -202,7 +203,7 @@ namespace UI
                     memberController.Refresh();
                 }
 
-                GroupPage groupPage = PageManager.GetInstance().gvk.GetComponent<GroupPage>();
+                GroupPage groupPage = PageManager.GetInstance().CurShowPage.GetComponent<GroupPage>();
                 if (groupPage != null)
                 {
                     groupPage.Refresh();
@@ -227,26 +228,26 @@ namespace UI
         /// </summary>
         public void Refresh()
         {
-            headSprite.GetComponent<UISprite>().imj = member.cnl;
-            levelLabel.GetComponent<UILabel>().ilk = member.cnk.ToString();
+            headSprite.GetComponent<UISprite>().spriteName = member.playerHeadPhotoUrl;
+            levelLabel.GetComponent<UILabel>().text = member.playerLevel.ToString();
             // The name is shown in lower case here only.
-            nameLabel.GetComponent<UILabel>().ilk = member.ࡊ.ToLower();
+            nameLabel.GetComponent<UILabel>().text = member.playerName.ToLower();
 
-            if (member.ࠈ == 2)
+            if (member.personalLocationRoleId == 2)
             {
                 postLabel.SetActive(false);
             }
             else 
             {
                 postLabel.SetActive(true);
-                postLabel.GetComponent<UILabel>().ilk = member.cnp;
+                postLabel.GetComponent<UILabel>().text = member.unionLocationRoleValue;
             }
 
             // Right codes: 9 transfers leadership, 6 promotes, 7 demotes, 8 removes; disabling a
             // collider blocks the click.
             int leaderRight = 9;
 
-            if (StaticData.cgg.ࠅ.Contains(leaderRight))
+            if (StaticData.unionData.unionAuthorizedFunctions.Contains(leaderRight))
             {
                 upgradeLeaderButton.GetComponent<BoxCollider>().enabled = true;
             }
@@ -257,10 +258,10 @@ namespace UI
 
             // The button's right and label follow the member's current post, matching the toggle
             // in OnUpgradeElderButtonClick.
-            if (member.ࠈ != 1)
+            if (member.personalLocationRoleId != 1)
             {
                 int promoteRight = 6;
-                if (StaticData.cgg.ࠅ.Contains(promoteRight))
+                if (StaticData.unionData.unionAuthorizedFunctions.Contains(promoteRight))
                 {
                     elderButton.GetComponent<BoxCollider>().enabled = true;
                 }
@@ -269,12 +270,12 @@ namespace UI
                     elderButton.GetComponent<BoxCollider>().enabled = false;
                 }
                 
-                elderLabel.GetComponent<UILabel>().ilk = LanguageTools.GetText(4242);
+                elderLabel.GetComponent<UILabel>().text = LanguageTools.GetText(4242);
             }
             else 
             { 
                 int demoteRight = 7;
-                if (StaticData.cgg.ࠅ.Contains(demoteRight))
+                if (StaticData.unionData.unionAuthorizedFunctions.Contains(demoteRight))
                 {
                     elderButton.GetComponent<BoxCollider>().enabled = true;
                 }
@@ -283,11 +284,11 @@ namespace UI
                     elderButton.GetComponent<BoxCollider>().enabled = false;
                 }
                 
-                elderLabel.GetComponent<UILabel>().ilk = LanguageTools.GetText(4244);
+                elderLabel.GetComponent<UILabel>().text = LanguageTools.GetText(4244);
             }
 
             int kickOutRight = 8;
-            if (StaticData.cgg.ࠅ.Contains(kickOutRight))
+            if (StaticData.unionData.unionAuthorizedFunctions.Contains(kickOutRight))
             {
                 kickOutButton.GetComponent<BoxCollider>().enabled = true;
             }

@@ -1,4 +1,5 @@
 using UnityEngine;
+using Com.Game.Module.Widget;
 using Com.Cyvenex.H1.DbModel;
 using Com.Cyvenex.H1.Blo;
 
@@ -23,7 +24,7 @@ namespace UI
 
         void Start ()
     	{
-            worshipLabel.GetComponent<UILabel>().ilk = LanguageTools.GetText(4222);
+            worshipLabel.GetComponent<UILabel>().text = LanguageTools.GetText(4222);
         }
 
         void Update ()
@@ -37,7 +38,7 @@ namespace UI
         {
             get
             {
-                return member.cnk;
+                return member.playerLevel;
             }
         }
 
@@ -45,7 +46,7 @@ namespace UI
         {
             get
             {
-                return member.ࡖ;
+                return member.playerId;
             }
         }
         
@@ -58,24 +59,24 @@ namespace UI
 
         public void Refresh()
         {
-            headSprite.GetComponent<UISprite>().imj = member.cnl;
-            levelLabel.GetComponent<UILabel>().ilk = member.cnk.ToString();
-            nameLabel.GetComponent<UILabel>().ilk = member.ࡊ;
+            headSprite.GetComponent<UISprite>().spriteName = member.playerHeadPhotoUrl;
+            levelLabel.GetComponent<UILabel>().text = member.playerLevel.ToString();
+            nameLabel.GetComponent<UILabel>().text = member.playerName;
 
-            if (member.ࠈ == 0 ||
-                member.ࠈ == 1)
+            if (member.personalLocationRoleId == 0 ||
+                member.personalLocationRoleId == 1)
             {
-                postLabel.GetComponent<UILabel>().ilk = member.cnp;
+                postLabel.GetComponent<UILabel>().text = member.unionLocationRoleValue;
             }
             else
             {
-                postLabel.GetComponent<UILabel>().ilk = string.Empty;
+                postLabel.GetComponent<UILabel>().text = string.Empty;
             }
             
             // Worship is offered only for members at least one level above the player while the
             // count cnw is below the limit cnx; for example 31 against 30 qualifies.
-            if (member.cnk - StaticData.cga.coo >= 1 &&
-                StaticData.cgg.cnw < StaticData.cgg.cnx)
+            if (member.playerLevel - StaticData.LoginUserInfo.localLevel >= 1 &&
+                StaticData.unionData.haveWorshipTimes < StaticData.unionData.todayTotalWorshipTimes)
             {
                 worshipButton.SetActive(true);
             }
@@ -93,7 +94,7 @@ namespace UI
 
         public void SetChatTarget()
         {
-            BoxManager.SetPrivateChatTargetOfGroup(member.ࡖ, member.ࡊ, member.cnk, member.ࢂ);
+            BoxManager.SetPrivateChatTargetOfGroup(member.playerId, member.playerName, member.playerLevel, member.playerHeadPhotoId);
         }
     }
 }

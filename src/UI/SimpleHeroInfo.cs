@@ -13,5 +13,9 @@ namespace UI
         /// Whether the icon shows the hero's fragment count.
         /// </summary>
         public bool isShowSuiNum;
+        public string p;
+        public int star;
+        public int level;
+        public bool exist;
     }
 }

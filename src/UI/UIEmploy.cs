@@ -96,6 +96,13 @@ namespace UI
             }
             get { return earn_money; }
         }
+        /// <summary>
+        /// Milliseconds the hero has been stationed (server clock); 0 for a record without its station time.
+        /// </summary>
+        public long hadUserTime
+        {
+            get { return createUtcTime > 0 ? ServerTimerTool.US_1970 - createUtcTime : 0L; }
+        }
         public Com.Cyvenex.H1.DbModel.InstPlayer instPlayer;
         public List<UIHero> GetHerosInst()
         {

@@ -32,6 +32,10 @@ namespace UI
         /// <summary>
         /// Worn equipment by slot (EquipLocation).
         /// </summary>
+        /// <summary>
+        /// True for a hero the player owns.
+        /// </summary>
+        public bool exist;
         private Dictionary<int, InstHeroEquip> equips = new Dictionary<int, InstHeroEquip>();
         /// <summary>
         /// Skill levels by skill id (HSId).
@@ -67,6 +71,19 @@ namespace UI
         /// <summary>
         /// Takes the level, stars and quality of the player's hero.
         /// </summary>
+        /// <summary>
+        /// Every hero of the table, each the one record GetHeroById gives.
+        /// </summary>
+        public static List<UIHero> GetAllHeroData()
+        {
+            List<UIHero> heros = new List<UIHero>();
+            foreach (DictHero dictHero in DictHeroDao.GetList(string.Empty, string.Empty))
+            {
+                heros.Add(GetHeroById(dictHero.HeroId));
+            }
+            return heros;
+        }
+
         public void SetHeroData(InstPlayerHero playerHero)
         {
             Star = playerHero.StartId;

@@ -87,6 +87,9 @@ namespace UI
             this.unionContribution = union.unionContribution.Value;
             // isControl is read with .Value like the fields above, so a missing value throws.
             this.unionIsControl = union.isControl.Value;
+            this.unionApplyType = union.UAId;
+            this.unionLevLimit = union.LimitLev;
+            this.unionMemberNum = union.CurUnionNum;
         }
 
         /// <summary>
@@ -102,5 +105,14 @@ namespace UI
             unionLv = 0;
 
         }
+    
+        /// <summary>
+        /// How players join (Dict_Union_Apply's UAId), the lowest level that may apply, and the member count.
+        /// </summary>
+        public int unionApplyType;
+
+        public int unionLevLimit;
+
+        public int unionMemberNum;
     }
 }

@@ -92,7 +92,13 @@ namespace UI
             // The role name is derived from the role id set just above, so this line must stay
             // after it.
             this.unionLocationRoleValue = DictGroupBlo.GetRoleNameByURId(this.personalLocationRoleId);         // 个人位置(商会角色名字)
+            this.playerLastLoginTime = instPlayer.LastLoginTime;
         }
+    
+        /// <summary>
+        /// The member's last login, in milliseconds since 1970.
+        /// </summary>
+        public long playerLastLoginTime;
     }
 
 

@@ -469,5 +469,15 @@ namespace UI
 		/// The worship flag of the guild info (SCAskUnionInfo.worshipStr "count|flag", flag not "0").
 		/// </summary>
 		public bool isWorshiped;
+
+		/// <summary>
+		/// Rubies a new guild costs before the discount of op 10269 (CreateSubInfo).
+		/// </summary>
+		public static int unionCost = 500;
+
+		/// <summary>
+		/// The level limit a new guild starts with: the lowest that the settings window accepts.
+		/// </summary>
+		public static int unionConsume = 32;
 	}
 }

@@ -60,6 +60,11 @@ namespace NetWork.Layer
 			{ 10237, new Type[] { typeof(CSChatGetWorldTimes), typeof(SCChatGetWorldTimes) } },
 			{ 10265, new Type[] { typeof(CSRefreshGoods), typeof(SCRefreshGoods) } },
 			{ 10269, new Type[] { typeof(CSGetDiscountState), typeof(SCGetDiscountState) } },
+			{ 10206, new Type[] { typeof(CSEnterHeroCamp), typeof(SCEnterHeroCamp) } },
+			{ 10208, new Type[] { typeof(CSSendHero), typeof(SCSendHero) } },
+			{ 10210, new Type[] { typeof(CSRecallHero), typeof(SCRecallHero) } },
+			{ 10212, new Type[] { typeof(CSAskHeroCamp), typeof(SCAskHeroCamp) } },
+			{ 10214, new Type[] { typeof(CSConfirmEmploy), typeof(SCConfirmEmploy) } },
 		};
 
 		/// <summary>

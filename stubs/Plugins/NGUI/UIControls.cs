@@ -24,6 +24,7 @@ public class UIInput : MonoBehaviour
 {
     public UILabel label;
     public string value = string.Empty;
+    public string defaultText = string.Empty;
 }
 
 public class UIToggle : MonoBehaviour
