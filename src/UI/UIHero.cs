@@ -72,12 +72,12 @@ namespace UI
         /// Takes the level, stars and quality of the player's hero.
         /// </summary>
         /// <summary>
-        /// Every hero of the table, each the one record GetHeroById gives.
+        /// Every hero of the table (no monsters), each the one record GetHeroById gives.
         /// </summary>
         public static List<UIHero> GetAllHeroData()
         {
             List<UIHero> heros = new List<UIHero>();
-            foreach (DictHero dictHero in DictHeroDao.GetList(string.Empty, string.Empty))
+            foreach (DictHero dictHero in DictHerosBlo.GetAllHeros())
             {
                 heros.Add(GetHeroById(dictHero.HeroId));
             }

@@ -473,7 +473,7 @@ namespace UI
 		/// <summary>
 		/// Rubies a new guild costs before the discount of op 10269 (CreateSubInfo).
 		/// </summary>
-		public static int unionCost = 500;
+		public static int unionCost = 100;
 
 		/// <summary>
 		/// The level limit a new guild starts with: the lowest that the settings window accepts.

@@ -10,8 +10,8 @@ namespace Com.Cyvenex.H1.Communication
 	public class HeroInfo
 	{
 		[ProtoMember(1)] public DbModel.InstPlayerHero instPlayerHeros { get; set; }
-		[ProtoMember(2)] public List<DbModel.InstHeroEquip> instHeroEquips { get; set; }
-		[ProtoMember(3)] public List<DbModel.InstHeroSkill> instHeroSkills { get; set; }
+		[ProtoMember(2)] public List<DbModel.InstHeroEquip> instHeroEquips { get; set; } = new List<DbModel.InstHeroEquip>();
+		[ProtoMember(3)] public List<DbModel.InstHeroSkill> instHeroSkills { get; set; } = new List<DbModel.InstHeroSkill>();
 		/// <summary>
 		/// Life left, 0 to 100.
 		/// </summary>

@@ -10,6 +10,6 @@ namespace Com.Cyvenex.H1.Communication
 	public class PlayerFightingObj
 	{
 		[ProtoMember(1)] public DbModel.InstPlayer instPlayers { get; set; }
-		[ProtoMember(2)] public List<HeroInfo> heroInfos { get; set; }
+		[ProtoMember(2)] public List<HeroInfo> heroInfos { get; set; } = new List<HeroInfo>();
 	}
 }
