@@ -136,14 +136,17 @@ INSERT INTO Dict_Gold_Finger VALUES (1, 1, 0, 1.0), (2, 2, 10, 1.5), (3, 3, 20, 
 INSERT INTO Dict_Module VALUES (0, 'Arena', 1, 3, 0, 0, 'ARENA'), (1, 'Lottery', 1, 1, 0, 0, 'LOTTERY'), (2, 'Copy', 1, 1, 0, 0, 'COPY'), (3, 'Mail', 1, 1, 0, 0, 'MAIL'), (4, 'Time copy', 1, 8, 0, 0, 'TIME_COPY'), (5, 'Shop', 1, 1, 0, 0, 'SHOP_LEVEL1'), (6, 'Hero copy', 1, 10, 0, 0, 'HERO_COPY'), (7, 'Enchant', 1, 12, 0, 0, 'ENCHANT'), (8, 'Expedition', 1, 15, 0, 0, 'LONG_COPY'), (9, 'Guild', 1, 18, 0, 0, 'GROUP'), (10, 'Mine', 1, 5, 0, 0, 'MINE'), (11, 'Shop II', 1, 20, 0, 0, 'SHOP_LEVEL2'), (12, 'Shop III', 1, 30, 0, 0, 'SHOP_LEVEL3'), (13, 'Sign in', 1, 1, 0, 0, 'SIGN'), (14, 'Recharge', 1, 1, 0, 0, 'RECHARGE'), (21, 'World boss', 1, 25, 0, 0, 'WB'), (22, 'Martial meet', 1, 28, 0, 0, 'WLDH');
 INSERT INTO Dict_Module_Cooling VALUES (0, 'PVP', 600, 10, 'PVP');
 -- The guild: roles (0 leader, 1 elder, 2 member) and their rights (0 applications, 1 members, 2 notice,
--- 3 settings, 5 dismiss, 6 promote, 7 demote, 8 kick out, 9 hand over the lead), how players join,
+-- 3 settings, 4 leave, 5 dismiss, 6 promote, 7 demote, 8 kick out, 9 hand over the lead), how players join,
 -- the three worships' costs (Type 1) and stamina (Type 2), and the camp's slots by VIP level (PropId 104)
 INSERT INTO Dict_Union_Role VALUES (0, 'Leader', 'LEADER'), (1, 'Elder', 'ELDER'), (2, 'Member', 'MEMBER');
 INSERT INTO Dict_Union_Role_Manager VALUES (1, 0, 0), (2, 0, 1), (3, 0, 2), (4, 0, 3), (5, 0, 5), (6, 0, 6), (7, 0, 7), (8, 0, 8), (9, 0, 9),
-	(10, 1, 0), (11, 1, 1), (12, 1, 2), (13, 1, 8);
+	(10, 1, 0), (11, 1, 1), (12, 1, 2), (13, 1, 8), (14, 1, 4), (15, 2, 4);
 INSERT INTO Dict_Union_Apply VALUES (0, 'Anyone may join', 'FREE'), (1, 'By approval', 'APPROVAL'), (2, 'Nobody may join', 'CLOSED');
 INSERT INTO Dict_Union_Worship_Need VALUES (1, 0, 2, 0, 0, 0, 2), (2, 1, 1, 0, -1, 1, 1000), (3, 1, 2, 0, 0, 0, 5),
 	(4, 2, 1, 0, -1, 2, 20), (5, 2, 2, 0, 0, 0, 10);
 INSERT INTO Dict_VIP_Auth VALUES (15, 0, 0, 0, 104, 2, ''), (16, 1, 0, 0, 104, 3, ''), (17, 2, 0, 0, 104, 4, ''), (18, 3, 0, 0, 104, 5, '');
 -- A third hero for the camp (heroes 1 and 2 are stationed and mining in the camp's data)
 INSERT INTO Dict_Hero VALUES (3, 'Kai', 1, 3, 1, 15, 15, 10, 30, 20, 12, 12, 350, 0.04, 3003, 1000, 'A spear guard', 'kai_voice', 2, 10, 1.9, 3.0, 0.5, 1, 'hero_kai', 0, 'kai_dead');
+-- Two pieces of equipment that the guild's emblem chooser offers
+INSERT INTO Dict_Goods VALUES (2101, 1, 'Wolf banner', 1, 50, '', 0, 1, 2, 1, 'emblem_wolf', 0),
+	(2102, 1, 'Crane banner', 1, 50, '', 0, 1, 2, 1, 'emblem_crane', 0);

@@ -432,5 +432,34 @@ namespace UI
                 BoxManager.CreatePopupTextBox(LanguageTools.GetText(4236));
             }
         }
+
+        /// <summary>
+        /// Leaves the guild (op 10184). Right code 4 covers leaving; the leader, who has it not,
+        /// dismisses the guild instead.
+        /// </summary>
+        public void OnLeaveGroupButtonClick()
+        {
+            if (StaticData.unionData.unionAuthorizedFunctions.Contains(4))
+            {
+                manageWindow.SetActive(false);
+                UnionData.AskExitUnion(LeaveGroupCallBack);
+            }
+            else
+            {
+                BoxManager.CreatePopupTextBox(LanguageTools.GetText(4236));
+            }
+        }
+
+        private void LeaveGroupCallBack(NetWork.Layer.Packet packet, bool success)
+        {
+            if (success)
+            {
+                StaticData.unionData.exitUnion();
+                if (PageManager.GetInstance().CurShowPage.GetComponent<GroupPage>() != null)
+                {
+                    PageManager.GetInstance().CurShowPage.GetComponent<GroupPage>().Refresh();
+                }
+            }
+        }
     }
 }
