@@ -30,6 +30,10 @@ namespace UI
         public bool IsEmploy;
         public long OwnerPId;
         /// <summary>
+        /// True for a hero the player owns.
+        /// </summary>
+        public bool exist;
+        /// <summary>
         /// Worn equipment by slot (EquipLocation).
         /// </summary>
         private Dictionary<int, InstHeroEquip> equips = new Dictionary<int, InstHeroEquip>();
@@ -66,6 +70,19 @@ namespace UI
                 heroDic[heroId] = hero;
             }
             return hero;
+        }
+
+        /// <summary>
+        /// Every hero of the table (no monsters), each the one record GetHeroById gives.
+        /// </summary>
+        public static List<UIHero> GetAllHeroData()
+        {
+            List<UIHero> heros = new List<UIHero>();
+            foreach (DictHero dictHero in DictHerosBlo.GetAllHeros())
+            {
+                heros.Add(GetHeroById(dictHero.HeroId));
+            }
+            return heros;
         }
 
         /// <summary>
@@ -119,32 +136,11 @@ namespace UI
         /// The greatest of the hero's three base attributes.
         /// </summary>
         public AttributeType m_eBigProperty;
-        /// <summary>
-        /// True for a hero the player owns.
-        /// </summary>
-        public bool exist;
         public int Exp;
         /// <summary>
         /// What the worn equipment adds, by prop id (Dict_Goods_Prop.PropId).
         /// </summary>
         public Dictionary<int, float> equipProps = new Dictionary<int, float>();
-
-        /// <summary>
-        /// The heroes the game shows (Dict_Hero.IsShow), in id order.
-        /// </summary>
-        public static List<UIHero> GetAllHeroData()
-        {
-            List<UIHero> list = new List<UIHero>();
-            foreach (DictHero dictHero in DictHeroDao.GetList(string.Empty, string.Empty))
-            {
-                if (dictHero.IsShow)
-                {
-                    list.Add(GetHeroById(dictHero.HeroId));
-                }
-            }
-            list.Sort((x, y) => x.heroId.CompareTo(y.heroId));
-            return list;
-        }
 
         /// <summary>
         /// The equipment worn on a slot, or null.
