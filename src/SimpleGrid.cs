@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections.Generic;
 
 /// <summary>
 /// A plain list grid whose rows carry no colliders of their own: a receiver behind it
@@ -59,5 +60,26 @@ public class SimpleGrid : MonoBehaviour
 	{
 		pressed = isPressed;
 		lastPoint = point;
+	}
+
+	/// <summary>
+	/// The rows in the order they were added.
+	/// </summary>
+	public List<GameObject> m_grid = new List<GameObject>();
+
+	/// <summary>
+	/// Puts the row under the grid, below the rows already there.
+	/// </summary>
+	public void AddChild(GameObject go)
+	{
+		float y = 0f;
+		foreach (GameObject row in m_grid)
+		{
+			UIWidget widget = row.GetComponent<UIWidget>();
+			y -= widget == null ? 0f : widget.height;
+		}
+		go.transform.parent = transform;
+		go.transform.localPosition = new Vector3(0f, y, 0f);
+		m_grid.Add(go);
 	}
 }

@@ -234,4 +234,43 @@ public class StaticData
 			extendProps[prop.PropId] = prop;
 		}
 	}
+
+	//邮件，按邮件编号
+	public static OrderDictionary<int, UIMail> mail_data = new OrderDictionary<int, UIMail>();
+
+	//领取任务奖励时服务器给的英雄经验和玩家经验，-1为未给
+	public static int m_HeroExpNum = -1;
+	public static int m_PlayerExpNum = -1;
+
+	/// <summary>
+	/// The address the scrolling notice (Marquee) asks: the game server's.
+	/// </summary>
+	public static string error_gate_address = ServerUrl();
+
+	/// <summary>
+	/// Keeps the player's mails by mail id, in place of those kept.
+	/// </summary>
+	public static void InitMail(List<Com.Cyvenex.H1.Communication.DbModel.InstPlayerMailbox> mails)
+	{
+		mail_data.Clear();
+		foreach (Com.Cyvenex.H1.Communication.DbModel.InstPlayerMailbox mail in mails)
+		{
+			UIMail uiMail = new UIMail(mail);
+			mail_data.Add(uiMail.mailId, uiMail);
+		}
+	}
+
+	/// <summary>
+	/// Hands each attachment to its mail; one whose mail is not kept is dropped.
+	/// </summary>
+	public static void InitMailAnnex(List<Com.Cyvenex.H1.Communication.DbModel.InstPlayerMailAccessory> annexes)
+	{
+		foreach (Com.Cyvenex.H1.Communication.DbModel.InstPlayerMailAccessory annex in annexes)
+		{
+			if (mail_data.Contains(annex.PMId))
+			{
+				mail_data[annex.PMId].mailAnnexes.Add(new UIAnnex(annex));
+			}
+		}
+	}
 }

@@ -45,5 +45,31 @@ namespace UI
 			guide.levelTrigger.leveiId = guide.GenerateLevelIdFromBool();
 			guide.isChanged = false;
 		}
+	
+		/// <summary>
+		/// The guide's cover follows the player's guide: it stands while the action trigger is
+		/// marked to show.
+		/// </summary>
+		public void RefreshGuildCoverPanel()
+		{
+			UIUserGuide guide = StaticData.LoginUserInfo.userGuide;
+			StaticData.isGuiding = guide != null && guide.trigger.isShow;
+		}
+
+		/// <summary>
+		/// Points the guide at the target with its text; the arrow is part of the page's prefab,
+		/// here the step is logged.
+		/// </summary>
+		public void ShowGuide(Transform target, string text, Vector3 offset, bool isMask, bool isShowText)
+		{
+			StaticData.isGuiding = true;
+			Debug.Log("Guide at " + target.name + ": " + text);
+		}
+
+		public void HideGuide()
+		{
+			StaticData.isGuiding = false;
+		}
+
 	}
 }

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Data;
 
 namespace UI
 {
@@ -122,25 +121,25 @@ namespace UI
         private void InitData()
         {
             // Init List
-            for( int i = 0; i < mailbox_grid.GetChildList().Count; i++ )
+            foreach( Transform one_item in mailbox_grid.GetChildList() )
             {
-                // Destroy takes effect at frame end, so the child list is cleared by hand to avoid
-                // counting old items.
-                DestroyObject( mailbox_grid.GetChildList()[i].gameObject );
+                // Destroy takes effect at frame end, so the old items leave the grid at once, to
+                // avoid counting them.
+                Destroy( one_item.gameObject );
+                one_item.parent = null;
             }
-            mailbox_grid.GetChildList().Clear();
-            mailbox_grid.reposition = true;
+            mailbox_grid.repositionNow = true;
 
 
             // Fill Read Items
             foreach( UIMail one_mail in StaticData.mail_data )
             {
-                if( one_mail.b_show == false )
+                if( one_mail.mailIsDel )
                 { 
                     continue;
                 }
 
-                if( one_mail.b_read == false )
+                if( one_mail.mailIsRead == false )
                 {
                     continue;
                 }
@@ -154,12 +153,13 @@ namespace UI
                 mailbox_grid.AddChild(mailitem.transform);
                 mailitem.transform.localScale = Vector3.one;
                 mailitem.transform.localPosition = Vector3.zero;
-                mailitem.Init( one_mail.self_id );
-                mailbox_grid.reposition = true;
+                mailitem.Init( one_mail.mailId );
+                mailbox_grid.repositionNow = true;
 
                 // The GameObject name is the mail code; it is only a label and nothing here looks
                 // items up by it.
-                mailitem.name = one_mail.mailcode;
+                mailitem.name = one_mail.mailId.ToString();
+                mailitem.name += " [read]";
             
             }
 
@@ -167,12 +167,12 @@ namespace UI
             // Fill Not Read Items
             foreach( UIMail one_mail in StaticData.mail_data )
             {
-                if( one_mail.b_show == false )
+                if( one_mail.mailIsDel )
                 { 
                     continue;
                 }
 
-                if( one_mail.b_read == true )
+                if( one_mail.mailIsRead == true )
                 {
                     continue;
                 }
@@ -184,12 +184,10 @@ namespace UI
                 mailbox_grid.AddChild(mailitem.transform);
                 mailitem.transform.localScale = Vector3.one;
                 mailitem.transform.localPosition = Vector3.zero;
-                mailitem.Init( one_mail.self_id );
-                mailbox_grid.reposition = true;
+                mailitem.Init( one_mail.mailId );
+                mailbox_grid.repositionNow = true;
 
-                mailitem.name = one_mail.mailcode;
-                // The " [read]" suffix is put on items from the unread pass.
-                mailitem.name += " [read]";
+                mailitem.name = one_mail.mailId.ToString();
             }
 
         }
@@ -201,18 +199,19 @@ namespace UI
             foreach( Transform one_mail in mailbox_grid.GetChildList() )
             {
                 // Every item with the id is destroyed, since the loop does not stop at the first
-                // one.
+                // one; it leaves the grid at once, so the count below is of the items left.
                 if( one_mail.gameObject.GetComponent<MailItem>().mailid == mailid )
                 { 
-                    DestroyObject( one_mail.gameObject );
-                    mailbox_grid.reposition = true;
-                    // With four or fewer items left the whole list is rebuilt from
-                    // StaticData.mail_data.
-                    if( mailbox_grid.GetChildList().Count <= 4 )
-                    {
-                        Reflush();
-                    }
+                    Destroy( one_mail.gameObject );
+                    one_mail.parent = null;
+                    mailbox_grid.repositionNow = true;
                 }
+            }
+            // With four or fewer items left the whole list is rebuilt from StaticData.mail_data,
+            // once the loop over the old list is done.
+            if( mailbox_grid.GetChildList().Count <= 4 )
+            {
+                Reflush();
             }
         }
 
@@ -224,7 +223,7 @@ namespace UI
 
             // mail_data is indexed by mailid here, so the id must also be a valid index; types
             // other than 0, 1 or 2 do nothing.
-            if( StaticData.mail_data[item.mailid].mailtype == 0 )
+            if( StaticData.mail_data[item.mailid].mailType == 0 )
             {
                 PageManager.GetInstance().OpenPage( "MailContent", "id=" + item.mailid );
 
@@ -232,7 +231,7 @@ namespace UI
                 // line throws.
                 GameObject.Find("MailContent").GetComponent<MailContent>().mailitem = item;
             }
-            else if( StaticData.mail_data[item.mailid].mailtype == 2 )
+            else if( StaticData.mail_data[item.mailid].mailType == 2 )
             { 
             
                 PageManager.GetInstance().OpenPage("MailContent-Defeated", "id=" + item.mailid );
@@ -240,7 +239,7 @@ namespace UI
                 GameObject.Find("MailContent-Defeated").GetComponent<MailContentDefeated>().mailitem = item;
             
             }
-            else if( StaticData.mail_data[item.mailid].mailtype == 1 )
+            else if( StaticData.mail_data[item.mailid].mailType == 1 )
             { 
             
                 PageManager.GetInstance().OpenPage("MailContent-Success", "id=" + item.mailid );

@@ -3,13 +3,14 @@ using System.Collections;
 using System.Collections.Generic;
 using NetWork.Layer;
 using UnityEngine;
+using Com.Game.Module.Widget;
 using Com.Cyvenex.H1.Communication;
 
 namespace UI
 {
     /// <summary>
     /// Lists daily tasks (type 0) or story tasks (type 1) and claims finished ones; the type comes
-    /// from m_optionString["type"] and is written back by SaveOptString.
+    /// from optionParams["type"] and is written back by SaveOptString.
     /// </summary>
     public class MissionWindow : Page
     {
@@ -53,14 +54,14 @@ namespace UI
         /// </summary>
         public override void OnCoverPageRemove()
         {
-            m_taskType = Convert.ToInt32(m_optionString["type"]);
+            m_taskType = Convert.ToInt32(optionParams["type"]);
             this.Init();
         }
 
         // 当窗体被打开时被调用
         protected override void DoOpen()
         {
-            m_taskType = Convert.ToInt32(m_optionString["type"]);
+            m_taskType = Convert.ToInt32(optionParams["type"]);
             // Waits in a coroutine so the list is not built while UIPanelManager is still loading.
             StartCoroutine(_RefrehsWindow());
         }
@@ -69,7 +70,7 @@ namespace UI
         {
             // Reopening resets only the progress bar and the scroll position; the list built on
             // open stays as it was.
-            progressBar.GetComponent<UIProgressBar>().progress = 0.0f;
+            progressBar.GetComponent<UIProgressBar>().value = 0.0f;
             m_missionScrollView.ResetPosition();
         }
 
@@ -91,7 +92,7 @@ namespace UI
             m_typeDescLabel.text = string.Empty;
 
             // The level id is sent to the server only once the guide is complete.
-            if (StaticData.m_PlayerData.UserGuide.IsGuideComplete)
+            if (StaticData.LoginUserInfo.userGuide.IsGuideComplete)
             {
                 GuideManager.instance.UpdateLevelIdToServer();
             }
@@ -101,7 +102,7 @@ namespace UI
 
         protected override void SaveOptString()
         {
-            m_optionString["type"] = m_taskType.ToString();
+            optionParams["type"] = m_taskType.ToString();
 
         }
         #endregion
@@ -121,10 +122,10 @@ namespace UI
             m_missionsList.Add(listItem);
             // Claimable rows (State 1) get a "_" prefix so their names differ from unfinished rows
             // with the same id.
-            if (task.State == 1)
-                listItem.name = "_" + task.TaskId.ToString();
+            if (task.taskSate == 1)
+                listItem.name = "_" + task.taskId.ToString();
             else
-                listItem.name = task.TaskId.ToString();
+                listItem.name = task.taskId.ToString();
             return listItem;
         }
 
@@ -139,13 +140,13 @@ namespace UI
             script.Init(task, OnMonthCardComplete);
             // In State 3, DayLifeTime -1 shows the expired text; any other value shows the days
             // left.
-            if (task.State == 3 && StaticData.m_PlayerData.DayLifeTime != -1)
+            if (task.taskSate == 3 && StaticData.LoginUserInfo.DayLifeTime != -1)
             {
-                script.m_numText.text = string.Format(LanguageTools.GetText(4106), StaticData.m_PlayerData.DayLifeTime);
+                script.m_numText.text = string.Format(LanguageTools.GetText(4106), StaticData.LoginUserInfo.DayLifeTime);
                 script.m_numText.gameObject.SetActive(true);
                 script.m_btn.gameObject.SetActive(false);
             }
-            if (task.State == 3 && StaticData.m_PlayerData.DayLifeTime == -1)
+            if (task.taskSate == 3 && StaticData.LoginUserInfo.DayLifeTime == -1)
             {
                 script.m_numText.text = LanguageTools.GetText(4107);
                 script.m_numText.gameObject.SetActive(true);
@@ -155,9 +156,9 @@ namespace UI
             }
             // This runs after the first check, so with 1 or 2 days left the row also shows the
             // expiry warning.
-            if (task.State == 3 && StaticData.m_PlayerData.DayLifeTime < 3 && StaticData.m_PlayerData.DayLifeTime > 0)
+            if (task.taskSate == 3 && StaticData.LoginUserInfo.DayLifeTime < 3 && StaticData.LoginUserInfo.DayLifeTime > 0)
             {
-                script.m_numText.text = string.Format(LanguageTools.GetText(4106), StaticData.m_PlayerData.DayLifeTime);
+                script.m_numText.text = string.Format(LanguageTools.GetText(4106), StaticData.LoginUserInfo.DayLifeTime);
                 script.m_numText.gameObject.SetActive(true);
                 script.m_btn.gameObject.SetActive(false);
                 script.MonthCardIsOverGo.gameObject.SetActive(true);
@@ -200,76 +201,76 @@ namespace UI
             if (m_taskType == 0)
             {
                 m_typeDescLabel.text = LanguageTools.GetText(4027);
-                List<UITask> tasks = UITask.GetPlayerDailyTasks();
+                OrderDictionary<int, UITask> tasks = UITask.GetPlayerDailyTasks();
                 foreach (UITask task in tasks)
                 {
-                    if (StaticData.m_PlayerData.Level < task.LevelLimit)
+                    if (StaticData.LoginUserInfo.localLevel < task.taskHeroLimit)
                         continue;
                     // Task 10 shows only from 05:00 to 13:59 server time and task 11 from 14:00 to
                     // 19:59; once claimed (State 2) they are hidden.
-                    if (task.TaskId == 10)
+                    if (task.taskId == 10)
                     {
                         if (ServerTimerTool.Now.Hour >= 5)
                         {
                             if (ServerTimerTool.Now.Hour < 14)
                             {
-                                if (task.State != 2)
+                                if (task.taskSate != 2)
                                 {
                                     CreateMissionListItem(task);
                                 }
                             }
                         }
                     }
-                    else if (task.TaskId == 11)
+                    else if (task.taskId == 11)
                     {
                         if (ServerTimerTool.Now.Hour >= 14)
                         {
                             if (ServerTimerTool.Now.Hour < 20)
                             {
-                                if (task.State != 2)
+                                if (task.taskSate != 2)
                                 {
                                     CreateMissionListItem(task);
                                 }
                             }
                         }
                     }
-                    else if (task.TaskId == 7)
+                    else if (task.taskId == 7)
                     {
                         // While the month card is active (DayLifeTime is not -1), an unfinished
                         // task 7 is marked claimable on this client only.
-                        if (task.State == 0 && StaticData.m_PlayerData.DayLifeTime != -1)
+                        if (task.taskSate == 0 && StaticData.LoginUserInfo.DayLifeTime != -1)
                         {
-                            task.State = 1;
+                            task.taskSate = 1;
                         }
-                        if (task.State == 1 || task.State == 0)
+                        if (task.taskSate == 1 || task.taskSate == 0)
                         {
                             CreateMissionListItem(task);
                         }
-                        else if (task.State == 3)
+                        else if (task.taskSate == 3)
                         {
                             CreateMissionListItemComplete(task);
                         }
                     }
-                    else if (task.TaskId == 13)
+                    else if (task.taskId == 13)
                     {
                         // Task 13 is hidden when the player's VIP level gives no wipe-out ticket.
-                        if (Com.Cyvenex.H1.Blo.DictVIPDataBlo.GetWipeOutJuanByVIPLevel(StaticData.m_PlayerData.VipLevel) <= 0)
+                        if (Com.Cyvenex.H1.Blo.DictVIPDataBlo.GetWipeOutJuanByVIPLevel(StaticData.LoginUserInfo.vipLevel) <= 0)
                         {
                             continue;
                         }
                         CreateMissionListItem(task);
                     }
-                    else if (task.TaskId == 220)
+                    else if (task.taskId == 220)
                     {
                         // Task 220 is shown only on platforms 0, 1 and 2, whatever its state.
-                        if (PlatformParam.PLATFORM == 1 || PlatformParam.PLATFORM == 2 || PlatformParam.PLATFORM == 0)
+                        if (SDKTools.platformID == 1 || SDKTools.platformID == 2 || SDKTools.platformID == 0)
                         {
                             CreateMissionListItem(task);
                         }
                     }
                     else
                     {
-                        if (task.State != 2)
+                        if (task.taskSate != 2)
                         {
                             CreateMissionListItem(task);
                         }
@@ -281,7 +282,7 @@ namespace UI
                 foreach (UnityEngine.GameObject go in m_missionsList)
                 {
                     UITask task = UITask.GetPlayerTaskByTaskId(go.GetComponent<MissionListItem>().m_taskId);
-                    if (task.State == 1)
+                    if (task.taskSate == 1)
                     {
                         m_contentPanel.AddChild(go);
                     }
@@ -295,12 +296,12 @@ namespace UI
             else if (m_taskType == 1)
             {
                 m_typeDescLabel.text = LanguageTools.GetText(4026);
-                List<UITask> tasks = UITask.GetPlayerNormalTasks();
+                OrderDictionary<int, UITask> tasks = UITask.GetPlayerNormalTasks();
                 foreach (UITask task in tasks)
                 {
-                    if (task.State == 2)
+                    if (task.taskSate == 2)
                         continue;
-                    if (StaticData.m_PlayerData.Level < task.LevelLimit)
+                    if (StaticData.LoginUserInfo.localLevel < task.taskHeroLimit)
                         continue;
 
 					UnityEngine.GameObject listItem = UnityEngine.Object.Instantiate(m_missionListItemPrefab) as UnityEngine.GameObject;
@@ -314,7 +315,7 @@ namespace UI
                 {
                     // Looks the task up by row id again, because the row keeps only the id and the
                     // state may have changed.
-                    if (UITask.GetPlayerTaskByTaskId(go.GetComponent<MissionListItem>().m_taskId).State == 1)
+                    if (UITask.GetPlayerTaskByTaskId(go.GetComponent<MissionListItem>().m_taskId).taskSate == 1)
                     {
                         m_contentPanel.AddChild(go);
                     }
@@ -327,13 +328,13 @@ namespace UI
             }
             // The story-tab guide (slot 3) is shown once. It points at the first claimable row in
             // grid order, or it is hidden when none exists.
-            if (StaticData.m_PlayerData.UserGuide.IsShowed[3] == false && m_taskType == 1)
+            if (StaticData.LoginUserInfo.userGuide.showOnLevelList[3] == false && m_taskType == 1)
             {
                 UnityEngine.GameObject go = null;
                 foreach (UnityEngine.GameObject goo in m_contentPanel.m_grid)
                 {
                     UITask task = UITask.GetPlayerTaskByTaskId(goo.GetComponent<MissionListItem>().m_taskId);
-                    if (task.State == 1)
+                    if (task.taskSate == 1)
                     {
                         go = goo;
                         break;
@@ -379,10 +380,10 @@ namespace UI
             {
                 SCFinishTask scFinishTask = (SCFinishTask)packet.PBody;
                 List<Com.Cyvenex.H1.DbModel.InstPlayerTask> tasks = Com.Cyvenex.H1.Communication.DbModel.ProtoToModel.toInstPlayerTasks(scFinishTask.playerTask);
-                if (!StaticData.m_PlayerData.UserGuide.IsShowed[3])
+                if (!StaticData.LoginUserInfo.userGuide.showOnLevelList[3])
                 {
                     // Any successful claim marks guide slot 3 as shown, so it is not shown again.
-                    StaticData.m_PlayerData.UserGuide.SetIsShowed(3);
+                    StaticData.LoginUserInfo.userGuide.SetIsShowed(3);
                     GuideManager.instance.RefreshGuildCoverPanel();
                     GuideManager.instance.HideGuide();
                 }
@@ -411,21 +412,21 @@ namespace UI
                 if (m_currentClickTaskId == 7 && UITask.GetPlayerTaskByTaskId(m_currentClickTaskId) == null)
                 {
                     UITask monthCardTask = new UITask();
-                    monthCardTask.TaskId = 7;
-                    monthCardTask.Title = Com.Cyvenex.H1.Blo.DictTaskDataBlo.GetTaskTitleById(monthCardTask.TaskId);
-                    monthCardTask.Desc = Com.Cyvenex.H1.Blo.DictTaskDataBlo.GetTaskDescById(monthCardTask.TaskId);
-                    monthCardTask.State = 3;
-                    monthCardTask.LevelLimit = Com.Cyvenex.H1.Blo.DictTaskDataBlo.GetTaskLevelLimit(monthCardTask.TaskId);
-                    monthCardTask.Rawards = Com.Cyvenex.H1.Blo.DictTaskDataBlo.GetTaskRewardsById(monthCardTask.TaskId);
-                    monthCardTask.Targets = Com.Cyvenex.H1.Blo.DictTaskDataBlo.GetTaskTargetsById(monthCardTask.TaskId);
+                    monthCardTask.taskId = 7;
+                    monthCardTask.taskTitle = Com.Cyvenex.H1.Blo.DictTaskDataBlo.GetTaskTitleById(monthCardTask.taskId);
+                    monthCardTask.taskDesc = Com.Cyvenex.H1.Blo.DictTaskDataBlo.GetTaskDescById(monthCardTask.taskId);
+                    monthCardTask.taskSate = 3;
+                    monthCardTask.taskHeroLimit = Com.Cyvenex.H1.Blo.DictTaskDataBlo.GetTaskLevelLimit(monthCardTask.taskId);
+                    monthCardTask.taskAwards = Com.Cyvenex.H1.Blo.DictTaskDataBlo.GetTaskRewardsById(monthCardTask.taskId);
+                    monthCardTask.taskTargets = Com.Cyvenex.H1.Blo.DictTaskDataBlo.GetTaskTargetsById(monthCardTask.taskId);
                     monthCardTask.isGreen = true;
                     // Add throws if key 7 exists, so this runs only when the lookup above returned
                     // null.
-                    StaticData.m_PlayerTask.Add(7, monthCardTask);
+                    StaticData.dailyTask.Add(7, monthCardTask);
                 }
                 else if (m_currentClickTaskId == 7)
                 {
-                    UITask.GetPlayerTaskByTaskId(m_currentClickTaskId).State = 3;
+                    UITask.GetPlayerTaskByTaskId(m_currentClickTaskId).taskSate = 3;
                 }
                 m_currentClickTaskId = -1;
 
@@ -447,7 +448,7 @@ namespace UI
             }
             int taskId = missionListItem.GetComponent<MissionListItem>().m_taskId;
             // An unfinished task (State 0) shows a popup instead of sending a claim.
-            if (UITask.GetPlayerTaskByTaskId(taskId).State == 0)
+            if (UITask.GetPlayerTaskByTaskId(taskId).taskSate == 0)
             {
                 BoxManager.CreatePopupTextBox(LanguageTools.GetText(4028));
                 return;

@@ -161,8 +161,8 @@ namespace UI
                 UIEquipment equipment = UIEquipment.GetEquipById(equipId);
                 // Equipment rows use fixed offsets, 16 for the icon and 35 for the label, instead
                 // of the sprite width.
-                string typeStr = equipment.icon;
-                string icon = equipment.spritebg;
+                string typeStr = equipment.FrameSprite;
+                string icon = equipment.icon;
                 if (m_icon.GetComponent<TemplateIcon>() != null)
                 {
                     m_icon.GetComponent<TemplateIcon>().Init(typeStr, icon);
@@ -176,8 +176,8 @@ namespace UI
             {
                 int heroId = targetId;
                 UIHero hero = UIHero.GetHeroById(heroId);
-                string typeStr = hero.icon;
-                string icon = hero.heroIcon;
+                string typeStr = "UI_hero_kuang_1";
+                string icon = hero.prefabID;
                 if (m_icon.GetComponent<TemplateIcon>() != null)
                 {
                     m_icon.GetComponent<TemplateIcon>().Init(typeStr, icon);
@@ -191,9 +191,9 @@ namespace UI
 
         public void Init(DictTaskReward taskReward)
         {
-            // Argument order: TargetType, TargetId, then Num as the resourceId and Id as the
-            // count.
-            this.Init(taskReward.TargetType.Value, taskReward.TargetId.Value, (int)taskReward.Num.Value, (int)taskReward.Id.Value);
+            // Argument order: the class (0 currency, 1 hero, 2 goods), the object's id, the
+            // currency's prop id, then the count.
+            this.Init(taskReward.ClassId, taskReward.ObjId, taskReward.PropId, (int)taskReward.ValNum.Value);
         }
     }
 }

@@ -94,10 +94,10 @@ namespace UI
         {
             mailId = (int)mail.PMId;
             // The nullable Values are read directly, so a missing value in the DB row throws here.
-            isSys = mail.isSys.Value;
+            isSys = mail.IsSystem;
             recvId = (int)mail.PId.Value;
-            sendId = (int)mail.sendId.Value;
-            sendName = mail.sendName;
+            sendId = (int)mail.SendPid;
+            sendName = mail.SendName;
             mailTitle = mail.MailTitle;
             mailText = mail.MailContent;
             // In the string-state convention used here, "0" means true for got, deleted and read.
@@ -118,7 +118,7 @@ namespace UI
         /// 构造一个邮件信息
         /// </summary>
         /// <param name="mail"></param>
-        public UIMail(Com.Cyvenex.H1.Communication.InstPlayerMailbox mail)
+        public UIMail(Com.Cyvenex.H1.Communication.DbModel.InstPlayerMailbox mail)
         {
             mailId = (int)mail.PMId;
             isSys = mail.IsSystem;
@@ -144,8 +144,8 @@ namespace UI
         /// <returns></returns>
         public static UIMail GetMail(int id)
         {
-            // The indexer throws if the id is not in allMails.
-            return StaticData.allMails[id];
+            // The indexer throws if the id is not in mail_data.
+            return StaticData.mail_data[id];
         }
 
         /// <summary>

@@ -406,5 +406,16 @@ namespace UI
 
 
 
+    
+        /// <summary>
+        /// The task whose reward was just claimed, for the result window.
+        /// </summary>
+        public static UITask _FinishTask;
+
+        /// <summary>
+        /// Marks a task row shown as done (the month card's placeholder).
+        /// </summary>
+        public bool isGreen;
+
     }
 }

@@ -121,6 +121,14 @@ namespace UI
 			isChanged = true;
 		}
 
+		/// <summary>
+		/// The guide is done once its action trigger no longer asks to be shown.
+		/// </summary>
+		public bool IsGuideComplete
+		{
+			get { return !trigger.isShow; }
+		}
+
 	}
 }
 
@@ -581,4 +589,7 @@ public class UserData
 			}
 		}
 	}
+
+	//月卡剩余天数，-1为没有月卡
+	public int DayLifeTime = -1;
 }

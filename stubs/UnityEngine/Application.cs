@@ -68,5 +68,22 @@ namespace UnityEngine
         {
             Debug.Log("OpenURL " + url);
         }
+
+        /// <summary>The game is running (not edited): always, in this stand-in.</summary>
+        public static bool isPlaying
+        {
+            get { return true; }
+        }
+
+        public static bool isEditor
+        {
+            get { return false; }
+        }
+
+        /// <summary>The folder StreamingAssets beside Resources/.</summary>
+        public static string streamingAssetsPath
+        {
+            get { return Path.Combine(dataPath, "StreamingAssets"); }
+        }
     }
 }

@@ -5,5 +5,20 @@ namespace UnityEngine
     {
         public int renderQueue { get; set; }
         public Texture mainTexture;
+
+        public Material()
+        {
+        }
+
+        public Material(Shader shader)
+        {
+            this.shader = shader;
+        }
+
+        public Shader shader { get; set; }
+    }
+
+    public class Shader : Object
+    {
     }
 }

@@ -60,6 +60,9 @@ namespace NetWork.Layer
 			{ 10237, new Type[] { typeof(CSChatGetWorldTimes), typeof(SCChatGetWorldTimes) } },
 			{ 10265, new Type[] { typeof(CSRefreshGoods), typeof(SCRefreshGoods) } },
 			{ 10269, new Type[] { typeof(CSGetDiscountState), typeof(SCGetDiscountState) } },
+			{ 10048, new Type[] { typeof(CSFinishTask), typeof(SCFinishTask) } },
+			{ 10070, new Type[] { typeof(CSGetMail), typeof(SCGetMail) } },
+			{ 10271, new Type[] { typeof(CSRefreshRollNotice), typeof(SCRefreshRollNotice) } },
 		};
 
 		/// <summary>

@@ -20,6 +20,11 @@ public class UIWidget : MonoBehaviour
         width = w;
         height = h;
     }
+
+    /// <summary>Takes the art's own size: the art is a blank placeholder, so the size set stays.</summary>
+    public void MakePixelPerfect()
+    {
+    }
 }
 
 public class UILabel : UIWidget

@@ -30,5 +30,7 @@ namespace Com.Cyvenex.H1.DbModel
 		public string ReadState { get { return _ReadState; } set { _ReadState = value; } }
 		private string _DelState;
 		public string DelState { get { return _DelState; } set { _DelState = value; } }
+		private string _Version;
+		public string Version { get { return _Version; } set { _Version = value; } }
 	}
 }

@@ -22,5 +22,6 @@ namespace Com.Cyvenex.H1.Communication.DbModel
 		[ProtoMember(12)] public string GetState { get; set; }
 		[ProtoMember(13)] public string ReadState { get; set; }
 		[ProtoMember(14)] public string DelState { get; set; }
+		[ProtoMember(15)] public string Version { get; set; }
 	}
 }

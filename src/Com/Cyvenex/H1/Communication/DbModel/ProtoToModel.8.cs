@@ -300,7 +300,8 @@ namespace Com.Cyvenex.H1.Communication.DbModel
                 EndTime = proto.EndTime,
                 GetState = proto.GetState,
                 ReadState = proto.ReadState,
-                DelState = proto.DelState
+                DelState = proto.DelState,
+                Version = proto.Version
             };
             return model;
         }
