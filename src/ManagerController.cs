@@ -76,6 +76,8 @@ public class ManagerController : MonoBehaviour
         CacheManager.Clear();
         Resources.UnloadUnusedAssets();
         AudioListener.SetActive(true);
+        // The mailbox asks for its mails by message.
+        DataMessageTool.AddListener(DataMessage.ASK_MAIL, UI.UIMail.AskMail);
     }
 
 

@@ -1,5 +1,5 @@
 // The engine stand-in's frame loop: calls the MonoBehaviour lifecycle (Awake, OnEnable, Start before the first
-// Update, Update, LateUpdate, OnDisable, OnDestroy), runs invokes and coroutines, and advances Time.
+// Update, FixedUpdate every Time.fixedDeltaTime, Update, LateUpdate, OnDisable, OnDestroy), runs invokes and coroutines, and advances Time.
 // The host and the tests drive it with Step or Run; nothing in the engine's own API has this class.
 using System;
 using System.Collections;
@@ -23,6 +23,7 @@ namespace UnityEngine
         private static readonly List<Coroutine> coroutines = new List<Coroutine>();
         private static readonly Dictionary<Coroutine, float> waits = new Dictionary<Coroutine, float>();
         internal static readonly List<Object> ToDestroy = new List<Object>();
+        private static float fixedTime;
 
         /// <summary>Runs one frame of deltaTime seconds.</summary>
         public static void Step(float deltaTime)
@@ -36,6 +37,17 @@ namespace UnityEngine
                 {
                     c.started = true;
                     CallMethod(c, "Start", null);
+                }
+            }
+            // As the engine does, a long frame runs at most a third of a second of fixed steps.
+            for (fixedTime = Math.Min(fixedTime + deltaTime, 1f / 3f); fixedTime >= Time.fixedDeltaTime; fixedTime -= Time.fixedDeltaTime)
+            {
+                foreach (Component c in live.ToArray())
+                {
+                    if (IsRunning(c) && c.started)
+                    {
+                        CallMethod(c, "FixedUpdate", null);
+                    }
                 }
             }
             foreach (Component c in live.ToArray())
