@@ -54,6 +54,7 @@ namespace UI
 			}
 			mail.mailIsGet = true;
 			mailcontent_getbutton.SetActive(false);
+			Debug.Log("Mail " + mail.mailId + " attachments taken: gold " + StaticData.LoginUserInfo.localMoney + ", diamonds " + StaticData.LoginUserInfo.localGold + ", goods kinds " + StaticData.Goods.Count);
 		}
 
 		public void OnClickDelete()

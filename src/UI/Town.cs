@@ -697,5 +697,18 @@ public class Town : Page
 	private void AppstoreAudit()
 	{
 	}
+
+	/// <summary>
+	/// The mission window's daily list (option type=0) and its story list (type=1).
+	/// </summary>
+	public void OnOpenDailyMission()
+	{
+		pageManager.OpenPage("MissionWindow", "type=0");
+	}
+
+	public void OnOpenStoryMission()
+	{
+		pageManager.OpenPage("MissionWindow", "type=1");
+	}
 }
 }

@@ -925,7 +925,9 @@ namespace UI
             {
                 return StaticData.Goods[goodsId];
             }
-            return null;
+            // Goods not in the bag: the dictionary's goods, none of it held.
+            Com.Cyvenex.H1.DbModel.DictGoods goods = DictGoodsBlo.GetGoodById(goodsId);
+            return goods == null ? null : new UIEquipment(goods);
         }
 
         public static void AddEquipment(uint goodsId, uint num)

@@ -83,6 +83,13 @@ namespace UnityEngine
             }
             return default(T);
         }
+
+        /// <summary>A component's name is its object's.</summary>
+        public new string name
+        {
+            get { return gameObject.name; }
+            set { gameObject.name = value; }
+        }
     }
 
     public class Behaviour : Component
