@@ -76,8 +76,9 @@ public class ManagerController : MonoBehaviour
         CacheManager.Clear();
         Resources.UnloadUnusedAssets();
         AudioListener.SetActive(true);
-        // The mailbox asks for its mails by message.
+        // The mailbox asks for its mails, and a change of the player's progress for the tasks, by message.
         DataMessageTool.AddListener(DataMessage.ASK_MAIL, UI.UIMail.AskMail);
+        DataMessageTool.AddListener(DataMessage.ASK_MISSION_STATUS, UI.UITask.AskTaskList);
     }
 
 

@@ -44,6 +44,7 @@ namespace UI
 			{
 				StaticData.LoginUserInfo.AddExp(StaticData.m_PlayerExpNum);
 			}
+			Debug.Log("Task " + task.taskId + " reward taken: gold " + StaticData.LoginUserInfo.localMoney + ", diamonds " + StaticData.LoginUserInfo.localGold);
 		}
 	}
 }
