@@ -25,17 +25,17 @@ namespace UI
         /// </summary>
         public UISign(DictSignInReward reward)
         {
-            equipId = reward.annexType.Value;
-            equipCount = reward.annexNumer.Value;
-            vipLevel = reward.vip_level;
-            potential = reward.potential;
-            rmb = (int)reward.rmb;
+            equipId = reward.ObjId;
+            equipCount = (int)reward.ValNum;
+            vipLevel = reward.VLId;
+            potential = reward.MultipleNum;
+            rmb = (int)reward.Rate;
             // Only the exact string "a" marks the reward as mutually exclusive.
-            isMutex = reward.isMutex == "a" ? true : false;
-            offsetStart = reward.signInGroup.Value;
-            SignInGroupId = reward.SignInGroupId;
-            signId = reward.signInId.Value;
-            reward_type = reward.rewardType.Value;
+            isMutex = reward.ValType == "a" ? true : false;
+            offsetStart = reward.DayNum.Value;
+            SignInGroupId = reward.DayGroup;
+            signId = reward.SRId;
+            reward_type = reward.ClassId;
         }
     }
 
