@@ -95,7 +95,7 @@ namespace Host
         }
 
         /// <summary>What the game's scene holds: the manager object, the UI root with its camera, the login.</summary>
-        private static void BuildScene()
+        public static void BuildScene()
         {
             GameObject uiRoot = new GameObject("UI Root");
             uiRoot.AddComponent<UIRoot>();
@@ -119,6 +119,10 @@ namespace Host
             mc.AudioListener.SetActive(false);
             mc.CG = new GameObject("CG");
             mc.CG.SetActive(false);
+
+            GameObject preload = new GameObject("PreLoadManager");
+            preload.tag = "PreLoadManager";
+            preload.AddComponent<UI.PreLoadManager>();
 
             mc.Login = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/Login/LoginMain"));
             mc.Login.transform.parent = sa.transform;

@@ -1,5 +1,5 @@
-using UnityEngine;
 using System.Collections.Generic;
+using UnityEngine;
 
 /// <summary>
 /// A plain list grid whose rows carry no colliders of their own: a receiver behind it
@@ -62,24 +62,51 @@ public class SimpleGrid : MonoBehaviour
 		lastPoint = point;
 	}
 
+	public float cellWidth = 100f;
+
+	public float cellHeight = 100f;
+
 	/// <summary>
-	/// The rows in the order they were added.
+	/// Cells in a row; 0 puts them all in one row.
+	/// </summary>
+	public int maxPerLine;
+
+	/// <summary>
+	/// The rows laid out, in their order.
 	/// </summary>
 	public List<GameObject> m_grid = new List<GameObject>();
 
 	/// <summary>
-	/// Puts the row under the grid, below the rows already there.
+	/// Puts the object under the grid and at the end of its rows (once).
 	/// </summary>
 	public void AddChild(GameObject go)
 	{
-		float y = 0f;
-		foreach (GameObject row in m_grid)
-		{
-			UIWidget widget = row.GetComponent<UIWidget>();
-			y -= widget == null ? 0f : widget.height;
-		}
 		go.transform.parent = transform;
-		go.transform.localPosition = new Vector3(0f, y, 0f);
-		m_grid.Add(go);
+		if (!m_grid.Contains(go))
+		{
+			m_grid.Add(go);
+		}
+	}
+
+	/// <summary>
+	/// Orders the rows by their objects' names and lays them all out.
+	/// </summary>
+	public void Reposition()
+	{
+		m_grid.Sort((a, b) => string.CompareOrdinal(a.name, b.name));
+		Reposition(0);
+	}
+
+	/// <summary>
+	/// Lays out the rows from that index on, each in its cell; the rows before it stay.
+	/// </summary>
+	public void Reposition(int fromIndex)
+	{
+		for (int i = Mathf.Max(fromIndex, 0); i < m_grid.Count; i++)
+		{
+			int x = maxPerLine > 0 ? i % maxPerLine : i;
+			int y = maxPerLine > 0 ? i / maxPerLine : 0;
+			m_grid[i].transform.localPosition = new Vector3(cellWidth * x, -cellHeight * y, 0f);
+		}
 	}
 }

@@ -710,5 +710,15 @@ public class Town : Page
 	{
 		pageManager.OpenPage("MissionWindow", "type=1");
 	}
+
+	public void OnOpenBag()
+	{
+		pageManager.OpenPage("BagList", "GoodType=0");
+	}
+
+	public void OnOpenHeroList()
+	{
+		pageManager.OpenPage("HeroList", string.Empty);
+	}
 }
 }

@@ -72,7 +72,7 @@ namespace Game.Tests.UI
                 Click(mail, "Get");
                 Click(mail, "Get");
                 Assert.Equal(1000, StaticData.LoginUserInfo.localMoney);
-                Assert.Equal(2, StaticData.Goods[2001].count);
+                Assert.Equal(2, StaticData.Goods[12001].count);
                 Assert.False(mail.Find("Get").gameObject.activeSelf);
 
                 Click(mail, "Delete");
