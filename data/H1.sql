@@ -170,3 +170,7 @@ INSERT INTO Dict_Hero VALUES (3, 'Kai', 1, 3, 1, 15, 15, 10, 30, 20, 12, 12, 350
 -- Two pieces of equipment that the guild's emblem chooser offers
 INSERT INTO Dict_Goods VALUES (2101, 1, 'Wolf banner', 1, 50, '', 0, 1, 2, 1, 'emblem_wolf', 0),
 	(2102, 1, 'Crane banner', 1, 50, '', 0, 1, 2, 1, 'emblem_crane', 0);
+-- A daily task with its rewards
+INSERT INTO Dict_Task VALUES (202, 2, 'Three battles', 0, 2, 0, 1, 'Fight three battles today');
+INSERT INTO Dict_Task_Target VALUES (3, 202, 1, 1, 0, 3, '');
+INSERT INTO Dict_Task_Reward VALUES (4, 202, 3, 0, -1, 1, 300, ''), (5, 202, 3, 0, -1, 2, 10, '');

@@ -67,6 +67,9 @@ namespace NetWork.Layer
 			{ 10210, new Type[] { typeof(CSRecallHero), typeof(SCRecallHero) } },
 			{ 10212, new Type[] { typeof(CSAskHeroCamp), typeof(SCAskHeroCamp) } },
 			{ 10214, new Type[] { typeof(CSConfirmEmploy), typeof(SCConfirmEmploy) } },
+			{ 10048, new Type[] { typeof(CSFinishTask), typeof(SCFinishTask) } },
+			{ 10070, new Type[] { typeof(CSGetMail), typeof(SCGetMail) } },
+			{ 10271, new Type[] { typeof(CSRefreshRollNotice), typeof(SCRefreshRollNotice) } },
 		};
 
 		/// <summary>

@@ -19,6 +19,7 @@ namespace Game.Tests.UI
             ShippedDatabase.PutInPlace();
             FrameLoop.Reset();
             new GameObject("Camera");
+            StaticData.Goods.Clear();
             StaticData.LoginUserInfo = new UserData() { playerId = 10001, name = "Player", localLevel = 5, vipLevel = 1, localMoney = 5000, localGold = 100 };
             StaticData.LoginUserInfo.userGuide = new UIUserGuide(0, false, 0, false);
             StaticData.LoginUserInfo.countDownPower = new Countdown(UserData.powerTotalSec, System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), 60, 30);
