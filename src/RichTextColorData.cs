@@ -11,4 +11,8 @@ public class RichTextColorData
 	{
 		return "[" + color + "]" + text + "[-]";
 	}
+
+	//缘：凑齐的、未凑齐的
+	public const string BrightPurple = "c060ff";
+	public const string ColorClose = "808080";
 }

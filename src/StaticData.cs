@@ -269,6 +269,9 @@ public class StaticData
 			}
 		}
 	}
+	//矿战：数据、已搜索的次数
+	public static GumuData mineralData;
+	public static int searchedMineralCount;
 	//预加载的资源个数（预加载时累加）
 	public static int preLoadResourceCount;
 	//装备刷新标记，-1为无

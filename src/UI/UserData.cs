@@ -592,4 +592,6 @@ public class UserData
 
 	//月卡剩余天数，-1为没有月卡
 	public int DayLifeTime = -1;
+	//矿石碎片
+	public int PiecesMineral;
 }
