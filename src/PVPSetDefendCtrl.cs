@@ -3,8 +3,8 @@ using UnityEngine;
 using UI;
 
 /// <summary>
-/// The hero picker of the PVP defence team (page PVPSelectHero): the list holds the player's camp
-/// heroes, the team at most five of them (mTenHeroIDLst, begun from StaticData.defenseHeroList).
+/// The hero picker of the PVP defence team (page PVPSelectHero): the list holds the heroes the
+/// player owns, the team at most five of them (mTenHeroIDLst, begun from StaticData.defenseHeroList).
 /// A list card asks to add its hero (select state: the new team card slides in) or drop it
 /// (unselect state), as does a team card.
 /// </summary>
@@ -48,15 +48,7 @@ public class PVPSetDefendCtrl : SelectHeroCtrlBase
 
 	public override void CreateAllTopHeroItems()
 	{
-		List<UIHero> heros = new List<UIHero>();
-		foreach (int heroId in StaticData.Camp)
-		{
-			UIHero hero = UIHero.GetHeroById(heroId);
-			if (hero != null)
-			{
-				heros.Add(hero);
-			}
-		}
+		List<UIHero> heros = UIHero.GetAllHeroData().FindAll(hero => hero.exist);
 		heros.Sort(CompHeros);
 		foreach (UIHero hero in heros)
 		{

@@ -594,4 +594,12 @@ public class UserData
 	public int DayLifeTime = -1;
 	//矿石碎片
 	public int PiecesMineral;
+
+	/// <summary>
+	/// How many heroes the player owns.
+	/// </summary>
+	public int HeroCount
+	{
+		get { return UI.UIHero.GetAllHeroData().FindAll(hero => hero.exist).Count; }
+	}
 }

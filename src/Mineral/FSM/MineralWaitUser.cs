@@ -161,7 +161,7 @@ namespace Mineral.FSM
         {
 			// A battle needs at least six heroes; with fewer only a popup appears and no
 			// transition is queued.
-			if(StaticData.Camp.Count>=6)
+			if(StaticData.LoginUserInfo.HeroCount>=6)
 			{
             	next = MinerialNext.TO_BATTLE;
 			}

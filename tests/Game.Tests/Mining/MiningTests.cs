@@ -107,7 +107,7 @@ namespace Game.Tests.Mining
             using (StandIn server = new StandIn())
             {
                 GumuPage page = OpenGumu(server, 1000);
-                StaticData.Camp = new System.Collections.Generic.List<int> { 1, 2 };
+                Picker.PvpDefencePickerTests.Own(1, 2);
                 page.btnSetDefend.SendMessage("OnClick");
                 PageManager manager = PageManager.GetInstance();
                 Assert.True(StandIn.Frames(() => manager.CurShowPage.GetComponent<MineralSelectDefends>() != null));
@@ -124,6 +124,7 @@ namespace Game.Tests.Mining
                 Assert.True(StandIn.Frames(() => StaticData.mineralData.AllMineral.Count == 1 && StaticData.mineralData.AllMineral[0] != before
                     && GumuPage.currMineralInfo == StaticData.mineralData.AllMineral[0]));
                 Assert.Same(page.gameObject, manager.CurShowPage);
+                Picker.PvpDefencePickerTests.Own();
             }
         }
 

@@ -12,14 +12,23 @@ namespace Game.Tests.Picker
     {
         private static GameObject camera;
 
-        /// <summary>The defence page opened from its view, as Pvp opens it, over the camp's heroes.</summary>
-        private static PVPSelectHero Open(List<int> camp, List<int> defence)
+        /// <summary>The player owns these heroes (as the begin-game reply makes them) and no others.</summary>
+        public static void Own(params int[] heroIds)
+        {
+            foreach (UIHero hero in UIHero.GetAllHeroData())
+            {
+                hero.exist = System.Array.IndexOf(heroIds, hero.heroId) >= 0;
+            }
+        }
+
+        /// <summary>The defence page opened from its view, as Pvp opens it, over the heroes the player owns.</summary>
+        private static PVPSelectHero Open(int[] owned, List<int> defence)
         {
             FrameLoop.Reset();
             ShippedDatabase.PutInPlace();
             LanguageTools.Init();
             camera = new GameObject("Camera");
-            StaticData.Camp = camp;
+            Own(owned);
             StaticData.defenseHeroList = defence;
             Pvp.isChangeDefenseHero = false;
             PageManager manager = new GameObject("UI Root").AddComponent<PageManager>();
@@ -50,7 +59,7 @@ namespace Game.Tests.Picker
         [Fact]
         public void TheDefenceTeamIsChosenInThePickerAndHandedToThePvpPage()
         {
-            PVPSelectHero page = Open(new List<int> { 1, 2, 21 }, new List<int> { 1 });
+            PVPSelectHero page = Open(new[] { 1, 2, 21 }, new List<int> { 1 });
             Transform grid = page._gridView.transform;
             // Create: a card a camp hero, the one defender already picked, and its team card.
             Assert.Equal(3, page._gridView._children.Count);
@@ -81,21 +90,22 @@ namespace Game.Tests.Picker
             page.OnOk();
             Assert.Equal(new List<int> { 2 }, StaticData.defenseHeroList);
             Assert.True(Pvp.isChangeDefenseHero);
+            Own();
         }
 
         [Fact]
         public void TheTeamHoldsFiveHeroesAndNoHeroTwice()
         {
-            PVPSelectHero page = Open(new List<int> { 1, 2, 21, 22, 23, 90 }, new List<int> { 1, 2, 21, 22 });
+            PVPSelectHero page = Open(new[] { 1, 2, 3, 21, 22, 23 }, new List<int> { 1, 2, 21, 22 });
             Transform grid = page._gridView.transform;
             Click(page, grid, 23);
             Assert.Equal(5, page.ctrl.mTenHeroIDLst.Count);
 
             // A sixth hero is not taken.
-            grid.Find("90").gameObject.SendMessage("OnClick");
+            grid.Find("3").gameObject.SendMessage("OnClick");
             FrameLoop.Step(0.02f);
             Assert.Equal(5, page.ctrl.mTenHeroIDLst.Count);
-            Assert.False(grid.Find("90").GetComponent<PVPSDItem>().selectMark.activeSelf);
+            Assert.False(grid.Find("3").GetComponent<PVPSDItem>().selectMark.activeSelf);
 
             // A hero already in the team is refused with a popup.
             Click(page, page.mTopHeroPosition, 23);
@@ -104,6 +114,7 @@ namespace Game.Tests.Picker
             card.gameObject.SendMessage("OnClick");
             Assert.Equal("This hero is already in the team", camera.GetComponentInChildren<PopupTextBox>().m_Text.GetComponent<UILabel>().text);
             Assert.Equal(4, page.ctrl.mTenHeroIDLst.Count);
+            Own();
         }
     }
 }
