@@ -32,9 +32,16 @@ namespace UI
 			box.GetComponent<LeaveWarningBox>().InitWarningBox(info.dict != null ? info.dict.ProductPropId : 0, pieces, this);
 		}
 
+		/// <summary>
+		/// The mine left is the one shown, so its label goes with it.
+		/// </summary>
 		public void LeaveSuccess()
 		{
 			StaticData.mineralData.AllMineral.Remove(info);
+			if (control.currLabel != null)
+			{
+				control.currLabel.gameObject.SetActive(false);
+			}
 			control.RefreshUIAfterSearch();
 		}
 	}

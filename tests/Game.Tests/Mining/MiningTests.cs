@@ -144,6 +144,7 @@ namespace Game.Tests.Mining
                 FrameLoop.Step(0.02f);
                 Assert.Null(page.miningMap.GetComponentInChildren<MineralMap>());
                 Assert.Null(GumuPage.currMineralInfo);
+                Assert.False(page.mineralLabel.gameObject.activeSelf);
             }
         }
     }
