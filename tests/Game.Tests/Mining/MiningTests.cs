@@ -59,6 +59,11 @@ namespace Game.Tests.Mining
                 Assert.Equal(1, StaticData.searchedMineralCount);
                 Assert.Equal(MineralInfo.MineralType.Search, StaticData.mineralData.AllMineral[1].Type);
                 Assert.True(page.RightArrow1.activeSelf);
+                // The next search costs the next price of Dict_Search_Cost and replaces the mine found.
+                page.Search();
+                Assert.True(StandIn.Frames(() => StaticData.searchedMineralCount == 2 && page.miningMap.activeSelf && !page.FindClicked));
+                Assert.Equal(700, StaticData.LoginUserInfo.localMoney);
+                Assert.Equal(2, StaticData.mineralData.AllMineral.Count);
 
                 // Browsing right slides the found mine in; its holder shows.
                 page.TurnRight();
