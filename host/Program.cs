@@ -120,6 +120,10 @@ namespace Host
             mc.CG = new GameObject("CG");
             mc.CG.SetActive(false);
 
+            GameObject preload = new GameObject("PreLoadManager");
+            preload.tag = "PreLoadManager";
+            preload.AddComponent<UI.PreLoadManager>();
+
             mc.Login = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/Login/LoginMain"));
             mc.Login.transform.parent = sa.transform;
         }

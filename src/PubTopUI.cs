@@ -3,10 +3,13 @@ using Com.Cyvenex.H1.DictEnum;
 using UnityEngine;
 
 /// <summary>
-/// Empty placeholder behaviour; its refresh method does nothing yet.
+/// The top bar of the town: the player's gold and rubies, refreshed every frame.
 /// </summary>
 public class PubTopUI : MonoBehaviour
 {
+	public UILabel moneyLabel;
+	public UILabel rubyLabel;
+
 	public PubTopUI()
 	{
 	}
@@ -19,10 +22,12 @@ public class PubTopUI : MonoBehaviour
 	// Update is called once per frame
 	private void Update()
 	{
+		FreashUI();
 	}
 
 	private void FreashUI()
 	{
-		
+		moneyLabel.text = StaticData.LoginUserInfo.localMoney.ToString();
+		rubyLabel.text = StaticData.LoginUserInfo.localGold.ToString();
 	}
 }

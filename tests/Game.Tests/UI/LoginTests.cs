@@ -62,6 +62,11 @@ namespace Game.Tests.UI
                 Assert.Equal(1, LoginManager.GetLastLoginServerID());
                 Assert.Equal("Player", StaticData.LoginUserInfo.name);
                 Assert.Equal(5000, StaticData.LoginUserInfo.localMoney);
+                FrameLoop.Run(3, 0.02f);
+                string town = "ManagerController/Town/";
+                Assert.Equal("Player", GameObject.Find(town + "Head/Name").GetComponent<UILabel>().text);
+                Assert.Equal("5000", GameObject.Find(town + "Top/Money/Value").GetComponent<UILabel>().text);
+                Assert.Equal("100", GameObject.Find(town + "Top/Ruby/Value").GetComponent<UILabel>().text);
             }
         }
 

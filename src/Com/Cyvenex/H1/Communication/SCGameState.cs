@@ -13,7 +13,7 @@ namespace Com.Cyvenex.H1.Communication
 		[ProtoMember(2)] public int isShowMail { get; set; }
 		[ProtoMember(3)] public int isFreeGamble { get; set; }
 		[ProtoMember(4)] public string activityState { get; set; }
-		[ProtoMember(5)] public List<DbModel.InstPlayerTask> playerTask { get; set; }
+		[ProtoMember(5)] public List<DbModel.InstPlayerTask> playerTask { get; set; } = new List<DbModel.InstPlayerTask>();
 		[ProtoMember(6)] public string levGiftStr { get; set; }
 		[ProtoMember(7)] public int levGiftflag { get; set; }
 		[ProtoMember(8)] public string worldBossState { get; set; }
