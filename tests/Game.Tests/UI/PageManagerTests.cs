@@ -104,23 +104,6 @@ namespace Game.Tests.UI
         public void ADragOverTheMapTurnsItAChapterThatThePageKeeps()
         {
             PageManager manager = NewManager();
-            GameObject prefab = new GameObject("SelectMap2");
-            prefab.SetActive(false);
-            SelectMap map = prefab.AddComponent<SelectMap>();
-            GameObject chapters = new GameObject("Chapters");
-            chapters.transform.parent = prefab.transform;
-            chapters.AddComponent<UIPanel>();
-            map.centerView = chapters.AddComponent<CenterView>();
-            map.centerView.grid = chapters.AddComponent<CenterGrid>();
-            for (int i = 0; i < 3; i++)
-            {
-                map.centerView.grid.AddChild(new GameObject("Chapter" + i));
-            }
-            GameObject dragArea = new GameObject("DragArea");
-            dragArea.transform.parent = prefab.transform;
-            dragArea.AddComponent<DragCenterView>().selectMapRef = map;
-            Resources.prefabs["UI/Page/SelectMap2"] = prefab;
-
             manager.OpenPage("SelectMap2", SelectMap.GetOptionDefault());
             GameObject page = manager.CurShowPage;
             FrameLoop.Step(0.02f);
