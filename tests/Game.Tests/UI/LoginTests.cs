@@ -67,6 +67,13 @@ namespace Game.Tests.UI
                 Assert.Equal("Player", GameObject.Find(town + "Head/Name").GetComponent<UILabel>().text);
                 Assert.Equal("5000", GameObject.Find(town + "Top/Money/Value").GetComponent<UILabel>().text);
                 Assert.Equal("100", GameObject.Find(town + "Top/Ruby/Value").GetComponent<UILabel>().text);
+
+                Click(town + "Scroll/huanshanlunjian");
+                Assert.True(StandIn.Frames(() => GameObject.Find("ManagerController/Pvp/Rivals/Rival2") != null));
+                Assert.Equal("Rival One", GameObject.Find("ManagerController/Pvp/Rivals/Rival0/Name").GetComponent<UILabel>().text);
+                Click("ManagerController/Pvp/Back");
+                Assert.True(StandIn.Frames(() => GameObject.Find("ManagerController/Pvp") == null));
+                Assert.Equal("Town", pages.CurShowPage.name);
             }
         }
 
