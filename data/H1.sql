@@ -135,3 +135,7 @@ INSERT INTO Dict_Gold_Finger VALUES (1, 1, 0, 1.0), (2, 2, 10, 1.5), (3, 3, 20, 
 -- Modules by DictModuleEnum value: shown from level 1, open from the level given
 INSERT INTO Dict_Module VALUES (0, 'Arena', 1, 3, 0, 0, 'ARENA'), (1, 'Lottery', 1, 1, 0, 0, 'LOTTERY'), (2, 'Copy', 1, 1, 0, 0, 'COPY'), (3, 'Mail', 1, 1, 0, 0, 'MAIL'), (4, 'Time copy', 1, 8, 0, 0, 'TIME_COPY'), (5, 'Shop', 1, 1, 0, 0, 'SHOP_LEVEL1'), (6, 'Hero copy', 1, 10, 0, 0, 'HERO_COPY'), (7, 'Enchant', 1, 12, 0, 0, 'ENCHANT'), (8, 'Expedition', 1, 15, 0, 0, 'LONG_COPY'), (9, 'Guild', 1, 18, 0, 0, 'GROUP'), (10, 'Mine', 1, 5, 0, 0, 'MINE'), (11, 'Shop II', 1, 20, 0, 0, 'SHOP_LEVEL2'), (12, 'Shop III', 1, 30, 0, 0, 'SHOP_LEVEL3'), (13, 'Sign in', 1, 1, 0, 0, 'SIGN'), (14, 'Recharge', 1, 1, 0, 0, 'RECHARGE'), (21, 'World boss', 1, 25, 0, 0, 'WB'), (22, 'Martial meet', 1, 28, 0, 0, 'WLDH');
 INSERT INTO Dict_Module_Cooling VALUES (0, 'PVP', 600, 10, 'PVP');
+-- Lottery prices of one draw (PropId 1 gold, 2 ruby); goods a draw may give (rows other areas may hold too)
+INSERT INTO Dict_Box_Cost VALUES (1, 1, 0, -1, 1, 1000, 1000, ''), (2, 2, 0, -1, 2, 100, 100, ''), (3, 3, 0, -1, 2, 300, 300, '');
+INSERT OR IGNORE INTO Dict_Goods VALUES (2001, 1, 'Iron sword', 99, 100, '', 0, 1, 1, 1, 'item_sword', 0),
+	(3001, 4, 'Ares soul stone', 999, 10, '', 0, 1, 3, 1, 'soul_ares', 0), (3002, 4, 'Lyra soul stone', 999, 10, '', 0, 1, 3, 1, 'soul_lyra', 0);

@@ -9,7 +9,8 @@ public class ActivityDataCtr
     }
 
     /// <summary>
-    /// Running counters used to hand out ids; they are static, so all instances share them.
+    /// The lottery's price factors from the server's discounts: ids on the ten draws (module 15), uiIds on the
+    /// soul box (module 16).
     /// </summary>
     public static double ids;
     public static double uiIds;

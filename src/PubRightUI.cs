@@ -25,4 +25,14 @@ public class PubRightUI : MonoBehaviour
 	{
 		
 	}
+
+	public void Hide()
+	{
+		gameObject.SetActive(false);
+	}
+
+	public void Show()
+	{
+		gameObject.SetActive(true);
+	}
 }

@@ -1,3 +1,4 @@
+using Com.Game.Module.Widget;
 using Com.Cyvenex.H1.Blo;
 using Com.Cyvenex.H1.Communication;
 using NetWork.Layer;
@@ -34,18 +35,18 @@ namespace GoldHandLogic
         {
             // The enter state is the default, and it moves straight on to waiting for the user.
             GoldHandStateEnter enter = new GoldHandStateEnter(StateID.UI_GOLDHAND_ENTER, this);
-            m_FSM.AddState(enter);
-            m_FSM.SetDefaultState(enter);
-            m_FSM.AddState(new GoldHandStateDone(StateID.UI_GOLDHAND_DONE, this));
-            m_FSM.AddState(new GoldHandStateWait(StateID.UI_GOLDHAND_WAIT_USER, this));
-            m_FSM.AddState(new GoldHandStateExit(StateID.UI_GOLDHAND_EXIT, this));
+            fsm.AddState(enter);
+            fsm.SetDefaultState(enter);
+            fsm.AddState(new GoldHandStateDone(StateID.UI_GOLDHAND_DONE, this));
+            fsm.AddState(new GoldHandStateWait(StateID.UI_GOLDHAND_WAIT_USER, this));
+            fsm.AddState(new GoldHandStateExit(StateID.UI_GOLDHAND_EXIT, this));
         }
 
         public void Update(float time)
         {
-            if (m_FSM != null)
+            if (fsm != null)
             {
-                m_FSM.UpdateMachine(time);
+                fsm.UpdateMachine(time);
             }
         }
 
@@ -59,11 +60,11 @@ namespace GoldHandLogic
         {
             get
             {
-                int goldFingerNum = DictPlayerLevelBlo.GetPlayerGoldFingerNumByLevel(StaticData.playerData.m_iPlayerLevel);
+                int goldFingerNum = DictPlayerLevelBlo.GetPlayerGoldFingerNumByLevel(StaticData.LoginUserInfo.localLevel);
                 // The cost factor is looked up for the next use, which is why one is added to the
                 // used count.
-                double costOdd = DictGoldFingerBlo.GetCostOddByUseNum(StaticData.playerData.m_iUseGoldFingerNum + 1);
-                UnityEngine.Debug.Log("MoneyCount: " + StaticData.playerData.m_iUseGoldFingerNum + ";" + goldFingerNum + ";" + costOdd + ";" + (int)(goldFingerNum * costOdd));
+                double costOdd = DictGoldFingerBlo.GetCostOddByUseNum(StaticData.LoginUserInfo.goldFingerUseCount + 1);
+                UnityEngine.Debug.Log("MoneyCount: " + StaticData.LoginUserInfo.goldFingerUseCount + ";" + goldFingerNum + ";" + costOdd + ";" + (int)(goldFingerNum * costOdd));
                 // The level-based amount times the factor, cut to an int; for example, 1000 × 1.5
                 // gives 1500.
                 return (int)(goldFingerNum * costOdd);
@@ -72,7 +73,7 @@ namespace GoldHandLogic
 
         public int moneyadd
         {
-            get { return  DictGoldFingerBlo.GetCostNumByUseNum(StaticData.playerData.m_iUseGoldFingerNum + 1); } 
+            get { return  DictGoldFingerBlo.GetCostNumByUseNum(StaticData.LoginUserInfo.goldFingerUseCount + 1); } 
         }
 
         public SCUseGoldFinger scDiamondSweep
@@ -104,8 +105,8 @@ namespace GoldHandLogic
         public void SetGrouResultData()
         {
             // The cast cuts fractions off the deducted amount.
-            StaticData.playerData.m_iCashMoney -= (int)(scDiamondSweep.delRuby*buliao);
-            StaticData.playerData.AddMoney(scDiamondSweep.addGold);
+            StaticData.LoginUserInfo.localGold -= (int)(scDiamondSweep.delRuby*buliao);
+            StaticData.LoginUserInfo.AddMoney(scDiamondSweep.addGold);
             goldHand.m_addGoldNumText.text = scDiamondSweep.addGold.ToString();
             if (scDiamondSweep.critOdds == 1)
             {
@@ -118,15 +119,15 @@ namespace GoldHandLogic
                 goldHand.m_byNumText.gameObject.SetActive(true);
                 goldHand.m_addByText.gameObject.SetActive(true);
             }
-            StaticData.playerData.m_iUseGoldFingerNum++;
+            StaticData.LoginUserInfo.goldFingerUseCount++;
         }
 
         public void ShowCount()
         {
-            int buliaoallcount = StaticData.playerData.m_iGoldFingerNum;
+            int buliaoallcount = StaticData.LoginUserInfo.goldFingerMaxCount;
             // Remaining uses are the total allowed minus those used; with none left the page
             // switches to the upgrade text.
-            int count = buliaoallcount - StaticData.playerData.m_iUseGoldFingerNum;
+            int count = buliaoallcount - StaticData.LoginUserInfo.goldFingerUseCount;
             goldHand.ShowCount(count, buliaoallcount);
             if (count > 0)
             {
@@ -142,13 +143,13 @@ namespace GoldHandLogic
         {
             // Presses are ignored outside the wait state, so an exchange in flight or its result
             // animation cannot be triggered twice.
-            if (m_FSM.GetCurrentStateID() == StateID.UI_GOLDHAND_WAIT_USER)
+            if (fsm.GetCurrentStateID() == StateID.UI_GOLDHAND_WAIT_USER)
                 {
-                    if (StaticData.playerData.m_iGoldFingerNum > StaticData.playerData.m_iUseGoldFingerNum)
+                    if (StaticData.LoginUserInfo.goldFingerMaxCount > StaticData.LoginUserInfo.goldFingerUseCount)
                     {
                         // The balance is checked against moneyadd alone, while the displayed and
                         // deducted cost is scaled by buliao.
-                        if (moneyadd > StaticData.playerData.m_iCashMoney)
+                        if (moneyadd > StaticData.LoginUserInfo.localGold)
                         {
                             BoxManager.CreateMessageBoxWithCofirmAndCancelButton(
                                 LanguageTools.GetText(2207),
@@ -158,7 +159,7 @@ namespace GoldHandLogic
                         }
                         else
                         {
-                            ((GoldHandStateWait)m_FSM.GetCurrentState()).GoldHand();
+                            ((GoldHandStateWait)fsm.GetCurrentState()).GoldHand();
                         }
                     }
                     else
@@ -235,7 +236,7 @@ namespace GoldHandLogic
             {
                 return StateID.UI_GOLDHAND_WAIT_USER;
             }
-            return StateID;
+            return stateID;
         }
 
         public override void Enter()
@@ -244,9 +245,9 @@ namespace GoldHandLogic
             // SetGrouResultData runs once on entering, so each server reply is applied exactly
             // once.
             m_fTime = 0;
-            ((GoldHandControl)m_FSMControl).SetGrouResultData();
+            ((GoldHandControl)control).SetGrouResultData();
 
-            ((GoldHandControl)m_FSMControl).getcp.m_areaResult.SetActive(true);
+            ((GoldHandControl)control).getcp.m_areaResult.SetActive(true);
             base.Enter();
         }
 
@@ -255,8 +256,8 @@ namespace GoldHandLogic
             // m_fTime is the fraction of m_fDuring that has passed; at 0.7 it is 1.4 seconds.
             m_fTime += deltaTime/m_fDuring;
             float x = curve.Evaluate(m_fTime);
-            ((GoldHandControl)m_FSMControl).getcp.m_areaResult.transform.localPosition = start * (1 - x) + end * x;
-            ((GoldHandControl)m_FSMControl).getcp.SetResultAlpha(1-x);
+            ((GoldHandControl)control).getcp.m_areaResult.transform.localPosition = start * (1 - x) + end * x;
+            ((GoldHandControl)control).getcp.SetResultAlpha(1-x);
 
 
 
@@ -266,7 +267,7 @@ namespace GoldHandLogic
             }
 
             // Checked last, so a close request wins over returning to wait.
-            if (((GoldHandControl)m_FSMControl).isclose)
+            if (((GoldHandControl)control).isclose)
             {
                 m_eNext = Next.EXIT;
             }
@@ -274,7 +275,7 @@ namespace GoldHandLogic
 
         public override void Exit()
         {
-            ((GoldHandControl)m_FSMControl).getcp.m_areaResult.SetActive(false);
+            ((GoldHandControl)control).getcp.m_areaResult.SetActive(false);
             base.Exit();
         }
     }
@@ -321,7 +322,7 @@ namespace GoldHandLogic
 
         public override void Enter()
         {
-            ((GoldHandControl)m_FSMControl).getcp.Close();
+            ((GoldHandControl)control).getcp.Close();
             base.Enter();
         }
     }
@@ -354,8 +355,8 @@ namespace GoldHandLogic
         public override void Enter()
         {
             m_eNext = Next.NONE;
-            ((GoldHandControl)m_FSMControl).EnableFuncBtn();
-            ((GoldHandControl)m_FSMControl).ShowCount();
+            ((GoldHandControl)control).EnableFuncBtn();
+            ((GoldHandControl)control).ShowCount();
             base.Enter();
         }
 
@@ -370,18 +371,18 @@ namespace GoldHandLogic
                 return StateID.UI_GOLDHAND_DONE;
             }
 
-            return StateID;
+            return stateID;
         }
 
         public override void Exit()
         {
-            ((GoldHandControl)m_FSMControl).DisableFuncBtn();
+            ((GoldHandControl)control).DisableFuncBtn();
             base.Exit();
         }
 
         public override void Update(float deltaTime)
         {
-            if (((GoldHandControl)m_FSMControl).isclose)
+            if (((GoldHandControl)control).isclose)
             {
                 m_eNext = Next.EXIT;
             }
@@ -401,7 +402,7 @@ namespace GoldHandLogic
         {
             if (success)
             {
-                ((GoldHandControl)m_FSMControl).scDiamondSweep = (SCUseGoldFinger)msg.PBody;
+                ((GoldHandControl)control).scDiamondSweep = (SCUseGoldFinger)msg.PBody;
                 m_eNext = Next.DONE;
                 DataMessageTool.AddMessage(DataMessage.ASK_MISSION_STATUS, null);
             }

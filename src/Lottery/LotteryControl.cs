@@ -1,3 +1,4 @@
+using Com.Game.Module.Widget;
 using System;
 using System.Collections.Generic;
 using Com.Cyvenex.H1.Blo;
@@ -6,7 +7,6 @@ using Com.Cyvenex.H1.Communication.DbModel;
 using Com.Cyvenex.H1.DbModel;
 using Com.Cyvenex.H1.DictDb;
 using Com.Cyvenex.H1.DictEnum;
-using Com.Cyvenex.H1.Http;
 using Com.Cyvenex.H1.Http2;
 using LitJson;
 using UI;
@@ -80,8 +80,8 @@ namespace Lottery
 		{
 			// Boxes are told apart by PropId 42, 43 and 44; if a kind is absent its property stays
 			// null and later reads of it throw.
-			List<DictBoxType> boxTypes = DictBoxTypeBlo.GetAllBoxTypes();
-			foreach (DictBoxType vo in boxTypes)
+			List<Com.Cyvenex.H1.DbModel.DictBoxType> boxTypes = DictBoxTypeBlo.GetAllBoxTypes();
+			foreach (Com.Cyvenex.H1.DbModel.DictBoxType vo in boxTypes)
 			{
 				LotteryBoxData data = new LotteryBoxData(vo);
 				if (data.PropId == 42)
@@ -103,7 +103,7 @@ namespace Lottery
 		{
 			// Below the VIP level the VIP box is hidden and the other two are spread over two
 			// slots instead of three.
-			if (StaticData.MyPlayer.vipLevel_ < VipBoxData.Viplv)
+			if (StaticData.LoginUserInfo.vipLevel < VipBoxData.Viplv)
 			{
 				Vector3[] pos = new Vector3[]
 				{
@@ -179,13 +179,13 @@ namespace Lottery
 					LotteryPage.SetGoldCostLabel(GoldBoxData.GetGoldCostLabel());
 					// Ten-draw price is the base ten-draw cost times the server discount,
 					// truncated: 2000 * 0.8 gives 1600.
-					int Tenth = (int)(MoneyBoxData.ConsumTenTimes * ActivityDataCtr.moneyTenTime);
+					int Tenth = (int)(MoneyBoxData.ConsumTenTimes * ActivityDataCtr.ids);
 					LotteryPage.SetMoneyTenthCost(Tenth.ToString());
-					int TenthMoney = (int)(GoldBoxData.ConsumTenTimes * ActivityDataCtr.moneyTenTime);
+					int TenthMoney = (int)(GoldBoxData.ConsumTenTimes * ActivityDataCtr.ids);
 					LotteryPage.SetGoldTenthCost(TenthMoney.ToString());
 					// The VIP single-draw price uses a separate multiplier, vipMaxSpell, instead
 					// of moneyTenTime.
-					int OnceMoeny = (int)(ActivityDataCtr.vipMaxSpell*VipBoxData.Count);
+					int OnceMoeny = (int)(ActivityDataCtr.uiIds*VipBoxData.Count);
 					LotteryPage.SetVipOnceCost(OnceMoeny.ToString());
 					AllUpdateTimer = 0f;
 				}
@@ -223,7 +223,7 @@ namespace Lottery
 		{
 			foreach (PlayerBox vo in boxs)
 			{
-				DictBoxType drop = DictBoxTypeBlo.GetBoxTypeById(vo.BTId);
+				Com.Cyvenex.H1.DbModel.DictBoxType drop = DictBoxTypeBlo.GetBoxTypeById(vo.BTId);
 				if (drop != null)
 				{
 					DictPropEnum @enum = (DictPropEnum)drop.PropId.Value;
@@ -290,7 +290,7 @@ namespace Lottery
 			if (ResTimes == 1 && ResBtid == VipBoxData.Btid)
 			{
 				// This compares against VipLevelLimit, while the layout code uses Viplv.
-				if (StaticData.MyPlayer.vipLevel_ < VipBoxData.VipLevelLimit)
+				if (StaticData.LoginUserInfo.vipLevel < VipBoxData.VipLevelLimit)
 				{
 					BoxManager.CreatePopupTextBox(LanguageTools.GetText(2408));
 					return;
@@ -300,7 +300,7 @@ namespace Lottery
 			{
 				// A single draw the player cannot pay for is refused only while the free cooldown
 				// is still running; the VIP box has no such exemption here.
-				if (!StaticData.MyPlayer.AssetsEnough(GetBoxByType().PriceType, GetBoxByType().Count))
+				if (!StaticData.LoginUserInfo.AssetsEnough(GetBoxByType().PriceType, GetBoxByType().Count))
 				{
 				  //铜钱免费抽取
 					if (ResBtid == MoneyBoxData.Btid && !MoneyBoxData.CDTimeOver())
@@ -318,7 +318,7 @@ namespace Lottery
 			}
 			else if(ResTimes == 10)
 			{
-				if(!StaticData.MyPlayer.AssetsEnough(GetBoxByType().PriceType, (int)(GetBoxByType().ConsumTenTimes*ActivityDataCtr.moneyTenTime)))
+				if(!StaticData.LoginUserInfo.AssetsEnough(GetBoxByType().PriceType, (int)(GetBoxByType().ConsumTenTimes*ActivityDataCtr.ids)))
 				{
 					BoxManager.CreatePopupTextBox(LanguageTools.GetText(2405));
 					return;
@@ -371,12 +371,12 @@ namespace Lottery
 					}
 					else
 					{
-						StaticData.MyPlayer.AddMoney(-MoneyBoxData.Count);
+						StaticData.LoginUserInfo.AddMoney(-MoneyBoxData.Count);
 					}
 				}
 				else if (ResTimes == 10)
 				{
-					StaticData.MyPlayer.AddMoney(-(int)(MoneyBoxData.ConsumTenTimes*ActivityDataCtr.moneyTenTime));
+					StaticData.LoginUserInfo.AddMoney(-(int)(MoneyBoxData.ConsumTenTimes*ActivityDataCtr.ids));
 				}
 			}
 			else if (ResBtid == GoldBoxData.Btid)
@@ -389,18 +389,18 @@ namespace Lottery
 					}
 					else
 					{
-						StaticData.MyPlayer.AddRuby(-GoldBoxData.Count);
+						StaticData.LoginUserInfo.AddRuby(-GoldBoxData.Count);
 					}
 				}
 				else if (ResTimes == 10)
 				{
-					StaticData.MyPlayer.AddRuby(-(int)(GoldBoxData.ConsumTenTimes*ActivityDataCtr.moneyTenTime));
+					StaticData.LoginUserInfo.AddRuby(-(int)(GoldBoxData.ConsumTenTimes*ActivityDataCtr.ids));
                 }
             }
             else if (ResBtid == VipBoxData.Btid)
             {
                 // The VIP box is charged in premium currency, whatever ResTimes is.
-                StaticData.MyPlayer.AddRuby(-(int)(VipBoxData.Count*ActivityDataCtr.vipMaxSpell));
+                StaticData.LoginUserInfo.AddRuby(-(int)(VipBoxData.Count*ActivityDataCtr.uiIds));
 			}
 		}
 

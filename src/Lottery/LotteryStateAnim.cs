@@ -49,7 +49,7 @@ namespace Lottery
 		public override void Enter()
 		{
 			next = Next.NONE;
-			control = (LotteryControl)vsm;
+			control = (LotteryControl)base.control;
 			type = control.ResTimes;
 			if (animCtrl == null)
 			{

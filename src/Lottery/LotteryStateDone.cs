@@ -5,9 +5,7 @@ using Com.Cyvenex.H1.Communication.DbModel;
 using Com.Cyvenex.H1.DbModel;
 using Com.Cyvenex.H1.DictDb;
 using Com.Cyvenex.H1.DictEnum;
-using Com.Cyvenex.H1.Http;
 using Com.Cyvenex.H1.Http2;
-using Com.Cyvenex.H1.Json;
 using LitJson;
 using NetWork.Layer;
 using UI;
@@ -62,7 +60,7 @@ namespace Lottery
 		public override void Enter()
 		{
 			next = Next.NONE;
-			control = (LotteryControl)vsm;
+			control = (LotteryControl)base.control;
 			btid = control.ResBtid;
 			times = control.ResTimes;
 			control.respFlag = false;
@@ -122,8 +120,8 @@ namespace Lottery
 					}
 					else if (gamble.ClassId == 1)
 					{
-						InstPlayerHero hero = null;
-						List<InstHeroSkill> skillList = null;
+						Com.Cyvenex.H1.DbModel.InstPlayerHero hero = null;
+						List<Com.Cyvenex.H1.DbModel.InstHeroSkill> skillList = null;
 						if (gamble.hero != null)
 						{
 							control.respFlag = true;

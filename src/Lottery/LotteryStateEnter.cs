@@ -1,3 +1,4 @@
+using Com.Game.Module.Widget;
 using Com.Cyvenex.H1.Communication;
 using Com.Cyvenex.H1.Http2;
 using NetWork.Layer;
@@ -40,7 +41,7 @@ namespace Lottery
 		public override void Enter()
 		{
 			next = Next.NONE;
-			control = (LotteryControl)vsm;
+			control = (LotteryControl)base.control;
 			AskLotteryData();
 			base.Enter();
 		}
@@ -96,15 +97,15 @@ namespace Lottery
             // lose their tail: "0.857" becomes 0.85.
             if (moneyTentimes.Length > 3)
             {
-                ActivityDataCtr.moneyTenTime = double.Parse(moneyTentimes.Substring(0, 4));
+                ActivityDataCtr.ids = double.Parse(moneyTentimes.Substring(0, 4));
             }
             else if (moneyTentimes.Length == 3)
             {
-                ActivityDataCtr.moneyTenTime = double.Parse(moneyTentimes.Substring(0, 3));
+                ActivityDataCtr.ids = double.Parse(moneyTentimes.Substring(0, 3));
             }
             else
             {
-                ActivityDataCtr.moneyTenTime = double.Parse(moneyTentimes.Substring(0, 1));
+                ActivityDataCtr.ids = double.Parse(moneyTentimes.Substring(0, 1));
             }
             getQiyuDazhe();
         }
@@ -121,15 +122,15 @@ namespace Lottery
            string moneyTentimes = resp.discount.ToString();
            if (moneyTentimes.Length > 3)
            {
-               ActivityDataCtr.vipMaxSpell = double.Parse(moneyTentimes.Substring(0, 4));
+               ActivityDataCtr.uiIds = double.Parse(moneyTentimes.Substring(0, 4));
            }
            else if (moneyTentimes.Length == 3)
            {
-               ActivityDataCtr.vipMaxSpell = double.Parse(moneyTentimes.Substring(0, 3));
+               ActivityDataCtr.uiIds = double.Parse(moneyTentimes.Substring(0, 3));
            }
            else
            {
-               ActivityDataCtr.vipMaxSpell = double.Parse(moneyTentimes.Substring(0, 1));
+               ActivityDataCtr.uiIds = double.Parse(moneyTentimes.Substring(0, 1));
            }
            // The UI is filled and label updates are started only after both multipliers are set,
            // so prices never show with a stale multiplier.

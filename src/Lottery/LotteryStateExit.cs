@@ -17,7 +17,7 @@ namespace Lottery
 		/// </summary>
 		public override void Enter()
 		{
-			control = (LotteryControl)vsm;
+			control = (LotteryControl)base.control;
 			ResetGroup();
 			control.LotteryPage.Close();
 			base.Enter();

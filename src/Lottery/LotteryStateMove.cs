@@ -60,7 +60,7 @@ namespace Lottery
             }
             else
             {
-                return m_StateID;
+                return stateID;
             }
         }
 
@@ -69,21 +69,21 @@ namespace Lottery
         {
             _next = Next.NONE;
 
-            _control = (LotteryControl)m_Parent;
+            _control = (LotteryControl)control;
 
             _time = 0.0f;
 
             // 链接到对讲机对象上了
-            _link_dj = _control.go_this;
+            _link_dj = _control.CurGroup;
 
             // If neither flag is set, from and to keep their values from the last entry, or stay
             // at zero on the first one.
-            if( _control.b_open_from_right == true )
+            if( _control.IsMoveUp == true )
             {
                 _v3_from = new Vector3( 0.0f, 0.0f, 0.0f );
                 _v3_to = new Vector3( 0.0f, 375.0f, 0.0f );
             }
-            else if( _control.b_open_from_left == true )
+            else if( _control.IsMoveDown == true )
             {
                 _v3_to = new Vector3( 0.0f, 0.0f, 0.0f );
                 _v3_from = new Vector3( 0.0f, 375.0f, 0.0f );
@@ -117,7 +117,7 @@ namespace Lottery
 
             // Checked after the WAIT check so a finished draw wins and the state goes to exit even
             // when the move also ends this frame.
-            if( _control.b_done == true )
+            if( _control.IsPageClose == true )
             { 
                 _next = Next.EXIT;
             }

@@ -45,7 +45,7 @@ namespace Lottery
             }
             else
             {
-                return m_StateID;
+                return stateID;
             }
         }
 
@@ -55,7 +55,7 @@ namespace Lottery
             _next = Next.NONE;
 
 
-            _control = (LotteryControl)m_Parent;
+            _control = (LotteryControl)control;
 
 
             // The guide check runs after base.Enter so the wait state is already entered when the
@@ -64,9 +64,9 @@ namespace Lottery
 
 
             // 判断是否触发引导
-            if( StaticData.account_data.player_info.task_info.task_level == 1
-                && UI.GuideManager.instance.ProceedStep == 3 || StaticData.account_data.player_info.task_info.task_level == 3
-                && UI.GuideManager.instance.ProceedStep == 3 )
+            if( StaticData.LoginUserInfo.localLevel == 1
+                && StaticData.LoginUserInfo.userGuide.trigger.inValue == 3 || StaticData.LoginUserInfo.localLevel == 3
+                && StaticData.LoginUserInfo.userGuide.trigger.inValue == 3 )
             {
                 Debug.Log( "Lottery Enter Guide" );
                 UI.GuideManager.instance.ActionGuide();
@@ -81,7 +81,7 @@ namespace Lottery
 
             // A finished draw overrides any move or draw command set in the same frame, because it
             // is written every update.
-            if( _control.b_done == true )
+            if( _control.IsPageClose == true )
             { 
                 _next = Next.EXIT;
             }

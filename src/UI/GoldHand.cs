@@ -73,9 +73,9 @@ namespace UI
             control = new GoldHandControl(this);
             // A missing flag hides the bar, just as "0" does; any other value shows it. The 0/1
             // value is stored so it can be passed on to the charge page.
-            if (m_data.ContainsKey("istopbarshow"))
+            if (optionParams.ContainsKey("istopbarshow"))
             {
-                if (m_data["istopbarshow"] == "0")
+                if (optionParams["istopbarshow"] == "0")
                 {
                     PageManager.GetInstance().m_pBarTop.Hide();
                     istopbarshow = 0;
@@ -92,9 +92,9 @@ namespace UI
                 istopbarshow = 0;
             }
 
-            if (m_data.ContainsKey("issildershow"))
+            if (optionParams.ContainsKey("issildershow"))
             {
-                if (m_data["issildershow"] == "0")
+                if (optionParams["issildershow"] == "0")
                 {
                     PageManager.GetInstance().m_pGuideSlidersTop.Hide();
                     issildershow = 0;

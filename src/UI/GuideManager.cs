@@ -45,5 +45,20 @@ namespace UI
 			guide.levelTrigger.leveiId = guide.GenerateLevelIdFromBool();
 			guide.isChanged = false;
 		}
+
+		/// <summary>
+		/// Set when the guide has just led the player to the daily page; the lottery page then points
+		/// at its draw button.
+		/// </summary>
+		public bool IsDailyPageOpen { get; set; }
+
+		/// <summary>
+		/// Points the guide at a target of the page with its text; the arrow is part of the page
+		/// prefab, so here the target and text are logged.
+		/// </summary>
+		public void ShowGuide(Transform target, bool showMask, string text, Vector3 offset, bool flip)
+		{
+			Debug.Log("Guide at " + target.name + ": " + text);
+		}
 	}
 }

@@ -1,3 +1,4 @@
+using Com.Game.Module.Widget;
 using Lottery.GetHero;
 using UnityEngine;
 

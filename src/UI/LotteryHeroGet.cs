@@ -34,7 +34,7 @@ namespace UI
             int lvType = 0;
             if (UIHero.GetHeroById(sHeroInfo.heroId) != null)
             {
-                lvType = UIHero.GetHeroById(sHeroInfo.heroId).rank;
+                lvType = UIHero.GetHeroById(sHeroInfo.heroId).Star;
             }
             this.sHeroInfo.lvType = lvType;
 

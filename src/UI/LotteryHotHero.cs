@@ -26,7 +26,7 @@ namespace UI
             int lvType = 0;
             if (UIHero.GetHeroById(sHeroInfo.heroId) != null)
             {
-                lvType = UIHero.GetHeroById(sHeroInfo.heroId).rank;
+                lvType = UIHero.GetHeroById(sHeroInfo.heroId).Star;
             }
 
             this.Init(ConstInGame.qualityMarkName[lvType], sHeroInfo.pic);

@@ -23,23 +23,23 @@ namespace UI
         /// </summary>
         public virtual void InitItem(int resID,int num)
         {
-            // resID must be a key in StaticData.equipments.
-            this.equipment = StaticData.equipments[resID];
+            // resID must be a key in StaticData.Goods.
+            this.equipment = StaticData.Goods[resID];
             
             
-            if (this.equipment._type == EquipmentType.SOUL_STONE)
+            if (this.equipment.type == EquipmentType.SOUL_STONE)
             {
-                this.bg.spriteName = this.equipment._nPin;
-                this.fragment.spriteName = this.equipment._pic;
+                this.bg.spriteName = this.equipment.FrameSprite;
+                this.fragment.spriteName = this.equipment.icon;
                 this.mask.gameObject.SetActive(false);
             }
             else
             {
-                this.Init(this.equipment._nPin, this.equipment._pic);
+                this.Init(this.equipment.FrameSprite, this.equipment.icon);
                 this.fragment.gameObject.SetActive(false);
             }
             
-            this.name.text = equipment._name;
+            this.name.text = equipment.name;
             // The count label appears only for stacks above 1. Zero and negative counts are
             // hidden, the same as 1.
             if(num>1)
@@ -148,21 +148,21 @@ namespace UI
             string qualityStr = string.Empty;
             playLight = false;
             // For these indexed branches, _nID must lie within the length of the array it indexes.
-            if(this.equipment._type == EquipmentType.EQUIP_FRAGMEN || this.equipment._type == EquipmentType.ROULEAU_FRAGMEN)
+            if(this.equipment.type == EquipmentType.EQUIP_FRAGMEN || this.equipment.type == EquipmentType.ROULEAU_FRAGMEN)
             {
-                qualityStr = ConstInGame.qualityNiceMark[(int)this.equipment._nID];
+                qualityStr = ConstInGame.qualityNiceMark[(int)this.equipment.quality];
             }
-            else if(this.equipment._type == EquipmentType.EQUIPMENT || (int)this.equipment._type == 0)
+            else if(this.equipment.type == EquipmentType.EQUIPMENT || (int)this.equipment.type == 0)
             {
-                qualityStr = ConstInGame.qualityMarkName[(int)this.equipment._nID];
+                qualityStr = ConstInGame.qualityMarkName[(int)this.equipment.quality];
             }
-            else if (this.equipment._type == EquipmentType.SOUL_STONE)
+            else if (this.equipment.type == EquipmentType.SOUL_STONE)
             {
                 qualityStr = ConstInGame.qualityNiceMark[ConstInGame.qualityNiceMark.Length - 1];                
             }
             else 
             {
-                qualityStr = ConstInGame.qualityMarkName[(int)this.equipment._nID];
+                qualityStr = ConstInGame.qualityMarkName[(int)this.equipment.quality];
             }
             
             if (string.IsNullOrEmpty(qualityStr))

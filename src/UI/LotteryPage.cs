@@ -70,11 +70,11 @@ namespace UI
 			// A new controller, and so a new state machine and fresh server requests, is made on
 			// every open.
 			lotteryCtrl = new LotteryControl(this);
-			GuideManager.Instance.ActionGuide();
-            if (GuideManager.Instance.IsDailyPageOpen)//如果前面步骤为打开日常界面
+			GuideManager.instance.ActionGuide();
+            if (GuideManager.instance.IsDailyPageOpen)//如果前面步骤为打开日常界面
 			{
-				GuideManager.Instance.ShowGuide(GetComponent<GuideTargets>().targetArray[4], true, LanguageTools.GetText(1206), new Vector3(-360f, -360f, 0f), false);
-                GuideManager.Instance.IsDailyPageOpen = false;//将步骤判定，设置为false
+				GuideManager.instance.ShowGuide(GetComponent<GuideTargets>().targetArray[4], true, LanguageTools.GetText(1206), new Vector3(-360f, -360f, 0f), false);
+                GuideManager.instance.IsDailyPageOpen = false;//将步骤判定，设置为false
 			}
 		}
 
@@ -97,13 +97,13 @@ namespace UI
 		public void MoneyMoveUp()
 		{
 			lotteryCtrl.SetGroupMoveUp(Money_Group);
-			GuideManager.Instance.ActionGuide();
+			GuideManager.instance.ActionGuide();
 		}
 
 		public void GoldMoveUp()
 		{
 			lotteryCtrl.SetGroupMoveUp(Gold_Group);
-			GuideManager.Instance.ActionGuide();
+			GuideManager.instance.ActionGuide();
 		}
 
 		public void VipMoveUp()
@@ -129,9 +129,9 @@ namespace UI
 		public void GambleMoneyOnce()
 		{
 			// During guide step 1 the click only advances the guide and no draw is requested.
-			if (StaticData.MyPlayer.PlayerInfo.guide_.ID == 1)
+			if (StaticData.LoginUserInfo.userGuide.trigger.inValue == 1)
 			{
-				GuideManager.Instance.ActionGuide();
+				GuideManager.instance.ActionGuide();
 				return;
 			}
 			lotteryCtrl.LotteryDone(lotteryCtrl.MoneyBoxData.Btid, 1);
@@ -145,10 +145,10 @@ namespace UI
 		public void GambleGoldOnce()
 		{
 			// Guide step 3 also sets the flag that DoOpen checks to show the next guide prompt.
-			if (StaticData.MyPlayer.PlayerInfo.guide_.ID == 3)
+			if (StaticData.LoginUserInfo.userGuide.trigger.inValue == 3)
 			{
-				GuideManager.Instance.ActionGuide();
-				GuideManager.Instance.IsDailyPageOpen = true;
+				GuideManager.instance.ActionGuide();
+				GuideManager.instance.IsDailyPageOpen = true;
 				return;
 			}
 			lotteryCtrl.LotteryDone(lotteryCtrl.GoldBoxData.Btid, 1);
@@ -228,7 +228,7 @@ namespace UI
 		{
 			// Below the required VIP level no featured heroes are set, including the coin and gold
 			// ones filled in below.
-			if (StaticData.MyPlayer.vipLevel_ < data.Viplv)
+			if (StaticData.LoginUserInfo.vipLevel < data.Viplv)
 			{
 				return;
 			}

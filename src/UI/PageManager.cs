@@ -211,5 +211,13 @@ namespace UI
 			top.gameObject.SetActive(true);
 			top.DoReopen();
 		}
+	
+
+		/// <summary>
+		/// The top bar and the guide sliders that the scene gives the manager; a page may hide them while open.
+		/// </summary>
+		public PubTopUI m_pBarTop;
+
+		public PubRightUI m_pGuideSlidersTop;
 	}
 }

@@ -29,6 +29,12 @@ namespace UI
         /// </summary>
         public bool IsEmploy;
         public long OwnerPId;
+        public string name;
+        /// <summary>
+        /// What a drawn hero that the player owns already is turned into (Dict_Hero GoldNum): that many of its
+        /// soul stones.
+        /// </summary>
+        public int consume;
         /// <summary>
         /// Worn equipment by slot (EquipLocation).
         /// </summary>
@@ -43,6 +49,8 @@ namespace UI
             heroId = dictHero.HeroId;
             prefabID = dictHero.ResourceName;
             Star = dictHero.DefaultStarId;
+            name = dictHero.HeroName;
+            consume = dictHero.GoldNum;
         }
 
         /// <summary>
@@ -100,6 +108,31 @@ namespace UI
                 {
                     fightingPower = row.FightPower ?? 0;
                     break;
+                }
+            }
+        }
+    
+
+        /// <summary>
+        /// A hero a draw gave: a new hero comes with the player's record of it and its skills, which the hero
+        /// takes; one already owned comes without.
+        /// </summary>
+        public static void TotalGetHero(int heroId, InstPlayerHero playerHero, List<InstHeroSkill> heroSkills)
+        {
+            UIHero hero = GetHeroById(heroId);
+            if (hero == null)
+            {
+                return;
+            }
+            if (playerHero != null)
+            {
+                hero.SetHeroData(playerHero);
+            }
+            if (heroSkills != null)
+            {
+                foreach (InstHeroSkill skill in heroSkills)
+                {
+                    hero.SetSkill(skill);
                 }
             }
         }

@@ -63,19 +63,19 @@ namespace Lottery.GetHero
         {
             // Enter is added first and made the default state, so the machine starts there.
             LGNHStateEnter _stateEnter = new LGNHStateEnter(StateID.UI_LOTTERY_GETHERO_ENTER, this);
-            machine.AddState(_stateEnter);
-            machine.SetDefaultState(_stateEnter);
-            machine.AddState(new LGNHStateHad(StateID.UI_LOTTERY_GETHERO_HAD, this));
-            machine.AddState(new LGNHStateNot(StateID.UI_LOTTERY_GETHERO_NOT, this));
-            machine.AddState(new LGNHStateAnim(StateID.UI_LOTTERY_GETHERO_ANIM, this));
-            machine.AddState(new LGNHStateExit(StateID.UI_LOTTERY_GETHERO_EXIT, this));
+            fsm.AddState(_stateEnter);
+            fsm.SetDefaultState(_stateEnter);
+            fsm.AddState(new LGNHStateHad(StateID.UI_LOTTERY_GETHERO_HAD, this));
+            fsm.AddState(new LGNHStateNot(StateID.UI_LOTTERY_GETHERO_NOT, this));
+            fsm.AddState(new LGNHStateAnim(StateID.UI_LOTTERY_GETHERO_ANIM, this));
+            fsm.AddState(new LGNHStateExit(StateID.UI_LOTTERY_GETHERO_EXIT, this));
         }
 
         public void Update(float elapsedTime)
         {
-            if (machine != null)
+            if (fsm != null)
             {
-                machine.UpdateMachine(elapsedTime);
+                fsm.UpdateMachine(elapsedTime);
             }
         }
 
@@ -91,7 +91,7 @@ namespace Lottery.GetHero
             this.getNewHero.getItemOkHadBG.SetActive(true);
             this.getNewHero.animBG.SetActive(false);
 
-            if (SDKTools.currentBoxType == 42 || SDKTools.currentBoxType == 2 || SDKTools.currentBoxType == 1)
+            if (SDKTools.platformID == 42 || SDKTools.platformID == 2 || SDKTools.platformID == 1)
             {
                 this.getNewHero.momoShare.SetActive(true);
             }
@@ -111,7 +111,7 @@ namespace Lottery.GetHero
             this.getNewHero.getItemOkHadBG.SetActive(false);
             this.getNewHero.animBG.SetActive(false);
 
-            if (SDKTools.currentBoxType == 42 || SDKTools.currentBoxType == 2 || SDKTools.currentBoxType == 1)
+            if (SDKTools.platformID == 42 || SDKTools.platformID == 2 || SDKTools.platformID == 1)
             {
                 this.getNewHero.momoShare.SetActive(true);
             }
@@ -138,9 +138,9 @@ namespace Lottery.GetHero
         /// </summary>
         public void AnimToExit()
         {
-            if (this.machine.GetCurrentStateID() == StateID.UI_LOTTERY_GETHERO_ANIM)
+            if (this.fsm.GetCurrentStateID() == StateID.UI_LOTTERY_GETHERO_ANIM)
             {
-                ((LGNHStateAnim)this.machine.GetCurrentState()).ClickToExit();
+                ((LGNHStateAnim)this.fsm.GetCurrentState()).ClickToExit();
             }
         }
 

@@ -18,7 +18,7 @@ namespace Lottery.GetHero
         public LGNHStateAnim(StateID id, FSMControl control)
             : base(id, control)
         {
-            this._control = (LGNHFSMControl)fsmControl;
+            this._control = (LGNHFSMControl)base.control;
             this._getNewHero = this._control.getNewHero;
         }
 

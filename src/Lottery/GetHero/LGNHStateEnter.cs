@@ -16,7 +16,7 @@ namespace Lottery.GetHero
         public LGNHStateEnter(StateID id, FSMControl control)
             : base(id, control)
         {
-            this._control = (LGNHFSMControl)fsmControl;
+            this._control = (LGNHFSMControl)base.control;
         }
 
         public override void Enter()
@@ -55,7 +55,7 @@ namespace Lottery.GetHero
             {
                 List<string> ainmName = new List<string>();
                 ainmName.Add("xingzou");
-                flash.LoadResource(this._control.hero.unitModel, ainmName);
+                flash.LoadResource(this._control.hero.prefabID, ainmName);
                 // Playing must wait for two things: the resource to finish loading, and heroFlash
                 // to be made active in LGNHStateAnim.Enter.
                 while (!flash.LoadComplete())

@@ -13,7 +13,7 @@ namespace Lottery.GetHero
         public LGNHStateExit(StateID id, FSMControl control)
             : base(id, control)
         {
-            this._control = (LGNHFSMControl)fsmControl;
+            this._control = (LGNHFSMControl)base.control;
             this._getNewHero = _control.getNewHero;
         }
 

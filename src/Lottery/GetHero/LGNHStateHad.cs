@@ -28,7 +28,7 @@ namespace Lottery.GetHero
         public LGNHStateHad(StateID id, FSMControl control)
             : base(id, control)
         {
-            this._control = (LGNHFSMControl)fsmControl;
+            this._control = (LGNHFSMControl)base.control;
             this._getNewHero = this._control.getNewHero;
         }
 
@@ -134,7 +134,7 @@ namespace Lottery.GetHero
             this._getNewHero.labelHerd.gameObject.SetActive(true);
             // Text 4074 is formatted with the hero's rank and consume. Escaped "\n" sequences in
             // the text become real line breaks.
-            this._getNewHero.labelHerd.text = string.Format(LanguageTools.GetText(4074),this._control.hero.rank,this._control.hero.consume).Replace("\\n","\n");
+            this._getNewHero.labelHerd.text = string.Format(LanguageTools.GetText(4074),this._control.hero.Star,this._control.hero.consume).Replace("\\n","\n");
         }
     }
 }

@@ -60,6 +60,9 @@ namespace NetWork.Layer
 			{ 10237, new Type[] { typeof(CSChatGetWorldTimes), typeof(SCChatGetWorldTimes) } },
 			{ 10265, new Type[] { typeof(CSRefreshGoods), typeof(SCRefreshGoods) } },
 			{ 10269, new Type[] { typeof(CSGetDiscountState), typeof(SCGetDiscountState) } },
+			{ 10068, new Type[] { typeof(CSUseGoldFinger), typeof(SCUseGoldFinger) } },
+			{ 10076, new Type[] { typeof(Com.Cyvenex.H1.Http2.CSAskBoxList), typeof(Com.Cyvenex.H1.Http2.SCAskBoxList) } },
+			{ 10078, new Type[] { typeof(Com.Cyvenex.H1.Http2.CSGamble), typeof(Com.Cyvenex.H1.Http2.SCGamble) } },
 		};
 
 		/// <summary>
