@@ -122,6 +122,8 @@ namespace Host
 
             mc.Login = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/Login/LoginMain"));
             mc.Login.transform.parent = sa.transform;
+            mc.PM.m_pBarTop = new GameObject("BarTop").AddComponent<PubTopUI>();
+            mc.PM.m_pGuideSlidersTop = new GameObject("GuideSliders").AddComponent<PubRightUI>();
         }
 
         private static GameObject Target(string[] parts)
