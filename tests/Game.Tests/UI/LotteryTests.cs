@@ -53,6 +53,28 @@ namespace Game.Tests.UI
             return string.Join("|", GameObject.Find("Camera").GetComponentsInChildren<UILabel>().Select(l => l.text));
         }
 
+        /// <summary>Clicks through the reveals of a draw's result and closes it.</summary>
+        private static void CloseResult(GameObject page)
+        {
+            int frames = 0;
+            Assert.True(StandIn.Frames(() =>
+            {
+                GameObject panel = At(page, "ResultPanel");
+                if (At(panel, "Close").activeSelf)
+                {
+                    Click(panel, "Close");
+                    return true;
+                }
+                if (At(panel, "GetNewHero").activeSelf && ++frames % 60 == 0)
+                {
+                    Click(panel, "GetNewHero/Mask");
+                    Click(panel, "GetNewHero/AnimBG");
+                }
+                return false;
+            }));
+            FrameLoop.Step(0.02f);
+        }
+
         private static GameObject OpenLottery(PageManager manager)
         {
             manager.OpenPage("LotteryUI", string.Empty);
@@ -115,6 +137,13 @@ namespace Game.Tests.UI
                 Click(page, "Money/Group/DrawOnce");
                 Assert.True(StandIn.Frames(() => StaticData.LoginUserInfo.localMoney == 4000));
                 Assert.Equal(20, StaticData.Goods[3001].count);
+                CloseResult(page);
+
+                // ten draws at their price
+                StaticData.LoginUserInfo.localMoney = 12000;
+                Click(page, "Money/Group/DrawTen");
+                Assert.True(StandIn.Frames(() => StaticData.LoginUserInfo.localMoney == 2000));
+                Assert.Equal(30, StaticData.Goods[3001].count);
             }
         }
 
