@@ -94,7 +94,7 @@ namespace Host
             }
         }
 
-        /// <summary>What the game's scene holds: the manager object, the UI root with its camera, the login.</summary>
+        /// <summary>What the game's scene holds: the manager object, the preload's host, the UI root with its camera, the login.</summary>
         public static void BuildScene()
         {
             GameObject uiRoot = new GameObject("UI Root");
@@ -115,17 +115,18 @@ namespace Host
             mc.SA = sa;
             managers.AddComponent<TickKit>();
             managers.AddComponent<ExitListener>();
+            GameObject preload = new GameObject("PreLoadManager");
+            preload.tag = "PreLoadManager";
+            preload.AddComponent<UI.PreLoadManager>();
             mc.AudioListener = new GameObject("AudioListener");
             mc.AudioListener.SetActive(false);
             mc.CG = new GameObject("CG");
             mc.CG.SetActive(false);
 
-            GameObject preload = new GameObject("PreLoadManager");
-            preload.tag = "PreLoadManager";
-            preload.AddComponent<UI.PreLoadManager>();
-
             mc.Login = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/Login/LoginMain"));
             mc.Login.transform.parent = sa.transform;
+            mc.PM.m_pBarTop = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/BarTop"))).GetComponent<PubTopUI>();
+            mc.PM.m_pGuideSlidersTop = new GameObject("GuideSliders").AddComponent<PubRightUI>();
         }
 
         private static GameObject Target(string[] parts)

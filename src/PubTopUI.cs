@@ -30,4 +30,14 @@ public class PubTopUI : MonoBehaviour
 		moneyLabel.text = StaticData.LoginUserInfo.localMoney.ToString();
 		rubyLabel.text = StaticData.LoginUserInfo.localGold.ToString();
 	}
+
+	public void Hide()
+	{
+		gameObject.SetActive(false);
+	}
+
+	public void Show()
+	{
+		gameObject.SetActive(true);
+	}
 }

@@ -227,5 +227,12 @@ namespace UI
 				return page == null ? null : page.gameObject;
 			}
 		}
+
+		/// <summary>
+		/// The top bar and the guide sliders that the scene gives the manager; a page may hide them while open.
+		/// </summary>
+		public PubTopUI m_pBarTop;
+
+		public PubRightUI m_pGuideSlidersTop;
 	}
 }

@@ -30,6 +30,15 @@ namespace UI
         public bool IsEmploy;
         public long OwnerPId;
         /// <summary>
+        /// What a drawn hero that the player owns already is turned into (Dict_Hero GoldNum): that many of its
+        /// soul stones.
+        /// </summary>
+        public int consume;
+        /// <summary>
+        /// True for a hero the player owns.
+        /// </summary>
+        public bool exist;
+        /// <summary>
         /// Worn equipment by slot (EquipLocation).
         /// </summary>
         private Dictionary<int, InstHeroEquip> equips = new Dictionary<int, InstHeroEquip>();
@@ -44,6 +53,7 @@ namespace UI
             prefabID = dictHero.ResourceName;
             Star = dictHero.DefaultStarId;
             HeroName = dictHero.HeroName;
+            consume = dictHero.GoldNum;
             m_iEquipID = dictHero.StarGoodsId;
             m_eBigProperty = dictHero.DefaultSTR >= dictHero.DefaultAGI && dictHero.DefaultSTR >= dictHero.DefaultINT ? AttributeType.STRENGTH
                 : dictHero.DefaultAGI >= dictHero.DefaultINT ? AttributeType.AGILITY : AttributeType.INTELLIGENCE;
@@ -66,6 +76,19 @@ namespace UI
                 heroDic[heroId] = hero;
             }
             return hero;
+        }
+
+        /// <summary>
+        /// Every hero of the table (no monsters), each the one record GetHeroById gives.
+        /// </summary>
+        public static List<UIHero> GetAllHeroData()
+        {
+            List<UIHero> heros = new List<UIHero>();
+            foreach (DictHero dictHero in DictHerosBlo.GetAllHeros())
+            {
+                heros.Add(GetHeroById(dictHero.HeroId));
+            }
+            return heros;
         }
 
         /// <summary>
@@ -110,6 +133,14 @@ namespace UI
             }
         }
 
+        /// <summary>
+        /// The row the hero fights in (Dict_Hero.BattlePos).
+        /// </summary>
+        public PositionType PosType
+        {
+            get { return (PositionType)DictHeroDataBlo.GetDictHeroByHeroId(heroId).BattlePos; }
+        }
+
         public string HeroName;
         /// <summary>
         /// The goods id of the hero's soul stone (Dict_Hero.StarGoodsId).
@@ -119,32 +150,11 @@ namespace UI
         /// The greatest of the hero's three base attributes.
         /// </summary>
         public AttributeType m_eBigProperty;
-        /// <summary>
-        /// True for a hero the player owns.
-        /// </summary>
-        public bool exist;
         public int Exp;
         /// <summary>
         /// What the worn equipment adds, by prop id (Dict_Goods_Prop.PropId).
         /// </summary>
         public Dictionary<int, float> equipProps = new Dictionary<int, float>();
-
-        /// <summary>
-        /// The heroes the game shows (Dict_Hero.IsShow), in id order.
-        /// </summary>
-        public static List<UIHero> GetAllHeroData()
-        {
-            List<UIHero> list = new List<UIHero>();
-            foreach (DictHero dictHero in DictHeroDao.GetList(string.Empty, string.Empty))
-            {
-                if (dictHero.IsShow)
-                {
-                    list.Add(GetHeroById(dictHero.HeroId));
-                }
-            }
-            list.Sort((x, y) => x.heroId.CompareTo(y.heroId));
-            return list;
-        }
 
         /// <summary>
         /// The equipment worn on a slot, or null.
@@ -184,6 +194,31 @@ namespace UI
         public void AddHeroExp(int exp)
         {
             Exp += exp;
+        }
+
+
+        /// <summary>
+        /// A hero a draw gave: a new hero comes with the player's record of it and its skills, which the hero
+        /// takes; one already owned comes without.
+        /// </summary>
+        public static void TotalGetHero(int heroId, InstPlayerHero playerHero, List<InstHeroSkill> heroSkills)
+        {
+            UIHero hero = GetHeroById(heroId);
+            if (hero == null)
+            {
+                return;
+            }
+            if (playerHero != null)
+            {
+                hero.SetHeroData(playerHero);
+            }
+            if (heroSkills != null)
+            {
+                foreach (InstHeroSkill skill in heroSkills)
+                {
+                    hero.SetSkill(skill);
+                }
+            }
         }
     }
 }

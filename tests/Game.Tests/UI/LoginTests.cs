@@ -65,10 +65,10 @@ namespace Game.Tests.UI
                 FrameLoop.Run(3, 0.02f);
                 string town = "ManagerController/Town/";
                 Assert.Equal("Player", GameObject.Find(town + "Head/Name").GetComponent<UILabel>().text);
-                Assert.Equal("5000", GameObject.Find(town + "Top/Money/Value").GetComponent<UILabel>().text);
-                Assert.Equal("100", GameObject.Find(town + "Top/Ruby/Value").GetComponent<UILabel>().text);
+                Assert.Equal("5000", GameObject.Find("BarTop/Money/Value").GetComponent<UILabel>().text);
+                Assert.Equal("100", GameObject.Find("BarTop/Ruby/Value").GetComponent<UILabel>().text);
 
-                Click(town + "Scroll/huanshanlunjian");
+                Click(town + "Buildings/huanshanlunjian");
                 Assert.True(StandIn.Frames(() => GameObject.Find("ManagerController/Pvp/Rivals/Rival2") != null));
                 Assert.Equal("Rival One", GameObject.Find("ManagerController/Pvp/Rivals/Rival0/Name").GetComponent<UILabel>().text);
                 Click("ManagerController/Pvp/Back");

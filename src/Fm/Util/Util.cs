@@ -1,0 +1,4 @@
+// SelectHeroCtrlBase imports this namespace; the first commit declares nothing in it.
+namespace Fm.Util
+{
+}
