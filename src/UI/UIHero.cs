@@ -30,6 +30,11 @@ namespace UI
         public bool IsEmploy;
         public long OwnerPId;
         /// <summary>
+        /// What a drawn hero that the player owns already is turned into (Dict_Hero GoldNum): that many of its
+        /// soul stones.
+        /// </summary>
+        public int consume;
+        /// <summary>
         /// True for a hero the player owns.
         /// </summary>
         public bool exist;
@@ -48,6 +53,7 @@ namespace UI
             prefabID = dictHero.ResourceName;
             Star = dictHero.DefaultStarId;
             HeroName = dictHero.HeroName;
+            consume = dictHero.GoldNum;
             m_iEquipID = dictHero.StarGoodsId;
             m_eBigProperty = dictHero.DefaultSTR >= dictHero.DefaultAGI && dictHero.DefaultSTR >= dictHero.DefaultINT ? AttributeType.STRENGTH
                 : dictHero.DefaultAGI >= dictHero.DefaultINT ? AttributeType.AGILITY : AttributeType.INTELLIGENCE;
@@ -188,6 +194,31 @@ namespace UI
         public void AddHeroExp(int exp)
         {
             Exp += exp;
+        }
+
+
+        /// <summary>
+        /// A hero a draw gave: a new hero comes with the player's record of it and its skills, which the hero
+        /// takes; one already owned comes without.
+        /// </summary>
+        public static void TotalGetHero(int heroId, InstPlayerHero playerHero, List<InstHeroSkill> heroSkills)
+        {
+            UIHero hero = GetHeroById(heroId);
+            if (hero == null)
+            {
+                return;
+            }
+            if (playerHero != null)
+            {
+                hero.SetHeroData(playerHero);
+            }
+            if (heroSkills != null)
+            {
+                foreach (InstHeroSkill skill in heroSkills)
+                {
+                    hero.SetSkill(skill);
+                }
+            }
         }
     }
 }
