@@ -94,6 +94,43 @@ namespace Game.Tests.Picker
         }
 
         [Fact]
+        public void TheTeamChosenFromThePvpPageIsSavedAndShownThere()
+        {
+            FrameLoop.Reset();
+            ShippedDatabase.PutInPlace();
+            LanguageTools.Init();
+            new GameObject("Camera");
+            StaticData.LoginUserInfo = new UserData();
+            StaticData.LoginUserInfo.userGuide = new UIUserGuide(0, false, 0, false);
+            Own(1, 2);
+            // The scene's resource manager, on which the PVP page runs its coroutines.
+            GameObject resources = new GameObject("ResourceManager");
+            resources.tag = "ResourceManager";
+            resources.AddComponent<ResourceManager>();
+            using (StandIn server = new StandIn())
+            {
+                NetManager.Instance.InitHttp(server.Url);
+                PageManager manager = new GameObject("UI Root").AddComponent<PageManager>();
+                manager.OpenPage("Pvp", string.Empty);
+                Pvp pvp = manager.CurShowPage.GetComponent<Pvp>();
+                // 10094: the player has no defence team yet.
+                Assert.True(StandIn.Frames(() => StaticData.defenseHeroList != null));
+                Assert.Empty(StaticData.defenseHeroList);
+
+                pvp.OnOpenDefenseHeroDialog();
+                PVPSelectHero page = manager.CurShowPage.GetComponent<PVPSelectHero>();
+                Idle(page);
+                Click(page, page._gridView.transform, 2);
+                page.OnOk();
+                // Back on the PVP page the new team goes to the server (10092) and its icons show.
+                Assert.Same(pvp.gameObject, manager.CurShowPage);
+                Assert.Equal(new List<int> { 2 }, StaticData.defenseHeroList);
+                Assert.True(StandIn.Frames(() => pvp.uiGrid.GetChildList().Count == 1));
+            }
+            Own();
+        }
+
+        [Fact]
         public void TheTeamHoldsFiveHeroesAndNoHeroTwice()
         {
             PVPSelectHero page = Open(new[] { 1, 2, 3, 21, 22, 23 }, new List<int> { 1, 2, 21, 22 });
