@@ -15,12 +15,7 @@ namespace Game.Tests.Mining
         /// <summary>The mine page opened from its view, as Town does, against the server stand-in.</summary>
         private static GumuPage OpenGumu(StandIn server, int money)
         {
-            FrameLoop.Reset();
-            ShippedDatabase.PutInPlace();
-            LanguageTools.Init();
-            camera = new GameObject("Camera");
-            StaticData.LoginUserInfo = new UserData();
-            StaticData.LoginUserInfo.userGuide = new UIUserGuide(0, false, 0, false);
+            camera = Game.Tests.UI.PageScene.Begin();
             StaticData.LoginUserInfo.localMoney = money;
             StaticData.mineralData = null;
             StaticData.searchedMineralCount = 0;

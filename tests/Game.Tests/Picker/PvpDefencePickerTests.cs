@@ -24,10 +24,7 @@ namespace Game.Tests.Picker
         /// <summary>The defence page opened from its view, as Pvp opens it, over the heroes the player owns.</summary>
         private static PVPSelectHero Open(int[] owned, List<int> defence)
         {
-            FrameLoop.Reset();
-            ShippedDatabase.PutInPlace();
-            LanguageTools.Init();
-            camera = new GameObject("Camera");
+            camera = Game.Tests.UI.PageScene.Begin();
             Own(owned);
             StaticData.defenseHeroList = defence;
             Pvp.isChangeDefenseHero = false;
@@ -96,12 +93,7 @@ namespace Game.Tests.Picker
         [Fact]
         public void TheTeamChosenFromThePvpPageIsSavedAndShownThere()
         {
-            FrameLoop.Reset();
-            ShippedDatabase.PutInPlace();
-            LanguageTools.Init();
-            new GameObject("Camera");
-            StaticData.LoginUserInfo = new UserData();
-            StaticData.LoginUserInfo.userGuide = new UIUserGuide(0, false, 0, false);
+            Game.Tests.UI.PageScene.Begin();
             Own(1, 2);
             // The scene's resource manager, on which the PVP page runs its coroutines.
             GameObject resources = new GameObject("ResourceManager");

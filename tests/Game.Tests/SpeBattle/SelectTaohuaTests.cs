@@ -13,12 +13,7 @@ namespace Game.Tests.SpeBattle
         [Fact]
         public void TheOpenChaptersFromTheServerShowTheirFiguresAndOpenTheirStages()
         {
-            FrameLoop.Reset();
-            ShippedDatabase.PutInPlace();
-            LanguageTools.Init();
-            new GameObject("Camera");
-            StaticData.LoginUserInfo = new UserData();
-            StaticData.LoginUserInfo.userGuide = new UIUserGuide(0, false, 0, false);
+            Game.Tests.UI.PageScene.Begin();
             StaticData.allChapters.Clear();
             StaticData.endlessChapters.Clear();
             StaticData.trialChapters.Clear();
