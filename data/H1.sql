@@ -133,8 +133,28 @@ INSERT INTO Dict_Head_Poto VALUES (1, 1, 0, 'head_knight', 1), (2, 1, 0, 'head_m
 -- Gold hand and PVP cool-down
 INSERT INTO Dict_Gold_Finger VALUES (1, 1, 0, 1.0), (2, 2, 10, 1.5), (3, 3, 20, 2.0);
 -- Modules by DictModuleEnum value: shown from level 1, open from the level given
-INSERT INTO Dict_Module VALUES (0, 'Arena', 1, 3, 0, 0, 'ARENA'), (1, 'Lottery', 1, 1, 0, 0, 'LOTTERY'), (2, 'Copy', 1, 1, 0, 0, 'COPY'), (3, 'Mail', 1, 1, 0, 0, 'MAIL'), (4, 'Time copy', 1, 8, 0, 0, 'TIME_COPY'), (5, 'Shop', 1, 1, 0, 0, 'SHOP_LEVEL1'), (6, 'Hero copy', 1, 10, 0, 0, 'HERO_COPY'), (7, 'Enchant', 1, 12, 0, 0, 'ENCHANT'), (8, 'Expedition', 1, 15, 0, 0, 'LONG_COPY'), (9, 'Guild', 1, 18, 0, 0, 'GROUP'), (10, 'Mine', 1, 5, 0, 0, 'MINE'), (11, 'Shop II', 1, 20, 0, 0, 'SHOP_LEVEL2'), (12, 'Shop III', 1, 30, 0, 0, 'SHOP_LEVEL3'), (13, 'Sign in', 1, 1, 0, 0, 'SIGN'), (14, 'Recharge', 1, 1, 0, 0, 'RECHARGE'), (21, 'World boss', 1, 25, 0, 0, 'WB'), (22, 'Martial meet', 1, 28, 0, 0, 'WLDH');
+INSERT INTO Dict_Module VALUES (0, 'Arena', 1, 3, 0, 0, 'ARENA'), (1, 'Lottery', 1, 1, 0, 0, 'LOTTERY'), (2, 'Copy', 1, 1, 0, 0, 'COPY'), (3, 'Mail', 1, 1, 0, 0, 'MAIL'), (4, 'Time copy', 1, 8, 0, 0, 'TIME_COPY'), (5, 'Shop', 1, 1, 0, 0, 'SHOP_LEVEL1'), (6, 'Hero copy', 1, 10, 0, 0, 'HERO_COPY'), (7, 'Enchant', 1, 12, 0, 0, 'ENCHANT'), (8, 'Expedition', 1, 15, 0, 0, 'LONG_COPY'), (9, 'Guild', 1, 5, 0, 0, 'GROUP'), (10, 'Mine', 1, 5, 0, 0, 'MINE'), (11, 'Shop II', 1, 20, 0, 0, 'SHOP_LEVEL2'), (12, 'Shop III', 1, 30, 0, 0, 'SHOP_LEVEL3'), (13, 'Sign in', 1, 1, 0, 0, 'SIGN'), (14, 'Recharge', 1, 1, 0, 0, 'RECHARGE'), (21, 'World boss', 1, 25, 0, 0, 'WB'), (22, 'Martial meet', 1, 28, 0, 0, 'WLDH');
 INSERT INTO Dict_Module_Cooling VALUES (0, 'PVP', 600, 10, 'PVP');
+
+-- Goods of the bag (GTId 1 equipment, 2 equipment fragment, 3 scroll fragment, 4 soul stone, 5 sell only; GQId quality),
+-- the crafting rules (GoodsId made from NeedNum of NeedGoodsId), the attack they give (PropId 3 physical, 4 magic)
+-- and the enchant levels of quality 2
+INSERT INTO Dict_Goods VALUES (12001, 1, 'Iron sword', 99, 100, '', 500, 1, 2, 1, 'icon_sword', 10),
+	(12002, 2, 'Iron sword fragment', 999, 10, '', 0, 1, 2, 1, 'icon_sword_clip', 1),
+	(12003, 1, 'Storm bow', 99, 150, '', 800, 1, 3, 1, 'icon_bow', 15),
+	(12004, 2, 'Storm bow fragment', 999, 15, '', 0, 1, 3, 1, 'icon_bow_clip', 1),
+	(12005, 3, 'Healing scroll fragment', 999, 5, '', 0, 1, 1, 1, 'icon_scroll_clip', 1),
+	(12006, 5, 'Old coin', 999, 50, '', 0, 1, 1, 1, 'icon_coin', 0),
+	(3001, 4, 'Ares soul stone', 999, 20, '', 0, 1, 2, 1, 'icon_soul_ares', 0),
+	(3002, 4, 'Lyra soul stone', 999, 20, '', 0, 1, 2, 1, 'icon_soul_lyra', 0);
+INSERT INTO Dict_Goods_Compound_Rule VALUES (1201, 12001, 12002, 10), (1202, 12003, 12004, 20);
+INSERT INTO Dict_Prop VALUES (3, 'Physical attack', 'PHY_ATK'), (4, 'Magic attack', 'MAG_ATK');
+INSERT INTO Dict_Goods_Prop VALUES (1201, 12001, 0, 0, 3, 25, 5, ''), (1202, 12003, 0, 0, 4, 30, 6, '');
+INSERT INTO Dict_Equip_Quality_Level VALUES (1201, 2, 0, 100, 'Plain'), (1202, 2, 1, 200, 'Sharp'), (1203, 2, 2, 400, 'Keen'),
+	(1204, 2, 3, 0, 'Masterwork');
+-- Skills of Lyra by slot type (SCId 0, 2, 3, 4) with their icons
+INSERT INTO Dict_Hero_Skill (HSId, SCId, HeroId, SkillName, SkillImage) VALUES (1201, 0, 2, 'Spark', 'skill_spark'),
+	(1202, 2, 2, 'Gale', 'skill_gale'), (1203, 3, 2, 'Thunder', 'skill_thunder'), (1204, 4, 2, 'Storm', 'skill_storm');
 -- The guild: roles (0 leader, 1 elder, 2 member) and their rights (0 applications, 1 members, 2 notice,
 -- 3 settings, 4 leave, 5 dismiss, 6 promote, 7 demote, 8 kick out, 9 hand over the lead), how players join,
 -- the three worships' costs (Type 1) and stamina (Type 2), and the camp's slots by VIP level (PropId 104)
@@ -144,9 +164,4 @@ INSERT INTO Dict_Union_Role_Manager VALUES (1, 0, 0), (2, 0, 1), (3, 0, 2), (4, 
 INSERT INTO Dict_Union_Apply VALUES (0, 'Anyone may join', 'FREE'), (1, 'By approval', 'APPROVAL'), (2, 'Nobody may join', 'CLOSED');
 INSERT INTO Dict_Union_Worship_Need VALUES (1, 0, 2, 0, 0, 0, 2), (2, 1, 1, 0, -1, 1, 1000), (3, 1, 2, 0, 0, 0, 5),
 	(4, 2, 1, 0, -1, 2, 20), (5, 2, 2, 0, 0, 0, 10);
-INSERT INTO Dict_VIP_Auth VALUES (15, 0, 0, 0, 104, 2, ''), (16, 1, 0, 0, 104, 3, ''), (17, 2, 0, 0, 104, 4, ''), (18, 3, 0, 0, 104, 5, '');
--- A third hero for the camp (heroes 1 and 2 are stationed and mining in the camp's data)
-INSERT INTO Dict_Hero VALUES (3, 'Kai', 1, 3, 1, 15, 15, 10, 30, 20, 12, 12, 350, 0.04, 3003, 1000, 'A spear guard', 'kai_voice', 2, 10, 1.9, 3.0, 0.5, 1, 'hero_kai', 0, 'kai_dead');
--- Two pieces of equipment that the guild's emblem chooser offers
-INSERT INTO Dict_Goods VALUES (2101, 1, 'Wolf banner', 1, 50, '', 0, 1, 2, 1, 'emblem_wolf', 0),
-	(2102, 1, 'Crane banner', 1, 50, '', 0, 1, 2, 1, 'emblem_crane', 0);
+INSERT INTO Dict_VIP_Auth VALUES (15, 0, 0, 0, 104, 1, ''), (16, 1, 0, 0, 104, 3, ''), (17, 2, 0, 0, 104, 4, ''), (18, 3, 0, 0, 104, 5, '');

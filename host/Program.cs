@@ -122,6 +122,10 @@ namespace Host
 
             mc.Login = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/Login/LoginMain"));
             mc.Login.transform.parent = sa.transform;
+
+            GameObject preload = new GameObject("PreLoadManager");
+            preload.tag = "PreLoadManager";
+            preload.AddComponent<UI.PreLoadManager>();
         }
 
         private static GameObject Target(string[] parts)

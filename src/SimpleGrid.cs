@@ -62,20 +62,51 @@ public class SimpleGrid : MonoBehaviour
 		lastPoint = point;
 	}
 
-	/// <summary>
-	/// The rows, in their order from the top.
-	/// </summary>
-	public List<GameObject> GridList = new List<GameObject>();
+	public float cellWidth = 100f;
 
 	public float cellHeight = 100f;
 
 	/// <summary>
-	/// Puts the row under the grid, below the last one.
+	/// Cells in a row; 0 puts them all in one row.
 	/// </summary>
-	public void AddChild(GameObject child)
+	public int maxPerLine;
+
+	/// <summary>
+	/// The rows laid out, in their order.
+	/// </summary>
+	public List<GameObject> m_grid = new List<GameObject>();
+
+	/// <summary>
+	/// Puts the object under the grid and at the end of its rows (once).
+	/// </summary>
+	public void AddChild(GameObject go)
 	{
-		child.transform.parent = transform;
-		child.transform.localPosition = new Vector3(0f, -cellHeight * GridList.Count, 0f);
-		GridList.Add(child);
+		go.transform.parent = transform;
+		if (!m_grid.Contains(go))
+		{
+			m_grid.Add(go);
+		}
+	}
+
+	/// <summary>
+	/// Orders the rows by their objects' names and lays them all out.
+	/// </summary>
+	public void Reposition()
+	{
+		m_grid.Sort((a, b) => string.CompareOrdinal(a.name, b.name));
+		Reposition(0);
+	}
+
+	/// <summary>
+	/// Lays out the rows from that index on, each in its cell; the rows before it stay.
+	/// </summary>
+	public void Reposition(int fromIndex)
+	{
+		for (int i = Mathf.Max(fromIndex, 0); i < m_grid.Count; i++)
+		{
+			int x = maxPerLine > 0 ? i % maxPerLine : i;
+			int y = maxPerLine > 0 ? i / maxPerLine : 0;
+			m_grid[i].transform.localPosition = new Vector3(cellWidth * x, -cellHeight * y, 0f);
+		}
 	}
 }

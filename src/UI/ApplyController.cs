@@ -65,12 +65,12 @@ namespace UI
         /// </summary>
         public void Refresh()
         {
-            for (int i = 0; i < grid.GridList.Count; i++)
+            for (int i = 0; i < grid.m_grid.Count; i++)
             {
-                GameObject Obj = grid.GridList[i];
+                GameObject Obj = grid.m_grid[i];
                 UnityEngine.Object.Destroy(Obj);
             }
-            grid.GridList.Clear();
+            grid.m_grid.Clear();
 
             //计算Page总数
             pageAllNum = StaticData.unionData.myApplyList.Count / COUNT;
@@ -183,12 +183,12 @@ namespace UI
         public void OnClostBtnClick()
         {
             //清空工会入团申请列表
-            for (int i = 0; i < grid.GridList.Count; i++)
+            for (int i = 0; i < grid.m_grid.Count; i++)
             {
-                GameObject Obj = grid.GridList[i];
+                GameObject Obj = grid.m_grid[i];
                 UnityEngine.Object.Destroy(Obj);
             }
-            grid.GridList.Clear();
+            grid.m_grid.Clear();
             gameObject.SetActive(false);
         }
     }

@@ -114,7 +114,7 @@ namespace UI
         {
             SimpleHeroInfo simpleInfo = new SimpleHeroInfo();
             simpleInfo.heroId = hero.heroId;
-            simpleInfo.p = hero.prefabID;
+            simpleInfo.icon = hero.prefabID;
             simpleInfo.rarity = hero.Quality;
             simpleInfo.star = hero.Star;
             simpleInfo.exist = true;

@@ -57,12 +57,12 @@ namespace UI
         {
             // Destroys the previous icons before rebuilding so repeated opens do not stack
             // duplicates.
-            foreach (GameObject item in iconGrid.GridList)
+            foreach (GameObject item in iconGrid.m_grid)
             {
                 GameObject.Destroy(item);
             }
 
-            iconGrid.GridList.Clear();
+            iconGrid.m_grid.Clear();
 
             List<GameObject> icons = new List<GameObject>();
 

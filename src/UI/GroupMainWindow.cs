@@ -224,12 +224,12 @@ namespace UI
 
             // Old rows are destroyed and the list cleared before rebuilding, so calling Refresh
             // again leaves no duplicates.
-            foreach (GameObject item in memberGrid.GridList)
+            foreach (GameObject item in memberGrid.m_grid)
             {
                 GameObject.Destroy(item);
             }
 
-            memberGrid.GridList.Clear();
+            memberGrid.m_grid.Clear();
 
             List<GameObject> listItems = new List<GameObject>();
             

@@ -57,12 +57,12 @@ namespace UI
         public void Refresh()
         {
             // Destroys old rows first so reopening never duplicates them.
-            foreach (GameObject item in memberGrid.GridList)
+            foreach (GameObject item in memberGrid.m_grid)
             {
                 GameObject.Destroy(item);
             }
 
-            memberGrid.GridList.Clear();
+            memberGrid.m_grid.Clear();
             
             foreach (var item in StaticData.unionData.unionMemberList)
             {

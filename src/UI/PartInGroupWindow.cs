@@ -13,11 +13,11 @@ namespace UI
 
         public void Refresh()
         {
-            foreach (GameObject item in unionGrid.GridList)
+            foreach (GameObject item in unionGrid.m_grid)
             {
                 GameObject.Destroy(item);
             }
-            unionGrid.GridList.Clear();
+            unionGrid.m_grid.Clear();
 
             foreach (UIUnion union in StaticData.unionData.unionList)
             {

@@ -3,16 +3,17 @@ using UnityEngine;
 namespace UI
 {
     /// <summary>
-    /// An icon in a frame: the frame's sprite and the icon's sprite.
+    /// An icon in a frame: the base of the hero and item icons.
     /// </summary>
     public class TemplateIcon : MonoBehaviour
     {
-        public UISprite i_icon;
         public UISprite m_icon;
+
+        public UISprite mBgSpr;
 
         public void Init(string frameSprite, string iconSprite)
         {
-            i_icon.spriteName = frameSprite;
+            mBgSpr.spriteName = frameSprite;
             m_icon.spriteName = iconSprite;
         }
     }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Com.Cyvenex.H1.Communication;
 using Game.Tests.Network;
 using UI;
 using UnityEngine;
@@ -9,90 +8,25 @@ using static Game.Tests.UI.Guild;
 namespace Game.Tests.UI
 {
     /// <summary>
-    /// The guild's mercenary camp against the stand-in's camp (op 10206: hero 1 stationed since long
-    /// ago, hero 2 in a mine, two heroes of others): the objects are those of the camp's prefabs.
+    /// The guild's mercenary camp, from the guild page's shipped view, against the stand-in's camp
+    /// (op 10206: the player's hero 1 stationed since long ago, hero 2 in a mine, Lin's and Mo's heroes).
     /// </summary>
     public class CampTests
     {
-        private Employ employ;
-        private EmployMy my;
-        private EmploySelectHero picker;
-        private EmployComfire confirm;
-        private EmployBackTeam backTeam;
-        private EmployAll all;
+        private readonly Guild g = new Guild();
+        private const string Camp = "GroupMainWindow/EmployWindow/";
 
-        private void BuildCamp()
+        private void OpenCamp(string count)
         {
-            GameObject camp = Child(null, "EmployWindow");
-            employ = camp.AddComponent<Employ>();
-            camp.AddComponent<EmployNetwork>();
-            employ.tween = camp.AddComponent<TweenAlpha>();
-            employ.myEmployGroup = Child(camp, "MyGroup");
-            employ.leftAll = Child(camp, "LeftAll");
-            employ.rightMy = Child(camp, "RightMy");
-            employ.rightAll = Child(camp, "RightAll");
-
-            GameObject iconPrefab = Child(null, "EmployIcon");
-            EmployIcon icon = iconPrefab.AddComponent<EmployIcon>();
-            icon.employSettedGameObj = Child(iconPrefab, "Setted");
-            icon.employSettedGameObj.AddComponent<EmploySetted>().levelLavel = Child<UILabel>(icon.employSettedGameObj, "Level");
-            icon.employNoSettedGameObj = Child(iconPrefab, "NotSet");
-            icon.portraitIcon = Portrait(iconPrefab);
-            icon.portraitIcon.gameObject.AddComponent<EmployHeroId>();
-            icon.employExpLabel = Child<UILabel>(iconPrefab, "Exp");
-            icon.employTimeLabel = Child<UILabel>(iconPrefab, "Time");
-
-            employ.employMy = Child(camp, "MyEmploy");
-            my = employ.employMy.AddComponent<EmployMy>();
-            my.grid = Child<UIGrid>(employ.employMy, "Grid");
-            my.hasPlaceHeroCount = Child<UILabel>(employ.employMy, "Count");
-            my.employIconPrefab = icon;
-
-            my.selectHeroGameObj = Child(camp, "SelectHero");
-            my.selectHeroGameObj.SetActive(false);
-            picker = my.selectHeroGameObj.AddComponent<EmploySelectHero>();
-            my.selectHeroGameObj.AddComponent<EmployNetwork>();
-            picker.employMy = my;
-            picker.grid = Child<UIGrid>(my.selectHeroGameObj, "Grid");
-            picker.unLockPageAlpha = Child<TweenAlpha>(my.selectHeroGameObj, "Unlock");
-            picker.lockPageAlpha = Child<TweenAlpha>(my.selectHeroGameObj, "Lock");
-            GameObject smallHero = Child(null, "EmploySmallHero");
-            picker.employSmallHero = smallHero.AddComponent<EmploySmallHero>();
-            picker.employSmallHero.portraitIcon = Portrait(smallHero);
-            picker.employSmallHero.nameLabel = Child<UILabel>(smallHero, "Name");
-            picker.employSmallHero.levelLabel = Child<UILabel>(smallHero, "Level");
-            smallHero.AddComponent<EmployHeroId>();
-            picker.employComfireDialog = Child(my.selectHeroGameObj, "Confirm");
-            confirm = picker.employComfireDialog.AddComponent<EmployComfire>();
-            confirm.comfireFade = picker.employComfireDialog.AddComponent<TweenAlpha>();
-            confirm.comfireScale = picker.employComfireDialog.AddComponent<TweenScale>();
-            confirm.parent = picker;
-            picker.employComfireDialog.SetActive(false);
-
-            my.employBackTeamGameObj = Child(camp, "BackTeam");
-            my.employBackTeamGameObj.AddComponent<EmployNetwork>();
-            backTeam = my.employBackTeamGameObj.AddComponent<EmployBackTeam>();
-            backTeam.fade = my.employBackTeamGameObj.AddComponent<TweenAlpha>();
-            backTeam.scale = my.employBackTeamGameObj.AddComponent<TweenScale>();
-            backTeam.ownerLabel = Child<UILabel>(my.employBackTeamGameObj, "Own");
-            backTeam.calledLabel = Child<UILabel>(my.employBackTeamGameObj, "Called");
-            my.employBackTeamGameObj.SetActive(false);
-
-            employ.leftMy = Child(camp, "AllEmploy");
-            all = employ.leftMy.AddComponent<EmployAll>();
-            all.grid = Child<UIGrid>(employ.leftMy, "Grid");
-            all.limitDirection = Child<UISlider>(employ.leftMy, "Slider");
-            GameObject smallIcon = Child(null, "EmploySmallIcon");
-            all.employSmallIconPrefab = smallIcon.AddComponent<EmploySmallIcon>();
-            all.employSmallIconPrefab.portraitIcon = Portrait(smallIcon);
-            all.employSmallIconPrefab.nameLabel = Child<UILabel>(smallIcon, "Name");
-            all.employSmallIconPrefab.levelLabel = Child<UILabel>(smallIcon, "Level");
+            g.OpenOwnGuild();
+            g.Click("GroupMainWindow/Camp");
+            Assert.True(StandIn.Frames(() => g.Text(Camp + "MyEmploy/Count") == count), g.Text(Camp + "MyEmploy/Count"));
         }
 
         private List<EmployIcon> Slots()
         {
             List<EmployIcon> slots = new List<EmployIcon>();
-            foreach (Transform child in my.grid.transform)
+            foreach (Transform child in g.Find(Camp + "MyEmploy/Grid").transform)
             {
                 slots.Add(child.GetComponent<EmployIcon>());
             }
@@ -104,9 +38,19 @@ namespace Game.Tests.UI
             return Slots().Find(s => s.employSettedGameObj.activeSelf && s.GetHeroID() == heroId);
         }
 
+        private List<int> Picker()
+        {
+            List<int> heroes = new List<int>();
+            foreach (Transform child in g.Find(Camp + "SelectHero/Grid").transform)
+            {
+                heroes.Add(child.GetComponent<EmployHeroId>().heroId);
+            }
+            return heroes;
+        }
+
         private GameObject PickerEntry(int heroId)
         {
-            foreach (Transform child in picker.grid.transform)
+            foreach (Transform child in g.Find(Camp + "SelectHero/Grid").transform)
             {
                 if (child.GetComponent<EmployHeroId>().heroId == heroId)
                 {
@@ -117,92 +61,76 @@ namespace Game.Tests.UI
         }
 
         [Fact]
-        public void StationingAHeroAndRecallingOneWithItsEarnings()
+        public void RecallingAHeroWithItsEarningsAndStationingIt()
         {
-            using (StandIn server = Start())
+            using (StandIn server = g.Start())
             {
                 UIHero.GetHeroById(1).exist = true;
-                UIHero.GetHeroById(2).exist = true;
-                UIHero.GetHeroById(3).exist = true;
-                BuildCamp();
-
-                employ.Init();
-                StandIn.Frames(() => my.hasPlaceHeroCount.text == "1/3"); Assert.Equal("1/3", my.hasPlaceHeroCount.text);
+                OpenCamp("1/3");
                 Assert.Equal(3, Slots().Count);
                 EmployIcon stationed = Slot(1);
                 Assert.Equal("120", stationed.employExpLabel.text);
                 Assert.Equal("5", stationed.employSettedGameObj.GetComponent<EmploySetted>().levelLavel.text);
 
-                my.OpenSelectHero();
-                Assert.Null(PickerEntry(1));
-                Assert.Equal(2, picker.grid.transform.childCount);
-                Assert.Equal(3, picker.grid.transform.GetChild(0).GetComponent<EmployHeroId>().heroId);
-                picker.OnClickHero(PickerEntry(3));
-                Assert.True(confirm.gameObject.activeSelf);
-                confirm.Ok();
-                Assert.True(StandIn.Frames(() => my.hasPlaceHeroCount.text == "2/3"));
-                FrameLoop.Step(0.02f);
-                Assert.NotNull(Slot(3));
-                Assert.Contains(UIEmploy.myEmploys, e => e.heroid == 3 && e.fightinstid == 10001 && e.nickName == "Player");
-                Assert.Null(PickerEntry(3));
-
-                my.OnClickBackTeamButton(stationed.portraitIcon.gameObject);
-                Assert.True(StandIn.Frames(() => backTeam.gameObject.activeSelf && backTeam.ownerLabel.text == "120"));
-                Assert.Equal("60", backTeam.calledLabel.text);
+                Click(stationed.portraitIcon.gameObject);
+                Assert.True(StandIn.Frames(() => g.Find(Camp + "BackTeam").activeSelf));
+                Assert.Equal("120", g.Text(Camp + "BackTeam/Own"));
+                Assert.Equal("60", g.Text(Camp + "BackTeam/Called"));
                 Assert.Equal(5180, StaticData.LoginUserInfo.localMoney);
-                my.OnSubmitBackTeam();
-                Assert.Equal("1/3", my.hasPlaceHeroCount.text);
+                g.Click(Camp + "BackTeam/Ok");
+                Assert.Equal("0/3", g.Text(Camp + "MyEmploy/Count"));
                 Assert.Null(Slot(1));
                 Assert.DoesNotContain(UIEmploy.myEmploys, e => e.heroid == 1);
+
+                g.Click(Camp + "MyEmploy/Add");
+                Assert.Equal(new List<int> { 1 }, Picker());
+                Click(PickerEntry(1));
+                g.Click(Camp + "SelectHero/Confirm/Ok");
+                Assert.True(StandIn.Frames(() => g.Text(Camp + "MyEmploy/Count") == "1/3"));
+                FrameLoop.Run(120, 0.02f);
+                Assert.False(g.Find(Camp + "SelectHero").activeSelf);
+                Assert.NotNull(Slot(1));
+                Assert.Contains(UIEmploy.myEmploys, e => e.heroid == 1 && e.fightinstid == 10001 && e.nickName == "Player");
+
+                Click(Slot(1).portraitIcon.gameObject);
+                Assert.Equal("No hero can be recalled", Popup());
+                Assert.False(g.Find(Camp + "BackTeam").activeSelf);
             }
         }
 
         [Fact]
-        public void TheCampRefusesAMiningHeroAnEarlyRecallAndAFullCamp()
+        public void TheCampRefusesAMiningHeroAndAFullCamp()
         {
-            using (StandIn server = Start())
+            using (StandIn server = g.Start())
             {
                 StaticData.LoginUserInfo.vipLevel = 0;
+                UIHero.GetHeroById(1).exist = true;
                 UIHero.GetHeroById(2).exist = true;
-                UIHero.GetHeroById(3).exist = true;
-                BuildCamp();
-                employ.Init();
-                Assert.True(StandIn.Frames(() => my.hasPlaceHeroCount.text == "1/2"));
+                OpenCamp("1/1");
+                g.Click(Camp + "MyEmploy/Add");
+                Assert.Equal("Up to 1 heroes can be placed", Popup());
+                Assert.False(g.Find(Camp + "SelectHero").activeSelf);
 
-                my.OpenSelectHero();
-                Assert.Equal(2, picker.grid.transform.GetChild(1).GetComponent<EmployHeroId>().heroId);
-                picker.OnClickHero(PickerEntry(2));
+                Click(Slot(1).portraitIcon.gameObject);
+                Assert.True(StandIn.Frames(() => g.Find(Camp + "BackTeam").activeSelf));
+                g.Click(Camp + "BackTeam/Ok");
+                Click(Slots()[0].employNoSettedGameObj);
+                Assert.Equal(new List<int> { 1, 2 }, Picker());
+                Click(PickerEntry(2));
                 Assert.Equal("This hero is mining", Popup());
-                Assert.False(confirm.gameObject.activeSelf);
-
-                picker.OnClickHero(PickerEntry(3));
-                confirm.Ok();
-                Assert.True(StandIn.Frames(() => my.hasPlaceHeroCount.text == "2/2"));
-
-                my.OnClickBackTeamButton(Slot(3).portraitIcon.gameObject);
-                Assert.Equal("No hero can be recalled", Popup());
-                Assert.False(backTeam.gameObject.activeSelf);
-
-                my.OpenSelectHero();
-                Assert.Equal("Up to 2 heroes can be placed", Popup());
+                Assert.False(g.Find(Camp + "SelectHero/Confirm").activeSelf);
             }
         }
 
         [Fact]
         public void BrowsingTheOthersMercenariesListsThemStrongestFirstAndOpensOne()
         {
-            using (StandIn server = Start())
+            using (StandIn server = g.Start())
             {
-                GameObject pageManager = Child(null, "ManagerController");
-                pageManager.AddComponent<PageManager>();
-                GroupPage page = Child<GroupPage>(null, "GroupPage");
-                BuildCamp();
-                employ.Init();
-                Assert.True(StandIn.Frames(() => UIEmploy.GetOtherEmployCount() == 2));
-
-                employ.ClickAllEmployClose();
+                OpenCamp("1/3");
+                g.Click(Camp + "ToAll");
                 List<EmploySmallIcon> icons = new List<EmploySmallIcon>();
-                foreach (Transform child in all.grid.transform)
+                foreach (Transform child in g.Find(Camp + "AllEmploy/Grid").transform)
                 {
                     icons.Add(child.GetComponent<EmploySmallIcon>());
                 }
@@ -211,10 +139,10 @@ namespace Game.Tests.UI
                 Assert.Equal("8", icons[0].levelLabel.text);
                 Assert.Equal("UI_hero_kuang_3", icons[0].portraitIcon.frame.spriteName);
 
-                all.limitDirection.value = 0.25f;
-                icons[0].OpenHeroClick();
-                Assert.True(StandIn.Frames(() => page.optionParams.ContainsKey("slider")));
-                Assert.Equal("0.25", page.optionParams["slider"]);
+                g.Find<UISlider>(Camp + "AllEmploy/Slider").value = 0.25f;
+                Click(icons[0].gameObject);
+                Assert.True(StandIn.Frames(() => g.page.optionParams.ContainsKey("slider")));
+                Assert.Equal("0.25", g.page.optionParams["slider"]);
                 UIHero hired = UIEmploy.GetGlanceEmployHeroInfoFromCache(10002, 2);
                 Assert.Equal(8, hired.Level);
                 Assert.Equal(10002, hired.OwnerPId);
@@ -224,15 +152,14 @@ namespace Game.Tests.UI
         [Fact]
         public void HiringAMercenaryForEachKindOfBattle()
         {
-            using (StandIn server = Start())
+            using (StandIn server = g.Start())
             {
-                EmployBattleNetwork network = Child<EmployBattleNetwork>(null, "Hire");
+                EmployBattleNetwork network = new GameObject("Hire").AddComponent<EmployBattleNetwork>();
                 bool listed = false;
                 network.AskCampHeros(() => listed = true);
                 Assert.True(StandIn.Frames(() => listed));
                 Assert.Equal(2, UIEmploy.GetBattleEmployCount());
-                UIEmploy lin = UIEmploy.GetBattleEmployById(10002, 2);
-                Assert.Equal(400, lin.cost);
+                Assert.Equal(400, UIEmploy.GetBattleEmployById(10002, 2).cost);
 
                 int hired = 0;
                 network.ConfirmEmploy(10002, 2, 1, () => hired++);
