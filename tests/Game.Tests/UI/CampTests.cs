@@ -11,9 +11,16 @@ namespace Game.Tests.UI
     /// The guild's mercenary camp, from the guild page's shipped view, against the stand-in's camp
     /// (op 10206: the player's hero 1 stationed since long ago, hero 2 in a mine, Lin's and Mo's heroes).
     /// </summary>
-    public class CampTests
+    public class CampTests : System.IDisposable
     {
         private readonly Guild g = new Guild();
+
+        /// <summary>The heroes a test gave the player go back, as the hero records outlive a test.</summary>
+        public void Dispose()
+        {
+            UIHero.GetHeroById(1).exist = false;
+            UIHero.GetHeroById(2).exist = false;
+        }
         private const string Camp = "GroupMainWindow/EmployWindow/";
 
         private void OpenCamp(string count)

@@ -76,6 +76,9 @@ namespace Com.Cyvenex.H1.Login
             DataMessageTool.AddListener(DataMessage.PRELOAD, UI.PreLoadManager.PreLoadAllHeroListItems);
             DataMessageTool.AddListener(DataMessage.PRELOAD, UI.PreLoadManager.OnPreLoadEquipmentHandler);
             DataMessageTool.AddMessage(DataMessage.PRELOAD, null);
+            // The VIP limits (worships a day, skill buys, gold hand, expedition, mines) follow the VIP level from now on.
+            DataMessageTool.AddListener(DataMessage.VIP_LEVLE_CHANGE, UserData.OnVIPLevelChange);
+            DataMessageTool.AddMessage(DataMessage.VIP_LEVLE_CHANGE, null);
         }
     }
 }
