@@ -264,7 +264,7 @@ namespace UI
                 SubEmployGameObject subEmployObj = kvp.Value;
                 if (subEmployObj.m_Active == false)
                 {
-                    subEmployObj.m_GameObj.GetComponent<EmployIcon>().Switch(heroId, level,time);
+                    subEmployObj.m_GameObj.GetComponent<EmployIcon>().Switch(heroId, exp,time);
                     subEmployObj.m_Active = true;
                     UIHero hero = UIHero.GetHeroById(heroId);
                     // The new record starts with time 0.

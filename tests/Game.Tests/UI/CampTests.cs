@@ -96,7 +96,7 @@ namespace Game.Tests.UI
                 Assert.True(StandIn.Frames(() => g.Text(Camp + "MyEmploy/Count") == "1/3"));
                 FrameLoop.Run(120, 0.02f);
                 Assert.False(g.Find(Camp + "SelectHero").activeSelf);
-                Assert.NotNull(Slot(1));
+                Assert.Equal("0", Slot(1).employExpLabel.text);
                 Assert.Contains(UIEmploy.myEmploys, e => e.heroid == 1 && e.fightinstid == 10001 && e.nickName == "Player");
 
                 Click(Slot(1).portraitIcon.gameObject);
