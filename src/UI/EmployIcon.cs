@@ -46,7 +46,7 @@ namespace UI
             //---------------------------------
             string strHeroPic = UIHero.GetHeroById(heroID).prefabID;
             simpleHeroInfo.heroId = (null == employObj) ? hero.heroId : employObj.heroid;
-            simpleHeroInfo.icon = strHeroPic;
+            simpleHeroInfo.p = strHeroPic;
             simpleHeroInfo.rarity = (null == employObj) ? hero.Quality : employObj.heroQuality;
             simpleHeroInfo.star = (null == employObj) ? hero.Star : employObj.heroStar;
             simpleHeroInfo.exist = true;

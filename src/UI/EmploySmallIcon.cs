@@ -57,7 +57,7 @@ namespace UI
             heroInfo.rarity = data.heroQuality;
             // The hero's base definition is looked up by hero id; this assumes the id resolves to
             // a known hero.
-            heroInfo.icon = UIHero.GetHeroById(data.heroid).prefabID;
+            heroInfo.p = UIHero.GetHeroById(data.heroid).prefabID;
             nameLabel.text = data.nickName;
             employId = data.fightinstid;
             heroId = data.heroid;

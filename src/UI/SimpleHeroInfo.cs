@@ -27,6 +27,7 @@ namespace UI
         public bool isMain;
         public string damage;
         public string hp;
+        public string p;
         public int star;
         public bool exist;
     }

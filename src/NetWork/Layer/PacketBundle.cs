@@ -60,6 +60,12 @@ namespace NetWork.Layer
 			{ 10237, new Type[] { typeof(CSChatGetWorldTimes), typeof(SCChatGetWorldTimes) } },
 			{ 10265, new Type[] { typeof(CSRefreshGoods), typeof(SCRefreshGoods) } },
 			{ 10269, new Type[] { typeof(CSGetDiscountState), typeof(SCGetDiscountState) } },
+			{ 10130, new Type[] { typeof(CSAskPlayerMineralList), typeof(SCAskPlayerMineralList) } },
+			{ 10132, new Type[] { typeof(CSSearchMineral), typeof(SCSearchMineral) } },
+			{ 10134, new Type[] { typeof(CSLeaveMineral), null } },
+			{ 10136, new Type[] { typeof(CSSetMineralDefender), null } },
+			{ 10144, new Type[] { typeof(CSViewDefendHistory), typeof(SCViewDefendHistory) } },
+			{ 10267, new Type[] { typeof(CSGetCopyOpenState), typeof(SCGetCopyOpenState) } },
 			{ 10016, new Type[] { typeof(CSGoodsCompound), null } },
 			{ 10202, new Type[] { typeof(CSAskRechargeReward), typeof(SCAskRechargeReward) } },
 			{ 10206, new Type[] { typeof(CSEnterHeroCamp), typeof(SCEnterHeroCamp) } },
@@ -67,6 +73,9 @@ namespace NetWork.Layer
 			{ 10210, new Type[] { typeof(CSRecallHero), typeof(SCRecallHero) } },
 			{ 10212, new Type[] { typeof(CSAskHeroCamp), typeof(SCAskHeroCamp) } },
 			{ 10214, new Type[] { typeof(CSConfirmEmploy), typeof(SCConfirmEmploy) } },
+			{ 10048, new Type[] { typeof(CSFinishTask), typeof(SCFinishTask) } },
+			{ 10070, new Type[] { typeof(CSGetMail), typeof(SCGetMail) } },
+			{ 10271, new Type[] { typeof(CSRefreshRollNotice), typeof(SCRefreshRollNotice) } },
 		};
 
 		/// <summary>

@@ -26,6 +26,7 @@ namespace Game.Tests.UI
             ShippedDatabase.PutInPlace();
             StaticData.Goods.Clear();
             StaticData.LoginUserInfo = new UserData();
+            UIHero.GetAllHeroData().ForEach(h => h.exist = false);
             new GameObject("Camera");
             GameObject managers = new GameObject("ManagerController");
             managers.AddComponent<ResourceManager>();
@@ -200,7 +201,7 @@ namespace Game.Tests.UI
             {
                 Start(server);
                 HeroList list = Open<HeroList>("HeroList", string.Empty);
-                Assert.Equal(2, list.grid.m_grid.Count);
+                Assert.Equal(UIHero.GetAllHeroData().Count, list.grid.m_grid.Count);
                 list.grid.m_grid[0].SendMessage("OnClick");
                 HeroDesc desc = DescManager.instance.heroDesc;
                 Assert.True(desc.gameObject.activeSelf);

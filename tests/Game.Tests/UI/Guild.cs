@@ -40,6 +40,7 @@ namespace Game.Tests.UI
             ShippedDatabase.PutInPlace();
             FrameLoop.Reset();
             new GameObject("Camera");
+            StaticData.Goods.Clear();
             pages = new GameObject("ManagerController").AddComponent<PageManager>();
             StaticData.LoginUserInfo = new UserData() { playerId = 10001, name = "Player", localLevel = 5, vipLevel = 1, localMoney = 5000, localGold = 100 };
             StaticData.LoginUserInfo.userGuide = new UIUserGuide(0, false, 0, false);
