@@ -58,9 +58,16 @@ namespace Server
             MemoryStream request = new MemoryStream();
             context.Request.InputStream.CopyTo(request);
             byte[] reply = Reply(request.ToArray());
-            context.Response.ContentType = "application/octet-stream";
-            context.Response.OutputStream.Write(reply, 0, reply.Length);
-            context.Response.Close();
+            try
+            {
+                context.Response.ContentType = "application/octet-stream";
+                context.Response.OutputStream.Write(reply, 0, reply.Length);
+                context.Response.Close();
+            }
+            catch (ObjectDisposedException)
+            {
+                // stopped while answering: the reply goes nowhere
+            }
         }
 
         private byte[] Reply(byte[] request)
