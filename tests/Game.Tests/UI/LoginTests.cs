@@ -62,6 +62,18 @@ namespace Game.Tests.UI
                 Assert.Equal(1, LoginManager.GetLastLoginServerID());
                 Assert.Equal("Player", StaticData.LoginUserInfo.name);
                 Assert.Equal(5000, StaticData.LoginUserInfo.localMoney);
+                FrameLoop.Run(3, 0.02f);
+                string town = "ManagerController/Town/";
+                Assert.Equal("Player", GameObject.Find(town + "Head/Name").GetComponent<UILabel>().text);
+                Assert.Equal("5000", GameObject.Find("BarTop/Money/Value").GetComponent<UILabel>().text);
+                Assert.Equal("100", GameObject.Find("BarTop/Ruby/Value").GetComponent<UILabel>().text);
+
+                Click(town + "Buildings/huanshanlunjian");
+                Assert.True(StandIn.Frames(() => GameObject.Find("ManagerController/Pvp/Rivals/Rival2") != null));
+                Assert.Equal("Rival One", GameObject.Find("ManagerController/Pvp/Rivals/Rival0/Name").GetComponent<UILabel>().text);
+                Click("ManagerController/Pvp/Back");
+                Assert.True(StandIn.Frames(() => GameObject.Find("ManagerController/Pvp") == null));
+                Assert.Equal("Town", pages.CurShowPage.name);
             }
         }
 
