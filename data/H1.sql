@@ -173,11 +173,8 @@ INSERT INTO Dict_Union_Apply VALUES (0, 'Anyone may join', 'FREE'), (1, 'By appr
 INSERT INTO Dict_Union_Worship_Need VALUES (1, 0, 2, 0, 0, 0, 2), (2, 1, 1, 0, -1, 1, 1000), (3, 1, 2, 0, 0, 0, 5),
 	(4, 2, 1, 0, -1, 2, 20), (5, 2, 2, 0, 0, 0, 10);
 INSERT INTO Dict_VIP_Auth VALUES (30, 0, 0, 0, 104, 1, ''), (31, 1, 0, 0, 104, 3, ''), (32, 2, 0, 0, 104, 4, ''), (33, 3, 0, 0, 104, 5, '');
--- A third hero for the camp (heroes 1 and 2 are stationed and mining in the camp's data)
+-- A third hero
 INSERT INTO Dict_Hero VALUES (3, 'Kai', 1, 3, 1, 15, 15, 10, 30, 20, 12, 12, 350, 0.04, 3003, 1000, 'A spear guard', 'kai_voice', 2, 10, 1.9, 3.0, 0.5, 1, 'hero_kai', 0, 'kai_dead');
--- Two pieces of equipment that the guild's emblem chooser offers
-INSERT INTO Dict_Goods VALUES (2101, 1, 'Wolf banner', 1, 50, '', 0, 1, 2, 1, 'emblem_wolf', 0),
-	(2102, 1, 'Crane banner', 1, 50, '', 0, 1, 2, 1, 'emblem_crane', 0);
 -- A daily task with its rewards
 INSERT INTO Dict_Task VALUES (202, 2, 'Three battles', 0, 2, 0, 1, 'Fight three battles today');
 INSERT INTO Dict_Task_Target VALUES (3, 202, 1, 1, 0, 3, '');
