@@ -114,6 +114,9 @@ namespace Host
             mc.AM = managers.AddComponent<Battle.AudioManager>();
             mc.SA = sa;
             managers.AddComponent<TickKit>();
+            GameObject preload = new GameObject("PreLoadManager");
+            preload.tag = "PreLoadManager";
+            preload.AddComponent<UI.PreLoadManager>();
             managers.AddComponent<ExitListener>();
             mc.AudioListener = new GameObject("AudioListener");
             mc.AudioListener.SetActive(false);
