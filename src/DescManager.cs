@@ -28,9 +28,16 @@ public class DescManager : MonoBehaviour
 		heroDesc.Init(info);
 	}
 
+	/// <summary>
+	/// An icon with no goods (an empty slot) shows nothing.
+	/// </summary>
 	public void CallItemDesc(Transform target, Vector3 offset, UIEquipment equip)
 	{
 		HideDesc();
+		if (equip == null)
+		{
+			return;
+		}
 		Place(itemDesc.transform, target, offset);
 		itemDesc.gameObject.SetActive(true);
 		itemDesc.Init(equip);

@@ -144,6 +144,31 @@ namespace Game.Tests.UI
         }
 
         [Fact]
+        public void TheBagComesBackToItsTabAndItemAfterACoveringPageCloses()
+        {
+            using (StandIn server = new StandIn())
+            {
+                Start(server);
+                BagList bag = Open<BagList>("BagList", "GoodType=0");
+                bag.PackageTabs[2].SendMessage("OnClick");
+                FrameLoop.Run(10, 0.02f);
+                Cell(bag, 12004).SendMessage("OnClick");
+
+                HeroList heroes = Open<HeroList>("HeroList", string.Empty);
+                Assert.False(bag.gameObject.activeSelf);
+                heroes.Close();
+                Assert.True(bag.Introduce.activeSelf);
+                Assert.Equal("Storm bow fragment", bag.Introduce.GetComponent<Introduce>().labName.text);
+
+                Open<HeroList>("HeroList", string.Empty);
+                Assert.Same(bag, Open<BagList>("BagList", string.Empty));
+                Assert.Equal(GoodsCategory.EQUIP_FRAGMEN, bag.currentPackage);
+                Assert.True(bag.PackageTabs[2].force);
+                Assert.Equal(2, bag.grid.m_grid.Count);
+            }
+        }
+
+        [Fact]
         public void CraftingIsRefusedWhenFragmentsAreShort()
         {
             using (StandIn server = new StandIn())
@@ -215,6 +240,20 @@ namespace Game.Tests.UI
                 Assert.Equal("icon_sword", equipment.slots[0].Icon_Icon.spriteName);
                 Assert.Equal("NOT_HAVE", equipment.slotStates[1].text);
                 Assert.Equal(3, equipment.equipments[0].enchantLevelMax);
+
+                equipment.slots[0].SendMessage("OnPress", true);
+                Assert.Equal("icon_sword", DescManager.instance.itemDesc.m_icon.spriteName);
+                Assert.Equal("25", DescManager.instance.itemDesc.lblDamageValue.text);
+                equipment.slots[0].SendMessage("OnPress", false);
+                Assert.False(DescManager.instance.itemDesc.gameObject.activeSelf);
+
+                equipment.OnClickChoseHero();
+                FrameLoop.Run(2, 0.02f);
+                HeroChoseList picker = equipment.heroChoseList.GetComponent<HeroChoseList>();
+                Assert.Single(picker.grid.m_grid);
+                picker.grid.m_grid[0].SendMessage("OnClick");
+                Assert.False(equipment.heroChoseList.activeSelf);
+                Assert.Equal("HAD_DRESS", equipment.slotStates[0].text);
             }
         }
 
