@@ -155,3 +155,18 @@ INSERT INTO Dict_Equip_Quality_Level VALUES (1201, 2, 0, 100, 'Plain'), (1202, 2
 -- Skills of Lyra by slot type (SCId 0, 2, 3, 4) with their icons
 INSERT INTO Dict_Hero_Skill (HSId, SCId, HeroId, SkillName, SkillImage) VALUES (1201, 0, 2, 'Spark', 'skill_spark'),
 	(1202, 2, 2, 'Gale', 'skill_gale'), (1203, 3, 2, 'Thunder', 'skill_thunder'), (1204, 4, 2, 'Storm', 'skill_storm');
+-- The guild: roles (0 leader, 1 elder, 2 member) and their rights (0 applications, 1 members, 2 notice,
+-- 3 settings, 4 leave, 5 dismiss, 6 promote, 7 demote, 8 kick out, 9 hand over the lead), how players join,
+-- the three worships' costs (Type 1) and stamina (Type 2), and the camp's slots by VIP level (PropId 104)
+INSERT INTO Dict_Union_Role VALUES (0, 'Leader', 'LEADER'), (1, 'Elder', 'ELDER'), (2, 'Member', 'MEMBER');
+INSERT INTO Dict_Union_Role_Manager VALUES (1, 0, 0), (2, 0, 1), (3, 0, 2), (4, 0, 3), (5, 0, 5), (6, 0, 6), (7, 0, 7), (8, 0, 8), (9, 0, 9),
+	(10, 1, 0), (11, 1, 1), (12, 1, 2), (13, 1, 8), (14, 1, 4), (15, 2, 4);
+INSERT INTO Dict_Union_Apply VALUES (0, 'Anyone may join', 'FREE'), (1, 'By approval', 'APPROVAL'), (2, 'Nobody may join', 'CLOSED');
+INSERT INTO Dict_Union_Worship_Need VALUES (1, 0, 2, 0, 0, 0, 2), (2, 1, 1, 0, -1, 1, 1000), (3, 1, 2, 0, 0, 0, 5),
+	(4, 2, 1, 0, -1, 2, 20), (5, 2, 2, 0, 0, 0, 10);
+INSERT INTO Dict_VIP_Auth VALUES (15, 0, 0, 0, 104, 2, ''), (16, 1, 0, 0, 104, 3, ''), (17, 2, 0, 0, 104, 4, ''), (18, 3, 0, 0, 104, 5, '');
+-- A third hero for the camp (heroes 1 and 2 are stationed and mining in the camp's data)
+INSERT INTO Dict_Hero VALUES (3, 'Kai', 1, 3, 1, 15, 15, 10, 30, 20, 12, 12, 350, 0.04, 3003, 1000, 'A spear guard', 'kai_voice', 2, 10, 1.9, 3.0, 0.5, 1, 'hero_kai', 0, 'kai_dead');
+-- Two pieces of equipment that the guild's emblem chooser offers
+INSERT INTO Dict_Goods VALUES (2101, 1, 'Wolf banner', 1, 50, '', 0, 1, 2, 1, 'emblem_wolf', 0),
+	(2102, 1, 'Crane banner', 1, 50, '', 0, 1, 2, 1, 'emblem_crane', 0);

@@ -67,17 +67,17 @@ public class SimpleGrid : MonoBehaviour
 	public float cellHeight = 100f;
 
 	/// <summary>
-	/// Cells in a row; 0 puts them all in one row.
+	/// Cells in a row; 0 puts each in a row of its own.
 	/// </summary>
 	public int maxPerLine;
 
 	/// <summary>
-	/// The rows laid out, in their order.
+	/// The rows, in their order from the top.
 	/// </summary>
 	public List<GameObject> m_grid = new List<GameObject>();
 
 	/// <summary>
-	/// Puts the object under the grid and at the end of its rows (once).
+	/// Puts the object under the grid and at the end of its rows (once), in its cell.
 	/// </summary>
 	public void AddChild(GameObject go)
 	{
@@ -86,6 +86,7 @@ public class SimpleGrid : MonoBehaviour
 		{
 			m_grid.Add(go);
 		}
+		Reposition(m_grid.IndexOf(go));
 	}
 
 	/// <summary>
@@ -104,8 +105,8 @@ public class SimpleGrid : MonoBehaviour
 	{
 		for (int i = Mathf.Max(fromIndex, 0); i < m_grid.Count; i++)
 		{
-			int x = maxPerLine > 0 ? i % maxPerLine : i;
-			int y = maxPerLine > 0 ? i / maxPerLine : 0;
+			int x = maxPerLine > 0 ? i % maxPerLine : 0;
+			int y = maxPerLine > 0 ? i / maxPerLine : i;
 			m_grid[i].transform.localPosition = new Vector3(cellWidth * x, -cellHeight * y, 0f);
 		}
 	}

@@ -62,6 +62,11 @@ namespace NetWork.Layer
 			{ 10269, new Type[] { typeof(CSGetDiscountState), typeof(SCGetDiscountState) } },
 			{ 10016, new Type[] { typeof(CSGoodsCompound), null } },
 			{ 10202, new Type[] { typeof(CSAskRechargeReward), typeof(SCAskRechargeReward) } },
+			{ 10206, new Type[] { typeof(CSEnterHeroCamp), typeof(SCEnterHeroCamp) } },
+			{ 10208, new Type[] { typeof(CSSendHero), typeof(SCSendHero) } },
+			{ 10210, new Type[] { typeof(CSRecallHero), typeof(SCRecallHero) } },
+			{ 10212, new Type[] { typeof(CSAskHeroCamp), typeof(SCAskHeroCamp) } },
+			{ 10214, new Type[] { typeof(CSConfirmEmploy), typeof(SCConfirmEmploy) } },
 		};
 
 		/// <summary>
