@@ -114,9 +114,6 @@ namespace Host
             mc.AM = managers.AddComponent<Battle.AudioManager>();
             mc.SA = sa;
             managers.AddComponent<TickKit>();
-            GameObject preload = new GameObject("PreLoadManager");
-            preload.tag = "PreLoadManager";
-            preload.AddComponent<UI.PreLoadManager>();
             managers.AddComponent<ExitListener>();
             GameObject preload = new GameObject("PreLoadManager");
             preload.tag = "PreLoadManager";

@@ -14,9 +14,16 @@ namespace Game.Tests.UI
     /// The bag, the heroes, crafting and the first recharge, from the begin-game reply of the server's stand-in
     /// and the shipped views and database.
     /// </summary>
-    public class BagAndHeroTests
+    public class BagAndHeroTests : System.IDisposable
     {
         private static PageManager pages;
+
+        /// <summary>The bag of every goods that the start fills goes with the test.</summary>
+        public void Dispose()
+        {
+            StaticData.Goods.Clear();
+            StaticPool.DeleteAllPool();
+        }
 
         /// <summary>What the scene holds, then the begin-game reply fetched and used as the start does.</summary>
         private static void Start(StandIn server)
