@@ -127,6 +127,14 @@ namespace UI
             }
         }
 
+        /// <summary>
+        /// The row the hero fights in (Dict_Hero.BattlePos).
+        /// </summary>
+        public PositionType PosType
+        {
+            get { return (PositionType)DictHeroDataBlo.GetDictHeroByHeroId(heroId).BattlePos; }
+        }
+
         public string HeroName;
         /// <summary>
         /// The goods id of the hero's soul stone (Dict_Hero.StarGoodsId).

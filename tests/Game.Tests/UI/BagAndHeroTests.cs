@@ -233,7 +233,7 @@ namespace Game.Tests.UI
             {
                 Start(server);
                 HeroList list = Open<HeroList>("HeroList", string.Empty);
-                Assert.Equal(3, list.grid.m_grid.Count);
+                Assert.Equal(UIHero.GetAllHeroData().Count, list.grid.m_grid.Count);
                 list.grid.m_grid[0].SendMessage("OnClick");
                 HeroDesc desc = DescManager.instance.heroDesc;
                 Assert.True(desc.gameObject.activeSelf);
