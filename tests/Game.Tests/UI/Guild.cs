@@ -24,7 +24,6 @@ namespace Game.Tests.UI
             StaticData.LoginUserInfo.userGuide = new UIUserGuide(0, false, 0, false);
             StaticData.LoginUserInfo.countDownPower = new Countdown(UserData.powerTotalSec, System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), 60, 30);
             StaticData.unionData = new UnionData();
-            StaticData.Goods.Clear();
             UIEmploy.employHeroIds.Clear();
             UIEmploy.myEmploys.Clear();
             UIEmploy.otherEmploys.Clear();
