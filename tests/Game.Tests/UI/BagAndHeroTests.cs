@@ -239,6 +239,7 @@ namespace Game.Tests.UI
                 Assert.True(desc.gameObject.activeSelf);
                 Assert.Equal("4", desc.lblLevel.text);
                 Assert.Equal("400", desc.hpLbl.text);
+                Assert.Equal("115", desc.attackLbl.text);
 
                 list.OnClickEquip();
                 FrameLoop.Run(5, 0.02f);

@@ -54,7 +54,7 @@ namespace Com.Cyvenex.H1.Login
         }
 
         /// <summary>
-        /// Puts the begin-game reply's heroes and every goods of the dictionary in place, then sends PRELOAD: its
+        /// Puts the begin-game reply's heroes (with what their equipment adds) and every goods of the dictionary in place, then sends PRELOAD: its
         /// handlers add the player's goods to the bag and preload the hero list's rows and the bag's cells.
         /// </summary>
         public static void UseBeginData(Communication.SCBeginGame begin)
@@ -63,9 +63,17 @@ namespace Com.Cyvenex.H1.Login
             {
                 UI.UIHero hero = UI.UIHero.GetHeroById(info.instPlayerHeros.HeroId);
                 hero.SetHeroData(Communication.DbModel.ProtoToModel.toInstPlayerHero(info.instPlayerHeros));
+                hero.equipProps.Clear();
                 foreach (InstHeroEquip equip in Communication.DbModel.ProtoToModel.toInstHeroEquips(info.instHeroEquips))
                 {
+                    // A goods id of 0 is an empty slot; a worn one adds its props, once more for each enchant level.
+                    if (equip.GoodsId == 0)
+                    {
+                        continue;
+                    }
                     hero.SetEquip(equip);
+                    hero.ATTR_AddEquip(equip.EquipLocation);
+                    hero.ATTR_EnchantEquip(equip.EquipLocation, equip.CurrentLevel);
                 }
             }
             foreach (DictGoods goods in Dao.DictGoodsDao.GetList(string.Empty, string.Empty))
