@@ -185,3 +185,7 @@ INSERT INTO Dict_Task_Reward VALUES (4, 202, 3, 0, -1, 1, 300, ''), (5, 202, 3, 
 -- The special battle chapters (BCId = their prop, DictPropEnum Temple 45 .. FemaleWarlord 49): time copies and hero copies
 INSERT INTO Dict_Big_Copy VALUES (45, 3, 45, 'Peach temple', 0, 45, 'bg_temple'), (46, 3, 46, 'Dwarf cave', 0, 46, 'bg_dwarf'),
 	(47, 4, 47, 'Halberd hall', 0, 47, 'bg_halberd'), (48, 4, 48, 'Cursed tomb', 0, 48, 'bg_curse'), (49, 4, 49, 'Warlord keep', 0, 49, 'bg_warlord');
+-- Lottery prices of one draw (PropId 1 gold, 2 ruby); goods a draw may give (rows other areas may hold too)
+INSERT INTO Dict_Box_Cost VALUES (1, 1, 0, -1, 1, 1000, 1000, ''), (2, 2, 0, -1, 2, 100, 100, ''), (3, 3, 0, -1, 2, 300, 300, '');
+INSERT OR IGNORE INTO Dict_Goods VALUES (2001, 1, 'Iron sword', 99, 100, '', 0, 1, 1, 1, 'item_sword', 0),
+	(3001, 4, 'Ares soul stone', 999, 10, '', 0, 1, 3, 1, 'soul_ares', 0), (3002, 4, 'Lyra soul stone', 999, 10, '', 0, 1, 3, 1, 'soul_lyra', 0);

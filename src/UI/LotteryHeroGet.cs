@@ -34,12 +34,12 @@ namespace UI
             int lvType = 0;
             if (UIHero.GetHeroById(sHeroInfo.heroId) != null)
             {
-                lvType = UIHero.GetHeroById(sHeroInfo.heroId).rank;
+                lvType = UIHero.GetHeroById(sHeroInfo.heroId).Star;
             }
             this.sHeroInfo.lvType = lvType;
 
             this.Init(ConstInGame.qualityMarkName[lvType], sHeroInfo.pic);
-            this.name.text = sHeroInfo.name;
+            this.name.text = sHeroInfo.heroName;
 
             // Measures child widgets here, after the icon and name are set, so the tooltip offset
             // uses their current sizes.

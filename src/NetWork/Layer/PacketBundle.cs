@@ -76,6 +76,9 @@ namespace NetWork.Layer
 			{ 10048, new Type[] { typeof(CSFinishTask), typeof(SCFinishTask) } },
 			{ 10070, new Type[] { typeof(CSGetMail), typeof(SCGetMail) } },
 			{ 10271, new Type[] { typeof(CSRefreshRollNotice), typeof(SCRefreshRollNotice) } },
+			{ 10068, new Type[] { typeof(CSUseGoldFinger), typeof(SCUseGoldFinger) } },
+			{ 10076, new Type[] { typeof(Com.Cyvenex.H1.Http2.CSAskBoxList), typeof(Com.Cyvenex.H1.Http2.SCAskBoxList) } },
+			{ 10078, new Type[] { typeof(Com.Cyvenex.H1.Http2.CSGamble), typeof(Com.Cyvenex.H1.Http2.SCGamble) } },
 		};
 
 		/// <summary>
