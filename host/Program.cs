@@ -94,8 +94,8 @@ namespace Host
             }
         }
 
-        /// <summary>What the game's scene holds: the manager object, the UI root with its camera, the login.</summary>
-        private static void BuildScene()
+        /// <summary>What the game's scene holds: the manager object, the preload's host, the UI root with its camera, the login.</summary>
+        public static void BuildScene()
         {
             GameObject uiRoot = new GameObject("UI Root");
             uiRoot.AddComponent<UIRoot>();
@@ -115,6 +115,9 @@ namespace Host
             mc.SA = sa;
             managers.AddComponent<TickKit>();
             managers.AddComponent<ExitListener>();
+            GameObject preload = new GameObject("PreLoadManager");
+            preload.tag = "PreLoadManager";
+            preload.AddComponent<UI.PreLoadManager>();
             mc.AudioListener = new GameObject("AudioListener");
             mc.AudioListener.SetActive(false);
             mc.CG = new GameObject("CG");

@@ -38,8 +38,8 @@ namespace UI
             }
             this.sHeroInfo.lvType = lvType;
 
-            this.Init(ConstInGame.qualityMarkName[lvType], sHeroInfo.pic);
-            this.name.text = sHeroInfo.name;
+            this.Init(ConstInGame.qualityMarkName[lvType], sHeroInfo.icon);
+            this.name.text = sHeroInfo.heroName;
 
             // Measures child widgets here, after the icon and name are set, so the tooltip offset
             // uses their current sizes.

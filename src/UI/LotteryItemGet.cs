@@ -29,9 +29,9 @@ namespace UI
             
             if (this.equipment.type == EquipmentType.SOUL_STONE)
             {
-                this.bg.spriteName = this.equipment.FrameSprite;
+                this.mBgSpr.spriteName = this.equipment.FrameSprite;
                 this.fragment.spriteName = this.equipment.icon;
-                this.mask.gameObject.SetActive(false);
+                this.m_icon.gameObject.SetActive(false);
             }
             else
             {

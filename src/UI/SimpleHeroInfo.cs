@@ -13,11 +13,23 @@ namespace UI
         /// Whether the icon shows the hero's fragment count.
         /// </summary>
         public bool isShowSuiNum;
-        public string name;
+
+        public string heroName;
+        public string icon;
+        public int level;
         /// <summary>
-        /// The hero's picture (its resource name) and the quality its frame shows.
+        /// Whether the icon comes from the awakened heroes' atlas.
         /// </summary>
-        public string pic;
+        public bool isHero;
+        /// <summary>
+        /// Whether the awakened mark shows.
+        /// </summary>
+        public bool isMain;
+        public string damage;
+        public string hp;
+        /// <summary>
+        /// The quality the hero's frame shows.
+        /// </summary>
         public int lvType;
 
         public SimpleHeroInfo()
@@ -25,7 +37,7 @@ namespace UI
         }
 
         /// <summary>
-        /// The facts of the hero with that id (Dict_Hero); only the id for an unknown hero.
+        /// The facts of the hero with that id (Dict_Hero): its name and picture; only the id for an unknown hero.
         /// </summary>
         public SimpleHeroInfo(int heroId)
         {
@@ -33,8 +45,8 @@ namespace UI
             UIHero hero = UIHero.GetHeroById(heroId);
             if (hero != null)
             {
-                name = hero.name;
-                pic = hero.prefabID;
+                heroName = hero.HeroName;
+                icon = hero.prefabID;
             }
         }
     }

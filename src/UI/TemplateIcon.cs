@@ -2,19 +2,19 @@ using UnityEngine;
 
 namespace UI
 {
-	/// <summary>
-	/// An icon in a frame: the frame sprite (bg) and the icon sprite over it (mask).
-	/// </summary>
-	public class TemplateIcon : MonoBehaviour
-	{
-		public UISprite bg;
+    /// <summary>
+    /// An icon in a frame: the base of the hero and item icons.
+    /// </summary>
+    public class TemplateIcon : MonoBehaviour
+    {
+        public UISprite m_icon;
 
-		public UISprite mask;
+        public UISprite mBgSpr;
 
-		public void Init(string frameSprite, string iconSprite)
-		{
-			bg.spriteName = frameSprite;
-			mask.spriteName = iconSprite;
-		}
-	}
+        public void Init(string frameSprite, string iconSprite)
+        {
+            mBgSpr.spriteName = frameSprite;
+            m_icon.spriteName = iconSprite;
+        }
+    }
 }

@@ -79,7 +79,7 @@ namespace Lottery.GetHero
                this._control.getNewHero.picWindow.transform.localScale = new Vector3(0.01f, 0.01f, 0.01f);
                this._control.getNewHero.picWindow.Init(-1L, this._control.heroID, false);
                this._control.getNewHero.picWindow.gameObject.SetActive(true);
-               this._control.getNewHero.name.text = this._control.hero.name;
+               this._control.getNewHero.name.text = this._control.hero.HeroName;
            }
             catch(System.Exception e)
            {

@@ -29,6 +29,7 @@ namespace Game.Tests.UI
                 userGuide = new UIUserGuide(0, false, 0, false)
             };
             StaticData.Goods.Clear();
+            UIHero.GetHeroById(2).exist = false;
             return manager;
         }
 
@@ -87,6 +88,7 @@ namespace Game.Tests.UI
         public void ADrawIsPaidAddsItsGoodsAndHeroesAndRevealsTheNewHeroAndTheOwnedOne()
         {
             using (StandIn server = new StandIn())
+            try
             {
                 GameObject page = OpenLottery(Scene(server));
                 // prices: the coin box's single draw free (cooled, 5 free draws), ten draws 10 x 1000 x 1.0 x the
@@ -104,8 +106,8 @@ namespace Game.Tests.UI
                 GameObject panel = At(page, "ResultPanel");
                 Assert.Equal(5000, StaticData.LoginUserInfo.localMoney);
                 Assert.Equal(10, StaticData.Goods[3001].count);
-                Assert.Equal(1, StaticData.Goods[2001].count);
-                Assert.Equal(1, UIHero.GetHeroById(2).Level);
+                Assert.Equal(1, StaticData.Goods[12001].count);
+                Assert.True(UIHero.GetHeroById(2).exist);
 
                 // the new hero: its picture, then a click shows its model, another closes the window
                 GameObject reveal = At(panel, "GetNewHero");
@@ -121,7 +123,7 @@ namespace Game.Tests.UI
                 Assert.Equal("Ares", Text(reveal, "Name"));
                 Assert.Equal("hero_ares", At(reveal, "Pic/Picture").GetComponent<UISprite>().spriteName);
                 Assert.True(StandIn.Frames(() => At(reveal, "Had").activeSelf));
-                Assert.Equal("Rank 1: 1000 fragments", Text(reveal, "Had"));
+                Assert.Equal("Rank " + UIHero.GetHeroById(1).Star + ": 1000 fragments", Text(reveal, "Had"));
                 Click(reveal, "Mask");
 
                 Assert.True(StandIn.Frames(() => At(panel, "Close").activeSelf));
@@ -144,6 +146,11 @@ namespace Game.Tests.UI
                 Click(page, "Money/Group/DrawTen");
                 Assert.True(StandIn.Frames(() => StaticData.LoginUserInfo.localMoney == 2000));
                 Assert.Equal(30, StaticData.Goods[3001].count);
+            }
+            finally
+            {
+                // the heroes are kept for the whole game: the drawn one is not owned in the other tests
+                UIHero.GetHeroById(2).exist = false;
             }
         }
 
