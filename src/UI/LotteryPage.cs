@@ -73,7 +73,7 @@ namespace UI
 			GuideManager.instance.ActionGuide();
             if (GuideManager.instance.IsDailyPageOpen)//如果前面步骤为打开日常界面
 			{
-				GuideManager.instance.ShowGuide(GetComponent<GuideTargets>().targetArray[4], true, LanguageTools.GetText(1206), new Vector3(-360f, -360f, 0f), false);
+				GuideManager.instance.ShowGuide(GetComponent<GuideTargets>().targetArray[4], LanguageTools.GetText(1206), new Vector3(-360f, -360f, 0f), true, false);
                 GuideManager.instance.IsDailyPageOpen = false;//将步骤判定，设置为false
 			}
 		}

@@ -27,6 +27,9 @@ namespace UI
         public bool isMain;
         public string damage;
         public string hp;
+        public string p;
+        public int star;
+        public bool exist;
         /// <summary>
         /// The quality the hero's frame shows.
         /// </summary>
