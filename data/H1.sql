@@ -187,3 +187,5 @@ INSERT INTO Dict_Task_Reward VALUES (4, 202, 3, 0, -1, 1, 300, ''), (5, 202, 3, 
 -- The special battle chapters (BCId = their prop, DictPropEnum Temple 45 .. FemaleWarlord 49): time copies and hero copies
 INSERT INTO Dict_Big_Copy VALUES (45, 3, 45, 'Peach temple', 0, 45, 'bg_temple'), (46, 3, 46, 'Dwarf cave', 0, 46, 'bg_dwarf'),
 	(47, 4, 47, 'Halberd hall', 0, 47, 'bg_halberd'), (48, 4, 48, 'Cursed tomb', 0, 48, 'bg_curse'), (49, 4, 49, 'Warlord keep', 0, 49, 'bg_warlord');
+-- Gold hand uses 4 to 20 (the most a VIP level gives)
+INSERT INTO Dict_Gold_Finger VALUES (4, 4, 40, 2.0), (5, 5, 40, 2.0), (6, 6, 40, 2.0), (7, 7, 40, 2.0), (8, 8, 40, 2.0), (9, 9, 40, 2.0), (10, 10, 40, 2.0), (11, 11, 40, 2.0), (12, 12, 40, 2.0), (13, 13, 40, 2.0), (14, 14, 40, 2.0), (15, 15, 40, 2.0), (16, 16, 40, 2.0), (17, 17, 40, 2.0), (18, 18, 40, 2.0), (19, 19, 40, 2.0), (20, 20, 40, 2.0);

@@ -162,7 +162,7 @@ namespace Game.Tests.UI
                 GameObject page = OpenLottery(Scene(server));
 
                 Click(page, "Gold/Group/DrawTen");
-                Assert.Contains("The free draw is still cooling down", Boxes());
+                Assert.Contains("Not enough to pay for this draw", Boxes());
                 Click(page, "Vip/Group/Draw");
                 Assert.Contains("Your VIP level is too low for this box", Boxes());
 
@@ -176,7 +176,7 @@ namespace Game.Tests.UI
                 FrameLoop.Step(0.02f);
                 Click(page, "Gold/Group/DrawOnce");
                 FrameLoop.Run(10, 0.02f);
-                Assert.Contains("The free draw is still cooling down", Boxes());
+                Assert.Contains("Not enough to pay for this draw", Boxes());
                 Assert.Null(page.transform.Find("ResultPanel"));
                 Assert.Equal(10, StaticData.Goods[3001].count);
             }
