@@ -163,8 +163,6 @@ INSERT INTO Dict_Equip_Quality_Level VALUES (1201, 2, 0, 100, 'Plain'), (1202, 2
 -- Skills of Lyra by slot type (SCId 0, 2, 3, 4) with their icons
 INSERT INTO Dict_Hero_Skill (HSId, SCId, HeroId, SkillName, SkillImage) VALUES (1201, 0, 2, 'Spark', 'skill_spark'),
 	(1202, 2, 2, 'Gale', 'skill_gale'), (1203, 3, 2, 'Thunder', 'skill_thunder'), (1204, 4, 2, 'Storm', 'skill_storm');
--- Lottery prices of one draw (PropId 1 gold, 2 ruby)
-INSERT INTO Dict_Box_Cost VALUES (1, 1, 0, -1, 1, 1000, 1000, ''), (2, 2, 0, -1, 2, 100, 100, ''), (3, 3, 0, -1, 2, 300, 300, '');
 -- The guild: roles (0 leader, 1 elder, 2 member) and their rights (0 applications, 1 members, 2 notice,
 -- 3 settings, 4 leave, 5 dismiss, 6 promote, 7 demote, 8 kick out, 9 hand over the lead), how players join,
 -- the three worships' costs (Type 1) and stamina (Type 2), and the camp's slots by VIP level (PropId 104)
@@ -187,5 +185,9 @@ INSERT INTO Dict_Task_Reward VALUES (4, 202, 3, 0, -1, 1, 300, ''), (5, 202, 3, 
 -- The special battle chapters (BCId = their prop, DictPropEnum Temple 45 .. FemaleWarlord 49): time copies and hero copies
 INSERT INTO Dict_Big_Copy VALUES (45, 3, 45, 'Peach temple', 0, 45, 'bg_temple'), (46, 3, 46, 'Dwarf cave', 0, 46, 'bg_dwarf'),
 	(47, 4, 47, 'Halberd hall', 0, 47, 'bg_halberd'), (48, 4, 48, 'Cursed tomb', 0, 48, 'bg_curse'), (49, 4, 49, 'Warlord keep', 0, 49, 'bg_warlord');
+-- Lottery prices of one draw (PropId 1 gold, 2 ruby); goods a draw may give (rows other areas may hold too)
+INSERT INTO Dict_Box_Cost VALUES (1, 1, 0, -1, 1, 1000, 1000, ''), (2, 2, 0, -1, 2, 100, 100, ''), (3, 3, 0, -1, 2, 300, 300, '');
+INSERT OR IGNORE INTO Dict_Goods VALUES (2001, 1, 'Iron sword', 99, 100, '', 0, 1, 1, 1, 'item_sword', 0),
+	(3001, 4, 'Ares soul stone', 999, 10, '', 0, 1, 3, 1, 'soul_ares', 0), (3002, 4, 'Lyra soul stone', 999, 10, '', 0, 1, 3, 1, 'soul_lyra', 0);
 -- Gold hand uses 4 to 20 (the most a VIP level gives)
 INSERT INTO Dict_Gold_Finger VALUES (4, 4, 40, 2.0), (5, 5, 40, 2.0), (6, 6, 40, 2.0), (7, 7, 40, 2.0), (8, 8, 40, 2.0), (9, 9, 40, 2.0), (10, 10, 40, 2.0), (11, 11, 40, 2.0), (12, 12, 40, 2.0), (13, 13, 40, 2.0), (14, 14, 40, 2.0), (15, 15, 40, 2.0), (16, 16, 40, 2.0), (17, 17, 40, 2.0), (18, 18, 40, 2.0), (19, 19, 40, 2.0), (20, 20, 40, 2.0);

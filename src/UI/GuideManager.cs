@@ -45,12 +45,6 @@ namespace UI
 			guide.levelTrigger.leveiId = guide.GenerateLevelIdFromBool();
 			guide.isChanged = false;
 		}
-
-		/// <summary>
-		/// Set when the guide has just led the player to the daily page; the lottery page then points
-		/// at its draw button.
-		/// </summary>
-		public bool IsDailyPageOpen { get; set; }
 	
 		/// <summary>
 		/// The guide's cover follows the player's guide: it stands while the action trigger is
@@ -77,5 +71,10 @@ namespace UI
 			StaticData.isGuiding = false;
 		}
 
+		/// <summary>
+		/// Set when the guide has just led the player to the daily page; the lottery page then points
+		/// at its draw button.
+		/// </summary>
+		public bool IsDailyPageOpen { get; set; }
 	}
 }

@@ -30,18 +30,13 @@ namespace UI
         public string p;
         public int star;
         public bool exist;
-        /// <summary>
-        /// The quality the hero's frame shows.
-        /// </summary>
+        /// The hero's picture (its resource name) and the quality its frame shows.
+        public string pic;
         public int lvType;
-
         public SimpleHeroInfo()
         {
         }
-
-        /// <summary>
-        /// The facts of the hero with that id (Dict_Hero): its name and picture; only the id for an unknown hero.
-        /// </summary>
+        /// The facts of the hero with that id (Dict_Hero); only the id for an unknown hero.
         public SimpleHeroInfo(int heroId)
         {
             this.heroId = heroId;
@@ -49,7 +44,7 @@ namespace UI
             if (hero != null)
             {
                 heroName = hero.HeroName;
-                icon = hero.prefabID;
+                pic = hero.prefabID;
             }
         }
     }

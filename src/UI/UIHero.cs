@@ -30,14 +30,14 @@ namespace UI
         public bool IsEmploy;
         public long OwnerPId;
         /// <summary>
-        /// True for a hero the player owns.
-        /// </summary>
-        public bool exist;
-        /// <summary>
         /// What a drawn hero that the player owns already is turned into (Dict_Hero GoldNum): that many of its
         /// soul stones.
         /// </summary>
         public int consume;
+        /// <summary>
+        /// True for a hero the player owns.
+        /// </summary>
+        public bool exist;
         /// <summary>
         /// Worn equipment by slot (EquipLocation).
         /// </summary>
@@ -53,10 +53,10 @@ namespace UI
             prefabID = dictHero.ResourceName;
             Star = dictHero.DefaultStarId;
             HeroName = dictHero.HeroName;
+            consume = dictHero.GoldNum;
             m_iEquipID = dictHero.StarGoodsId;
             m_eBigProperty = dictHero.DefaultSTR >= dictHero.DefaultAGI && dictHero.DefaultSTR >= dictHero.DefaultINT ? AttributeType.STRENGTH
                 : dictHero.DefaultAGI >= dictHero.DefaultINT ? AttributeType.AGILITY : AttributeType.INTELLIGENCE;
-            consume = dictHero.GoldNum;
         }
 
         /// <summary>
@@ -195,6 +195,7 @@ namespace UI
         {
             Exp += exp;
         }
+
 
         /// <summary>
         /// A hero a draw gave: a new hero comes with the player's record of it and its skills, which the hero

@@ -68,9 +68,6 @@ namespace NetWork.Layer
 			{ 10267, new Type[] { typeof(CSGetCopyOpenState), typeof(SCGetCopyOpenState) } },
 			{ 10016, new Type[] { typeof(CSGoodsCompound), null } },
 			{ 10202, new Type[] { typeof(CSAskRechargeReward), typeof(SCAskRechargeReward) } },
-			{ 10068, new Type[] { typeof(CSUseGoldFinger), typeof(SCUseGoldFinger) } },
-			{ 10076, new Type[] { typeof(Com.Cyvenex.H1.Http2.CSAskBoxList), typeof(Com.Cyvenex.H1.Http2.SCAskBoxList) } },
-			{ 10078, new Type[] { typeof(Com.Cyvenex.H1.Http2.CSGamble), typeof(Com.Cyvenex.H1.Http2.SCGamble) } },
 			{ 10206, new Type[] { typeof(CSEnterHeroCamp), typeof(SCEnterHeroCamp) } },
 			{ 10208, new Type[] { typeof(CSSendHero), typeof(SCSendHero) } },
 			{ 10210, new Type[] { typeof(CSRecallHero), typeof(SCRecallHero) } },
@@ -79,6 +76,9 @@ namespace NetWork.Layer
 			{ 10048, new Type[] { typeof(CSFinishTask), typeof(SCFinishTask) } },
 			{ 10070, new Type[] { typeof(CSGetMail), typeof(SCGetMail) } },
 			{ 10271, new Type[] { typeof(CSRefreshRollNotice), typeof(SCRefreshRollNotice) } },
+			{ 10068, new Type[] { typeof(CSUseGoldFinger), typeof(SCUseGoldFinger) } },
+			{ 10076, new Type[] { typeof(Com.Cyvenex.H1.Http2.CSAskBoxList), typeof(Com.Cyvenex.H1.Http2.SCAskBoxList) } },
+			{ 10078, new Type[] { typeof(Com.Cyvenex.H1.Http2.CSGamble), typeof(Com.Cyvenex.H1.Http2.SCGamble) } },
 		};
 
 		/// <summary>

@@ -1,3 +1,4 @@
+using Com.Cyvenex.H1.Blo;
 using System.Linq;
 using Com.Cyvenex.H1.DbModel;
 using Game.Tests.Data;
@@ -29,7 +30,8 @@ namespace Game.Tests.UI
                 userGuide = new UIUserGuide(0, false, 0, false)
             };
             StaticData.Goods.Clear();
-            UIHero.GetHeroById(2).exist = false;
+            // the heroes as the table gives them, not as other tests' players left them
+            UIHero.GetAllHeroData().ForEach(h => { h.exist = false; h.Star = DictHeroDataBlo.GetDictHeroByHeroId(h.heroId).DefaultStarId; });
             return manager;
         }
 
