@@ -125,7 +125,7 @@ namespace Host
 
             mc.Login = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/Login/LoginMain"));
             mc.Login.transform.parent = sa.transform;
-            mc.PM.m_pBarTop = new GameObject("BarTop").AddComponent<PubTopUI>();
+            mc.PM.m_pBarTop = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/BarTop"))).GetComponent<PubTopUI>();
             mc.PM.m_pGuideSlidersTop = new GameObject("GuideSliders").AddComponent<PubRightUI>();
         }
 

@@ -21,7 +21,7 @@ namespace Game.Tests.UI
             Resources.prefabs.Clear();
             new GameObject("Camera");
             PageManager manager = new GameObject("ManagerController").AddComponent<PageManager>();
-            manager.m_pBarTop = new GameObject("BarTop").AddComponent<PubTopUI>();
+            manager.m_pBarTop = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/BarTop"))).GetComponent<PubTopUI>();
             manager.m_pGuideSlidersTop = new GameObject("GuideSliders").AddComponent<PubRightUI>();
             NetManager.Instance.InitHttp(server.Url);
             StaticData.LoginUserInfo = new UserData
