@@ -29,7 +29,7 @@ namespace UI
                 lvType = UIHero.GetHeroById(sHeroInfo.heroId).Star;
             }
 
-            this.Init(ConstInGame.qualityMarkName[lvType], sHeroInfo.icon);
+            this.Init(ConstInGame.qualityMarkName[lvType], sHeroInfo.pic);
 
             SetDescPos();
         }
