@@ -125,7 +125,7 @@ namespace Game.Tests.UI
                 Assert.Equal("Ares", Text(reveal, "Name"));
                 Assert.Equal("hero_ares", At(reveal, "Pic/Picture").GetComponent<UISprite>().spriteName);
                 Assert.True(StandIn.Frames(() => At(reveal, "Had").activeSelf));
-                Assert.Equal("Rank " + UIHero.GetHeroById(1).Star + ": 1000 fragments", Text(reveal, "Had"));
+                Assert.Equal("Rank 1: 1000 fragments", Text(reveal, "Had"));
                 Click(reveal, "Mask");
 
                 Assert.True(StandIn.Frames(() => At(panel, "Close").activeSelf));
