@@ -186,3 +186,5 @@ INSERT INTO Dict_Big_Copy VALUES (45, 3, 45, 'Peach temple', 0, 45, 'bg_temple')
 INSERT INTO Dict_Box_Cost VALUES (1, 1, 0, -1, 1, 1000, 1000, ''), (2, 2, 0, -1, 2, 100, 100, ''), (3, 3, 0, -1, 2, 300, 300, '');
 INSERT OR IGNORE INTO Dict_Goods VALUES (2001, 1, 'Iron sword', 99, 100, '', 0, 1, 1, 1, 'item_sword', 0),
 	(3001, 4, 'Ares soul stone', 999, 10, '', 0, 1, 3, 1, 'soul_ares', 0), (3002, 4, 'Lyra soul stone', 999, 10, '', 0, 1, 3, 1, 'soul_lyra', 0);
+-- Gold hand uses 4 to 20 (the most a VIP level gives)
+INSERT INTO Dict_Gold_Finger VALUES (4, 4, 40, 2.0), (5, 5, 40, 2.0), (6, 6, 40, 2.0), (7, 7, 40, 2.0), (8, 8, 40, 2.0), (9, 9, 40, 2.0), (10, 10, 40, 2.0), (11, 11, 40, 2.0), (12, 12, 40, 2.0), (13, 13, 40, 2.0), (14, 14, 40, 2.0), (15, 15, 40, 2.0), (16, 16, 40, 2.0), (17, 17, 40, 2.0), (18, 18, 40, 2.0), (19, 19, 40, 2.0), (20, 20, 40, 2.0);

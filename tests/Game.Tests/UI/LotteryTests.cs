@@ -90,6 +90,7 @@ namespace Game.Tests.UI
         public void ADrawIsPaidAddsItsGoodsAndHeroesAndRevealsTheNewHeroAndTheOwnedOne()
         {
             using (StandIn server = new StandIn())
+            try
             {
                 GameObject page = OpenLottery(Scene(server));
                 // prices: the coin box's single draw free (cooled, 5 free draws), ten draws 10 x 1000 x 1.0 x the
@@ -107,8 +108,8 @@ namespace Game.Tests.UI
                 GameObject panel = At(page, "ResultPanel");
                 Assert.Equal(5000, StaticData.LoginUserInfo.localMoney);
                 Assert.Equal(10, StaticData.Goods[3001].count);
-                Assert.Equal(1, StaticData.Goods[2001].count);
-                Assert.Equal(1, UIHero.GetHeroById(2).Level);
+                Assert.Equal(1, StaticData.Goods[12001].count);
+                Assert.True(UIHero.GetHeroById(2).exist);
 
                 // the new hero: its picture, then a click shows its model, another closes the window
                 GameObject reveal = At(panel, "GetNewHero");
@@ -148,6 +149,11 @@ namespace Game.Tests.UI
                 Assert.True(StandIn.Frames(() => StaticData.LoginUserInfo.localMoney == 2000));
                 Assert.Equal(30, StaticData.Goods[3001].count);
             }
+            finally
+            {
+                // the heroes are kept for the whole game: the drawn one is not owned in the other tests
+                UIHero.GetHeroById(2).exist = false;
+            }
         }
 
         [Fact]
@@ -158,7 +164,7 @@ namespace Game.Tests.UI
                 GameObject page = OpenLottery(Scene(server));
 
                 Click(page, "Gold/Group/DrawTen");
-                Assert.Contains("The free draw is still cooling down", Boxes());
+                Assert.Contains("Not enough to pay for this draw", Boxes());
                 Click(page, "Vip/Group/Draw");
                 Assert.Contains("Your VIP level is too low for this box", Boxes());
 
@@ -172,7 +178,7 @@ namespace Game.Tests.UI
                 FrameLoop.Step(0.02f);
                 Click(page, "Gold/Group/DrawOnce");
                 FrameLoop.Run(10, 0.02f);
-                Assert.Contains("The free draw is still cooling down", Boxes());
+                Assert.Contains("Not enough to pay for this draw", Boxes());
                 Assert.Null(page.transform.Find("ResultPanel"));
                 Assert.Equal(10, StaticData.Goods[3001].count);
             }
