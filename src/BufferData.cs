@@ -19,22 +19,22 @@ public class BufferData
     public TargetType type;
     public float continuedR;
     public float continuedT;
+    public float timeAdd;
     public List<Influence> inList = new List<Influence>();
 
     public void SetDataDict(DictHeroSkillBuff dBuff)
     {
-        dataId = dBuff.MId;
-        initialId = dBuff.MInitiativeReleaseId;
-        continuedR = dBuff.MContinuedRound;
-        continuedT = dBuff.MContinuedTime;
-        rate = dBuff.MInitiativeReleaseRate;
-        frontId = dBuff.MFrontId;
-        picPath = dBuff.FilePath;
+        dataId = dBuff.HSBId;
+        initialId = dBuff.HSRId;
+        continuedR = dBuff.MaxTickNum;
+        continuedT = (float)dBuff.DefaultBuffTime;
+        timeAdd = (float)dBuff.GrowUpBuffTime;
+        picPath = dBuff.BuffAnimation;
         // Raw table numbers are cast straight to enums, so an unknown number becomes an unnamed
         // enum value, not an error.
-        mainId = (BufferClassId)dBuff.MBuffKind;
-        point = (BufferPositionType)dBuff.MPoint;
-        type = (TargetType)dBuff.MTargetTypeId;
+        mainId = (BufferClassId)dBuff.BCId;
+        point = (BufferPositionType)dBuff.BALId;
+        type = (TargetType)dBuff.STId;
     }
 
     public void AddInfluence(Influence inf)

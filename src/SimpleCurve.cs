@@ -1,5 +1,4 @@
 using System;
-using CustomData;
 using UnityEngine;
 
 [Serializable]
@@ -25,13 +24,13 @@ public class SimpleCurve
 
         if (time <= 0.0f)
         {
-            return m_Values[0].m_Value;
+            return m_Values[0].Value;
         }
 
         int i = 0;
         for (; i < m_Values.Length; ++i )
         {
-            if (m_Values[i].m_Time >= time)
+            if (m_Values[i].Time >= time)
             {
                 break;
             }
@@ -39,20 +38,20 @@ public class SimpleCurve
 
         if (i == 0)
         {
-            return m_Values[0].m_Value;
+            return m_Values[0].Value;
         }
 
         if (i > m_Values.Length - 1)
         {
-            return m_Values[m_Values.Length - 1].m_Value;
+            return m_Values[m_Values.Length - 1].Value;
         }
         else
         {
             // Fraction of the way from key i-1 to key i; keys at 1 and 3 with time 2 give 0.5.
-            float w = m_Values[i - 1].m_Time - time;
-            w /= m_Values[i - 1].m_Time - m_Values[i].m_Time;
+            float w = m_Values[i - 1].Time - time;
+            w /= m_Values[i - 1].Time - m_Values[i].Time;
 
-            return Mathf.Lerp(m_Values[i - 1].m_Value, m_Values[i].m_Value, w);
+            return Mathf.Lerp(m_Values[i - 1].Value, m_Values[i].Value, w);
         }
     }
 }

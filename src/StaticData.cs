@@ -234,4 +234,27 @@ public class StaticData
 			extendProps[prop.PropId] = prop;
 		}
 	}
+
+	#region 战斗
+	//可以开自动战斗的等级，显示跳过提示的等级
+	public static int AUTO_NEED_LEVEL = 5;
+	public static int AUTO_MIN_LEVEL = 10;
+	//当前副本和战斗
+	public static CurrentCopy CURRENT_COPY = new CurrentCopy();
+	public static BattleInfo battleInfo = new BattleInfo();
+	//双方队伍
+	public static List<Battle.CharactorData> ArenaCharactorData = new List<Battle.CharactorData>();
+	public static List<Battle.CharactorData> ArenaNPCCharctorData = new List<Battle.CharactorData>();
+	//战斗随机种子（回放用同一个）
+	public static int battleRandomSeed;
+	public static int ReportRandom;
+	//每个英雄的输出和承受伤害
+	public static List<float> GET_HARM_VALUE = new List<float>();
+	public static List<float> LOSE_HARM_VALUE = new List<float>();
+	public static bool isAuto;
+	//战斗掉落
+	public static EquipmentAward EQUIPMENT_AWARD = new EquipmentAward();
+	//剧情
+	public static StoryDate DictStoryDate = new StoryDate();
+	#endregion
 }

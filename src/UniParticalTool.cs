@@ -11,7 +11,7 @@ public class UniParticalTool : MonoBehaviour {
 	public void SetClip(string className,bool isLoop = true)
 	{
 		mov.loadMovieClip (className);
-		mov.mc.loop = isLoop;
+		mov.movieClip.loop = isLoop;
 		mov.autoUnload = isLoop;
 		// Starts hidden. Activating the object runs OnEnable, which replays the clip from frame 1.
 		this.gameObject.SetActive(false);
@@ -22,11 +22,11 @@ public class UniParticalTool : MonoBehaviour {
 	public void OnEnable()
 	{
 		mov.enabled = true;
-		mov.mc.gotoAndPlay (1);
+		mov.movieClip.gotoAndPlay (1);
 	}
 	
 	public void OnDisable()
 	{
-		mov.mc.gotoAndStop (1);
+		mov.movieClip.gotoAndStop (1);
 	}
 }

@@ -20,9 +20,15 @@ namespace Battle
         /// </summary>
         private string backgroundName;
 
+        /// <summary>
+        /// Whether sound is on; switched off, nothing new is played (BattleSetting's switch).
+        /// </summary>
+        public bool Enable { get; set; }
+
         void Awake()
         {
             Instance = this;
+            Enable = true;
         }
 
         /// <summary>
@@ -40,7 +46,10 @@ namespace Battle
 
         public void Play(string name)
         {
-            GetClip(name);
+            if (Enable)
+            {
+                GetClip(name);
+            }
         }
 
         /// <summary>

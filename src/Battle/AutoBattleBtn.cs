@@ -35,7 +35,7 @@ namespace Battle {
       switch (state) {
         case AutoState.NONE:
 
-          if (StaticData.USER_INFO.Level >= StaticData.AUTO_NEED_LEVEL) {
+          if (StaticData.LoginUserInfo.localLevel >= StaticData.AUTO_NEED_LEVEL) {
             state = AutoState.AUTO1;
           } else {
             ShowTip();

@@ -47,11 +47,11 @@ namespace Battle
 
         public virtual void ReadConfigure(BufferData data)
         {
-            bufferId = data.bufferId;
-            uniFlag = data.resName;
+            bufferId = data.dataId;
+            uniFlag = data.picPath;
             // Duration grows linearly with level: time 3, timeAdd 0.5, level 4 gives 5 seconds.
-            totalTime = data.time + data.timeAdd * (float)associateLevel;
-            bufferPosType = data.posType;
+            totalTime = data.continuedT + data.timeAdd * (float)associateLevel;
+            bufferPosType = data.point;
         }
 
         public virtual void LoadResource()
@@ -159,7 +159,7 @@ namespace Battle
             // Clears visuals even when the target no longer lists this effect; EndEffect runs only
             // while it is still listed, so it cannot run twice.
             ClearObj();
-            if (targetCharactor!=null && targetCharactor.bufferList.IndexOf(this)!=-1)
+            if (targetCharactor!=null && targetCharactor.buffList.IndexOf(this)!=-1)
             {
                 EndEffect();
                 targetCharactor.RemoveBuffer(this);

@@ -26,7 +26,7 @@ namespace Battle
                 skill.SetDictData(sSkill);
                 // Assigning by key means a second run overwrites rows with the same id and keeps
                 // rows that are gone from the tables.
-                BattleDataCache.skillData[sSkill.MId] = skill;
+                BattleDataCache.skillData[sSkill.HSId] = skill;
             }
 
             List<DictHeroSkillTriger> skillExtraTrigers = DictHeroSkillTriggerBlo.GetAll();
@@ -34,7 +34,7 @@ namespace Battle
             foreach (DictHeroSkillTriger extra in skillExtraTrigers)
             {
                 // Every trigger row must name a loaded skill; an unknown CMId throws.
-                BattleDataCache.skillData[extra.CMId].SetExtraTrigger(extra);
+                BattleDataCache.skillData[extra.HSId].SetExtraTrigger(extra);
             }
 
             InitAllOnceCast();
@@ -54,25 +54,25 @@ namespace Battle
                 cast.SetOnceCastDict(once);
                 // A null or zero effect id means no effect. Any other id must already be in
                 // effectDataMap.
-                if (once.MAttackEffectId.HasValue && once.MAttackEffectId.Value > 0)
+                if (once.ProjectileARId > 0)
                 {
-                    cast.stateEffect = BattleDataCache.effectDataMap[(int)once.MAttackEffectId.Value];
+                    cast.stateEffect = BattleDataCache.effectDataMap[once.ProjectileARId];
                 }
-                if (once.MAttackTargetEffectId.HasValue && once.MAttackTargetEffectId.Value > 0)
+                if (once.BeHitARId > 0)
                 {
-                    cast.normalEffect = BattleDataCache.effectDataMap[(int)once.MAttackTargetEffectId.Value];
+                    cast.normalEffect = BattleDataCache.effectDataMap[once.BeHitARId];
                 }
-                if (once.MAttackEffectOrawId.HasValue && once.MAttackEffectOrawId.Value > 0)
+                if (once.TerrainARId > 0)
                 {
-                    cast.standEffect = BattleDataCache.effectDataMap[(int)once.MAttackEffectOrawId.Value];
+                    cast.standEffect = BattleDataCache.effectDataMap[once.TerrainARId];
                 }
 
                 // The cast is stored before it is attached to its skill, so an unknown
                 // MInitiativeSkillId throws with the cast already in onceCasts.
-                BattleDataCache.onceCasts[once.MId] = cast;
+                BattleDataCache.onceCasts[once.HSRId] = cast;
 
                 //Skill add This OnceCast
-                BattleDataCache.skillData[once.MInitiativeSkillId].AddOnceCast(cast);
+                BattleDataCache.skillData[once.HSId].AddOnceCast(cast);
 
             }
 
@@ -82,9 +82,9 @@ namespace Battle
             {
                 // Exports, export transforms and selectors for unknown casts are skipped, while
                 // projectiles below require their cast and throw otherwise.
-                if(BattleDataCache.onceCasts.ContainsKey(export.MInitiativeReleaseId))
+                if(BattleDataCache.onceCasts.ContainsKey(export.HSRId))
                 {
-                    BattleDataCache.onceCasts[export.MInitiativeReleaseId].SetExport(export);
+                    BattleDataCache.onceCasts[export.HSRId].SetExport(export);
                 }
             }
 
@@ -92,9 +92,13 @@ namespace Battle
 
             foreach (DictHeroSkillExprotTransform transExport in transExports)
             {
-                if(BattleDataCache.onceCasts.ContainsKey(transExport.MExportId))
+                // A transform names its export (HSEId), which belongs to the cast whose export it is.
+                foreach (OnceCast cast in BattleDataCache.onceCasts.Values)
                 {
-                    BattleDataCache.onceCasts[transExport.MExportId].AddExportTrans(transExport);
+                    if (cast.exportId == transExport.HSEId)
+                    {
+                        cast.AddExportTrans(transExport);
+                    }
                 }
             }
 
@@ -102,9 +106,9 @@ namespace Battle
 
             foreach (DictHeroSkillSelectTarget transSelect in transSelects)
             {
-                if(BattleDataCache.onceCasts.ContainsKey(transSelect.MInitiativeReleaseId))
+                if(BattleDataCache.onceCasts.ContainsKey(transSelect.HSRId))
                 {
-                    BattleDataCache.onceCasts[transSelect.MInitiativeReleaseId].SetSelector(transSelect);
+                    BattleDataCache.onceCasts[transSelect.HSRId].SetSelector(transSelect);
                 }
             }
 
@@ -112,7 +116,7 @@ namespace Battle
 
             foreach (DictHeroSkillProjectile proj in projs)
             {
-                BattleDataCache.onceCasts[proj.MReleaseId].SetProjectData(proj);
+                BattleDataCache.onceCasts[proj.HSRId].SetProjectData(proj);
             }
         }
 
@@ -126,18 +130,18 @@ namespace Battle
 
                 buff.SetDataDict(dictBuff);
 
-                BattleDataCache.bufferData[dictBuff.MId] = buff;
+                BattleDataCache.bufferData[dictBuff.HSBId] = buff;
 
                 // Buffs with a cast id of zero or less stay in bufferData but are attached to no
                 // cast.
-                if (dictBuff.MInitiativeReleaseId > 0)
+                if (dictBuff.HSRId > 0)
                 {
                     //Add To Once Case
-                    BattleDataCache.onceCasts[dictBuff.MInitiativeReleaseId].AddBufferData(buff);
+                    BattleDataCache.onceCasts[dictBuff.HSRId].AddBufferData(buff);
                 }
                 else
                 {
-                    Debug.LogWarning("OnceCast Id " + dictBuff.MInitiativeReleaseId + " don't has in buffer id: " + dictBuff.MId);
+                    Debug.LogWarning("OnceCast Id " + dictBuff.HSRId + " don't has in buffer id: " + dictBuff.HSBId);
                 }
             }
         }
@@ -152,18 +156,18 @@ namespace Battle
 
                 inf.SetData(factor);
 
-                BattleDataCache.infs[factor.MId] = inf;
+                BattleDataCache.infs[factor.HSBFId] = inf;
 
                 // Each factor must name a loaded buff, and each transform below must name a loaded
                 // factor.
-                BattleDataCache.bufferData[factor.MHeroSkillBuffId].AddInfluence(inf);
+                BattleDataCache.bufferData[factor.HSBId].AddInfluence(inf);
 
             }
             IList<DictHeroSkillBuffFactorTransform> transfroms = DictHeroSkillBuffFactorTransformBlo.GetAll();
 
             foreach (DictHeroSkillBuffFactorTransform transform in transfroms)
             {
-                BattleDataCache.infs[transform.MHeroSkillBuffStatusFactorId].AddTransCell(transform);
+                BattleDataCache.infs[transform.HSBFId].AddTransCell(transform);
             }
         }
 
@@ -172,8 +176,8 @@ namespace Battle
             IList<DictAnimationResource> resources = DictAnimationResourceBlo.GetListAll();
             foreach (DictAnimationResource source in resources)
             {
-                EffectData data = new EffectData(source.FileInformation, source.FileSpeed, source.Offset);
-                BattleDataCache.effectDataMap[source.MId] = data;
+                EffectData data = new EffectData(source.ResUrl, source.AnimationTime, source.reginPos);
+                BattleDataCache.effectDataMap[source.ARId] = data;
             }
         }
 

@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Com.Cyvenex.H1.DbModel;
+using Com.Game.Module.Widget;
 
 namespace Battle {
   /// <summary>
@@ -37,7 +38,7 @@ namespace Battle {
 
     public void Init() {
       _bm = BattleManager.GetInstance();
-      if (_bm.CopyType != CopyType.GUARD) {
+      if (_bm.Type != CopyType.GUARD) {
         Destroy(this);
         return;
       } 
@@ -84,7 +85,7 @@ namespace Battle {
       _bm.Pause();
       // The battle stays paused until the dialog closes. Its handler EndDemo resumes it and leaves
       // the battle.
-      _bm.BattleDialog.Show(list, new DialogOver(EndDemo));
+      _bm.tip.charDialog.Show(list, new DialogOver(EndDemo));
     }
 
     /// <summary>
@@ -99,7 +100,7 @@ namespace Battle {
       _bm.ClearCharactors(CampType.BOTH);
       ObjectPoolManager.ClearAll();
       EventDelayManger.GetInstance().ClearAllEvent();
-      ManagerController.Instance.BattleToUI();
+      ManagerController.i.BattleToUI(true);
 
       Destroy(this);
     }
@@ -115,7 +116,7 @@ namespace Battle {
       ObjectPoolManager.ClearAll();
       EventDelayManger.GetInstance().ClearAllEvent();
 
-      ManagerController.Instance.AppAuditToLogin();
+      ManagerController.i.AppAuditToLogin();
       Destroy(this);
 
       BoxManager.CleanAllBox();
@@ -134,7 +135,7 @@ namespace Battle {
       // battle is not paused and no tip appears.
       for (int i = _introductionStepCount; i < 6; i++) {
 
-        int? id = _battleStoryData[i].CharacterID;
+        int? id = _battleStoryData[i].HeroId;
 
         if (id.GetValueOrDefault() == seatId && id != null) {
 
@@ -146,7 +147,7 @@ namespace Battle {
 
       if (list.Count > 0) {
         _bm.Pause();
-        _bm.BattleDialog.Show(list, new DialogOver(ShowClickGuard));
+        _bm.tip.charDialog.Show(list, new DialogOver(ShowClickGuard));
       }
 
     }
@@ -155,7 +156,7 @@ namespace Battle {
 
       // The ultimate button is picked in OrderedUpdate before this dialog opens, so
       // _guardUltimateBtn is set by the time the dialog's handler runs.
-      _bm.BattleGuardTip.ShowGuardTip(LanguageTools.GetText(3022),_guardUltimateBtn.transform, new BattleGuardTip.TargetClickHandler(ClickUltimate));
+      _bm.tip.guardTip.ShowGuardTip(LanguageTools.GetText(3022),_guardUltimateBtn.transform, new BattleGuardTip.TargetClickHandler(ClickUltimate));
     }
 
     /// <summary>
@@ -192,14 +193,14 @@ namespace Battle {
           if (_IsGuardIng) {
             return;
           }
-          for (int i = 0; i < _bm.Charactors.Count; i++) {
+          for (int i = 0; i < _bm.m_team.Count; i++) {
 
-            BattleCharactor charactor = _bm.Charactors[i];
+            BattleCharactor charactor = _bm.m_team[i];
 
-            if (charactor.CanInputUltimate && !charactor.IsInputCommand) {
+            if (charactor.m_bSkillEnable && !charactor.m_bPlayerActiveSkill) {
 
-              // Portrait buttons are indexed in the same order as _bm.Charactors.
-              _guardUltimateBtn = _panel.PlayerPortraitBtns[i];
+              // Portrait buttons are indexed in the same order as _bm.m_team.
+              _guardUltimateBtn = _panel.portraits[i];
               _IsGuardIng = true;
               ShowClickDialog(charactor.SeatId);
               return;
@@ -210,8 +211,8 @@ namespace Battle {
 
           // aliveCount is incremented for each dead character. The story ends when exactly
           // _endStepCount (4) of them are dead.
-          foreach (BattleCharactor c in _bm.Charactors) {
-            if (c.IsDead) aliveCount++;
+          foreach (BattleCharactor c in _bm.m_team) {
+            if (c.m_bDead) aliveCount++;
           }
 
           if (aliveCount == _endStepCount)
@@ -220,7 +221,7 @@ namespace Battle {
 
       } else {
 
-        if (_bm.BattleState != BattleStateType.BATTLING) {
+        if (_bm.battleState != BattleStateType.BATTLING) {
           return;
         }
 

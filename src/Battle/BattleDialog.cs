@@ -49,7 +49,7 @@ namespace Battle{
             {
                 List<CharactorData> handers = StaticData.ArenaCharactorData;
 
-                int id = data.CharacterID.Value;
+                int id = data.HeroId.Value;
 
                 foreach (CharactorData d in handers)
                 {
@@ -62,7 +62,7 @@ namespace Battle{
             }
             else
             {
-                if (data.CharacterID == 0 && data.CharacterID != null)
+                if (data.HeroId == 0 && data.HeroId != null)
                 {
                     isPlayer = true;
                 }
@@ -78,16 +78,16 @@ namespace Battle{
                 RightIcon.gameObject.SetActive(false);
                 BtnTitleRight.gameObject.SetActive(false);
 
-                if (data.CharacterID.Value != 0)
+                if (data.HeroId.Value != 0)
                 {
                     List<CharactorData> handers = StaticData.ArenaCharactorData;
 
                     foreach (CharactorData d in handers)
                     {
-                        if (d.Seat == data.CharacterID.Value)
+                        if (d.Seat == data.HeroId.Value)
                         {
-                            LeftIcon.mainTexture = TextureLoader.Instance.LoadBattleStory(d.HeadIcon);
-                            LeftName.text = d.Name;
+                            LeftIcon.mainTexture = TextureLoader.Instance.LoadBattleStory(d.smallModelPath);
+                            LeftName.text = d.showName;
                             break;
                         }
                     }
@@ -95,8 +95,8 @@ namespace Battle{
                 else if (LeftName.text == string.Empty)
                 {
                     CharactorData d = StaticData.ArenaCharactorData[BattleRandom.OtherRange(0, StaticData.ArenaCharactorData.Count)];
-                    LeftName.text = d.Name;
-                    LeftIcon.mainTexture = TextureLoader.Instance.LoadBattleStory(d.HeadIcon);
+                    LeftName.text = d.showName;
+                    LeftIcon.mainTexture = TextureLoader.Instance.LoadBattleStory(d.smallModelPath);
                 }
             }
             else
@@ -117,10 +117,10 @@ namespace Battle{
 
                     foreach (CharactorData d in handers)
                     {
-                        if (d.Seat == data.CharacterID.Value)
+                        if (d.Seat == data.HeroId.Value)
                         {
-                            RightIcon.mainTexture = TextureLoader.Instance.LoadBattleStory(d.HeadIcon);
-                            RightName.text = d.Name;
+                            RightIcon.mainTexture = TextureLoader.Instance.LoadBattleStory(d.smallModelPath);
+                            RightName.text = d.showName;
                             break;
                         }
                     }
@@ -137,7 +137,7 @@ namespace Battle{
             {
                 // This records the dialog as seen under a per-user key, built from the user id and
                 // the first entry's id.
-                string key = string.Concat("P", StaticData.USER_INFO.UserId, "CLS", DialogDatas[0].Id);
+                string key = string.Concat("P", StaticData.LoginUserInfo.playerId, "CLS", DialogDatas[0].CLSId);
                 PlayerPrefs.SetInt(key, 1);
 
                 DialogDatas.Clear();

@@ -31,8 +31,8 @@ namespace Battle {
       // TipClickKit is attached to the target itself. Clear destroys it via `target`, which is
       // moved to the target's position but is a different object.
       TipClickKit kit = trans.gameObject.AddComponent<TipClickKit>();
-      kit.ReceiveComponent = gameObject;
-      kit.FunctionName = "OnTargetClick";
+      kit.tipTrigger = gameObject;
+      kit.tipShow = "OnTargetClick";
       this.Handler = hander;
     }
 

@@ -38,7 +38,7 @@ namespace Battle{
             FalsePage.SetActive(false);
 
             // Passing true distinguishes a replay from a plain exit in BattleToUI.
-            ManagerController.Instance.BattleToUI(true);
+            ManagerController.i.BattleToUI(true);
 		}
 
 		/// <summary> 退出战斗 </summary>
@@ -46,7 +46,7 @@ namespace Battle{
 			SuccessPage.gameObject.SetActive(false);
             FalsePage.SetActive(false);
 
-            ManagerController.Instance.BattleToUI();
+            ManagerController.i.BattleToUI(false);
 
 			// This cancels the pending 5 s auto-exit, so a manual exit doesn't trigger a second
 			// BattleToUI.

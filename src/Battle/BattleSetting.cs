@@ -54,7 +54,7 @@ namespace Battle{
 			// sent to the server first.
 			bm.IsBattleWin=false;
 
-            if (bm.CopyType == CopyType.PVP && !StaticData.CURRENT_COPY.battleFlag)
+            if (bm.Type == CopyType.PVP && !StaticData.CURRENT_COPY.battleFlag)
     		{
                 CSArenaResult package = new CSArenaResult();
                 package.seed = StaticData.CURRENT_COPY.Seed;
@@ -83,7 +83,7 @@ namespace Battle{
             bm.ClearCharactors(CampType.BOTH);
             ObjectPoolManager.ClearAll();
             EventDelayManger.GetInstance().ClearAllEvent();
-            ManagerController.Instance.BattleToUI();
+            ManagerController.i.BattleToUI(false);
         }
 	}
 }

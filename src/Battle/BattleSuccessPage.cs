@@ -104,7 +104,7 @@ namespace Battle {
     private void Step0()
     {
         // The player's level is shown in the field named ExpValue.
-        ExpValue.text = StaticData.USER_INFO.Level.ToString();
+        ExpValue.text = StaticData.LoginUserInfo.localLevel.ToString();
 		MoneyValue.text = "+" + StaticData.CURRENT_COPY.silverCoin;
 		FameVale.text   = "+" + StaticData.CURRENT_COPY.honor;
 		InitEquips();	
@@ -117,7 +117,7 @@ namespace Battle {
     /// <summary> 经验说明 </summary>
     private void Step2(){
 
-      if (bm.CopyType == CopyType.WORLD_BOSS)
+      if (bm.Type == CopyType.WORLD_BOSS)
       {
           // World boss results show damage instead of hero experience, so the character list is
           // skipped.
@@ -180,7 +180,7 @@ namespace Battle {
 
 		/// <summary> 评级 </summary>
 		private void Step3() {
-			switch (bm.CopyType) {
+			switch (bm.Type) {
 				case CopyType.LEVEL:
 				case CopyType.ELITE:
                 case CopyType.CAVERN:
@@ -280,11 +280,11 @@ namespace Battle {
       LevelTip.SetActive(false);
 
       //是否再次播放入侵广州剧情的引导(1等级 29、30、31、32)
-      if (StaticData.USER_INFO.Level == 1 && StaticData.CURRENT_COPY.copyId >= 29 && StaticData.CURRENT_COPY.copyId <= 32) //是否首次播放入侵广州剧情
+      if (StaticData.LoginUserInfo.localLevel == 1 && StaticData.CURRENT_COPY.copyId >= 29 && StaticData.CURRENT_COPY.copyId <= 32) //是否首次播放入侵广州剧情
       {
-          if (PlayerPrefs.GetInt(StaticData.USER_INFO.UserId.ToString() + "FirstBattle", 0) == 0)
+          if (PlayerPrefs.GetInt(StaticData.LoginUserInfo.playerId.ToString() + "FirstBattle", 0) == 0)
           {
-              PlayerPrefs.SetInt(StaticData.USER_INFO.UserId.ToString() + "FirstBattle", 1);
+              PlayerPrefs.SetInt(StaticData.LoginUserInfo.playerId.ToString() + "FirstBattle", 1);
               SegueTip.SetActive(true);
           }
           else
@@ -374,7 +374,7 @@ namespace Battle {
       CurrentHP.text = currentHp.ToString();
       TotalHp.text = percentage.ToString("P03");
 
-      ProgressBar.progress = pValue;
+      ProgressBar.value = pValue;
       this.ProgressValue.text = pValue.ToString("P01");
   }
 }

@@ -146,8 +146,8 @@ namespace Battle
                     break;
                 case CopyType.LEVEL:
                 case CopyType.ELITE:
-                    if ((StaticData.chapterGameData.role_level >= StaticData.AUTO_MIN_LEVEL) 
-                        && (PlayerPrefs.GetInt("P" + StaticData.chapterGameData.role_id + "autoBtn", 1) > 0) 
+                    if ((StaticData.LoginUserInfo.localLevel >= StaticData.AUTO_MIN_LEVEL) 
+                        && (PlayerPrefs.GetInt("P" + StaticData.LoginUserInfo.playerId + "autoBtn", 1) > 0) 
                         && (skipAudoBtn != null))
                     {
                         skipAudoBtn.SetActive(true);
@@ -325,12 +325,12 @@ namespace Battle
 
             // A per-player count with default 2 limits the forward-button guidance. At role level
             // 8 or above the count is zeroed instead of showing the tip.
-            forwardCount = PlayerPrefs.GetInt("P" + StaticData.chapterGameData.role_id + "forwardBtn", 2);
+            forwardCount = PlayerPrefs.GetInt("P" + StaticData.LoginUserInfo.playerId + "forwardBtn", 2);
             if (forwardCount > 0)
             {
-                if(StaticData.chapterGameData.role_level >= 8)
+                if(StaticData.LoginUserInfo.localLevel >= 8)
                 {
-                    PlayerPrefs.SetInt("P" + StaticData.chapterGameData.role_id + "forwardBtn", 0);
+                    PlayerPrefs.SetInt("P" + StaticData.LoginUserInfo.playerId + "forwardBtn", 0);
                 }
                 else
                 {
@@ -341,7 +341,7 @@ namespace Battle
 
         public void TipForwardClick()
         {
-            PlayerPrefs.SetInt("P" + StaticData.chapterGameData.role_id + "forwardBtn", --forwardCount);
+            PlayerPrefs.SetInt("P" + StaticData.LoginUserInfo.playerId + "forwardBtn", --forwardCount);
         }
 
         /// <summary>

@@ -289,7 +289,7 @@ namespace Battle
             {
                 this.skillLevels[i] = _uiHero.skills[i].Level;
                 // The indexer throws KeyNotFoundException when skillId is not in the cache.
-                skills[i] = BattleDataCache.SkillDataDict[_uiHero.skills[i].skillId];
+                skills[i] = BattleDataCache.skillData[_uiHero.skills[i].skillId];
             }
 
             this.useBigModel = _uiHero.IsNew;
@@ -319,5 +319,13 @@ namespace Battle
             }
             this.skills[_skill.index] = _skill;
         }
+
+        // Hired from another player; fallen in the last battle; the seat in its team.
+        public bool isEmploy;
+        public bool IsDead { get; set; }
+        public int Seat;
+        // Experience into its level, and what the level needs.
+        public int exp;
+        public int needExp;
     }
 }

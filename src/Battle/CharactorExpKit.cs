@@ -23,7 +23,7 @@ namespace Battle
             this.data = data;
             icon.Init(data);
             icon.SetEmployFlag(data.isEmploy);
-            topLv = StaticData.chapterGameData.global_top_level;
+            topLv = StaticData.LoginUserInfo.localLevelMax;
             currentLv = data.level;
             lvLabel.text = currentLv.ToString();
             AddExp(exp);

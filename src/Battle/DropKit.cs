@@ -84,23 +84,23 @@ namespace Battle
 
             // Soul stones and other items use different icon sprites. Exactly one of the two is
             // left visible.
-            if(m_equip.EquipType == EquipmentType.SOUL_STONE)
+            if(m_equip.type == EquipmentType.SOUL_STONE)
             {
                 stone_icon.gameObject.SetActive(true);
-                stone_icon.spriteName = this.m_equip.Icon;
+                stone_icon.spriteName = this.m_equip.icon;
 
                 none_stone_icon.gameObject.SetActive(false);
             }
             else
             {
                 stone_icon.gameObject.SetActive(false);
-                none_stone_icon.spriteName = this.m_equip.Icon;
+                none_stone_icon.spriteName = this.m_equip.icon;
                 none_stone_icon.gameObject.SetActive(true);
             }
 
             
 
-            festone_icon.spriteName = this.m_equip.Bg;
+            festone_icon.spriteName = this.m_equip.FrameSprite;
             normalBG.SetActive(true);
             flyBG.SetActive(false);
 

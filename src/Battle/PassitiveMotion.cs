@@ -18,7 +18,7 @@ namespace Battle
         public bool PlayMotion(PassitiveMotionType type, bool isReverse)
         {
             // enabled doubles as the busy flag, so a new motion is refused while one is running.
-            if (type == PassitiveMotionType.None || this.enabled) return false;
+            if (type == PassitiveMotionType.NONE || this.enabled) return false;
             // None is not backed by an entry, so each other type's data sits at its enum value
             // minus one.
             motion = motionDatas[(int)type - 1];

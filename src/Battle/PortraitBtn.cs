@@ -79,8 +79,8 @@ namespace Battle
         {
             m_char = bcData;
             portrait.Init(bcData.m_char);
-            hpBar.Init(bcData.m_curHp, bcData.HPMax);
-            fsBar.Init(bcData.m_curUtValue, bcData.UT_MAX);
+            hpBar.Init(bcData.currentHp, bcData.totalHp);
+            fsBar.Init(bcData.m_curUtValue, BattleCharactor.UT_MAX);
 
             //解锁界面隐藏
             lockMc.gameObject.SetActive(false);
@@ -102,9 +102,9 @@ namespace Battle
 
                 // In auto play, and in PVP, world boss and WULIN battles, the portrait stays
                 // unclickable even when the ultimate is ready.
-                if(!StaticData.isAuto && StaticData.battleInfo.game_type != CopyType.PVP
-                    && StaticData.battleInfo.game_type != CopyType.WORLD_BOSS
-                    && StaticData.battleInfo.game_type != CopyType.WULIN)
+                if(!StaticData.isAuto && StaticData.CURRENT_COPY.copyType != CopyType.PVP
+                    && StaticData.CURRENT_COPY.copyType != CopyType.WORLD_BOSS
+                    && StaticData.CURRENT_COPY.copyType != CopyType.WULIN)
                 {
                     collider.enabled = true;
                 }
@@ -112,13 +112,13 @@ namespace Battle
                 //播放解锁动画
                 if(!m_bClick)
                 {
-                    if (AudioManager.Instance.gameMusic)
+                    if (AudioManager.Instance.Enable)
                     {
                         AudioSource.PlayClipAtPoint(lockAudio, Vector3.zero);
                     }
 
                     lockMc.gameObject.SetActive(true);
-                    lockMc.mc.gotoAndPlay(0);
+                    lockMc.movieClip.gotoAndPlay(0);
                     // Hides the unlock animation after 0.6666667 s, which appears to be its
                     // playing length.
                     Invoke("TriggerDisable", 0.6666667f);
@@ -166,7 +166,7 @@ namespace Battle
             overMc.gameObject.SetActive(true);
             // Clicking marks the skill as player-activated. That makes CheckSkillEnable report not
             // clickable on the next frame, which disables the collider.
-            overMc.mc.gotoAndPlay(0);
+            overMc.movieClip.gotoAndPlay(0);
             // Hides the glow after 0.8666667 s.
             Invoke("OverDisable", 0.8666667f);
         }
@@ -194,7 +194,7 @@ namespace Battle
         private void ChangeSlideBar()
         {
             fsBar.SetValue(m_char.m_curUtValue);
-            hpBar.SetValue(m_char.m_curHp);
+            hpBar.SetValue(m_char.currentHp);
 
 
             //m_char.m_bDead确认死亡状态

@@ -36,7 +36,7 @@ namespace Battle
         {
             bool isPvpBool = false;
             // These modes force auto play and disable portrait clicks.
-            if (StaticData.battleInfo.game_type == CopyType.PVP || StaticData.battleInfo.game_type == CopyType.WORLD_BOSS || StaticData.battleInfo.game_type == CopyType.WULIN)
+            if (StaticData.CURRENT_COPY.copyType == CopyType.PVP || StaticData.CURRENT_COPY.copyType == CopyType.WORLD_BOSS || StaticData.CURRENT_COPY.copyType == CopyType.WULIN)
             {
                 isPvpBool = true;
             }
@@ -69,13 +69,13 @@ namespace Battle
         //开启强制使用大招功能
         public void OnEnable()
         {
-            if (StaticData.chapterGameData.role_level >= 20)
+            if (StaticData.LoginUserInfo.localLevel >= 20)
             {
-                PlayerPrefs.SetInt("P" + StaticData.chapterGameData.role_id + "Ultimate", 0);
+                PlayerPrefs.SetInt("P" + StaticData.LoginUserInfo.playerId + "Ultimate", 0);
                 return;
             }
 
-            int count = PlayerPrefs.GetInt("P" + StaticData.chapterGameData.role_id + "Ultimate", 4);
+            int count = PlayerPrefs.GetInt("P" + StaticData.LoginUserInfo.playerId + "Ultimate", 4);
             if (count <= 0)
             {
                 return;
@@ -145,9 +145,9 @@ namespace Battle
 
             // The first time auto is switched on, the per-player "autoBtn" prompt is marked used
             // and its button destroyed.
-            if (auto && PlayerPrefs.GetInt("P" + StaticData.chapterGameData.role_id + "autoBtn", 1) > 0)
+            if (auto && PlayerPrefs.GetInt("P" + StaticData.LoginUserInfo.playerId + "autoBtn", 1) > 0)
             {
-                PlayerPrefs.SetInt("P" + StaticData.chapterGameData.role_id + "autoBtn", 0);
+                PlayerPrefs.SetInt("P" + StaticData.LoginUserInfo.playerId + "autoBtn", 0);
                 Destroy(BattleUIObj.GetInstance().skipAudoBtn);
             }
 

@@ -23,23 +23,23 @@ namespace Battle
 
             // Only one of the two icon sprites is visible, based on whether the item is a soul
             // stone.
-            if (m_equip.EquipType == EquipmentType.SOUL_STONE)
+            if (m_equip.type == EquipmentType.SOUL_STONE)
             {
                 soul_stone_icon.gameObject.SetActive(true);
-                soul_stone_icon.spriteName = this.m_equip.Icon;
+                soul_stone_icon.spriteName = this.m_equip.icon;
 
                 pet_frament.gameObject.SetActive(false);
             }
             else
             {
                 soul_stone_icon.gameObject.SetActive(false);
-                pet_frament.spriteName = this.m_equip.Icon;
+                pet_frament.spriteName = this.m_equip.icon;
                 pet_frament.gameObject.SetActive(true);
             }
 
 
 
-            pet_equip_icon.spriteName = this.m_equip.Bg;
+            pet_equip_icon.spriteName = this.m_equip.FrameSprite;
             num.text = dropNum.ToString();
         }
 

@@ -37,7 +37,7 @@ namespace Battle
 
             // Must read the same key and default (4) that PortraitPanel.OnEnable checks before
             // adding this component.
-            totalUseCount = PlayerPrefs.GetInt("P" + StaticData.chapterGameData.role_id + "Ultimate", 4);
+            totalUseCount = PlayerPrefs.GetInt("P" + StaticData.LoginUserInfo.playerId + "Ultimate", 4);
 
             panel = gameObject.GetComponent<PortraitPanel>();
         }
@@ -98,7 +98,7 @@ namespace Battle
         {
             // Decrements then saves. Once the count reaches 0, OnEnable stops adding this
             // component.
-            PlayerPrefs.SetInt("P" + StaticData.chapterGameData.role_id + "Ultimate", --totalUseCount);
+            PlayerPrefs.SetInt("P" + StaticData.LoginUserInfo.playerId + "Ultimate", --totalUseCount);
 
             m_state = UTState.HIDING;
 

@@ -17,8 +17,8 @@ namespace UI
 
         public virtual void InitItem(int id)
         {
-            // The id must be a key of StaticData.EquipmentList.
-            info = StaticData.EquipmentList[id];
+            // The id must be a key of StaticData.Goods.
+            info = StaticData.Goods[id];
 
             // Soul stones hide the main icon, and other items hide the soul icon; the visible one
             // is never re-enabled here.

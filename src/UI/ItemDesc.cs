@@ -22,23 +22,23 @@ namespace UI
 
             // Shows exactly one of the soul or main icon each time, so a reused popup switches
             // correctly between item kinds.
-            if (info.style == EquipmentType.SOUL_STONE)
+            if (info.type == EquipmentType.SOUL_STONE)
             {
-                i_icon.spriteName = info.i_icon;
-                m_soulIcon.spriteName = info.s_icon;
+                i_icon.spriteName = info.FrameSprite;
+                m_soulIcon.spriteName = info.icon;
                 m_soulIcon.gameObject.SetActive(true);
                 m_icon.gameObject.SetActive(false);
             }
             else
             {
-                Init(info.i_icon, info.s_icon);
+                Init(info.FrameSprite, info.icon);
                 m_icon.gameObject.SetActive(true);
                 m_soulIcon.gameObject.SetActive(false);
             }
 
             // 设置物理显示
             
-            lblDesc.text = info.desc;
+            lblDesc.text = info.Info;
             lblDamageValue.text = info.GetTurpitude.ToString();
 
             lblMagicDamageValue.text = info.GetAntichrist.ToString();

@@ -26,5 +26,22 @@ namespace UI
             frame.spriteName = "UI_hero_kuang_" + info.rarity;
             suiNum.SetActive(info.isShowSuiNum);
         }
+
+        public GameObject employFlag;     //雇佣标记
+
+        /// <summary>
+        /// Shows a fighter's head (its model's sprite) and the frame of its quality.
+        /// </summary>
+        public void Init(Battle.CharactorData data)
+        {
+            headIcon.spriteName = data.smallModelPath;
+            frame.spriteName = "UI_hero_kuang_" + data.quality;
+            suiNum.SetActive(false);
+        }
+
+        public void SetEmployFlag(bool isEmploy)
+        {
+            employFlag.SetActive(isEmploy);
+        }
     }
 }

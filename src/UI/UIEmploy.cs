@@ -1098,6 +1098,46 @@ namespace UI
                 sellGoods.Clear();
             }
         }
+
+        /// <summary>
+        /// The physical and the magic attack the goods gives (Dict_Goods_Prop, props ATK and MAG_ATK).
+        /// </summary>
+        public int GetTurpitude { get { return (int)PropValue("ATK"); } }
+        public int GetAntichrist { get { return (int)PropValue("MAG_ATK"); } }
+
+        /// <summary>
+        /// What else the goods gives, as "name +value" lines.
+        /// </summary>
+        public string skill_Name
+        {
+            get
+            {
+                List<string> lines = new List<string>();
+                foreach (Com.Cyvenex.H1.DbModel.DictGoodsProp prop in Com.Cyvenex.H1.Dao.DictGoodsPropDao.GetList(string.Empty, string.Empty))
+                {
+                    Com.Cyvenex.H1.DbModel.DictProp dictProp = Com.Cyvenex.H1.Dao.DictPropDao.GetModel(prop.PropId);
+                    if (prop.GoodsId == id && dictProp != null && dictProp.StaticName != "ATK" && dictProp.StaticName != "MAG_ATK")
+                    {
+                        lines.Add(dictProp.PropName + " +" + prop.ValNum);
+                    }
+                }
+                return string.Join("\n", lines);
+            }
+        }
+
+        private double PropValue(string staticName)
+        {
+            double sum = 0;
+            foreach (Com.Cyvenex.H1.DbModel.DictGoodsProp prop in Com.Cyvenex.H1.Dao.DictGoodsPropDao.GetList(string.Empty, string.Empty))
+            {
+                Com.Cyvenex.H1.DbModel.DictProp dictProp = Com.Cyvenex.H1.Dao.DictPropDao.GetModel(prop.PropId);
+                if (prop.GoodsId == id && dictProp != null && dictProp.StaticName == staticName)
+                {
+                    sum += prop.ValNum;
+                }
+            }
+            return sum;
+        }
     }
 
     public class HeroAttr

@@ -36,13 +36,14 @@ namespace UI
         /// <summary>
         /// Skill levels by skill id (HSId).
         /// </summary>
-        private Dictionary<int, int> skills = new Dictionary<int, int>();
+        private Dictionary<int, int> skillLevels = new Dictionary<int, int>();
 
         public UIHero(DictHero dictHero)
         {
             heroId = dictHero.HeroId;
             prefabID = dictHero.ResourceName;
             Star = dictHero.DefaultStarId;
+            dict = dictHero;
         }
 
         /// <summary>
@@ -84,7 +85,7 @@ namespace UI
 
         public void SetSkill(InstHeroSkill skill)
         {
-            skills[skill.HSId] = skill.HSLevel;
+            skillLevels[skill.HSId] = skill.HSLevel;
         }
 
         /// <summary>
@@ -103,5 +104,122 @@ namespace UI
                 }
             }
         }
-    }
+    
+        private DictHero dict;
+
+        public int Id { get { return heroId; } }
+        public string HeroName { get { return dict.HeroName; } }
+        public string ShowName { get { return dict.HeroName; } }
+        public string ModelPath { get { return prefabID; } }
+        public AttributeType AtkType { get { return (AttributeType)dict.TypeClassId; } }
+        public PositionType PositionType { get { return (PositionType)dict.BattlePos; } }
+        public bool IsWarrior { get { return dict.CareerId == 1; } }
+        public int HeroType { get { return dict.CareerId; } }
+        public int Color { get { return Quality; } }
+        public int RankLevel { get { return Quality; } }
+        public int StarLevel { get { return Star; } }
+        // A hired hero fights as its owner's assistant.
+        public bool IsAssistant { get { return IsEmploy; } }
+        public long AssistantId { get { return OwnerPId; } }
+
+        /// <summary>
+        /// Base figures: the hero's own (Dict_Hero) at its level, strength, agility and intelligence
+        /// growing by its star's rates (Dict_Hero_Star) each level above the first.
+        /// </summary>
+        public float Health { get { return dict.DefaultHP; } }
+        public float Strength { get { return dict.DefaultSTR + (float)StarRow().GrowUpSTR * (Level - 1); } }
+        public float Intelligence { get { return dict.DefaultINT + (float)StarRow().GrowUpINT * (Level - 1); } }
+        public float Attack { get { return dict.DefaultPhyATK + (float)StarRow().GrowUpAGI * (Level - 1); } }
+        public float PhysicalDefense { get { return dict.DefaultPhyDEF; } }
+        public float MagicDefense { get { return dict.DefaultMagDEF; } }
+        public float CritRate { get { return (float)dict.DefaultPhyCrit; } }
+        public float Speed { get { return (float)(dict.Speed ?? 0); } }
+        // Figures Dict_Hero has no column for: the hero's records bring them.
+        public float CritDamage, HealthRecovery, Hit, Dodge, DamageReduction, SkillCDReduce, ReflectDamage,
+            Penetration, PenetrationRate, MultiDamage, MultiImpact, Block, CritHealCount, HurtActionRate;
+        public bool IsNew;
+        public bool IsGeneral;
+        public long GeneralTime;
+
+        // What the worn equipment adds (Dict_Goods_Prop, by the property's static name in Dict_Prop).
+        public float EquipHealth { get { return EquipProp("HP"); } }
+        public float EquipStrength { get { return EquipProp("STR"); } }
+        public float EquipIntelligence { get { return EquipProp("INT"); } }
+        public float EquipAttack { get { return EquipProp("ATK"); } }
+        public float EquipPhysicalDefense { get { return EquipProp("PHY_DEF"); } }
+        public float EquipMagicDefense { get { return EquipProp("MAG_DEF"); } }
+        public float EquipCritDamage { get { return EquipProp("CRIT_DAMAGE"); } }
+        public float EquipHealthRecovery { get { return EquipProp("HP_RECOVERY"); } }
+        public float EquipCritRate { get { return EquipProp("CRIT_RATE"); } }
+        public float EquipHit { get { return EquipProp("HIT"); } }
+        public float EquipDodge { get { return EquipProp("DODGE"); } }
+        public float EquipDamageReduction { get { return EquipProp("DAMAGE_REDUCTION"); } }
+        public float EquipSpeed { get { return EquipProp("SPEED"); } }
+        public float EquipSkillCDReduce { get { return EquipProp("SKILL_CD_REDUCE"); } }
+        public float EquipPenetration { get { return EquipProp("PENETRATION"); } }
+        public float EquipPenetrationRate { get { return EquipProp("PENETRATION_RATE"); } }
+        public float EquipMultiDamage { get { return EquipProp("MULTI_DAMAGE"); } }
+        public float EquipMultiImpact { get { return EquipProp("MULTI_IMPACT"); } }
+
+        private DictHeroStar StarRow()
+        {
+            foreach (DictHeroStar row in DictHeroStarDao.GetList(string.Empty, string.Empty))
+            {
+                if (row.HeroId == heroId && row.StarId == Star) return row;
+            }
+            return new DictHeroStar();
+        }
+
+        private float EquipProp(string staticName)
+        {
+            float sum = 0;
+            foreach (InstHeroEquip equip in equips.Values)
+            {
+                foreach (DictGoodsProp prop in DictGoodsPropDao.GetList(string.Empty, string.Empty))
+                {
+                    DictProp dictProp = DictPropDao.GetModel(prop.PropId);
+                    if (prop.GoodsId == equip.GoodsId && dictProp != null && dictProp.StaticName == staticName)
+                    {
+                        sum += (float)prop.ValNum;
+                    }
+                }
+            }
+            return sum;
+        }
+
+        /// <summary>
+        /// The hero's skills in their order (Dict_Hero_Skill by SkillSeq), each at the level the player
+        /// has raised it to (1 if never), in use once the hero's level has reached the skill's.
+        /// </summary>
+        public UIHeroSkill[] skills
+        {
+            get
+            {
+                List<DictHeroSkill> rows = DictHeroSkillBlo.GetAll(heroId.ToString());
+                rows.Sort((a, b) => a.SkillSeq.CompareTo(b.SkillSeq));
+                UIHeroSkill[] result = new UIHeroSkill[rows.Count];
+                for (int i = 0; i < rows.Count; i++)
+                {
+                    int level;
+                    result[i] = new UIHeroSkill();
+                    result[i].skillId = rows[i].HSId;
+                    result[i].Level = skillLevels.TryGetValue(rows[i].HSId, out level) ? level : 1;
+                    result[i].IsUse = rows[i].LessThanHeroLevel <= Level;
+                }
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// The experience a hero needs to rise from the level (Dict_Level); 0 past the table.
+        /// </summary>
+        public static int GetLevelUpExp(int level)
+        {
+            foreach (DictLevel row in DictLevelDao.GetList(string.Empty, string.Empty))
+            {
+                if (row.LevelNum == level + 1) return row.LevelExp;
+            }
+            return 0;
+        }
+}
 }

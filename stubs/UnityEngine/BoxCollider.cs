@@ -2,7 +2,7 @@
 // touch; only its shape is kept here.
 namespace UnityEngine
 {
-    public class BoxCollider : Component
+    public class BoxCollider : Collider
     {
         public Vector3 center;
         public Vector3 size;

@@ -21,6 +21,8 @@ namespace UnityEngine
             set { gameObject.tag = value; }
         }
 
+        public Animation animation { get { return GetComponent<Animation>(); } }
+
         public Component GetComponent(Type type)
         {
             return gameObject.GetComponent(type);

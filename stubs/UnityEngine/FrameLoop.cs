@@ -27,8 +27,8 @@ namespace UnityEngine
         /// <summary>Runs one frame of deltaTime seconds.</summary>
         public static void Step(float deltaTime)
         {
-            Time.deltaTime = deltaTime;
-            Time.time += deltaTime;
+            Time.deltaTime = deltaTime * Time.timeScale;
+            Time.time += Time.deltaTime;
             Time.realtimeSinceStartup += deltaTime;
             foreach (Component c in live.ToArray())
             {
@@ -186,6 +186,11 @@ namespace UnityEngine
         internal static void AddInvoke(MonoBehaviour target, string method, float time, float repeat)
         {
             invokes.Add(new Invocation { target = target, method = method, at = Time.time + time, repeat = repeat });
+        }
+
+        internal static void CancelInvoke(MonoBehaviour target)
+        {
+            invokes.RemoveAll(i => ReferenceEquals(i.target, target));
         }
 
         private static void RunInvokes()

@@ -16,6 +16,10 @@ namespace UnityEngine
         public int layer { get; set; }
         public Transform transform { get; private set; }
 
+        // The legacy shortcuts to the object's collider and animation components.
+        public Collider collider { get { return GetComponent<Collider>(); } }
+        public Animation animation { get { return GetComponent<Animation>(); } }
+
         public GameObject() : this("New Game Object")
         {
         }
@@ -79,6 +83,13 @@ namespace UnityEngine
 
         public Component AddComponent(Type type)
         {
+            foreach (RequireComponent req in type.GetCustomAttributes(typeof(RequireComponent), true))
+            {
+                if (GetComponent(req.m_Type0) == null)
+                {
+                    AddComponent(req.m_Type0);
+                }
+            }
             Component comp = (Component)Activator.CreateInstance(type);
             Attach(comp);
             FrameLoop.Added(comp);

@@ -5,5 +5,6 @@ namespace UnityEngine
     {
         public int renderQueue { get; set; }
         public Texture mainTexture;
+        public Color color = Color.white;
     }
 }

@@ -15,6 +15,11 @@ namespace UnityEngine
             FrameLoop.AddInvoke(this, methodName, time, repeatRate);
         }
 
+        public void CancelInvoke()
+        {
+            FrameLoop.CancelInvoke(this);
+        }
+
         public Coroutine StartCoroutine(IEnumerator routine)
         {
             return FrameLoop.StartCoroutine(this, routine);

@@ -4,5 +4,6 @@ namespace UnityEngine
     public class Renderer : Component
     {
         public Material[] sharedMaterials { get; set; } = new Material[0];
+        public Material material { get; set; } = new Material();
     }
 }

@@ -59,6 +59,11 @@ namespace UnityEngine
             set { localEulerAngles = value; }
         }
 
+        public Vector3 InverseTransformPoint(Vector3 point)
+        {
+            return point - position;
+        }
+
         public void SetParent(Transform newParent)
         {
             SetParent(newParent, true);

@@ -171,6 +171,12 @@ namespace UnityEngine
         public static float Clamp01(float v) { return Clamp(v, 0f, 1f); }
         public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
         public static int FloorToInt(float f) { return (int)Math.Floor(f); }
+        public static float Floor(float f) { return (float)Math.Floor(f); }
+        public static float Sin(float f) { return (float)Math.Sin(f); }
+        public static float MoveTowards(float current, float target, float maxDelta)
+        {
+            return Math.Abs(target - current) <= maxDelta ? target : current + Math.Sign(target - current) * maxDelta;
+        }
         public static int RoundToInt(float f) { return (int)Math.Round(f); }
 
         public static float PingPong(float t, float length)

@@ -246,3 +246,32 @@ public class TweenRotation : UITweener
         transform.localRotation = Quaternion.Euler(from * (1f - factor) + to * factor);
     }
 }
+
+public class TweenColor : UITweener
+{
+    public Color from = Color.white;
+    public Color to = Color.white;
+
+    /// <summary>The colour of the widget on the same object.</summary>
+    public Color value
+    {
+        get
+        {
+            UIWidget widget = GetComponent<UIWidget>();
+            return widget != null ? widget.color : Color.white;
+        }
+        set
+        {
+            UIWidget widget = GetComponent<UIWidget>();
+            if (widget != null)
+            {
+                widget.color = value;
+            }
+        }
+    }
+
+    protected override void OnUpdate(float factor, bool isFinished)
+    {
+        value = Color.Lerp(from, to, factor);
+    }
+}

@@ -20,6 +20,11 @@ public class UIWidget : MonoBehaviour
         width = w;
         height = h;
     }
+
+    /// <summary>Sizes the widget to its picture; a sprite's atlas holds no art, so a sprite keeps its size.</summary>
+    public virtual void MakePixelPerfect()
+    {
+    }
 }
 
 public class UILabel : UIWidget
@@ -36,6 +41,14 @@ public class UISprite : UIWidget
 public class UITexture : UIWidget
 {
     public Texture mainTexture;
+
+    public override void MakePixelPerfect()
+    {
+        if (mainTexture != null)
+        {
+            SetDimensions(mainTexture.width, mainTexture.height);
+        }
+    }
 }
 
 /// <summary>The sprite atlas a sprite's name refers to; no art is held.</summary>

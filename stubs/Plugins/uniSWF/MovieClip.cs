@@ -37,5 +37,15 @@ namespace pumpkin.display
 			currentFrame = frame;
 			isPlaying = false;
 		}
+
+		public void stop()
+		{
+			isPlaying = false;
+		}
+
+		public void play()
+		{
+			isPlaying = true;
+		}
 	}
 }

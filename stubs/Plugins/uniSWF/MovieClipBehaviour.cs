@@ -6,6 +6,11 @@ public class MovieClipBehaviour : MonoBehaviour
 {
 	public MovieClip movieClip;
 	public bool autoPlay;
+	// Whether the clip's swf is let go when the object goes; where the clip is drawn from.
+	public bool autoUnload;
+	public Vector2 offset;
+	// The stage the behaviour shows its clips on.
+	public DisplayObjectContainer fi = new DisplayObjectContainer();
 
 	/// <summary>Loads the symbol "path/file.swf:symbol" as this object's clip.</summary>
 	public void loadMovieClip(string linkage)
