@@ -135,3 +135,46 @@ INSERT INTO Dict_Gold_Finger VALUES (1, 1, 0, 1.0), (2, 2, 10, 1.5), (3, 3, 20, 
 -- Modules by DictModuleEnum value: shown from level 1, open from the level given
 INSERT INTO Dict_Module VALUES (0, 'Arena', 1, 3, 0, 0, 'ARENA'), (1, 'Lottery', 1, 1, 0, 0, 'LOTTERY'), (2, 'Copy', 1, 1, 0, 0, 'COPY'), (3, 'Mail', 1, 1, 0, 0, 'MAIL'), (4, 'Time copy', 1, 8, 0, 0, 'TIME_COPY'), (5, 'Shop', 1, 1, 0, 0, 'SHOP_LEVEL1'), (6, 'Hero copy', 1, 10, 0, 0, 'HERO_COPY'), (7, 'Enchant', 1, 12, 0, 0, 'ENCHANT'), (8, 'Expedition', 1, 15, 0, 0, 'LONG_COPY'), (9, 'Guild', 1, 18, 0, 0, 'GROUP'), (10, 'Mine', 1, 5, 0, 0, 'MINE'), (11, 'Shop II', 1, 20, 0, 0, 'SHOP_LEVEL2'), (12, 'Shop III', 1, 30, 0, 0, 'SHOP_LEVEL3'), (13, 'Sign in', 1, 1, 0, 0, 'SIGN'), (14, 'Recharge', 1, 1, 0, 0, 'RECHARGE'), (21, 'World boss', 1, 25, 0, 0, 'WB'), (22, 'Martial meet', 1, 28, 0, 0, 'WLDH');
 INSERT INTO Dict_Module_Cooling VALUES (0, 'PVP', 600, 10, 'PVP');
+
+-- Battle: the heroes' star growth, skills (slot 0 the ultimate), their releases, what they hand out, how they
+-- pick targets, projectiles and buffers; the guard copy (1) and a chapter copy (101) of two waves with their enemies
+INSERT INTO Dict_Hero_Star VALUES (1, 1, 1, 2.0, 1.5, 0.5), (2, 1, 2, 0.5, 1.0, 2.0), (3, 1, 90, 0.5, 0.5, 0.5);
+INSERT INTO Dict_Hero_Skill VALUES
+	(101, 0, 1, 'Blade Storm', 'Strikes all nearby foes', 0, 0.8, 0.3, 0, 0, 0, 0, 200, 'skill', 1, 0, 0, 1, 0, 0, 0, 0, 1, '', '', ''),
+	(102, 0, 1, 'Slash', 'A sword cut', 1, 0.6, 0.2, 1.0, 0, 0, 0, 150, 'attack', 1, 0, 0, 1, 0, 0, 0, 1, 0, '', '', ''),
+	(201, 2, 2, 'Thunder', 'A bolt that bursts on the foes', 0, 0.8, 0.3, 0, 0, 0, 0, 500, 'skill', 1, 0, 0, 1, 0, 0, 0, 0, 1, '', '', ''),
+	(202, 1, 2, 'Spark', 'A spark at one foe', 1, 0.6, 0.2, 1.2, 0, 0, 0, 450, 'attack', 1, 0, 0, 1, 0, 0, 0, 1, 0, '', '', ''),
+	(901, 0, 90, 'Frenzy', 'A wild blow', 0, 0.8, 0.3, 0, 0, 0, 0, 150, 'skill', 1, 0, 0, 1, 0, 0, 0, 0, 1, '', '', ''),
+	(902, 0, 90, 'Club', 'A club hit', 1, 0.6, 0.2, 1.5, 0, 0, 0, 120, 'attack', 1, 0, 0, 1, 0, 0, 0, 1, 0, '', '', '');
+INSERT INTO Dict_Hero_Skill_Release VALUES
+	(1011, 101, 0.3, 1, 0, 0, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', ''),
+	(1021, 102, 0.2, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', ''),
+	(2011, 201, 0.3, 1, 0, 0, 0, 0, 0, 0, 0, 1.0, 0, 0, 150, 0, '', ''),
+	(2021, 202, 0.2, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', ''),
+	(9011, 901, 0.3, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', ''),
+	(9021, 902, 0.2, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', '');
+INSERT INTO Dict_Hero_Skill_Export VALUES
+	(1, 101, 1, 1, 1011, 1, 80, 20, 'VALUE'), (2, 102, 1, 2, 1021, 1, 20, 5, 'VALUE'),
+	(3, 201, 1, 3, 2011, 2, 100, 25, 'VALUE'), (4, 202, 1, 4, 2021, 2, 25, 5, 'VALUE'),
+	(5, 901, 1, 5, 9011, 1, 40, 10, 'VALUE'), (6, 902, 1, 6, 9021, 1, 10, 4, 'VALUE');
+INSERT INTO Dict_Hero_Skill_Exprot_Transform VALUES
+	(1, 1, 3, 1.0, 0), (2, 2, 3, 0.5, 0), (3, 3, 1, 2.0, 0), (4, 4, 1, 1.0, 0), (5, 5, 3, 1.0, 0), (6, 6, 3, 0.5, 0);
+INSERT INTO Dict_Hero_Skill_Select_Target VALUES
+	(1, 1011, 1, 7, 5, 'VALUE', 1, 5), (2, 1021, 1, 0, 1, 'VALUE', 1, 1), (3, 2011, 1, 0, 1, 'VALUE', 1, 1),
+	(4, 2021, 1, 0, 1, 'VALUE', 1, 1), (5, 9011, 1, 0, 1, 'VALUE', 1, 1), (6, 9021, 1, 0, 1, 'VALUE', 1, 1);
+INSERT INTO Dict_Hero_Skill_Projectile VALUES
+	(1, 800, 30, 1, NULL, NULL, 0, 0, 1, 1, 2011, 0), (2, 900, 30, 1, NULL, NULL, 0, 0, 0, 0, 2021, 0);
+INSERT INTO Dict_Hero_Skill_Buff VALUES (1, 201, 0, 1, 3.0, 0.5, 0, 0, 2011, 1, '');
+INSERT INTO Dict_Hero_Skill_Buff_Factor VALUES (1, 1, 6, -10, -2, 'VALUE');
+INSERT INTO Dict_Copy VALUES
+	(1, 'Guard of the town', 0, 0, 0, 0, 'The town under attack', 0, 0, 0, 0, 0, 'copy_guard', 0, 0),
+	(101, 'Vale Gate', 1, 6, 10, 60, 'Goblins at the gate', 0, 1, 120, 100, 200, 'copy_gate', 0, 0);
+INSERT INTO Dict_Copy_Lev VALUES (11, 1, 90, 1, 'bg_town'), (1011, 101, 90, 1, 'bg_vale'), (1012, 101, 90, 2, 'bg_vale');
+INSERT INTO Dict_Copy_Enemy VALUES
+	(1, 11, 90, 1, 1, 2, 0, 1, 0, 0), (2, 11, 90, 1, 1, 2, 0, 2, 0, 0),
+	(11, 1011, 90, 1, 1, 1, 0, 1, 10, 0), (12, 1011, 90, 1, 1, 1, 0, 2, 10, 0), (13, 1012, 90, 1, 1, 3, 1, 1, 30, 0);
+INSERT INTO Dict_Copy_Enemy_Skill_Level VALUES (1, 13, 901, 2), (2, 13, 902, 2);
+INSERT INTO Dict_Copy_Level_Story VALUES
+	(1, 11, 0, 'The town is under attack! Hold the gate.', 1), (2, 11, 1, 'Leave them to me.', 2),
+	(3, 11, 0, 'Ares is ready: touch his portrait.', 3), (4, 11, 1, 'Lyra is ready: touch her portrait.', 4),
+	(5, 11, 2, 'Again!', 5), (6, 11, 3, 'Once more!', 6), (7, 11, 0, 'The town is safe. Welcome, commander.', 7);

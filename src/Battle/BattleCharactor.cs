@@ -164,8 +164,8 @@ namespace Battle
 
         /// <summary>
         /// Takes an hp change. A hit (negative change of a physical or magic attack) may miss on
-        /// the target's dodge against the source's hit, may be critical on the source's crit
-        /// rate (times 1.5 plus its crit damage), is raised by the source's ATTACK passives and
+        /// the target's dodge against the source's hit (in percent), may be critical on the
+        /// source's crit rate (a fraction; times 1.5 plus its crit damage in percent), is raised by the source's ATTACK passives and
         /// cut by the target's defence (100 / (100 + defence)) and damage reduction. Hits give
         /// anger; a fighter brought to 0 falls unless a skill revives it.
         /// </summary>
@@ -180,11 +180,11 @@ namespace Battle
             }
             if (change < 0 && source != null && (package.type == AttackType.PHYSICS || package.type == AttackType.MAGIC))
             {
-                if (BattleRandom.Range(0, 1000) < (m_char.dodge - source.m_char.hit) * 10)
+                if (BattleRandom.Range(0, 100) < m_char.dodge - source.m_char.hit)
                 {
                     return;
                 }
-                if (BattleRandom.Range(0, 1000) < source.m_char.critRate * 10)
+                if (BattleRandom.Range(0, 1000) < source.m_char.critRate * 1000)
                 {
                     change *= 1.5f + source.m_char.critDamage * 0.01f;
                 }
@@ -297,8 +297,8 @@ namespace Battle
                 return;
             }
             BattleSkill skill = ChooseSkill();
-            float reach = skill != null ? Mathf.Max(skill.data.selectRange, 100) : 100;
-            if (skill != null && Mathf.Abs(enemy.position - position) <= reach)
+            float distance = Mathf.Abs(enemy.position - position);
+            if (skill != null && distance <= Reach(skill))
             {
                 if (skill == skills[0])
                 {
@@ -313,12 +313,21 @@ namespace Battle
                 skill.BeginCast();
                 return;
             }
-            if (Mathf.Abs(enemy.position - position) > 100)
+            if (skills.Count > 1 && distance > Reach(skills[1]))
             {
                 currentAction = CharactorState.MOVING;
                 return;
             }
             currentAction = CharactorState.IDLE;
+        }
+
+        /// <summary>
+        /// How far the skill reaches (its select range, at least 100); a fighter walks until its
+        /// normal skill (slot 1) reaches the nearest enemy.
+        /// </summary>
+        private static float Reach(BattleSkill skill)
+        {
+            return Mathf.Max(skill.data.selectRange, 100);
         }
 
         private BattleSkill ChooseSkill()
@@ -364,7 +373,7 @@ namespace Battle
                 BattleCharactor enemy = Nearest();
                 if (enemy != null)
                 {
-                    float step = Mathf.Min(moveSpeed * t, Mathf.Max(Mathf.Abs(enemy.position - position) - 100, 0));
+                    float step = Mathf.Min(moveSpeed * t, Mathf.Max(Mathf.Abs(enemy.position - position) - Reach(skills[1]), 0));
                     position += enemy.position > position ? step : -step;
                 }
             }

@@ -39,6 +39,7 @@ namespace Battle
         public float timeLeft;
         public float battleTime;
         private List<List<CharactorData>> waves = new List<List<CharactorData>>();
+        private string background;
         private BattleStateType stateBeforePause;
         private float stateTime;
         private float frameTime;
@@ -81,7 +82,10 @@ namespace Battle
             foreach (int heroId in StaticData.Camp)
             {
                 UI.UIHero hero = UI.UIHero.GetHeroById(heroId);
-                if (hero != null) StaticData.ArenaCharactorData.Add(new CharactorData(hero));
+                if (hero == null) continue;
+                CharactorData data = new CharactorData(hero);
+                data.Seat = StaticData.ArenaCharactorData.Count;
+                StaticData.ArenaCharactorData.Add(data);
             }
             LoadWaves();
             StaticData.battleInfo.battle_num = waves.Count;
@@ -106,6 +110,7 @@ namespace Battle
             {
                 tip.gameObject.SetActive(true);
                 tip.EnterBattle();
+                if (background != null) tip.SetBackground(background);
                 tip.m_portraitPanel.Init(m_team);
                 tip.timerNumShown.ResetTimer(new TimeoverCallback(TimeOver), timeLeft);
                 BattleDemoGuard guard = tip.m_portraitPanel.GetComponent<BattleDemoGuard>();
@@ -124,20 +129,28 @@ namespace Battle
             waves.Clear();
             StaticData.ArenaNPCCharctorData = new List<CharactorData>();
             timeLeft = DEFAULT_TIME;
-            IList<DictCopyLev> levels = DictCopyLevDao.GetList("CId=" + StaticData.CURRENT_COPY.copyId, "OrderId");
-            foreach (DictCopyLev lev in levels)
+            background = null;
+            foreach (DictCopyLev lev in DictCopyLevDao.GetList(string.Empty, "OrderId"))
             {
-                if (waves.Count == 0 && lev.BattleTime > 0) timeLeft = lev.BattleTime;
-                List<CharactorData> wave = new List<CharactorData>();
-                foreach (DictCopyEnemy enemy in DictCopyEnemyDao.GetList("CLId=" + lev.CLId, "BattleOrder"))
+                if (lev.CId != StaticData.CURRENT_COPY.copyId) continue;
+                if (waves.Count == 0)
                 {
+                    if (lev.BattleTime > 0) timeLeft = lev.BattleTime;
+                    background = lev.Background;
+                    StaticData.DictStoryDate.StoryLevelDic[Type == CopyType.GUARD ? 0 : lev.CLId] = DictCopyLevelStoryBlo.GetCopyStorys(lev.CLId);
+                }
+                List<CharactorData> wave = new List<CharactorData>();
+                foreach (DictCopyEnemy enemy in DictCopyEnemyDao.GetList(string.Empty, "BattleOrder"))
+                {
+                    if (enemy.CLId != lev.CLId) continue;
                     UI.UIHero hero = new UI.UIHero(DictHeroDataBlo.GetDictHeroByHeroId(enemy.HeroId));
                     hero.Level = enemy.HeroLev;
-                    foreach (DictCopyEnemySkillLevel skill in DictCopyEnemySkillLevelDao.GetList("CEId=" + enemy.CEId, string.Empty))
+                    foreach (DictCopyEnemySkillLevel skill in DictCopyEnemySkillLevelDao.GetList(string.Empty, string.Empty))
                     {
-                        hero.SetSkill(new InstHeroSkill { HSId = skill.HSId, HSLevel = skill.SkillLev ?? 1 });
+                        if (skill.CEId == enemy.CEId) hero.SetSkill(new InstHeroSkill { HSId = skill.HSId, HSLevel = skill.SkillLev ?? 1 });
                     }
                     CharactorData data = new CharactorData(hero);
+                    data.Seat = wave.Count;
                     wave.Add(data);
                     StaticData.ArenaNPCCharctorData.Add(data);
                 }
@@ -167,7 +180,12 @@ namespace Battle
             go.transform.localScale = new Vector3(-side, 1, 1);
             BattleCharactor c = go.AddComponent<BattleCharactor>();
             c.tAnimation = go.AddComponent<UniswfAnimation>();
-            c.tAnimation.LoadResource(data.smallModelPath, new List<string> { "daiji" });
+            List<string> clips = new List<string> { "daiji" };
+            foreach (SkillData skill in data.skills)
+            {
+                if (!string.IsNullOrEmpty(skill.clipName) && !clips.Contains(skill.clipName)) clips.Add(skill.clipName);
+            }
+            c.tAnimation.LoadResource(data.smallModelPath, clips);
             c.isAuto = StaticData.isAuto;
             c.Init(data, camp, seat);
             return c;

@@ -51,10 +51,11 @@ namespace Battle
         }
 
         /// <summary>
-        /// Destroys every copy made of the prefab.
+        /// Destroys every copy made of the prefab (none for a buffer without an effect).
         /// </summary>
         public static void DestoryObjOfPool(GameObject prefab)
         {
+            if (prefab == null) return;
             foreach (KeyValuePair<GameObject, GameObject> pair in new List<KeyValuePair<GameObject, GameObject>>(prefabOf))
             {
                 if (pair.Value == prefab)

@@ -70,7 +70,6 @@ namespace Battle
             TransCell cell = new TransCell();
             cell.propId = trans.TransformPropId;
             cell.percent = (float)trans.TransformPercent;
-            cell.growPercent = (float)trans.GrowUpPercent;
             transCells.Add(cell);
         }
 

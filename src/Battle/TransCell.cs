@@ -2,17 +2,11 @@ namespace Battle
 {
     /// <summary>
     /// One part of a value taken from a fighter's figure: the property (AttributeType's number
-    /// as the tables give it, TransformPropId) times a percent that grows with the skill's level.
+    /// as the tables give it, TransformPropId) times a percent.
     /// </summary>
     public class TransCell
     {
         public int propId;
         public float percent;
-        public float growPercent;
-
-        public float GetPercent(int level)
-        {
-            return percent + growPercent * level;
-        }
     }
 }

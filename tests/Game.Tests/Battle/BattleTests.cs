@@ -1,0 +1,140 @@
+using System.Collections.Generic;
+using Battle;
+using Game.Tests.Data;
+using UI;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests.Battle
+{
+    public class BattleTests
+    {
+        private readonly ManagerController mc;
+        private readonly BattleManager bm;
+
+        public BattleTests()
+        {
+            ShippedDatabase.PutInPlace();
+            FrameLoop.Reset();
+            GameObject go = new GameObject("ManagerController");
+            go.tag = "ManagerController";
+            mc = go.AddComponent<ManagerController>();
+            mc.RM = go.AddComponent<ResourceManager>();
+            mc.PM = go.AddComponent<PageManager>();
+            mc.AM = go.AddComponent<AudioManager>();
+            mc.SA = go.AddComponent<ScreenAdjust>();
+            mc.BM = bm = go.AddComponent<BattleManager>();
+            mc.Login = new GameObject("Login");
+            mc.AudioListener = new GameObject("AudioListener");
+            // The page the player leaves for the battle (the town's stand-in: its view is not shipped).
+            mc.PM.OpenPage("CraftedItems", string.Empty);
+            foreach (int id in new[] { 1, 2 })
+            {
+                UIHero.GetHeroById(id).Level = 3;
+            }
+        }
+
+        /// <summary>Runs the started battle in fixed steps to its end.</summary>
+        private void RunToEnd()
+        {
+            for (int i = 0; i < 10000 && bm.battleState != BattleStateType.END && bm.enabled; i++)
+            {
+                bm.OrderedUpdate(BattleTools.FRAME33);
+            }
+        }
+
+        private void StartCopy(int copyId, int seed)
+        {
+            StaticData.Camp = new List<int> { 1, 2 };
+            StaticData.CURRENT_COPY = new CurrentCopy { copyId = copyId, copyType = CopyType.LEVEL };
+            StaticData.battleRandomSeed = seed;
+            mc.UIToBattle();
+        }
+
+        [Fact]
+        public void ChapterCopyRunsToAResultFromBothTeamsAndTheSameSeedFightsItAgain()
+        {
+            StartCopy(101, 7);
+            RunToEnd();
+
+            Assert.Equal(BattleStateType.END, bm.battleState);
+            Assert.True(bm.IsBattleWin);
+            Assert.False(bm.IsBattling);
+            Assert.Equal(2, bm.Round);
+            Assert.All(bm.rivals, r => Assert.True(r.m_bDead));
+            Assert.True(StaticData.CURRENT_COPY.isSucceed);
+            Assert.InRange(StaticData.CURRENT_COPY.levelResult, 1, 3);
+            Assert.Equal(120, StaticData.CURRENT_COPY.silverCoin);
+            Assert.Equal(60, StaticData.CURRENT_COPY.expValue);
+            float time = bm.battleTime;
+            List<float> dealt = new List<float>(StaticData.GET_HARM_VALUE);
+            List<float> taken = new List<float>(StaticData.LOSE_HARM_VALUE);
+            Assert.True(dealt[0] > 0 && dealt[1] > 0);
+
+            mc.BattleToUI(false);
+            Assert.Empty(bm.m_team);
+            StartCopy(101, 7);
+            RunToEnd();
+
+            Assert.Equal(time, bm.battleTime);
+            Assert.Equal(dealt, StaticData.GET_HARM_VALUE);
+            Assert.Equal(taken, StaticData.LOSE_HARM_VALUE);
+        }
+
+        [Fact]
+        public void ASkillsDamageComesFromTheAttackersAndTheTargetsFigures()
+        {
+            StartCopy(101, 1);
+            BattleCharactor ares = bm.m_team[0];
+            BattleCharactor goblin = bm.rivals[0];
+            ares.m_char.critRate = 0;
+            goblin.m_char.dodge = 0;
+            BattleSkill slash = ares.skills[1];
+
+            slash.Effect(slash.member[0], new List<BattleCharactor> { goblin });
+
+            // (20 + 5 a level, at level 1) + attack 43 * 0.5, cut by defence 5: * 100 / 105
+            Assert.Equal(100 - 46.5f * 100 / 105, goblin.currentHp, 3);
+            Assert.Equal(BattleCharactor.ANGER_HIT, goblin.m_curUtValue);
+
+            goblin.m_char.physicalDefense = 95;
+            slash.Effect(slash.member[0], new List<BattleCharactor> { goblin });
+            Assert.Equal(100 - 46.5f * 100 / 105 - 46.5f * 100 / 195, goblin.currentHp, 3);
+        }
+
+        [Fact]
+        public void ABufferLowersAFigureAndWearsOff()
+        {
+            StartCopy(101, 1);
+            BattleCharactor lyra = bm.m_team[1];
+            BattleCharactor goblin = bm.rivals[0];
+            BattleBuffer template = lyra.skills[0].member[0].buffers[0];
+
+            template.Clone().LoadBuffer(lyra, goblin);
+
+            // armour -10 - 2 a level (1): the goblin's 5 becomes -7, for 3 + 0.5 s
+            Assert.Equal(-7, goblin.m_char.physicalDefense);
+            Assert.Single(goblin.buffList);
+            EventDelayManger.GetInstance().OrderedUpdate(3.4f);
+            Assert.Equal(-7, goblin.m_char.physicalDefense);
+            EventDelayManger.GetInstance().OrderedUpdate(0.2f);
+            Assert.Equal(5, goblin.m_char.physicalDefense);
+            Assert.Empty(goblin.buffList);
+        }
+
+        [Fact]
+        public void TheGuardBattlesEndHandsOverToTheUI()
+        {
+            mc.LoginToBattle();
+            Assert.Equal(CopyType.GUARD, bm.Type);
+            Assert.Equal(SceneType.BATTLE, StaticData.curScene);
+            RunToEnd();
+
+            Assert.True(StaticData.isGuardFinished);
+            Assert.Equal(SceneType.UI, StaticData.curScene);
+            Assert.False(bm.enabled);
+            Assert.True(mc.PM.CurShowPage.activeSelf);
+            Assert.Empty(bm.m_team);
+        }
+    }
+}
