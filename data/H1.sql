@@ -178,3 +178,22 @@ INSERT INTO Dict_Copy_Level_Story VALUES
 	(1, 11, 0, 'The town is under attack! Hold the gate.', 1), (2, 11, 1, 'Leave them to me.', 2),
 	(3, 11, 0, 'Ares is ready: touch his portrait.', 3), (4, 11, 1, 'Lyra is ready: touch her portrait.', 4),
 	(5, 11, 2, 'Again!', 5), (6, 11, 3, 'Once more!', 6), (7, 11, 0, 'The town is safe. Welcome, commander.', 7);
+-- Goods of the bag (GTId 1 equipment, 2 equipment fragment, 3 scroll fragment, 4 soul stone, 5 sell only; GQId quality),
+-- the crafting rules (GoodsId made from NeedNum of NeedGoodsId), the attack they give (PropId 3 physical, 4 magic)
+-- and the enchant levels of quality 2
+INSERT INTO Dict_Goods VALUES (12001, 1, 'Iron sword', 99, 100, '', 500, 1, 2, 1, 'icon_sword', 10),
+	(12002, 2, 'Iron sword fragment', 999, 10, '', 0, 1, 2, 1, 'icon_sword_clip', 1),
+	(12003, 1, 'Storm bow', 99, 150, '', 800, 1, 3, 1, 'icon_bow', 15),
+	(12004, 2, 'Storm bow fragment', 999, 15, '', 0, 1, 3, 1, 'icon_bow_clip', 1),
+	(12005, 3, 'Healing scroll fragment', 999, 5, '', 0, 1, 1, 1, 'icon_scroll_clip', 1),
+	(12006, 5, 'Old coin', 999, 50, '', 0, 1, 1, 1, 'icon_coin', 0),
+	(3001, 4, 'Ares soul stone', 999, 20, '', 0, 1, 2, 1, 'icon_soul_ares', 0),
+	(3002, 4, 'Lyra soul stone', 999, 20, '', 0, 1, 2, 1, 'icon_soul_lyra', 0);
+INSERT INTO Dict_Goods_Compound_Rule VALUES (1201, 12001, 12002, 10), (1202, 12003, 12004, 20);
+INSERT INTO Dict_Prop VALUES (3, 'Physical attack', 'PHY_ATK'), (4, 'Magic attack', 'MAG_ATK');
+INSERT INTO Dict_Goods_Prop VALUES (1201, 12001, 0, 0, 3, 25, 5, ''), (1202, 12003, 0, 0, 4, 30, 6, '');
+INSERT INTO Dict_Equip_Quality_Level VALUES (1201, 2, 0, 100, 'Plain'), (1202, 2, 1, 200, 'Sharp'), (1203, 2, 2, 400, 'Keen'),
+	(1204, 2, 3, 0, 'Masterwork');
+-- Skills of Lyra by slot type (SCId 0, 2, 3, 4) with their icons
+INSERT INTO Dict_Hero_Skill (HSId, SCId, HeroId, SkillName, SkillImage) VALUES (1201, 0, 2, 'Spark', 'skill_spark'),
+	(1202, 2, 2, 'Gale', 'skill_gale'), (1203, 3, 2, 'Thunder', 'skill_thunder'), (1204, 4, 2, 'Storm', 'skill_storm');

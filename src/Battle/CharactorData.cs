@@ -208,7 +208,7 @@ namespace Battle
             id = _uiHero.Id;
             heroName = _uiHero.HeroName;
             showName = _uiHero.ShowName;
-            attributeType = _uiHero.AtkType;
+            attributeType = _uiHero.m_eBigProperty;
             positionType = _uiHero.PositionType;
             isProtagonist = _uiHero.IsWarrior;
             quality = _uiHero.Color;

@@ -24,7 +24,7 @@ namespace UI
             // correctly between item kinds.
             if (info.type == EquipmentType.SOUL_STONE)
             {
-                i_icon.spriteName = info.FrameSprite;
+                mBgSpr.spriteName = info.FrameSprite;
                 m_soulIcon.spriteName = info.icon;
                 m_soulIcon.gameObject.SetActive(true);
                 m_icon.gameObject.SetActive(false);

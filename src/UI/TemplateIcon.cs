@@ -3,17 +3,18 @@ using UnityEngine;
 namespace UI
 {
     /// <summary>
-    /// An icon of the pages' lists and popups: a frame sprite (i_icon) and the picture (m_icon).
+    /// An icon in a frame: the base of the hero and item icons.
     /// </summary>
     public class TemplateIcon : MonoBehaviour
     {
-        public UISprite i_icon;
         public UISprite m_icon;
 
-        public void Init(string frame, string icon)
+        public UISprite mBgSpr;
+
+        public void Init(string frameSprite, string iconSprite)
         {
-            i_icon.spriteName = frame;
-            m_icon.spriteName = icon;
+            mBgSpr.spriteName = frameSprite;
+            m_icon.spriteName = iconSprite;
         }
     }
 }

@@ -1100,44 +1100,51 @@ namespace UI
         }
 
         /// <summary>
-        /// The physical and the magic attack the goods gives (Dict_Goods_Prop, props ATK and MAG_ATK).
+        /// The physical attack the item gives (its Dict_Goods_Prop rows of that prop).
         /// </summary>
-        public int GetTurpitude { get { return (int)PropValue("ATK"); } }
-        public int GetAntichrist { get { return (int)PropValue("MAG_ATK"); } }
+        public int GetTurpitude
+        {
+            get { return SumProp(Com.Cyvenex.H1.DictEnum.DictPropEnum.PhyATK); }
+        }
 
         /// <summary>
-        /// What else the goods gives, as "name +value" lines.
+        /// The magic attack the item gives.
+        /// </summary>
+        public int GetAntichrist
+        {
+            get { return SumProp(Com.Cyvenex.H1.DictEnum.DictPropEnum.MagATK); }
+        }
+
+        private int SumProp(Com.Cyvenex.H1.DictEnum.DictPropEnum prop)
+        {
+            double sum = 0;
+            foreach (Com.Cyvenex.H1.DbModel.DictGoodsProp row in DictGoodsBlo.GetGoodsAllBasePropByid(id))
+            {
+                if (row.PropId == (int)prop)
+                {
+                    sum += row.ValNum;
+                }
+            }
+            return (int)sum;
+        }
+
+        /// <summary>
+        /// The enchanting name of the item's quality at level 0.
         /// </summary>
         public string skill_Name
         {
-            get
-            {
-                List<string> lines = new List<string>();
-                foreach (Com.Cyvenex.H1.DbModel.DictGoodsProp prop in Com.Cyvenex.H1.Dao.DictGoodsPropDao.GetList(string.Empty, string.Empty))
-                {
-                    Com.Cyvenex.H1.DbModel.DictProp dictProp = Com.Cyvenex.H1.Dao.DictPropDao.GetModel(prop.PropId);
-                    if (prop.GoodsId == id && dictProp != null && dictProp.StaticName != "ATK" && dictProp.StaticName != "MAG_ATK")
-                    {
-                        lines.Add(dictProp.PropName + " +" + prop.ValNum);
-                    }
-                }
-                return string.Join("\n", lines);
-            }
+            get { return DictEquipEnchantData.GetEnchantNameByLevelAndQuality((int)quality, 0); }
         }
 
-        private double PropValue(string staticName)
-        {
-            double sum = 0;
-            foreach (Com.Cyvenex.H1.DbModel.DictGoodsProp prop in Com.Cyvenex.H1.Dao.DictGoodsPropDao.GetList(string.Empty, string.Empty))
-            {
-                Com.Cyvenex.H1.DbModel.DictProp dictProp = Com.Cyvenex.H1.Dao.DictPropDao.GetModel(prop.PropId);
-                if (prop.GoodsId == id && dictProp != null && dictProp.StaticName == staticName)
-                {
-                    sum += prop.ValNum;
-                }
-            }
-            return sum;
-        }
+        // Kept by UIHeroEquipment's copy of an equipment.
+        public int equipConditionEnjoyLevel;
+        public int equipConditionPotential;
+        public int equipConditionstrengthLevel;
+        public bool equipIsFromServer;
+        public bool equipIsPay;
+        public long equipPersonalId;
+        public int equipStar;
+        public List<int> equipwakeUpMaterials = new List<int>();
     }
 
     public class HeroAttr

@@ -44,6 +44,10 @@ namespace UI
             prefabID = dictHero.ResourceName;
             Star = dictHero.DefaultStarId;
             dict = dictHero;
+            HeroName = dictHero.HeroName;
+            m_iEquipID = dictHero.StarGoodsId;
+            m_eBigProperty = dictHero.DefaultSTR >= dictHero.DefaultAGI && dictHero.DefaultSTR >= dictHero.DefaultINT ? AttributeType.STRENGTH
+                : dictHero.DefaultAGI >= dictHero.DefaultINT ? AttributeType.AGILITY : AttributeType.INTELLIGENCE;
         }
 
         /// <summary>
@@ -73,6 +77,8 @@ namespace UI
             Star = playerHero.StartId;
             Level = playerHero.LevelId;
             Quality = playerHero.HQId;
+            Exp = playerHero.CurrentExp;
+            exist = true;
         }
 
         /// <summary>
@@ -104,14 +110,88 @@ namespace UI
                 }
             }
         }
-    
+
+        public string HeroName;
+        /// <summary>
+        /// The goods id of the hero's soul stone (Dict_Hero.StarGoodsId).
+        /// </summary>
+        public int m_iEquipID;
+        /// <summary>
+        /// The greatest of the hero's three base attributes.
+        /// </summary>
+        public AttributeType m_eBigProperty;
+        /// <summary>
+        /// True for a hero the player owns.
+        /// </summary>
+        public bool exist;
+        public int Exp;
+        /// <summary>
+        /// What the worn equipment adds, by prop id (Dict_Goods_Prop.PropId).
+        /// </summary>
+        public Dictionary<int, float> equipProps = new Dictionary<int, float>();
+
+        /// <summary>
+        /// The heroes the game shows (Dict_Hero.IsShow), in id order.
+        /// </summary>
+        public static List<UIHero> GetAllHeroData()
+        {
+            List<UIHero> list = new List<UIHero>();
+            foreach (DictHero dictHero in DictHeroDao.GetList(string.Empty, string.Empty))
+            {
+                if (dictHero.IsShow)
+                {
+                    list.Add(GetHeroById(dictHero.HeroId));
+                }
+            }
+            list.Sort((x, y) => x.heroId.CompareTo(y.heroId));
+            return list;
+        }
+
+        /// <summary>
+        /// The equipment worn on a slot, or null.
+        /// </summary>
+        public InstHeroEquip GetEquip(int pos)
+        {
+            InstHeroEquip equip;
+            return equips.TryGetValue(pos, out equip) ? equip : null;
+        }
+
+        /// <summary>
+        /// Adds the base props of the equipment worn on the slot.
+        /// </summary>
+        public void ATTR_AddEquip(int pos)
+        {
+            ATTR_EnchantEquip(pos, 1);
+        }
+
+        /// <summary>
+        /// Adds the base props of the equipment worn on the slot, once for each level gained.
+        /// </summary>
+        public void ATTR_EnchantEquip(int pos, int levels)
+        {
+            InstHeroEquip equip = GetEquip(pos);
+            if (equip == null)
+            {
+                return;
+            }
+            foreach (DictGoodsProp prop in DictGoodsBlo.GetGoodsAllBasePropByid(equip.GoodsId))
+            {
+                float value;
+                equipProps.TryGetValue(prop.PropId, out value);
+                equipProps[prop.PropId] = value + (float)prop.ValNum * levels;
+            }
+        }
+
+        public void AddHeroExp(int exp)
+        {
+            Exp += exp;
+        }
+
         private DictHero dict;
 
         public int Id { get { return heroId; } }
-        public string HeroName { get { return dict.HeroName; } }
         public string ShowName { get { return dict.HeroName; } }
         public string ModelPath { get { return prefabID; } }
-        public AttributeType AtkType { get { return (AttributeType)dict.TypeClassId; } }
         public PositionType PositionType { get { return (PositionType)dict.BattlePos; } }
         public bool IsWarrior { get { return dict.CareerId == 1; } }
         public int HeroType { get { return dict.CareerId; } }
@@ -141,11 +221,11 @@ namespace UI
         public bool IsGeneral;
         public long GeneralTime;
 
-        // What the worn equipment adds (Dict_Goods_Prop, by the property's static name in Dict_Prop).
+        // What the worn equipment adds (equipProps, by the property's static name in Dict_Prop).
         public float EquipHealth { get { return EquipProp("HP"); } }
         public float EquipStrength { get { return EquipProp("STR"); } }
         public float EquipIntelligence { get { return EquipProp("INT"); } }
-        public float EquipAttack { get { return EquipProp("ATK"); } }
+        public float EquipAttack { get { return EquipProp("PHY_ATK"); } }
         public float EquipPhysicalDefense { get { return EquipProp("PHY_DEF"); } }
         public float EquipMagicDefense { get { return EquipProp("MAG_DEF"); } }
         public float EquipCritDamage { get { return EquipProp("CRIT_DAMAGE"); } }
@@ -173,15 +253,12 @@ namespace UI
         private float EquipProp(string staticName)
         {
             float sum = 0;
-            foreach (InstHeroEquip equip in equips.Values)
+            foreach (KeyValuePair<int, float> prop in equipProps)
             {
-                foreach (DictGoodsProp prop in DictGoodsPropDao.GetList(string.Empty, string.Empty))
+                DictProp dictProp = DictPropDao.GetModel(prop.Key);
+                if (dictProp != null && dictProp.StaticName == staticName)
                 {
-                    DictProp dictProp = DictPropDao.GetModel(prop.PropId);
-                    if (prop.GoodsId == equip.GoodsId && dictProp != null && dictProp.StaticName == staticName)
-                    {
-                        sum += (float)prop.ValNum;
-                    }
+                    sum += prop.Value;
                 }
             }
             return sum;
@@ -221,5 +298,5 @@ namespace UI
             }
             return 0;
         }
-}
+    }
 }

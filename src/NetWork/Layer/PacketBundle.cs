@@ -61,6 +61,8 @@ namespace NetWork.Layer
 			{ 10265, new Type[] { typeof(CSRefreshGoods), typeof(SCRefreshGoods) } },
 			{ 10269, new Type[] { typeof(CSGetDiscountState), typeof(SCGetDiscountState) } },
 			{ 10102, new Type[] { typeof(CSArenaResult), null } },
+			{ 10016, new Type[] { typeof(CSGoodsCompound), null } },
+			{ 10202, new Type[] { typeof(CSAskRechargeReward), typeof(SCAskRechargeReward) } },
 		};
 
 		/// <summary>

@@ -91,6 +91,7 @@ namespace Game.Tests.Battle
             goblin.m_char.dodge = 0;
             BattleSkill slash = ares.skills[1];
 
+            ares.m_char.attack = 43;
             slash.Effect(slash.member[0], new List<BattleCharactor> { goblin });
 
             // (20 + 5 a level, at level 1) + attack 43 * 0.5, cut by defence 5: * 100 / 105
@@ -98,8 +99,9 @@ namespace Game.Tests.Battle
             Assert.Equal(BattleCharactor.ANGER_HIT, goblin.m_curUtValue);
 
             goblin.m_char.physicalDefense = 95;
+            ares.m_char.attack = 63;
             slash.Effect(slash.member[0], new List<BattleCharactor> { goblin });
-            Assert.Equal(100 - 46.5f * 100 / 105 - 46.5f * 100 / 195, goblin.currentHp, 3);
+            Assert.Equal(100 - 46.5f * 100 / 105 - 56.5f * 100 / 195, goblin.currentHp, 3);
         }
 
         [Fact]
