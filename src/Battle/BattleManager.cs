@@ -40,6 +40,7 @@ namespace Battle
         public float battleTime;
         private List<List<CharactorData>> waves = new List<List<CharactorData>>();
         private string background;
+        private BattleDemoGuard demo;
         private BattleStateType stateBeforePause;
         private float stateTime;
         private float frameTime;
@@ -99,13 +100,17 @@ namespace Battle
             }
             SpawnWave(0);
 
-            GameObject hud = GameObject.FindWithTag("BattleUIObj");
-            if (hud == null)
+            if (tip == null)
             {
+                GameObject hud = GameObject.FindWithTag("BattleUIObj");
                 Object view = Resources.Load("UI/Battle/BattleUI");
-                if (view != null) hud = Instantiate(view) as GameObject;
+                if (hud == null && view != null)
+                {
+                    hud = Instantiate(view) as GameObject;
+                    hud.transform.parent = ManagerController.i.SA.transform;
+                }
+                tip = hud == null ? null : hud.GetComponent<BattleUIObj>();
             }
-            tip = hud == null ? null : hud.GetComponent<BattleUIObj>();
             if (tip != null)
             {
                 tip.gameObject.SetActive(true);
@@ -113,8 +118,10 @@ namespace Battle
                 if (background != null) tip.SetBackground(background);
                 tip.m_portraitPanel.Init(m_team);
                 tip.timerNumShown.ResetTimer(new TimeoverCallback(TimeOver), timeLeft);
-                BattleDemoGuard guard = tip.m_portraitPanel.GetComponent<BattleDemoGuard>();
-                if (guard != null) guard.Init();
+                // The guard battle's demo; Init takes it away in any other battle.
+                demo = tip.m_portraitPanel.GetComponent<BattleDemoGuard>();
+                if (demo != null) demo.Init();
+                if (Type != CopyType.GUARD) demo = null;
             }
             SwitchState(BattleStateType.BATTLE_PREPARE);
         }
@@ -226,8 +233,7 @@ namespace Battle
                     if (tip != null)
                     {
                         tip.timerNumShown.OrderedUpdate(t);
-                        BattleDemoGuard guard = tip.m_portraitPanel.GetComponent<BattleDemoGuard>();
-                        if (guard != null) guard.OrderedUpdate(t);
+                        if (demo != null) demo.OrderedUpdate(t);
                     }
                     if (battleState != BattleStateType.BATTLING) break;
                     timeLeft -= t;
@@ -238,8 +244,14 @@ namespace Battle
                     }
                     else if (AllDead(rivals))
                     {
-                        if (Round < waves.Count)
-                            SwitchState(StaticData.isAuto || tip == null ? BattleStateType.FORWARD_TO_NEXT : BattleStateType.WAIT_FORWARD);
+                        if (Round < waves.Count && (StaticData.isAuto || tip == null))
+                            SwitchState(BattleStateType.FORWARD_TO_NEXT);
+                        else if (Round < waves.Count)
+                        {
+                            // The player goes on with the forward button (BattleUIObj.OnContinueMove).
+                            SwitchState(BattleStateType.WAIT_FORWARD);
+                            tip.ShowForwordBtn();
+                        }
                         else
                             SwitchState(BattleStateType.CELEBRATE);
                     }
@@ -440,7 +452,11 @@ namespace Battle
             EventDelayManger.GetInstance().ClearAllEvent();
             ObjectPoolManager.ClearAll();
             if (particleContainer != null) Destroy(particleContainer.gameObject);
-            if (tip != null) tip.ExitBattle();
+            if (tip != null)
+            {
+                tip.ExitBattle();
+                tip.gameObject.SetActive(false);
+            }
             SwitchState(BattleStateType.NONE);
             enabled = false;
         }

@@ -6,6 +6,8 @@ public class MovieClipBehaviour : MonoBehaviour
 {
 	public MovieClip movieClip;
 	public bool autoPlay;
+	// The symbol set in the editor ("path/file.swf:symbol"), loaded as the object wakes.
+	public string linkage;
 	// Whether the clip's swf is let go when the object goes; where the clip is drawn from.
 	public bool autoUnload;
 	public Vector2 offset;
@@ -16,6 +18,14 @@ public class MovieClipBehaviour : MonoBehaviour
 	public void loadMovieClip(string linkage)
 	{
 		movieClip = new MovieClip(linkage);
+	}
+
+	void Awake()
+	{
+		if (!string.IsNullOrEmpty(linkage))
+		{
+			loadMovieClip(linkage);
+		}
 	}
 
 	void Start()

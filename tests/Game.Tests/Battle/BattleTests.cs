@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Battle;
 using Game.Tests.Data;
 using UI;
@@ -34,11 +35,15 @@ namespace Game.Tests.Battle
             }
         }
 
-        /// <summary>Runs the started battle in fixed steps to its end.</summary>
+        /// <summary>Runs the started battle in fixed steps to its end, going on to each next wave as the player does.</summary>
         private void RunToEnd()
         {
             for (int i = 0; i < 10000 && bm.battleState != BattleStateType.END && bm.enabled; i++)
             {
+                if (bm.battleState == BattleStateType.WAIT_FORWARD)
+                {
+                    bm.tip.forwordBtn.SendMessage("OnClick");
+                }
                 bm.OrderedUpdate(BattleTools.FRAME33);
             }
         }
@@ -70,6 +75,10 @@ namespace Game.Tests.Battle
             List<float> dealt = new List<float>(StaticData.GET_HARM_VALUE);
             List<float> taken = new List<float>(StaticData.LOSE_HARM_VALUE);
             Assert.True(dealt[0] > 0 && dealt[1] > 0);
+            BattleSuccessPage page = bm.tip.battleResultLayer.SuccessPage;
+            Assert.True(page.gameObject.activeInHierarchy);
+            Assert.Equal(StaticData.CURRENT_COPY.levelResult, page.StarSprites.Count(s => s.spriteName == "UI_battle_star_liang"));
+            Assert.Equal("+120", page.MoneyValue.text);
 
             mc.BattleToUI(false);
             Assert.Empty(bm.m_team);
