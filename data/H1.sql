@@ -135,6 +135,14 @@ INSERT INTO Dict_Gold_Finger VALUES (1, 1, 0, 1.0), (2, 2, 10, 1.5), (3, 3, 20, 
 -- Modules by DictModuleEnum value: shown from level 1, open from the level given
 INSERT INTO Dict_Module VALUES (0, 'Arena', 1, 3, 0, 0, 'ARENA'), (1, 'Lottery', 1, 1, 0, 0, 'LOTTERY'), (2, 'Copy', 1, 1, 0, 0, 'COPY'), (3, 'Mail', 1, 1, 0, 0, 'MAIL'), (4, 'Time copy', 1, 8, 0, 0, 'TIME_COPY'), (5, 'Shop', 1, 1, 0, 0, 'SHOP_LEVEL1'), (6, 'Hero copy', 1, 10, 0, 0, 'HERO_COPY'), (7, 'Enchant', 1, 12, 0, 0, 'ENCHANT'), (8, 'Expedition', 1, 15, 0, 0, 'LONG_COPY'), (9, 'Guild', 1, 18, 0, 0, 'GROUP'), (10, 'Mine', 1, 5, 0, 0, 'MINE'), (11, 'Shop II', 1, 20, 0, 0, 'SHOP_LEVEL2'), (12, 'Shop III', 1, 30, 0, 0, 'SHOP_LEVEL3'), (13, 'Sign in', 1, 1, 0, 0, 'SIGN'), (14, 'Recharge', 1, 1, 0, 0, 'RECHARGE'), (21, 'World boss', 1, 25, 0, 0, 'WB'), (22, 'Martial meet', 1, 28, 0, 0, 'WLDH');
 INSERT INTO Dict_Module_Cooling VALUES (0, 'PVP', 600, 10, 'PVP');
+-- Mines (ProductPropId 1 silver, 2 diamonds) and the mines a VIP level may hold at once (prop 87)
+INSERT INTO Dict_Mineral VALUES (1, 'Silver mine', 0, 1, 1, 0.5, 100, 0, 1, 0, 5, 10, 'bg_mine_silver', 600, 1800), (2, 'Diamond mine', 0, 1, 1, 0.1, 20, 0, 2, 0, 10, 5, 'bg_mine_diamond', 600, 1800);
+INSERT INTO Dict_VIP_Auth VALUES (15, 0, 0, 0, 87, 2, ''), (16, 1, 0, 0, 87, 2, ''), (17, 2, 0, 0, 87, 3, '');
+-- More heroes for a full team of five (the PVP defence picker), not shown in the hero list
+INSERT INTO Dict_Hero VALUES
+	(21, 'Brom', 1, 1, 1, 22, 8, 6, 45, 5, 20, 12, 500, 0.04, 0, 1000, 'A shield bearer', '', 1, 10, 2.0, 2.8, 0.5, 0, 'hero_brom', 0, ''),
+	(22, 'Sela', 2, 2, 1, 10, 20, 10, 30, 10, 10, 10, 350, 0.08, 0, 1000, 'A blade dancer', '', 2, 10, 1.8, 3.2, 0.5, 0, 'hero_sela', 0, ''),
+	(23, 'Tove', 1, 3, 1, 12, 18, 12, 32, 12, 12, 12, 380, 0.06, 0, 1000, 'A spear hunter', '', 2, 10, 1.9, 3.0, 0.5, 0, 'hero_tove', 0, '');
 
 -- Battle: the heroes' star growth, skills (slot 0 the ultimate), their releases, what they hand out, how they
 -- pick targets, projectiles and buffers; the guard copy (1) and a chapter copy (101) of two waves with their enemies
@@ -197,3 +205,25 @@ INSERT INTO Dict_Equip_Quality_Level VALUES (1201, 2, 0, 100, 'Plain'), (1202, 2
 -- Skills of Lyra by slot type (SCId 0, 2, 3, 4) with their icons
 INSERT INTO Dict_Hero_Skill (HSId, SCId, HeroId, SkillName, SkillImage) VALUES (1201, 0, 2, 'Spark', 'skill_spark'),
 	(1202, 2, 2, 'Gale', 'skill_gale'), (1203, 3, 2, 'Thunder', 'skill_thunder'), (1204, 4, 2, 'Storm', 'skill_storm');
+-- The guild: roles (0 leader, 1 elder, 2 member) and their rights (0 applications, 1 members, 2 notice,
+-- 3 settings, 4 leave, 5 dismiss, 6 promote, 7 demote, 8 kick out, 9 hand over the lead), how players join,
+-- the three worships' costs (Type 1) and stamina (Type 2), and the camp's slots by VIP level (PropId 104)
+INSERT INTO Dict_Union_Role VALUES (0, 'Leader', 'LEADER'), (1, 'Elder', 'ELDER'), (2, 'Member', 'MEMBER');
+INSERT INTO Dict_Union_Role_Manager VALUES (1, 0, 0), (2, 0, 1), (3, 0, 2), (4, 0, 3), (5, 0, 5), (6, 0, 6), (7, 0, 7), (8, 0, 8), (9, 0, 9),
+	(10, 1, 0), (11, 1, 1), (12, 1, 2), (13, 1, 8), (14, 1, 4), (15, 2, 4);
+INSERT INTO Dict_Union_Apply VALUES (0, 'Anyone may join', 'FREE'), (1, 'By approval', 'APPROVAL'), (2, 'Nobody may join', 'CLOSED');
+INSERT INTO Dict_Union_Worship_Need VALUES (1, 0, 2, 0, 0, 0, 2), (2, 1, 1, 0, -1, 1, 1000), (3, 1, 2, 0, 0, 0, 5),
+	(4, 2, 1, 0, -1, 2, 20), (5, 2, 2, 0, 0, 0, 10);
+INSERT INTO Dict_VIP_Auth VALUES (30, 0, 0, 0, 104, 2, ''), (31, 1, 0, 0, 104, 3, ''), (32, 2, 0, 0, 104, 4, ''), (33, 3, 0, 0, 104, 5, '');
+-- A third hero for the camp (heroes 1 and 2 are stationed and mining in the camp's data)
+INSERT INTO Dict_Hero VALUES (3, 'Kai', 1, 3, 1, 15, 15, 10, 30, 20, 12, 12, 350, 0.04, 3003, 1000, 'A spear guard', 'kai_voice', 2, 10, 1.9, 3.0, 0.5, 1, 'hero_kai', 0, 'kai_dead');
+-- Two pieces of equipment that the guild's emblem chooser offers
+INSERT INTO Dict_Goods VALUES (2101, 1, 'Wolf banner', 1, 50, '', 0, 1, 2, 1, 'emblem_wolf', 0),
+	(2102, 1, 'Crane banner', 1, 50, '', 0, 1, 2, 1, 'emblem_crane', 0);
+-- A daily task with its rewards
+INSERT INTO Dict_Task VALUES (202, 2, 'Three battles', 0, 2, 0, 1, 'Fight three battles today');
+INSERT INTO Dict_Task_Target VALUES (3, 202, 1, 1, 0, 3, '');
+INSERT INTO Dict_Task_Reward VALUES (4, 202, 3, 0, -1, 1, 300, ''), (5, 202, 3, 0, -1, 2, 10, '');
+-- The special battle chapters (BCId = their prop, DictPropEnum Temple 45 .. FemaleWarlord 49): time copies and hero copies
+INSERT INTO Dict_Big_Copy VALUES (45, 3, 45, 'Peach temple', 0, 45, 'bg_temple'), (46, 3, 46, 'Dwarf cave', 0, 46, 'bg_dwarf'),
+	(47, 4, 47, 'Halberd hall', 0, 47, 'bg_halberd'), (48, 4, 48, 'Cursed tomb', 0, 48, 'bg_curse'), (49, 4, 49, 'Warlord keep', 0, 49, 'bg_warlord');

@@ -24,7 +24,7 @@ namespace UI
             // is never re-enabled here.
             if (info.style == EquipmentType.SOUL_STONE)
             {
-                i_icon.spriteName = info.i_icon;
+                mBgSpr.spriteName = info.i_icon;
                 soulIcon.spriteName = info.s_icon;
                 m_icon.gameObject.SetActive(false);
             }

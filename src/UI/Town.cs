@@ -698,6 +698,19 @@ public class Town : Page
 	{
 	}
 
+	/// <summary>
+	/// The mission window's daily list (option type=0) and its story list (type=1).
+	/// </summary>
+	public void OnOpenDailyMission()
+	{
+		pageManager.OpenPage("MissionWindow", "type=0");
+	}
+
+	public void OnOpenStoryMission()
+	{
+		pageManager.OpenPage("MissionWindow", "type=1");
+	}
+
 	public void OnOpenBag()
 	{
 		pageManager.OpenPage("BagList", "GoodType=0");

@@ -96,6 +96,13 @@ namespace UI
             }
             get { return earn_money; }
         }
+        /// <summary>
+        /// Milliseconds the hero has been stationed (server clock); 0 for a record without its station time.
+        /// </summary>
+        public long hadUserTime
+        {
+            get { return createUtcTime > 0 ? ServerTimerTool.US_1970 - createUtcTime : 0L; }
+        }
         public Com.Cyvenex.H1.DbModel.InstPlayer instPlayer;
         public List<UIHero> GetHerosInst()
         {
@@ -925,7 +932,9 @@ namespace UI
             {
                 return StaticData.Goods[goodsId];
             }
-            return null;
+            // Goods not in the bag: the dictionary's goods, none of it held.
+            Com.Cyvenex.H1.DbModel.DictGoods goods = DictGoodsBlo.GetGoodById(goodsId);
+            return goods == null ? null : new UIEquipment(goods);
         }
 
         public static void AddEquipment(uint goodsId, uint num)

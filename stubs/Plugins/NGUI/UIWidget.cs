@@ -21,8 +21,8 @@ public class UIWidget : MonoBehaviour
         height = h;
     }
 
-    /// <summary>Sizes the widget to its picture; a sprite's atlas holds no art, so a sprite keeps its size.</summary>
-    public virtual void MakePixelPerfect()
+    /// <summary>Takes the art's own size: the art is a blank placeholder, so the size set stays.</summary>
+    public void MakePixelPerfect()
     {
     }
 }
@@ -42,14 +42,6 @@ public class UISprite : UIWidget
 public class UITexture : UIWidget
 {
     public Texture mainTexture;
-
-    public override void MakePixelPerfect()
-    {
-        if (mainTexture != null)
-        {
-            SetDimensions(mainTexture.width, mainTexture.height);
-        }
-    }
 }
 
 /// <summary>The sprite atlas a sprite's name refers to; no art is held.</summary>

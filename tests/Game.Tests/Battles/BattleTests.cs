@@ -6,7 +6,7 @@ using UI;
 using UnityEngine;
 using Xunit;
 
-namespace Game.Tests.Battle
+namespace Game.Tests.Battles
 {
     public class BattleTests
     {
