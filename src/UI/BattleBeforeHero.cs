@@ -109,9 +109,9 @@ namespace UI
         void OnPress(bool isDown)
         {
             if (isDown)
-                DescManager.Single.CallHeroDesc(this.transform, aPos, info);
+                DescManager.instance.CallHeroDesc(this.transform, aPos, info);
             else
-                DescManager.Single.HideDesc();
+                DescManager.instance.HideDesc();
         }
     }
 }

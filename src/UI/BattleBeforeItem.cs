@@ -22,15 +22,15 @@ namespace UI
 
             // Soul stones hide the main icon, and other items hide the soul icon; the visible one
             // is never re-enabled here.
-            if (info.style == EquipmentType.SOUL_STONE)
+            if (info.type == EquipmentType.SOUL_STONE)
             {
-                mBgSpr.spriteName = info.i_icon;
-                soulIcon.spriteName = info.s_icon;
+                mBgSpr.spriteName = info.FrameSprite;
+                soulIcon.spriteName = info.icon;
                 m_icon.gameObject.SetActive(false);
             }
             else
             {
-                Init(info.i_icon, info.s_icon);
+                Init(info.FrameSprite, info.icon);
                 soulIcon.gameObject.SetActive(false);
             }
 
@@ -65,9 +65,9 @@ namespace UI
         void OnPress(bool isDown)
         {
             if (isDown)
-                DescManager.Single.CallItemDesc(this.transform, aPos, info);
+                DescManager.instance.CallItemDesc(this.transform, aPos, info);
             else
-                DescManager.Single.HideDesc();
+                DescManager.instance.HideDesc();
         }
     }
 }
