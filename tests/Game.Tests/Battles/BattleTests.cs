@@ -147,5 +147,26 @@ namespace Game.Tests.Battles
             Assert.True(mc.PM.CurShowPage.activeSelf);
             Assert.Empty(bm.m_team);
         }
+
+        [Fact]
+        public void ThePreBattlePageFightsItsCopyWithTheTeamAndTheBattleComesBackToIt()
+        {
+            StaticData.Camp = new List<int> { 1, 2 };
+            mc.PM.OpenPage("BattleBefore", BattleBeforeCtrl.CreteOptions(BattleBeforeCtrl.BBCCopyType.trial, 0, 101, true));
+            GameObject page = mc.PM.CurShowPage;
+            Assert.Equal("Vale Gate", page.transform.Find("Copy").GetComponent<UILabel>().text);
+            Assert.Equal(2, page.transform.Find("Team").childCount);
+
+            page.transform.Find("Fight").gameObject.SendMessage("OnClick");
+            Assert.Equal(CopyType.TRIAL, bm.Type);
+            Assert.Equal(2, bm.rivals.Count);
+            Assert.False(page.activeSelf);
+            RunToEnd();
+            bm.tip.battleResultLayer.SuccessPage.transform.Find("BackLayer/Exit").gameObject.SendMessage("OnClick");
+
+            Assert.False(bm.enabled);
+            Assert.Same(page, mc.PM.CurShowPage);
+            Assert.True(page.activeSelf);
+        }
     }
 }
