@@ -92,11 +92,14 @@ namespace Battle
             StaticData.battleInfo.battle_num = waves.Count;
             StaticData.GET_HARM_VALUE = new List<float>();
             StaticData.LOSE_HARM_VALUE = new List<float>();
+            foreach (CharactorData rival in StaticData.ArenaNPCCharctorData)
+            {
+                StaticData.LOSE_HARM_VALUE.Add(0);
+            }
             for (int i = 0; i < StaticData.ArenaCharactorData.Count; i++)
             {
                 StaticData.GET_HARM_VALUE.Add(0);
-                StaticData.LOSE_HARM_VALUE.Add(0);
-                m_team.Add(CreateCharactor(StaticData.ArenaCharactorData[i], CampType.PLAYER, i));
+                m_team.Add(CreateCharactor(StaticData.ArenaCharactorData[i], CampType.PLAYER, i, i));
             }
             SpawnWave(0);
 
@@ -168,22 +171,24 @@ namespace Battle
         private void SpawnWave(int index)
         {
             if (index >= waves.Count) return;
+            int first = 0;
+            for (int w = 0; w < index; w++) first += waves[w].Count;
             for (int i = 0; i < waves[index].Count; i++)
             {
-                rivals.Add(CreateCharactor(waves[index][i], CampType.RIVAL, i));
+                rivals.Add(CreateCharactor(waves[index][i], CampType.RIVAL, first + i, i));
             }
         }
 
         /// <summary>
-        /// A fighter on its side's line: the first of a side stands in front, each next one 100
-        /// further back; its animation is its hero's swf.
+        /// A fighter on its side's line: the first of a side (place 0) stands in front, each next one
+        /// 100 further back; its animation is its hero's swf.
         /// </summary>
-        private BattleCharactor CreateCharactor(CharactorData data, CampType camp, int seat)
+        private BattleCharactor CreateCharactor(CharactorData data, CampType camp, int seat, int place)
         {
             GameObject go = new GameObject(data.heroName);
             go.transform.parent = particleContainer;
             float side = camp == CampType.PLAYER ? -1 : 1;
-            go.transform.localPosition = new Vector3(side * (START_X + seat * 100), 0, 0);
+            go.transform.localPosition = new Vector3(side * (START_X + place * 100), 0, 0);
             go.transform.localScale = new Vector3(-side, 1, 1);
             BattleCharactor c = go.AddComponent<BattleCharactor>();
             c.tAnimation = go.AddComponent<UniswfAnimation>();
@@ -381,14 +386,15 @@ namespace Battle
         }
 
         /// <summary>
-        /// Adds a hit to the damage figures of the result's statistics: dealt by a hero, or taken.
+        /// Adds a hit to the damage figures of the result's statistics: what each hero dealt, and
+        /// what each rival dealt (by its place among all the waves' rivals).
         /// </summary>
         public void CountHarm(BattleCharactor source, BattleCharactor target, float harm)
         {
-            if (source != null && source.camp == CampType.PLAYER && m_team.Contains(source))
+            if (source != null && m_team.Contains(source))
                 StaticData.GET_HARM_VALUE[source.SeatId] += harm;
-            if (target.camp == CampType.PLAYER && m_team.Contains(target))
-                StaticData.LOSE_HARM_VALUE[target.SeatId] += harm;
+            if (source != null && rivals.Contains(source))
+                StaticData.LOSE_HARM_VALUE[source.SeatId] += harm;
         }
 
         /// <summary>

@@ -88,28 +88,28 @@ namespace Battle{
       int i = 0;
 
       for(;i<StaticData.GET_HARM_VALUE.Count;i++){
-        EnSaces[i].SetActive(true);
-        StatisticUnit unit = EnSaces[i].GetComponent<StatisticUnit>();
+        Saces[i].SetActive(true);
+        StatisticUnit unit = Saces[i].GetComponent<StatisticUnit>();
         // The damage value is truncated to int for display.
         unit.SetHarm((int)StaticData.GET_HARM_VALUE[i]);
       }
 
       //隐藏剩余部分
       for(;i<5;i++){
-        EnSaces[i].SetActive(false);
+        Saces[i].SetActive(false);
       }
 
       //显示敌方
       i = 0;
       for (; i < StaticData.LOSE_HARM_VALUE.Count; i++) {
-        Saces[i].SetActive(true);
-        StatisticUnit unit = Saces[i].GetComponent<StatisticUnit>();
+        EnSaces[i].SetActive(true);
+        StatisticUnit unit = EnSaces[i].GetComponent<StatisticUnit>();
         unit.SetHarm((int)StaticData.LOSE_HARM_VALUE[i]);
       }
 
       //隐藏剩余部分
       for (; i < 5; i++) {
-        Saces[i].SetActive(false);
+        EnSaces[i].SetActive(false);
       }
     }
 

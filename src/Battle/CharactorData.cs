@@ -234,7 +234,7 @@ namespace Battle
             // 1.0.
             actionSpeed = (_uiHero.Speed + _uiHero.EquipSpeed) * SpeedRate;
             skillCDReduce = _uiHero.SkillCDReduce + _uiHero.EquipSkillCDReduce;
-            reflectDamage = _uiHero.ReflectDamage + _uiHero.ReflectDamage;
+            reflectDamage = _uiHero.ReflectDamage + _uiHero.EquipReflectDamage;
             penetration = _uiHero.Penetration + _uiHero.EquipPenetration;
             // A total of 25 gives 0.25.
             penetrationRate = SkillCDRate * (_uiHero.PenetrationRate + _uiHero.EquipPenetrationRate);

@@ -244,6 +244,7 @@ namespace UI
         public float EquipPenetrationRate { get { return EquipProp("PENETRATION_RATE"); } }
         public float EquipMultiDamage { get { return EquipProp("MULTI_DAMAGE"); } }
         public float EquipMultiImpact { get { return EquipProp("MULTI_IMPACT"); } }
+        public float EquipReflectDamage { get { return EquipProp("REFLECT_DAMAGE"); } }
 
         private DictHeroStar StarRow()
         {
