@@ -168,5 +168,41 @@ namespace Game.Tests.Battles
             Assert.Same(page, mc.PM.CurShowPage);
             Assert.True(page.activeSelf);
         }
+
+        [Fact]
+        public void PauseHoldsTheFightAutoLetsTheHeroesCastAndQuittingLosesIt()
+        {
+            StartCopy(101, 3);
+            GameObject hud = bm.tip.gameObject;
+            bm.OrderedUpdate(BattleTools.FRAME33);
+            hud.transform.Find("SettingBtn").gameObject.SendMessage("OnClick");
+            Assert.Equal(BattleStateType.PAUSE, bm.battleState);
+            float time = bm.battleTime;
+            bm.OrderedUpdate(1f);
+            Assert.Equal(time, bm.battleTime);
+            hud.transform.Find("Setting/Continue").gameObject.SendMessage("OnClick");
+            Assert.Equal(BattleStateType.BATTLING, bm.battleState);
+
+            StaticData.LoginUserInfo.localLevel = 1;
+            hud.transform.Find("Auto").gameObject.SendMessage("OnClick");
+            Assert.False(StaticData.isAuto);
+            StaticData.LoginUserInfo.localLevel = StaticData.AUTO_NEED_LEVEL;
+            hud.transform.Find("Auto").gameObject.SendMessage("OnClick");
+            Assert.True(StaticData.isAuto);
+            Assert.All(bm.m_team, c => Assert.True(c.isAuto));
+            bm.m_team[0].SetAnger(BattleCharactor.UT_MAX);
+            for (int i = 0; i < 300 && bm.m_team[0].currentSkill == null; i++)
+            {
+                bm.OrderedUpdate(BattleTools.FRAME33);
+            }
+            Assert.Same(bm.m_team[0].skills[0], bm.m_team[0].currentSkill);
+
+            hud.transform.Find("SettingBtn").gameObject.SendMessage("OnClick");
+            hud.transform.Find("Setting/Quit").gameObject.SendMessage("OnClick");
+            Assert.False(bm.IsBattleWin);
+            Assert.False(bm.enabled);
+            Assert.Empty(bm.m_team);
+            Assert.Equal(SceneType.UI, StaticData.curScene);
+        }
     }
 }
