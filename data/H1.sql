@@ -185,7 +185,8 @@ INSERT INTO Dict_Copy VALUES
 	(101, 'Vale Gate', 1, 6, 10, 60, 'Goblins at the gate', 0, 1, 120, 100, 200, 'copy_gate', 0, 0);
 INSERT INTO Dict_Copy_Lev VALUES (11, 1, 90, 1, 'bg_town'), (1011, 101, 90, 1, 'bg_vale'), (1012, 101, 90, 2, 'bg_vale');
 INSERT INTO Dict_Copy_Enemy VALUES
-	(1, 11, 90, 1, 1, 2, 0, 1, 0, 0), (2, 11, 90, 1, 1, 2, 0, 2, 0, 0),
+	(1, 11, 90, 1, 1, 2, 0, 1, 0, 0), (2, 11, 90, 1, 1, 2, 0, 2, 0, 0), (3, 11, 90, 1, 1, 2, 0, 3, 0, 0),
+	(4, 11, 90, 1, 1, 2, 0, 4, 0, 0), (5, 11, 90, 1, 1, 5, 1, 5, 0, 0),
 	(11, 1011, 90, 1, 1, 1, 0, 1, 10, 0), (12, 1011, 90, 1, 1, 1, 0, 2, 10, 0), (13, 1012, 90, 1, 1, 3, 1, 1, 30, 0);
 INSERT INTO Dict_Copy_Enemy_Skill_Level VALUES (1, 13, 901, 2), (2, 13, 902, 2);
 INSERT INTO Dict_Copy_Level_Story VALUES
