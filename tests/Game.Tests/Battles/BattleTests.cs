@@ -139,7 +139,25 @@ namespace Game.Tests.Battles
             mc.LoginToBattle();
             Assert.Equal(CopyType.GUARD, bm.Type);
             Assert.Equal(SceneType.BATTLE, StaticData.curScene);
-            RunToEnd();
+            // The demo pauses for its story and for each hero's first ultimate: the player reads on and
+            // touches the portrait it points at.
+            int lines = 0, prompts = 0;
+            for (int i = 0; i < 10000 && bm.enabled; i++)
+            {
+                if (bm.tip.charDialog.gameObject.activeSelf)
+                {
+                    lines++;
+                    bm.tip.charDialog.gameObject.SendMessage("OnClick");
+                }
+                else if (bm.tip.guardTip.gameObject.activeSelf)
+                {
+                    prompts++;
+                    bm.tip.m_portraitPanel.portraits.Find(p => p.GetComponent<TipClickKit>() != null).gameObject.SendMessage("OnClick");
+                }
+                bm.OrderedUpdate(BattleTools.FRAME33);
+                FrameLoop.Step(0f);
+            }
+            Assert.True(lines >= 2 && prompts >= 1);
 
             Assert.True(StaticData.isGuardFinished);
             Assert.Equal(SceneType.UI, StaticData.curScene);
