@@ -71,5 +71,10 @@ namespace UI
 			StaticData.isGuiding = false;
 		}
 
+		/// <summary>
+		/// Set when the guide has just led the player to the daily page; the lottery page then points
+		/// at its draw button.
+		/// </summary>
+		public bool IsDailyPageOpen { get; set; }
 	}
 }

@@ -30,5 +30,22 @@ namespace UI
         public string p;
         public int star;
         public bool exist;
+        /// The hero's picture (its resource name) and the quality its frame shows.
+        public string pic;
+        public int lvType;
+        public SimpleHeroInfo()
+        {
+        }
+        /// The facts of the hero with that id (Dict_Hero); only the id for an unknown hero.
+        public SimpleHeroInfo(int heroId)
+        {
+            this.heroId = heroId;
+            UIHero hero = UIHero.GetHeroById(heroId);
+            if (hero != null)
+            {
+                heroName = hero.HeroName;
+                pic = hero.prefabID;
+            }
+        }
     }
 }

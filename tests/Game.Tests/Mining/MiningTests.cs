@@ -15,12 +15,7 @@ namespace Game.Tests.Mining
         /// <summary>The mine page opened from its view, as Town does, against the server stand-in.</summary>
         private static GumuPage OpenGumu(StandIn server, int money)
         {
-            FrameLoop.Reset();
-            ShippedDatabase.PutInPlace();
-            LanguageTools.Init();
-            camera = new GameObject("Camera");
-            StaticData.LoginUserInfo = new UserData();
-            StaticData.LoginUserInfo.userGuide = new UIUserGuide(0, false, 0, false);
+            camera = Game.Tests.UI.PageScene.Begin();
             StaticData.LoginUserInfo.localMoney = money;
             StaticData.mineralData = null;
             StaticData.searchedMineralCount = 0;
@@ -59,6 +54,11 @@ namespace Game.Tests.Mining
                 Assert.Equal(1, StaticData.searchedMineralCount);
                 Assert.Equal(MineralInfo.MineralType.Search, StaticData.mineralData.AllMineral[1].Type);
                 Assert.True(page.RightArrow1.activeSelf);
+                // The next search costs the next price of Dict_Search_Cost and replaces the mine found.
+                page.Search();
+                Assert.True(StandIn.Frames(() => StaticData.searchedMineralCount == 2 && page.miningMap.activeSelf && !page.FindClicked));
+                Assert.Equal(700, StaticData.LoginUserInfo.localMoney);
+                Assert.Equal(2, StaticData.mineralData.AllMineral.Count);
 
                 // Browsing right slides the found mine in; its holder shows.
                 page.TurnRight();
@@ -107,7 +107,7 @@ namespace Game.Tests.Mining
             using (StandIn server = new StandIn())
             {
                 GumuPage page = OpenGumu(server, 1000);
-                StaticData.Camp = new System.Collections.Generic.List<int> { 1, 2 };
+                Picker.PvpDefencePickerTests.Own(1, 2);
                 page.btnSetDefend.SendMessage("OnClick");
                 PageManager manager = PageManager.GetInstance();
                 Assert.True(StandIn.Frames(() => manager.CurShowPage.GetComponent<MineralSelectDefends>() != null));
@@ -124,6 +124,7 @@ namespace Game.Tests.Mining
                 Assert.True(StandIn.Frames(() => StaticData.mineralData.AllMineral.Count == 1 && StaticData.mineralData.AllMineral[0] != before
                     && GumuPage.currMineralInfo == StaticData.mineralData.AllMineral[0]));
                 Assert.Same(page.gameObject, manager.CurShowPage);
+                Picker.PvpDefencePickerTests.Own();
             }
         }
 
@@ -143,6 +144,7 @@ namespace Game.Tests.Mining
                 FrameLoop.Step(0.02f);
                 Assert.Null(page.miningMap.GetComponentInChildren<MineralMap>());
                 Assert.Null(GumuPage.currMineralInfo);
+                Assert.False(page.mineralLabel.gameObject.activeSelf);
             }
         }
     }

@@ -1,147 +1,134 @@
-using System.Collections;
-using System.Reflection;
 using Com.Game.Module.Widget;
 using Game.Tests.Data;
 using Game.Tests.Network;
+using NetWork.Layer;
 using UI;
 using UnityEngine;
+using Xunit;
 
 namespace Game.Tests.UI
 {
     /// <summary>
-    /// What the guild's and the camp's tests share: the player as the begin-game reply leaves them, the
-    /// stand-in, the popup box the windows show, and the objects that the windows' prefabs hold.
+    /// What the guild's and the camp's tests share: the player as the begin-game reply leaves them
+    /// (Player, level 5, VIP 1, 5000 gold, 100 rubies), the stand-in, and the guild page opened from its
+    /// shipped view as the town's guild button opens it.
     /// </summary>
-    public static class Guild
+    public class Guild
     {
-        public static StandIn Start()
+        public PageManager pages;
+        public GroupPage page;
+
+        public StandIn Start()
         {
-            ShippedDatabase.PutInPlace();
-            FrameLoop.Reset();
-            new GameObject("Camera");
-            StaticData.Goods.Clear();
-            StaticData.LoginUserInfo = new UserData() { playerId = 10001, name = "Player", localLevel = 5, vipLevel = 1, localMoney = 5000, localGold = 100 };
-            StaticData.LoginUserInfo.userGuide = new UIUserGuide(0, false, 0, false);
-            StaticData.LoginUserInfo.countDownPower = new Countdown(UserData.powerTotalSec, System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), 60, 30);
-            StaticData.unionData = new UnionData();
-            UIEmploy.employHeroIds.Clear();
-            UIEmploy.myEmploys.Clear();
-            UIEmploy.otherEmploys.Clear();
+            Setup();
             StandIn server = new StandIn();
             NetManager.Instance.InitHttp(server.Url);
             return server;
         }
 
+        /// <summary>As Start, with the requests the game sends kept.</summary>
+        public Recorder StartRecording()
+        {
+            Setup();
+            Recorder recorder = new Recorder();
+            NetManager.Instance.InitHttp(recorder.Url);
+            return recorder;
+        }
+
+        private void Setup()
+        {
+            ShippedDatabase.PutInPlace();
+            FrameLoop.Reset();
+            new GameObject("Camera");
+            StaticData.Goods.Clear();
+            pages = new GameObject("ManagerController").AddComponent<PageManager>();
+            StaticData.LoginUserInfo = new UserData() { playerId = 10001, name = "Player", localLevel = 5, vipLevel = 1, localMoney = 5000, localGold = 100 };
+            StaticData.LoginUserInfo.userGuide = new UIUserGuide(0, false, 0, false);
+            StaticData.LoginUserInfo.countDownPower = new Countdown(UserData.powerTotalSec, System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), 60, 30);
+            StaticData.unionData = new UnionData();
+            StaticData.unionData.todayTotalWorshipTimes = 2;
+            UIEmploy.employHeroIds.Clear();
+            UIEmploy.myEmploys.Clear();
+            UIEmploy.otherEmploys.Clear();
+        }
+
+        /// <summary>The town's guild button once the guild is open to the player: op 10164, then the page.</summary>
+        public void OpenFromTheTown()
+        {
+            UnionData.AskMyUnionInfo(new HttpHandler(Town.AskMyUnionInfoCallBack));
+            Assert.True(StandIn.Frames(() => pages.CurShowPage != null));
+            FrameLoop.Step(0.02f);
+            page = pages.CurShowPage.GetComponent<GroupPage>();
+        }
+
+        /// <summary>The page open on the player's new guild (op 10166, the create button).</summary>
+        public void OpenOwnGuild()
+        {
+            OpenFromTheTown();
+            Click("JoinGroupWindow/CreateSubInfo/Create");
+            Assert.True(StandIn.Frames(() => page.groupMainWindow.activeSelf));
+            FrameLoop.Step(0.02f);
+        }
+
+        public GameObject Find(string path)
+        {
+            Transform found = page.transform.Find(path);
+            Assert.True(found != null, path);
+            return found.gameObject;
+        }
+
+        public T Find<T>(string path) where T : Component
+        {
+            return Find(path).GetComponent<T>();
+        }
+
+        /// <summary>Clicks the object at that path of the page as the UI camera does.</summary>
+        public void Click(string path)
+        {
+            GameObject go = Find(path);
+            Assert.True(go.activeInHierarchy, path);
+            go.SendMessage("OnClick");
+        }
+
+        public static void Click(GameObject go)
+        {
+            go.SendMessage("OnClick");
+        }
+
+        public string Text(string path)
+        {
+            return Find<UILabel>(path).text;
+        }
+
+        public static string Text(GameObject go)
+        {
+            return go.GetComponent<UILabel>().text;
+        }
+
         /// <summary>The text of the popup box shown last, or null.</summary>
         public static string Popup()
         {
-            Transform camera = GameObject.Find("Camera").transform;
-            for (int i = camera.childCount - 1; i >= 0; i--)
-            {
-                PopupTextBox box = camera.GetChild(i).GetComponent<PopupTextBox>();
-                if (box != null)
-                {
-                    return box.m_Text.GetComponent<UILabel>().text;
-                }
-            }
-            return null;
-        }
-
-        public static GameObject Child(GameObject parent, string name)
-        {
-            GameObject go = new GameObject(name);
-            if (parent != null)
-            {
-                go.transform.parent = parent.transform;
-            }
-            return go;
-        }
-
-        public static T Child<T>(GameObject parent, string name) where T : Component
-        {
-            return Child(parent, name).AddComponent<T>();
-        }
-
-        public static PortraitIcon Portrait(GameObject parent)
-        {
-            PortraitIcon portrait = Child<PortraitIcon>(parent, "Portrait");
-            portrait.headIcon = Child<UISprite>(portrait.gameObject, "Head");
-            portrait.frame = Child<UISprite>(portrait.gameObject, "Frame");
-            portrait.suiNum = Child(portrait.gameObject, "SuiNum");
-            return portrait;
+            return Box<PopupTextBox>() == null ? null : Text(Box<PopupTextBox>().m_Text);
         }
 
         /// <summary>The text of the message box shown last, or null.</summary>
         public static string Message()
         {
+            return Box<MessageBoxController>() == null ? null : Box<MessageBoxController>().m_MessageLabel.text;
+        }
+
+        public static T Box<T>() where T : Component
+        {
             Transform camera = GameObject.Find("Camera").transform;
             for (int i = camera.childCount - 1; i >= 0; i--)
             {
-                MessageBoxController box = camera.GetChild(i).GetComponent<MessageBoxController>();
+                T box = camera.GetChild(i).GetComponent<T>();
                 if (box != null)
                 {
-                    return box.m_MessageLabel.text;
+                    return box;
                 }
             }
             return null;
-        }
-
-        /// <summary>
-        /// Gives each unset field of the window what its prefab holds: a child named after the field,
-        /// with the field's component (a game component gets its own fields the same way), or for a
-        /// plain object a label, an input, a sprite and a collider, which the windows look up on it.
-        /// </summary>
-        public static T Fill<T>(T window) where T : Component
-        {
-            foreach (FieldInfo field in window.GetType().GetFields())
-            {
-                object value = field.GetValue(window);
-                if (value is Object ? (Object)value != null : value != null)
-                {
-                    continue;
-                }
-                if (field.FieldType == typeof(GameObject))
-                {
-                    GameObject go = Child(window.gameObject, field.Name);
-                    go.AddComponent<UILabel>();
-                    go.AddComponent<UIInput>();
-                    go.AddComponent<UISprite>();
-                    go.AddComponent<BoxCollider>();
-                    field.SetValue(window, go);
-                }
-                else if (typeof(Component).IsAssignableFrom(field.FieldType) && !field.FieldType.IsAbstract)
-                {
-                    Component component = Child(window.gameObject, field.Name).AddComponent(field.FieldType);
-                    field.SetValue(window, component);
-                    if (field.FieldType.Assembly == typeof(Page).Assembly && field.FieldType.Namespace == "UI")
-                    {
-                        Fill(component);
-                    }
-                }
-                else if (typeof(IList).IsAssignableFrom(field.FieldType) && !field.FieldType.IsArray)
-                {
-                    field.SetValue(window, System.Activator.CreateInstance(field.FieldType));
-                }
-            }
-            return window;
-        }
-
-        /// <summary>
-        /// A window of type T under parent, filled as its prefab is after setup has set the fields that
-        /// hold particular objects, then shown or hidden.
-        /// </summary>
-        public static T Window<T>(GameObject parent, string name, bool shown, System.Action<T> setup = null) where T : Component
-        {
-            GameObject go = Child(parent, name);
-            go.SetActive(false);
-            T window = go.AddComponent<T>();
-            if (setup != null)
-            {
-                setup(window);
-            }
-            Fill(window);
-            go.SetActive(shown);
-            return window;
         }
     }
 }

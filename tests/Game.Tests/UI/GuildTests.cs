@@ -1,7 +1,8 @@
 using System.Collections.Generic;
+using Com.Cyvenex.H1.Blo;
 using Com.Cyvenex.H1.Communication;
+using Com.Game.Module.Widget;
 using Game.Tests.Network;
-using NetWork.Layer;
 using UI;
 using UnityEngine;
 using Xunit;
@@ -10,123 +11,41 @@ using static Game.Tests.UI.Guild;
 namespace Game.Tests.UI
 {
     /// <summary>
-    /// The guild's page and windows against the stand-in: the guilds to join (op 10164), the player's
-    /// new guild (10166: the player leads Lin, an elder, and Mo), its applications (10170) and so on.
+    /// The guild's page and windows, from the shipped view, against the stand-in: the guilds to join
+    /// (op 10164), the player's new guild (10166: the player leads Lin, an elder, and Mo), its applications
+    /// (10170: Su and Wei) and so on.
     /// </summary>
     public class GuildTests
     {
-        private PageManager pages;
-        private GroupMainWindow main;
+        private readonly Guild g = new Guild();
+        private const string Main = "GroupMainWindow/";
 
-        /// <summary>The guild page's prefab, handed in by its path, as the page manager loads it.</summary>
-        private void GroupPagePrefab()
+        private List<T> Rows<T>(string grid) where T : Component
         {
-            pages = Child(null, "ManagerController").AddComponent<PageManager>();
-            GameObject prefab = Child(null, "GroupPagePrefab");
-            prefab.SetActive(false);
-            GroupPage page = prefab.AddComponent<GroupPage>();
-            Resources.prefabs["UI/Page/GroupPage"] = prefab;
-
-            GameObject memberRow = Window<MemberListItem>(null, "MemberListItem", true).gameObject;
-            GameObject unionRow = Window<UnionListItem>(null, "UnionListItem", true).gameObject;
-            GameObject applyRow = Window<ApplyListItem>(null, "ApplyListItem", true).gameObject;
-            GameObject controlRow = Window<MemberControllerItem>(null, "MemberControllerItem", true).gameObject;
-            GameObject emblem = Window<TemplateIcon>(null, "Emblem", true).gameObject;
-
-            page.joinGroupWindow = Window<PartInGroupWindow>(prefab, "JoinGroupWindow", true, w => w.itemTemplate = unionRow).gameObject;
-            GroupHeadChoseWindow heads = Window<GroupHeadChoseWindow>(prefab, "GroupHeadChoseWindow", false, w => w.iconTemplate = emblem);
-            Window<CheckSubInfo>(page.joinGroupWindow, "CheckSubInfo", true, w => w.isOk = Window<UnionListItem>(null, "isOk", true).gameObject);
-            Window<CreateSubInfo>(page.joinGroupWindow, "CreateSubInfo", true, w =>
-            {
-                w.createSubNotice = Child(w.gameObject, "1");
-                w.createSubIcon = Window<TemplateIcon>(w.gameObject, "createSubIcon", true).gameObject;
-                w.grouheadChange = heads.gameObject;
-            });
-
-            main = Window<GroupMainWindow>(prefab, "GroupMainWindow", true, w =>
-            {
-                w.groupIcon = Window<TemplateIcon>(w.gameObject, "groupIcon", true).gameObject;
-                w.memberItemTemplate = memberRow;
-                w.applyWindow = Window<ApplyController>(w.gameObject, "applyWindow", false, a => a.listItem = applyRow).gameObject;
-                w.memberManageWindow = Window<MemberController>(w.gameObject, "memberManageWindow", false, m =>
-                {
-                    m.itemTemplate = controlRow;
-                    m.subWindow = Window<MemberControllerSubWindow>(w.gameObject, "subWindow", false, s => s.memberController = m).gameObject;
-                }).gameObject;
-                w.noticeWindow = Window<ChangeNoticeWindow>(w.gameObject, "noticeWindow", false).gameObject;
-                w.settingWindow = Window<GroupSettingWindow>(w.gameObject, "settingWindow", false, s =>
-                {
-                    s.applySelector = Window<SelectFromMutiLabel>(s.gameObject, "applySelector", true).gameObject;
-                    s.groupIcon = Window<TemplateIcon>(s.gameObject, "groupIcon", true).gameObject;
-                    s.headChoseWindow = heads.gameObject;
-                }).gameObject;
-                w.worshipWindow = Window<WorshipWindow>(w.gameObject, "worshipWindow", false, ww =>
-                    ww.rewardWindow = Window<GetWorshipRewardWindow>(w.gameObject, "rewardWindow", false)).gameObject;
-                w.worshipToOtherWindow = Window<WorShipToOtherWindow>(w.gameObject, "worshipToOtherWindow", false).gameObject;
-                w.dismissWindow = Window<DismissGroupWindow>(w.gameObject, "dismissWindow", false).gameObject;
-                w.manageWindow = Window<ManageSubWindow>(w.gameObject, "manageWindow", false).gameObject;
-            });
-            page.groupMainWindow = main.gameObject;
-        }
-
-        /// <summary>The town's guild button, once the guild module is open: op 10164, then the page.</summary>
-        private GroupPage OpenFromTheTown()
-        {
-            GroupPagePrefab();
-            UnionData.AskMyUnionInfo(new HttpHandler(Town.AskMyUnionInfoCallBack));
-            Assert.True(StandIn.Frames(() => pages.CurShowPage != null));
-            FrameLoop.Step(0.02f);
-            GroupPage page = pages.CurShowPage.GetComponent<GroupPage>();
-            main = page.groupMainWindow.GetComponent<GroupMainWindow>();
-            return page;
-        }
-
-        /// <summary>The page open on the player's new guild (op 10166, the create button).</summary>
-        private GroupPage OpenOwnGuild()
-        {
-            GroupPage page = OpenFromTheTown();
-            page.joinGroupWindow.GetComponentInChildren<CreateSubInfo>().OnCreateConfirmButtonClick();
-            Assert.True(StandIn.Frames(() => main.gameObject.activeSelf));
-            StaticData.unionData.todayTotalWorshipTimes = 2;
-            page.Refresh();
-            FrameLoop.Step(0.02f);
-            return page;
-        }
-
-        private static string Text(GameObject go)
-        {
-            return go.GetComponent<UILabel>().text;
-        }
-
-        private static List<T> Rows<T>(SimpleGrid grid) where T : Component
-        {
-            return grid.m_grid.ConvertAll(r => r.GetComponent<T>());
+            return g.Find<SimpleGrid>(grid).m_grid.ConvertAll(r => r.GetComponent<T>());
         }
 
         [Fact]
         public void FindingAGuildAndApplyingToIt()
         {
-            using (StandIn server = Start())
+            using (StandIn server = g.Start())
             {
-                GroupPage page = OpenFromTheTown();
-                Assert.True(page.joinGroupWindow.activeSelf);
-                Assert.False(main.gameObject.activeSelf);
-                PartInGroupWindow join = page.joinGroupWindow.GetComponent<PartInGroupWindow>();
-                List<UnionListItem> unions = Rows<UnionListItem>(join.unionGrid);
+                g.OpenFromTheTown();
+                Assert.True(g.page.joinGroupWindow.activeSelf);
+                Assert.False(g.page.groupMainWindow.activeSelf);
+                List<UnionListItem> unions = Rows<UnionListItem>("JoinGroupWindow/Grid");
                 Assert.Equal(new[] { "Iron Wolves", "Jade Cranes" }, unions.ConvertAll(u => u.nameLabel.text).ToArray());
                 Assert.Equal("12/50", unions[0].memberLabel.text);
 
-                CheckSubInfo search = page.joinGroupWindow.GetComponentInChildren<CheckSubInfo>();
-                search.OnCheckButtonClick();
+                g.Click("JoinGroupWindow/CheckSubInfo/Check");
                 Assert.Equal("Enter a guild number", Message());
-                search.checkSubNumberInput.GetComponent<UIInput>().value = "7";
-                search.OnCheckButtonClick();
-                Assert.True(StandIn.Frames(() => search.isOk.activeSelf));
-                UnionListItem found = search.isOk.GetComponent<UnionListItem>();
-                Assert.Equal("Iron Wolves", found.nameLabel.text);
-                Assert.Equal("7", found.idLabel.text);
+                g.Find<UIInput>("JoinGroupWindow/CheckSubInfo/Number").value = "7";
+                g.Click("JoinGroupWindow/CheckSubInfo/Check");
+                Assert.True(StandIn.Frames(() => g.Find("JoinGroupWindow/CheckSubInfo/Found").activeSelf));
+                Assert.Equal("Iron Wolves", g.Text("JoinGroupWindow/CheckSubInfo/Found/Name"));
+                Assert.Equal("7", g.Text("JoinGroupWindow/CheckSubInfo/Found/Id"));
 
-                found.OnApplyButtonClick();
+                g.Click("JoinGroupWindow/CheckSubInfo/Found/Apply");
                 Assert.True(StandIn.Frames(() => Popup() == "Application sent"));
             }
         }
@@ -134,50 +53,50 @@ namespace Game.Tests.UI
         [Fact]
         public void CreatingAGuildOpensItsMainWindow()
         {
-            using (StandIn server = Start())
+            using (StandIn server = g.Start())
             {
-                GroupPage page = OpenFromTheTown();
-                CreateSubInfo create = page.joinGroupWindow.GetComponentInChildren<CreateSubInfo>();
-                Assert.True(StandIn.Frames(() => create.createSubCost.GetComponent<UILabel>().text == "100"));
-                create.createSubUnionNameInput.GetComponent<UIInput>().value = "Player's Guild";
+                g.OpenFromTheTown();
+                Assert.True(StandIn.Frames(() => g.Text("JoinGroupWindow/CreateSubInfo/Cost") == "100"));
+                g.Find<UIInput>("JoinGroupWindow/CreateSubInfo/Name").value = "Player's Guild";
 
-                create.OnCreateConfirmButtonClick();
-                Assert.True(StandIn.Frames(() => main.gameObject.activeSelf));
-                Assert.False(page.joinGroupWindow.activeSelf);
+                g.Click("JoinGroupWindow/CreateSubInfo/Create");
+                Assert.True(StandIn.Frames(() => g.page.groupMainWindow.activeSelf));
+                Assert.False(g.page.joinGroupWindow.activeSelf);
                 Assert.Equal(0, StaticData.LoginUserInfo.localGold);
-                Assert.Equal("Player's Guild", Text(main.groupNameLabel));
-                Assert.Equal("1", Text(main.groupLevelLabel));
-                Assert.Equal("3/50", Text(main.memberCountLabel));
-                Assert.Equal("Notice", Text(main.noticeLabel));
-                Assert.Equal(new[] { "Lin", "Mo", "Player" }, Rows<MemberListItem>(main.memberGrid).ConvertAll(m => Text(m.nameLabel)).ToArray());
-                Assert.Equal("Elder", Text(Rows<MemberListItem>(main.memberGrid)[0].postLabel));
-                Assert.True(main.restrictedEntry.activeSelf);
+                Assert.Equal("Player's Guild", g.Text(Main + "Name"));
+                Assert.Equal("1", g.Text(Main + "Level"));
+                Assert.Equal("3/50", g.Text(Main + "Members"));
+                Assert.Equal("Notice", g.Text(Main + "Notice"));
+                List<MemberListItem> members = Rows<MemberListItem>(Main + "Grid");
+                Assert.Equal(new[] { "Lin", "Mo", "Player" }, members.ConvertAll(m => Text(m.nameLabel)).ToArray());
+                Assert.Equal("Elder", Text(members[0].postLabel));
+                Assert.True(g.Find(Main + "Manage").activeSelf);
             }
         }
 
         [Fact]
         public void ApplicationsAcceptedAndRefused()
         {
-            using (StandIn server = Start())
+            using (StandIn server = g.Start())
             {
-                OpenOwnGuild();
-                main.OnManageApplyButtonClick();
-                ApplyController applies = main.applyWindow.GetComponent<ApplyController>();
-                Assert.True(StandIn.Frames(() => applies.grid.m_grid.Count == 2));
-                List<ApplyListItem> rows = Rows<ApplyListItem>(applies.grid);
+                g.OpenOwnGuild();
+                g.Click(Main + "Manage");
+                g.Click(Main + "ManageWindow/Applications");
+                Assert.False(g.Find(Main + "ManageWindow").activeSelf);
+                Assert.True(StandIn.Frames(() => Rows<ApplyListItem>(Main + "ApplyWindow/Grid").Count == 2));
+                List<ApplyListItem> rows = Rows<ApplyListItem>(Main + "ApplyWindow/Grid");
                 Assert.Equal("Su", rows[0].name.text);
                 Assert.Equal("6", rows[0].level.text);
-                Assert.Equal("1 / 1", Text(applies.nums));
+                Assert.Equal("1 / 1", g.Text(Main + "ApplyWindow/Pages"));
 
-                rows[0].OnAgreeBtnClick();
-                Assert.True(StandIn.Frames(() => applies.grid.m_grid.Count == 1));
-                Assert.Equal("Wei", applies.grid.m_grid[0].GetComponent<ApplyListItem>().name.text);
+                Click(rows[0].agreeButton);
+                Assert.True(StandIn.Frames(() => Rows<ApplyListItem>(Main + "ApplyWindow/Grid").Count == 1));
+                Assert.Equal("Wei", Rows<ApplyListItem>(Main + "ApplyWindow/Grid")[0].name.text);
                 Assert.Equal(4, StaticData.unionData.unionMemberList.Count);
-                FrameLoop.Step(0.02f);
-                Assert.Equal("4/50", Text(main.memberCountLabel));
+                Assert.Equal("4/50", g.Text(Main + "Members"));
 
-                applies.grid.m_grid[0].GetComponent<ApplyListItem>().OnRefuseBtnClick();
-                Assert.True(StandIn.Frames(() => applies.grid.m_grid.Count == 0));
+                Click(Rows<ApplyListItem>(Main + "ApplyWindow/Grid")[0].refuseButton);
+                Assert.True(StandIn.Frames(() => Rows<ApplyListItem>(Main + "ApplyWindow/Grid").Count == 0));
                 Assert.Empty(StaticData.unionData.myApplyList);
             }
         }
@@ -185,24 +104,21 @@ namespace Game.Tests.UI
         [Fact]
         public void ManagingAMemberPromotesHim()
         {
-            using (StandIn server = Start())
+            using (StandIn server = g.Start())
             {
-                OpenOwnGuild();
-                main.OnManageMemberButtonClick();
-                MemberController members = main.memberManageWindow.GetComponent<MemberController>();
-                Assert.True(members.gameObject.activeSelf);
-                List<MemberControllerItem> rows = Rows<MemberControllerItem>(members.memberGrid);
+                g.OpenOwnGuild();
+                g.Click(Main + "Manage");
+                g.Click(Main + "ManageWindow/Members");
+                List<MemberControllerItem> rows = Rows<MemberControllerItem>(Main + "MemberWindow/Grid");
                 Assert.Null(rows.Find(r => r.Member.playerId == 10001).clickHandler);
-                MemberControllerItem mo = rows.Find(r => r.Member.playerName == "Mo");
 
-                mo.OnClick();
-                MemberControllerSubWindow sub = members.subWindow.GetComponent<MemberControllerSubWindow>();
-                Assert.True(sub.gameObject.activeSelf);
-                Assert.Equal("Make elder", Text(sub.elderLabel));
-                sub.OnUpgradeElderButtonClick();
-                Assert.True(StandIn.Frames(() => !sub.gameObject.activeSelf));
+                Click(rows.Find(r => r.Member.playerName == "Mo").gameObject);
+                Assert.True(g.Find(Main + "MemberSubWindow").activeSelf);
+                Assert.Equal("Make elder", g.Text(Main + "MemberSubWindow/Elder/Label"));
+                g.Click(Main + "MemberSubWindow/Elder");
+                Assert.True(StandIn.Frames(() => !g.Find(Main + "MemberSubWindow").activeSelf));
                 Assert.Equal(1, StaticData.unionData.unionMemberList.Find(m => m.playerName == "Mo").personalLocationRoleId);
-                rows = Rows<MemberControllerItem>(members.memberGrid);
+                rows = Rows<MemberControllerItem>(Main + "MemberWindow/Grid");
                 Assert.Equal("Elder", Text(rows.Find(r => r.Member.playerName == "Mo").postLabel));
             }
         }
@@ -210,35 +126,37 @@ namespace Game.Tests.UI
         [Fact]
         public void TheNoticeTheSettingsAndTheEmblem()
         {
-            using (StandIn server = Start())
+            using (StandIn server = g.Start())
             {
-                StaticData.AddEquipment(new Dictionary<int, int> { { 2102, 1 }, { 2101, 1 } });
-                OpenOwnGuild();
-                main.OnChangeNoticeButtonClick();
-                ChangeNoticeWindow notice = main.noticeWindow.GetComponent<ChangeNoticeWindow>();
-                notice.changeNoticeInput.GetComponent<UIInput>().value = "Meet at dusk";
-                notice.OnConfirmClick();
-                Assert.True(StandIn.Frames(() => !notice.gameObject.activeSelf));
+                StaticData.AddEquipment(new Dictionary<int, int> { { 12003, 1 }, { 12001, 1 } });
+                g.OpenOwnGuild();
+                g.Click(Main + "Manage");
+                g.Click(Main + "ManageWindow/Notice");
+                g.Find<UIInput>(Main + "NoticeWindow/Input").value = "Meet at dusk";
+                g.Click(Main + "NoticeWindow/Confirm");
+                Assert.True(StandIn.Frames(() => !g.Find(Main + "NoticeWindow").activeSelf));
                 Assert.Equal("Notice changed", Message());
-                Assert.Equal("Meet at dusk", Text(main.noticeLabel));
+                Assert.Equal("Meet at dusk", g.Text(Main + "Notice"));
 
-                main.OnGroupSettingButtonClick();
-                GroupSettingWindow settings = main.settingWindow.GetComponent<GroupSettingWindow>();
-                Assert.Equal("By approval", settings.applySelector.GetComponent<SelectFromMutiLabel>().m_Lable.text);
-                Assert.Equal("32", settings.levelInput.value);
-                Assert.Equal("2101", settings.groupIcon.name);
+                g.Click(Main + "Manage");
+                g.Click(Main + "ManageWindow/Settings");
+                Assert.Equal("By approval", g.Text(Main + "SettingWindow/Apply/Label"));
+                Assert.Equal("32", g.Find<UIInput>(Main + "SettingWindow/Level").value);
+                GroupSettingWindow settings = g.Find<GroupSettingWindow>(Main + "SettingWindow");
+                Assert.Equal("12001", settings.groupIcon.name);
 
-                settings.OnChangeIconButtonClick();
-                GroupHeadChoseWindow heads = settings.headChoseWindow.GetComponent<GroupHeadChoseWindow>();
-                Assert.Equal(new[] { "2101", "2102" }, heads.iconGrid.m_grid.ConvertAll(i => i.name).ToArray());
-                heads.OnIconClick(heads.iconGrid.m_grid[1]);
-                Assert.Equal("2102", settings.groupIcon.name);
-                Assert.Equal("emblem_crane", settings.groupIcon.GetComponent<TemplateIcon>().m_icon.spriteName);
+                g.Click(Main + "SettingWindow/ChangeIcon");
+                List<GameObject> emblems = g.Find<SimpleGrid>("GroupHeadChoseWindow/Grid").m_grid;
+                Assert.Equal(new[] { "12001", "12003" }, emblems.ConvertAll(i => i.name).ToArray());
+                Click(emblems[1]);
+                Assert.False(g.Find("GroupHeadChoseWindow").activeSelf);
+                Assert.Equal("12003", settings.groupIcon.name);
+                Assert.Equal("icon_bow", settings.groupIcon.GetComponent<TemplateIcon>().m_icon.spriteName);
 
-                settings.applySelector.GetComponent<SelectFromMutiLabel>().OnRightBtnClick();
-                settings.levelInput.value = "40";
-                settings.OnConfirmButtonClick();
-                Assert.True(StandIn.Frames(() => !settings.gameObject.activeSelf));
+                g.Click(Main + "SettingWindow/Apply/Right");
+                g.Find<UIInput>(Main + "SettingWindow/Level").value = "40";
+                g.Click(Main + "SettingWindow/Confirm");
+                Assert.True(StandIn.Frames(() => !g.Find(Main + "SettingWindow").activeSelf));
                 Assert.Equal(40, StaticData.unionData.unionData.unionLevLimit);
                 Assert.Equal(2, StaticData.unionData.unionData.unionApplyType);
             }
@@ -247,53 +165,162 @@ namespace Game.Tests.UI
         [Fact]
         public void WorshipGivenAndItsRewardTaken()
         {
-            using (StandIn server = Start())
+            using (StandIn server = g.Start())
             {
-                OpenOwnGuild();
-                List<MemberListItem> rows = Rows<MemberListItem>(main.memberGrid);
+                g.OpenOwnGuild();
+                List<MemberListItem> rows = Rows<MemberListItem>(Main + "Grid");
                 Assert.True(rows[0].worshipButton.activeSelf);
                 Assert.False(rows[2].worshipButton.activeSelf);
 
-                rows[0].OnWorShipButtonClick();
-                WorShipToOtherWindow give = main.worshipToOtherWindow.GetComponent<WorShipToOtherWindow>();
-                Assert.True(give.gameObject.activeSelf);
-                give.OnWorshipButtonClick(Child(null, "1"));
-                Assert.True(StandIn.Frames(() => !give.gameObject.activeSelf));
+                Click(rows[0].worshipButton);
+                Assert.True(g.Find(Main + "WorshipToOtherWindow").activeSelf);
+                g.Click(Main + "WorshipToOtherWindow/1");
+                Assert.True(StandIn.Frames(() => !g.Find(Main + "WorshipToOtherWindow").activeSelf));
                 Assert.Equal(4000, StaticData.LoginUserInfo.localMoney);
                 Assert.Equal(35, StaticData.LoginUserInfo.currentPower);
 
-                main.OnWorShipButtonClick();
-                WorshipWindow worship = main.worshipWindow.GetComponent<WorshipWindow>();
-                Assert.True(StandIn.Frames(() => worship.rewardLabel.text == "300"));
-                Assert.Equal("2", worship.timesLabel.text);
-                worship.OnGetRewardButtonClick();
-                GetWorshipRewardWindow reward = worship.rewardWindow;
-                Assert.True(StandIn.Frames(() => reward.gameObject.activeSelf));
-                Assert.Equal("300", Text(reward.amountLabel));
+                g.Click(Main + "Worship");
+                Assert.True(StandIn.Frames(() => g.Text(Main + "WorshipWindow/Reward") == "300"));
+                Assert.Equal("2", g.Text(Main + "WorshipWindow/Times"));
+                g.Click(Main + "WorshipWindow/GetReward");
+                Assert.True(StandIn.Frames(() => g.Find(Main + "RewardWindow").activeSelf));
+                Assert.Equal("300", g.Text(Main + "RewardWindow/Amount"));
                 Assert.Equal(4300, StaticData.LoginUserInfo.localMoney);
-                Assert.Equal("0", worship.rewardLabel.text);
+                Assert.Equal("0", g.Text(Main + "WorshipWindow/Reward"));
             }
         }
 
         [Fact]
         public void LeavingAndDisbanding()
         {
-            using (StandIn server = Start())
+            using (StandIn server = g.Start())
             {
-                GroupPage page = OpenOwnGuild();
-                main.OnLeaveGroupButtonClick();
+                g.OpenOwnGuild();
+                g.Click(Main + "Leave");
                 Assert.Equal("You have no permission", Popup());
-                main.OnDismissGroupButtonClick();
-                main.dismissWindow.GetComponent<DismissGroupWindow>().OnConfirmButtonClick();
-                Assert.True(StandIn.Frames(() => page.joinGroupWindow.activeSelf));
+                g.Click(Main + "Manage");
+                g.Click(Main + "ManageWindow/Dismiss");
+                g.Click(Main + "DismissWindow/Confirm");
+                Assert.True(StandIn.Frames(() => g.page.joinGroupWindow.activeSelf));
                 Assert.False(StaticData.unionData.isInUnion);
 
-                page.joinGroupWindow.GetComponentInChildren<CreateSubInfo>().OnCreateConfirmButtonClick();
-                Assert.True(StandIn.Frames(() => main.gameObject.activeSelf));
+                g.Click("JoinGroupWindow/CreateSubInfo/Create");
+                Assert.True(StandIn.Frames(() => g.page.groupMainWindow.activeSelf));
                 StaticData.unionData.unionAuthorizedFunctions = Com.Cyvenex.H1.Blo.DictGroupBlo.GetHaveRoles(2);
-                main.OnLeaveGroupButtonClick();
-                Assert.True(StandIn.Frames(() => page.joinGroupWindow.activeSelf));
+                g.Click(Main + "Leave");
+                Assert.True(StandIn.Frames(() => g.page.joinGroupWindow.activeSelf));
                 Assert.Empty(StaticData.unionData.unionMemberList);
+            }
+        }
+
+        // The rules the jobs rest on: the rights of each role (Dict_Union_Role_Manager), the checks of creating and setting up a guild.
+        private const string Sub = Main + "MemberSubWindow/";
+
+        private void OpenMember(string name)
+        {
+            g.Click(Main + "Manage");
+            g.Click(Main + "ManageWindow/Members");
+            foreach (GameObject row in g.Find<SimpleGrid>(Main + "MemberWindow/Grid").m_grid)
+            {
+                if (row.GetComponent<MemberControllerItem>().Member.playerName == name)
+                {
+                    Click(row);
+                }
+            }
+            Assert.True(g.Find(Main + "MemberSubWindow").activeSelf);
+        }
+
+        private bool On(string button)
+        {
+            return g.Find<BoxCollider>(Sub + button).enabled;
+        }
+
+        [Fact]
+        public void MemberManagementFollowsTheRightsOfTheRole()
+        {
+            using (StandIn server = g.Start())
+            {
+                g.OpenOwnGuild();
+                OpenMember("Mo");
+                Assert.True(On("Leader") && On("Elder") && On("Kick"));
+                g.Click(Sub + "Kick");
+                Assert.Equal("Kick Mo out of the guild?", Box<MessageBoxWidth2BtnController>().m_MessageLabel.text);
+                OpenMember("Lin");
+                Assert.Equal("Remove elder", g.Text(Sub + "Elder/Label"));
+                Assert.True(On("Elder"));
+
+                StaticData.unionData.unionAuthorizedFunctions = DictGroupBlo.GetHaveRoles(1);
+                OpenMember("Mo");
+                Assert.False(On("Leader"));
+                Assert.False(On("Elder"));
+                Assert.True(On("Kick"));
+                g.Click(Main + "Manage");
+                g.Click(Main + "ManageWindow/Dismiss");
+                Assert.Equal("You have no permission", Popup());
+
+                StaticData.unionData.mineUnionIdentity.personalLocationRoleId = 2;
+                StaticData.unionData.unionAuthorizedFunctions = DictGroupBlo.GetHaveRoles(2);
+                g.page.Refresh();
+                Assert.False(g.Find(Main + "Manage").activeSelf);
+                GroupMainWindow main = g.page.groupMainWindow.GetComponent<GroupMainWindow>();
+                main.OnManageApplyButtonClick();
+                Assert.Equal("You have no permission", Popup());
+                Assert.False(g.Find(Main + "ApplyWindow").activeSelf);
+            }
+        }
+
+        [Fact]
+        public void OnlyALevelOneGuildIsDismissed()
+        {
+            using (StandIn server = g.Start())
+            {
+                g.OpenOwnGuild();
+                StaticData.unionData.unionData.unionLv = 3;
+                g.Click(Main + "Manage");
+                g.Click(Main + "ManageWindow/Dismiss");
+                g.Click(Main + "DismissWindow/Confirm");
+                Assert.Equal("Only a guild at level 1 can be dismissed", Popup());
+                Assert.False(g.Find(Main + "DismissWindow").activeSelf);
+                Assert.True(StaticData.unionData.isInUnion);
+            }
+        }
+
+        [Fact]
+        public void TheCreationAndTheSettingsSendWhatThePlayerChose()
+        {
+            using (Recorder server = g.StartRecording())
+            {
+                g.OpenFromTheTown();
+                Assert.True(StandIn.Frames(() => g.Text("JoinGroupWindow/CreateSubInfo/Cost") == "100"));
+                g.Find<UIInput>("JoinGroupWindow/CreateSubInfo/Name").value = "Night Owls";
+                g.Click("JoinGroupWindow/CreateSubInfo/Create");
+                Assert.True(StandIn.Frames(() => g.page.groupMainWindow.activeSelf));
+                CSCreateUnion create = server.Last<CSCreateUnion>();
+                Assert.Equal("Night Owls", create.unionName);
+                Assert.Equal(1, create.unionApplyType);
+                Assert.Equal(2, create.unionIcon);
+                Assert.Equal(32, create.unionLevLimit);
+
+                g.Click(Main + "Manage");
+                g.Click(Main + "ManageWindow/Settings");
+                UIInput level = g.Find<UIInput>(Main + "SettingWindow/Level");
+                level.value = string.Empty;
+                g.Click(Main + "SettingWindow/Confirm");
+                Assert.Equal("Enter a level", Message());
+                level.value = "91";
+                g.Click(Main + "SettingWindow/Confirm");
+                Assert.Equal("The level must be from 32 to 90", Message());
+                Assert.Null(server.Last<CSModifyUnion>());
+
+                level.value = "90";
+                g.Click(Main + "SettingWindow/Apply/Left");
+                g.Click(Main + "SettingWindow/Confirm");
+                Assert.True(StandIn.Frames(() => server.Last<CSModifyUnion>() != null));
+                CSModifyUnion modify = server.Last<CSModifyUnion>();
+                Assert.Equal(90, modify.unionLevLimit);
+                Assert.Equal(0, modify.unionApplyType);
+                Assert.Equal(9, modify.unionId);
+                Assert.Equal("Player's Guild", modify.unionName);
             }
         }
     }
