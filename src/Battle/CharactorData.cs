@@ -208,7 +208,7 @@ namespace Battle
             id = _uiHero.Id;
             heroName = _uiHero.HeroName;
             showName = _uiHero.ShowName;
-            attributeType = _uiHero.AtkType;
+            attributeType = _uiHero.m_eBigProperty;
             positionType = _uiHero.PositionType;
             isProtagonist = _uiHero.IsWarrior;
             quality = _uiHero.Color;
@@ -234,7 +234,7 @@ namespace Battle
             // 1.0.
             actionSpeed = (_uiHero.Speed + _uiHero.EquipSpeed) * SpeedRate;
             skillCDReduce = _uiHero.SkillCDReduce + _uiHero.EquipSkillCDReduce;
-            reflectDamage = _uiHero.ReflectDamage + _uiHero.ReflectDamage;
+            reflectDamage = _uiHero.ReflectDamage + _uiHero.EquipReflectDamage;
             penetration = _uiHero.Penetration + _uiHero.EquipPenetration;
             // A total of 25 gives 0.25.
             penetrationRate = SkillCDRate * (_uiHero.PenetrationRate + _uiHero.EquipPenetrationRate);
@@ -289,7 +289,7 @@ namespace Battle
             {
                 this.skillLevels[i] = _uiHero.skills[i].Level;
                 // The indexer throws KeyNotFoundException when skillId is not in the cache.
-                skills[i] = BattleDataCache.SkillDataDict[_uiHero.skills[i].skillId];
+                skills[i] = BattleDataCache.skillData[_uiHero.skills[i].skillId];
             }
 
             this.useBigModel = _uiHero.IsNew;
@@ -319,5 +319,13 @@ namespace Battle
             }
             this.skills[_skill.index] = _skill;
         }
+
+        // Hired from another player; fallen in the last battle; the seat in its team.
+        public bool isEmploy;
+        public bool IsDead { get; set; }
+        public int Seat;
+        // Experience into its level, and what the level needs.
+        public int exp;
+        public int needExp;
     }
 }

@@ -2,7 +2,7 @@
 // touch; its shape and whether it is on are kept here.
 namespace UnityEngine
 {
-    public class BoxCollider : Component
+    public class BoxCollider : Collider
     {
         public Vector3 center;
         public Vector3 size;

@@ -5,6 +5,7 @@ namespace UnityEngine
     {
         public int renderQueue { get; set; }
         public Texture mainTexture;
+        public Color color = Color.white;
 
         public Material()
         {

@@ -1,4 +1,5 @@
-// Stand-in of the engine's Random: only the members the scripts call.
+// Stand-in of the engine's Random: the engine's own random numbers (not the battle's seeded ones); only the
+// members the scripts call.
 namespace UnityEngine
 {
     public static class Random
@@ -9,6 +10,12 @@ namespace UnityEngine
         public static float Range(float min, float max)
         {
             return min + (float)random.NextDouble() * (max - min);
+        }
+
+        /// <summary>An int in [min, max).</summary>
+        public static int Range(int min, int max)
+        {
+            return max <= min ? min : random.Next(min, max);
         }
     }
 }

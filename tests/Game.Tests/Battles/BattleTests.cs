@@ -1,0 +1,226 @@
+using System.Collections.Generic;
+using System.Linq;
+using Battle;
+using Game.Tests.Data;
+using UI;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests.Battles
+{
+    public class BattleTests
+    {
+        private readonly ManagerController mc;
+        private readonly BattleManager bm;
+
+        public BattleTests()
+        {
+            ShippedDatabase.PutInPlace();
+            FrameLoop.Reset();
+            GameObject go = new GameObject("ManagerController");
+            go.tag = "ManagerController";
+            mc = go.AddComponent<ManagerController>();
+            mc.RM = go.AddComponent<ResourceManager>();
+            mc.PM = go.AddComponent<PageManager>();
+            mc.AM = go.AddComponent<AudioManager>();
+            mc.SA = go.AddComponent<ScreenAdjust>();
+            mc.BM = bm = go.AddComponent<BattleManager>();
+            mc.Login = new GameObject("Login");
+            mc.AudioListener = new GameObject("AudioListener");
+            // The page the player leaves for the battle (the town's stand-in: its view is not shipped).
+            mc.PM.OpenPage("CraftedItems", string.Empty);
+            foreach (int id in new[] { 1, 2 })
+            {
+                UIHero.GetHeroById(id).Level = 3;
+            }
+        }
+
+        /// <summary>Runs the started battle in fixed steps to its end, going on to each next wave as the player does.</summary>
+        private void RunToEnd()
+        {
+            for (int i = 0; i < 10000 && bm.battleState != BattleStateType.END && bm.enabled; i++)
+            {
+                if (bm.battleState == BattleStateType.WAIT_FORWARD)
+                {
+                    bm.tip.forwordBtn.SendMessage("OnClick");
+                }
+                bm.OrderedUpdate(BattleTools.FRAME33);
+            }
+        }
+
+        private void StartCopy(int copyId, int seed)
+        {
+            StaticData.Camp = new List<int> { 1, 2 };
+            StaticData.CURRENT_COPY = new CurrentCopy { copyId = copyId, copyType = CopyType.LEVEL };
+            StaticData.battleRandomSeed = seed;
+            mc.UIToBattle();
+        }
+
+        [Fact]
+        public void ChapterCopyRunsToAResultFromBothTeamsAndTheSameSeedFightsItAgain()
+        {
+            StartCopy(101, 7);
+            RunToEnd();
+
+            Assert.Equal(BattleStateType.END, bm.battleState);
+            Assert.True(bm.IsBattleWin);
+            Assert.False(bm.IsBattling);
+            Assert.Equal(2, bm.Round);
+            Assert.All(bm.rivals, r => Assert.True(r.m_bDead));
+            Assert.True(StaticData.CURRENT_COPY.isSucceed);
+            Assert.InRange(StaticData.CURRENT_COPY.levelResult, 1, 3);
+            Assert.Equal(120, StaticData.CURRENT_COPY.silverCoin);
+            Assert.Equal(60, StaticData.CURRENT_COPY.expValue);
+            float time = bm.battleTime;
+            List<float> dealt = new List<float>(StaticData.GET_HARM_VALUE);
+            List<float> taken = new List<float>(StaticData.LOSE_HARM_VALUE);
+            Assert.True(dealt[0] > 0 && dealt[1] > 0);
+            BattleSuccessPage page = bm.tip.battleResultLayer.SuccessPage;
+            Assert.True(page.gameObject.activeInHierarchy);
+            Assert.Equal(StaticData.CURRENT_COPY.levelResult, page.StarSprites.Count(s => s.spriteName == "UI_battle_star_liang"));
+            Assert.Equal("+120", page.MoneyValue.text);
+
+            mc.BattleToUI(false);
+            Assert.Empty(bm.m_team);
+            StartCopy(101, 7);
+            RunToEnd();
+
+            Assert.Equal(time, bm.battleTime);
+            Assert.Equal(dealt, StaticData.GET_HARM_VALUE);
+            Assert.Equal(taken, StaticData.LOSE_HARM_VALUE);
+        }
+
+        [Fact]
+        public void ASkillsDamageComesFromTheAttackersAndTheTargetsFigures()
+        {
+            StartCopy(101, 1);
+            BattleCharactor ares = bm.m_team[0];
+            BattleCharactor goblin = bm.rivals[0];
+            ares.m_char.critRate = 0;
+            goblin.m_char.dodge = 0;
+            BattleSkill slash = ares.skills[1];
+
+            ares.m_char.attack = 43;
+            slash.Effect(slash.member[0], new List<BattleCharactor> { goblin });
+
+            // (20 + 5 a level, at level 1) + attack 43 * 0.5, cut by defence 5: * 100 / 105
+            Assert.Equal(100 - 46.5f * 100 / 105, goblin.currentHp, 3);
+            Assert.Equal(BattleCharactor.ANGER_HIT, goblin.m_curUtValue);
+
+            goblin.m_char.physicalDefense = 95;
+            ares.m_char.attack = 63;
+            slash.Effect(slash.member[0], new List<BattleCharactor> { goblin });
+            Assert.Equal(100 - 46.5f * 100 / 105 - 56.5f * 100 / 195, goblin.currentHp, 3);
+        }
+
+        [Fact]
+        public void ABufferLowersAFigureAndWearsOff()
+        {
+            StartCopy(101, 1);
+            BattleCharactor lyra = bm.m_team[1];
+            BattleCharactor goblin = bm.rivals[0];
+            BattleBuffer template = lyra.skills[0].member[0].buffers[0];
+
+            template.Clone().LoadBuffer(lyra, goblin);
+
+            // armour -10 - 2 a level (1): the goblin's 5 becomes -7, for 3 + 0.5 s
+            Assert.Equal(-7, goblin.m_char.physicalDefense);
+            Assert.Single(goblin.buffList);
+            EventDelayManger.GetInstance().OrderedUpdate(3.4f);
+            Assert.Equal(-7, goblin.m_char.physicalDefense);
+            EventDelayManger.GetInstance().OrderedUpdate(0.2f);
+            Assert.Equal(5, goblin.m_char.physicalDefense);
+            Assert.Empty(goblin.buffList);
+        }
+
+        [Fact]
+        public void TheGuardBattlesEndHandsOverToTheUI()
+        {
+            mc.LoginToBattle();
+            Assert.Equal(CopyType.GUARD, bm.Type);
+            Assert.Equal(SceneType.BATTLE, StaticData.curScene);
+            // The demo pauses for its story and for each hero's first ultimate: the player reads on and
+            // touches the portrait it points at.
+            int lines = 0, prompts = 0;
+            for (int i = 0; i < 10000 && bm.enabled; i++)
+            {
+                if (bm.tip.charDialog.gameObject.activeSelf)
+                {
+                    lines++;
+                    bm.tip.charDialog.gameObject.SendMessage("OnClick");
+                }
+                else if (bm.tip.guardTip.gameObject.activeSelf)
+                {
+                    prompts++;
+                    bm.tip.m_portraitPanel.portraits.Find(p => p.GetComponent<TipClickKit>() != null).gameObject.SendMessage("OnClick");
+                }
+                bm.OrderedUpdate(BattleTools.FRAME33);
+                FrameLoop.Step(0f);
+            }
+            Assert.True(lines >= 2 && prompts >= 1);
+
+            Assert.True(StaticData.isGuardFinished);
+            Assert.Equal(SceneType.UI, StaticData.curScene);
+            Assert.False(bm.enabled);
+            Assert.True(mc.PM.CurShowPage.activeSelf);
+            Assert.Empty(bm.m_team);
+        }
+
+        [Fact]
+        public void ThePreBattlePageFightsItsCopyWithTheTeamAndTheBattleComesBackToIt()
+        {
+            StaticData.Camp = new List<int> { 1, 2 };
+            mc.PM.OpenPage("BattleBefore", BattleBeforeCtrl.CreteOptions(BattleBeforeCtrl.BBCCopyType.trial, 0, 101, true));
+            GameObject page = mc.PM.CurShowPage;
+            Assert.Equal("Vale Gate", page.transform.Find("Copy").GetComponent<UILabel>().text);
+            Assert.Equal(2, page.transform.Find("Team").childCount);
+
+            page.transform.Find("Fight").gameObject.SendMessage("OnClick");
+            Assert.Equal(CopyType.TRIAL, bm.Type);
+            Assert.Equal(2, bm.rivals.Count);
+            Assert.False(page.activeSelf);
+            RunToEnd();
+            bm.tip.battleResultLayer.SuccessPage.transform.Find("BackLayer/Exit").gameObject.SendMessage("OnClick");
+
+            Assert.False(bm.enabled);
+            Assert.Same(page, mc.PM.CurShowPage);
+            Assert.True(page.activeSelf);
+        }
+
+        [Fact]
+        public void PauseHoldsTheFightAutoLetsTheHeroesCastAndQuittingLosesIt()
+        {
+            StartCopy(101, 3);
+            GameObject hud = bm.tip.gameObject;
+            bm.OrderedUpdate(BattleTools.FRAME33);
+            hud.transform.Find("SettingBtn").gameObject.SendMessage("OnClick");
+            Assert.Equal(BattleStateType.PAUSE, bm.battleState);
+            float time = bm.battleTime;
+            bm.OrderedUpdate(1f);
+            Assert.Equal(time, bm.battleTime);
+            hud.transform.Find("Setting/Continue").gameObject.SendMessage("OnClick");
+            Assert.Equal(BattleStateType.BATTLING, bm.battleState);
+
+            StaticData.LoginUserInfo.localLevel = 1;
+            hud.transform.Find("Auto").gameObject.SendMessage("OnClick");
+            Assert.False(StaticData.isAuto);
+            StaticData.LoginUserInfo.localLevel = StaticData.AUTO_NEED_LEVEL;
+            hud.transform.Find("Auto").gameObject.SendMessage("OnClick");
+            Assert.True(StaticData.isAuto);
+            Assert.All(bm.m_team, c => Assert.True(c.isAuto));
+            bm.m_team[0].SetAnger(BattleCharactor.UT_MAX);
+            for (int i = 0; i < 300 && bm.m_team[0].currentSkill == null; i++)
+            {
+                bm.OrderedUpdate(BattleTools.FRAME33);
+            }
+            Assert.Same(bm.m_team[0].skills[0], bm.m_team[0].currentSkill);
+
+            hud.transform.Find("SettingBtn").gameObject.SendMessage("OnClick");
+            hud.transform.Find("Setting/Quit").gameObject.SendMessage("OnClick");
+            Assert.False(bm.IsBattleWin);
+            Assert.False(bm.enabled);
+            Assert.Empty(bm.m_team);
+            Assert.Equal(SceneType.UI, StaticData.curScene);
+        }
+    }
+}
