@@ -94,41 +94,18 @@ namespace UI
 		private Page CreatePage(string pageName)
 		{
 			GameObject prefab = Resources.Load(PagePath + pageName) as GameObject;
-			GameObject go;
-			if (prefab != null)
+			if (prefab == null)
 			{
-				go = Instantiate(prefab) as GameObject;
+				Debug.LogError("Page " + pageName + " has no view " + PagePath + pageName);
+				return null;
 			}
-			else
-			{
-				Type pageType = FindPageType(pageName);
-				if (pageType == null)
-				{
-					Debug.LogError("Page " + pageName + " has no prefab and no page class");
-					return null;
-				}
-				Debug.LogWarning("Page prefab " + PagePath + pageName + " not found, page " + pageType.Name + " opened empty");
-				go = new GameObject(pageName);
-				go.AddComponent(pageType);
-			}
+			GameObject go = Instantiate(prefab) as GameObject;
 			go.name = pageName;
 			go.transform.parent = transform;
 			go.transform.localPosition = Vector3.zero;
 			go.transform.localScale = Vector3.one;
 			go.SetActive(true);
 			return go.GetComponent<Page>();
-		}
-
-		private static Type FindPageType(string pageName)
-		{
-			foreach (Type type in typeof(Page).Assembly.GetTypes())
-			{
-				if (type.Name == pageName && typeof(Page).IsAssignableFrom(type))
-				{
-					return type;
-				}
-			}
-			return null;
 		}
 
 		/// <summary>
