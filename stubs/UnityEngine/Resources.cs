@@ -73,7 +73,7 @@ namespace UnityEngine
         }
 
         /// <summary>The prefabs read so far, by path; Instantiate copies them.</summary>
-        public static readonly Dictionary<string, Object> prefabs = new Dictionary<string, Object>();
+        private static readonly Dictionary<string, Object> prefabs = new Dictionary<string, Object>();
 
         public static Object Load(string path, Type type)
         {

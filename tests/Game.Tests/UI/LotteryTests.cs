@@ -17,8 +17,6 @@ namespace Game.Tests.UI
         {
             FrameLoop.Reset();
             ShippedDatabase.PutInPlace();
-            // the shipped views, not those other tests handed in
-            Resources.prefabs.Clear();
             new GameObject("Camera");
             PageManager manager = new GameObject("ManagerController").AddComponent<PageManager>();
             manager.m_pBarTop = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/BarTop"))).GetComponent<PubTopUI>();
