@@ -62,6 +62,7 @@ namespace Game.Tests.UI
                 Assert.Equal(1, LoginManager.GetLastLoginServerID());
                 Assert.Equal("Player", StaticData.LoginUserInfo.name);
                 Assert.Equal(5000, StaticData.LoginUserInfo.localMoney);
+                Assert.Equal(StaticData.LoginUserInfo.staminaLimit, StaticData.LoginUserInfo.currentPower); // recovered since 1970
                 FrameLoop.Run(3, 0.02f);
                 string town = "ManagerController/Town/";
                 Assert.Equal("Player", GameObject.Find(town + "Head/Name").GetComponent<UILabel>().text);

@@ -64,6 +64,8 @@ namespace Com.Cyvenex.H1.Login
                 if (ret.player != null)
                 {
                     StaticData.LoginUserInfo.SetData(ProtoToModel.toInstPlayer(ret.player));
+                    // the stamina counts on from the server's last reckoning of it
+                    StaticData.LoginUserInfo.SetLastPowerTime(ret.player.LastRequstTime);
                 }
                 if (ret.playerEconomy != null)
                 {
