@@ -229,9 +229,16 @@ INSERT INTO Dict_Task VALUES (202, 2, 'Three battles', 0, 2, 0, 1, 'Fight three 
 INSERT INTO Dict_Task_Target VALUES (3, 202, 1, 1, 0, 3, '');
 INSERT INTO Dict_Task_Reward VALUES (4, 202, 3, 0, -1, 1, 300, ''), (5, 202, 3, 0, -1, 2, 10, '');
 -- The special battle chapters (BCId = their prop, DictPropEnum Temple 45 .. FemaleWarlord 49): time copies and hero copies
-INSERT INTO Dict_Big_Copy VALUES (45, 3, 45, 'Peach temple', 0, 45, 'bg_temple'), (46, 3, 46, 'Dwarf cave', 0, 46, 'bg_dwarf'),
-	(47, 4, 47, 'Halberd hall', 0, 47, 'bg_halberd'), (48, 4, 48, 'Cursed tomb', 0, 48, 'bg_curse'), (49, 4, 49, 'Warlord keep', 0, 49, 'bg_warlord');
+INSERT INTO Dict_Big_Copy VALUES (45, 3, 45, 'Peach temple', 3, 45, 'bg_temple'), (46, 3, 46, 'Dwarf cave', 3, 46, 'bg_dwarf'),
+	(47, 4, 47, 'Halberd hall', 3, 47, 'bg_halberd'), (48, 4, 48, 'Cursed tomb', 3, 48, 'bg_curse'), (49, 4, 49, 'Warlord keep', 3, 49, 'bg_warlord');
 -- Lottery prices of one draw (PropId 1 gold, 2 ruby); goods a draw may give (rows other areas may hold too)
 INSERT INTO Dict_Box_Cost VALUES (1, 1, 0, -1, 1, 1000, 1000, ''), (2, 2, 0, -1, 2, 100, 100, ''), (3, 3, 0, -1, 2, 300, 300, '');
 INSERT OR IGNORE INTO Dict_Goods VALUES (2001, 1, 'Iron sword', 99, 100, '', 0, 1, 1, 1, 'item_sword', 0),
 	(3001, 4, 'Ares soul stone', 999, 10, '', 0, 1, 3, 1, 'soul_ares', 0), (3002, 4, 'Lyra soul stone', 999, 10, '', 0, 1, 3, 1, 'soul_lyra', 0);
+-- The special battles' first copies (Peach temple, Dwarf cave): one wave each
+INSERT INTO Dict_Copy VALUES
+	(451, 'Temple steps', 45, 6, 10, 40, 'Goblins on the temple steps', 3, 1, 80, 0, 0, 'copy_temple', 0, 0),
+	(461, 'Cave mouth', 46, 6, 10, 40, 'Goblins in the cave', 3, 1, 80, 0, 0, 'copy_cave', 0, 0);
+INSERT INTO Dict_Copy_Lev VALUES (4511, 451, 60, 1, 'bg_temple'), (4611, 461, 60, 1, 'bg_dwarf');
+INSERT INTO Dict_Copy_Enemy VALUES (451, 4511, 90, 1, 1, 2, 0, 1, 10, 0), (452, 4511, 90, 1, 1, 2, 0, 2, 10, 0),
+	(461, 4611, 90, 1, 1, 3, 1, 1, 20, 0);

@@ -41,7 +41,7 @@ namespace UI
 
             // With no cooldown text or no attempts left, the cooldown label is hidden and isStart
             // goes false, which is what lets ToSelectHero open battle preparation.
-            if (string.IsNullOrEmpty(cd) || data.total - data.count <= 0)
+            if (string.IsNullOrEmpty(cd) || data.restrictionTime - data.count <= 0)
             {
                 RepositionOne();
                 isStart = false;
@@ -93,7 +93,7 @@ namespace UI
 
         private void InitTimes()
         {
-            int cnt = data.total - data.count;
+            int cnt = data.restrictionTime - data.count;
             if (cnt > 0)
             {
                 lblTimes.text = string.Format(LanguageTools.GetText(2016), cnt);

@@ -72,6 +72,20 @@ namespace UI
             StaticData.allChapters.Add(chapterId, this);
 
             chapters = new OrderDictionary<int, CopyData>();
+            // The chapter's copies (Dict_Copy, in order), each kept by its id; one can be entered
+            // once the copy before it has been passed (StaticData.playerCopys).
+            int before = 0;
+            foreach (DictCopy copy in Com.Cyvenex.H1.Dao.DictCopyDao.GetList(string.Empty, "OrderId"))
+            {
+                if (copy.BCId != chapterId) continue;
+                CopyData data = new CopyData();
+                data.ID = copy.CId;
+                data.Chapter = this;
+                data.Enabled = before == 0 || StaticData.playerCopys.ContainsKey(before);
+                chapters.Add(copy.CId, data);
+                StaticData.CopyDatas[copy.CId] = data;
+                before = copy.CId;
+            }
         }
 
         /// <summary>

@@ -182,8 +182,8 @@ namespace UI
 
             // 检查是否次数已过
             CopyData copyData = StaticData.CopyDatas[id];
-            // Out of attempts when count reaches total.
-            if (copyData.Chapter.count >= copyData.Chapter.total)
+            // Out of attempts when count reaches the chapter's battle limit.
+            if (copyData.Chapter.count >= copyData.Chapter.restrictionTime)
             {
                 BoxManager.CreateMsgBox(LanguageTools.GetText(2014));
                 return;

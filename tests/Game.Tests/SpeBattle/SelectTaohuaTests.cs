@@ -35,7 +35,15 @@ namespace Game.Tests.SpeBattle
 
                 page.CallFurenmu();
                 Assert.True(StandIn.Frames(() => page.bBefore.gameObject.activeSelf));
-                Assert.Equal("No attempts left today", page.bBefore.lblTimes.text);
+                Assert.Equal("Attempts left today: 3", page.bBefore.lblTimes.text);
+                // The Dwarf cave's first copy leads to its pre-battle page, as a cavern copy.
+                GameObject stage = page.bBefore.btnClicks[0].gameObject;
+                Assert.Equal("461", stage.name);
+                page.ToSelectHero(stage);
+                BattleBeforeCtrl before = manager.CurShowPage.GetComponent<BattleBeforeCtrl>();
+                Assert.Equal("Cave mouth", before.copyName.text);
+                Assert.Equal("0", before.optionParams["type"]);
+                before.Close();
                 page.CloseSubUI();
                 Assert.True(StandIn.Frames(() => !page.bBefore.gameObject.activeSelf));
 
