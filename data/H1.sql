@@ -242,3 +242,5 @@ INSERT INTO Dict_Copy VALUES
 INSERT INTO Dict_Copy_Lev VALUES (4511, 451, 60, 1, 'bg_temple'), (4611, 461, 60, 1, 'bg_dwarf');
 INSERT INTO Dict_Copy_Enemy VALUES (451, 4511, 90, 1, 1, 2, 0, 1, 10, 0), (452, 4511, 90, 1, 1, 2, 0, 2, 10, 0),
 	(461, 4611, 90, 1, 1, 3, 1, 1, 20, 0);
+-- What the chapter copy 101 drops: a sure sword and a rarer one
+INSERT INTO Dict_Copy_Drop VALUES (1011, 101, 0, 12001, 1.0, 1), (1012, 101, 0, 2001, 0.3, 1);

@@ -86,6 +86,9 @@ namespace Battle
                 if (hero == null) continue;
                 CharactorData data = new CharactorData(hero);
                 data.Seat = StaticData.ArenaCharactorData.Count;
+                data.isEmploy = hero.IsEmploy;
+                data.exp = hero.Exp;
+                data.needExp = UI.UIHero.GetLevelUpExp(hero.Level);
                 StaticData.ArenaCharactorData.Add(data);
             }
             LoadWaves();
@@ -303,8 +306,8 @@ namespace Battle
 
         /// <summary>
         /// The result, from both teams: won when every rival has fallen; the stars are 3 less one
-        /// for each hero fallen (at least 1); the copy's money and experience (Dict_Copy) are won
-        /// with it. The fallen are written back to the team's data; the page follows, except in the
+        /// for each hero fallen (at least 1); the copy's money, experience (Dict_Copy) and drops are
+        /// won with it. The fallen are written back to the team's data; the page follows, except in the
         /// guard battle, which hands over to the town.
         /// </summary>
         private void ShowResult()
@@ -323,6 +326,17 @@ namespace Battle
             DictCopy dict = DictCopyDao.GetModel(copy.copyId);
             copy.silverCoin = IsBattleWin && dict != null ? dict.DropMoney : 0;
             copy.expValue = IsBattleWin && dict != null ? (int)dict.AddHexp : 0;
+            // A won copy drops each of its goods (Dict_Copy_Drop) by its rate.
+            StaticData.EQUIPMENT_AWARD.dic.Clear();
+            foreach (DictCopyDrop drop in DictCopyDropDao.GetList(string.Empty, "CDId"))
+            {
+                if (IsBattleWin && drop.Cid == copy.copyId && BattleRandom.Range(0, 100) < drop.Rate * 100)
+                {
+                    int count;
+                    StaticData.EQUIPMENT_AWARD.dic.TryGetValue(drop.GoodsId, out count);
+                    StaticData.EQUIPMENT_AWARD.dic[drop.GoodsId] = count + 1;
+                }
+            }
             Debug.Log("Battle over: " + (IsBattleWin ? "won" : "lost") + ", stars " + copy.levelResult + ", time " + battleTime.ToString("0.0"));
             if (Type == CopyType.GUARD)
             {

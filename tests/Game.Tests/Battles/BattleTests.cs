@@ -79,6 +79,8 @@ namespace Game.Tests.Battles
             Assert.True(page.gameObject.activeInHierarchy);
             Assert.Equal(StaticData.CURRENT_COPY.levelResult, page.StarSprites.Count(s => s.spriteName == "UI_battle_star_liang"));
             Assert.Equal("+120", page.MoneyValue.text);
+            Assert.Equal(1, StaticData.EQUIPMENT_AWARD.dic[12001]);
+            Assert.Equal(StaticData.EQUIPMENT_AWARD.dic.Count, page.Container.childCount);
 
             mc.BattleToUI(false);
             Assert.Empty(bm.m_team);
