@@ -86,7 +86,6 @@ namespace Battle
                 if (hero == null) continue;
                 CharactorData data = new CharactorData(hero);
                 data.Seat = StaticData.ArenaCharactorData.Count;
-                data.isEmploy = hero.IsEmploy;
                 data.exp = hero.Exp;
                 data.needExp = UI.UIHero.GetLevelUpExp(hero.Level);
                 StaticData.ArenaCharactorData.Add(data);

@@ -204,18 +204,18 @@ namespace Battle
         /// </summary>
         public CharactorData(UI.UIHero _uiHero)
         {
-            assistantId = _uiHero.AssistantId;
-            id = _uiHero.Id;
+            assistantId = _uiHero.OwnerPId;
+            id = _uiHero.heroId;
             heroName = _uiHero.HeroName;
-            showName = _uiHero.ShowName;
+            showName = _uiHero.HeroName;
             attributeType = _uiHero.m_eBigProperty;
             positionType = _uiHero.PositionType;
             isProtagonist = _uiHero.IsWarrior;
-            quality = _uiHero.Color;
+            quality = _uiHero.Quality;
             level = _uiHero.Level;
-            starLevel = _uiHero.StarLevel;
+            starLevel = _uiHero.Star;
             career = _uiHero.HeroType;
-            rankLevel = _uiHero.RankLevel;
+            rankLevel = _uiHero.Quality;
 
             health = _uiHero.Health + _uiHero.EquipHealth;
             strength = _uiHero.Strength + _uiHero.EquipStrength;
@@ -255,8 +255,8 @@ namespace Battle
             block = _uiHero.Block;
             critHealCount = _uiHero.CritHealCount;
             hurtActionRate = _uiHero.HurtActionRate;
-            isAssistant = _uiHero.IsAssistant;
-            smallModelPath = _uiHero.ModelPath;
+            isAssistant = _uiHero.IsEmploy;
+            smallModelPath = _uiHero.prefabID;
 
             // Counts only the leading run of used skills. The scan stops at the first null or
             // unused slot, so with used, used, unused, used the length is 2 and the fourth skill
@@ -320,8 +320,7 @@ namespace Battle
             this.skills[_skill.index] = _skill;
         }
 
-        // Hired from another player; fallen in the last battle; the seat in its team.
-        public bool isEmploy;
+        // Fallen in the last battle; the seat in its team.
         public bool IsDead { get; set; }
         public int Seat;
         // Experience into its level, and what the level needs.

@@ -22,7 +22,7 @@ namespace Battle
         {
             this.data = data;
             icon.Init(data);
-            icon.SetEmployFlag(data.isEmploy);
+            icon.SetEmployFlag(data.isAssistant);
             topLv = StaticData.LoginUserInfo.localLevelMax;
             currentLv = data.level;
             lvLabel.text = currentLv.ToString();

@@ -55,7 +55,7 @@ namespace Battle
                 portraits.Add(btn);
 
                 UI.PortraitIcon portraitIcon = bossIcon.GetComponent<UI.PortraitIcon>();
-                portraitIcon.SetEmployFlag(b[i].m_char.isEmploy);
+                portraitIcon.SetEmployFlag(b[i].m_char.isAssistant);
 
                 if (isPvpBool)
                 {

@@ -28,7 +28,7 @@ namespace Battle
             slider.Init(0, totalValue);
 
             pi.Init(data);
-            pi.SetEmployFlag(data.isEmploy);
+            pi.SetEmployFlag(data.isAssistant);
         }
 
         public void SetHarm(int total)

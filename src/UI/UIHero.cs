@@ -199,18 +199,9 @@ namespace UI
 
         private DictHero dict;
 
-        public int Id { get { return heroId; } }
-        public string ShowName { get { return dict.HeroName; } }
-        public string ModelPath { get { return prefabID; } }
         public PositionType PositionType { get { return (PositionType)dict.BattlePos; } }
         public bool IsWarrior { get { return dict.CareerId == 1; } }
         public int HeroType { get { return dict.CareerId; } }
-        public int Color { get { return Quality; } }
-        public int RankLevel { get { return Quality; } }
-        public int StarLevel { get { return Star; } }
-        // A hired hero fights as its owner's assistant.
-        public bool IsAssistant { get { return IsEmploy; } }
-        public long AssistantId { get { return OwnerPId; } }
 
         /// <summary>
         /// Base figures: the hero's own (Dict_Hero) at its level, strength, agility and intelligence
