@@ -40,6 +40,10 @@ namespace Battle
         public float battleTime;
         private List<List<CharactorData>> waves = new List<List<CharactorData>>();
         private string background;
+        // The money each rival drops as it falls (by its place among all the waves' rivals), and
+        // the money dropped so far.
+        private List<int> dropMoney = new List<int>();
+        private int droppedMoney;
         private BattleDemoGuard demo;
         private BattleStateType stateBeforePause;
         private float stateTime;
@@ -139,6 +143,8 @@ namespace Battle
         private void LoadWaves()
         {
             waves.Clear();
+            dropMoney.Clear();
+            droppedMoney = 0;
             StaticData.ArenaNPCCharctorData = new List<CharactorData>();
             timeLeft = DEFAULT_TIME;
             background = null;
@@ -165,6 +171,7 @@ namespace Battle
                     data.Seat = wave.Count;
                     wave.Add(data);
                     StaticData.ArenaNPCCharctorData.Add(data);
+                    dropMoney.Add(enemy.DropMoney);
                 }
                 waves.Add(wave);
             }
@@ -235,8 +242,13 @@ namespace Battle
                     break;
                 case BattleStateType.BATTLING:
                     battleTime += t;
+                    List<BattleCharactor> standing = rivals.FindAll(r => !r.m_bDead);
                     EventDelayManger.GetInstance().OrderedUpdate(t);
                     foreach (BattleCharactor c in AllCharactors()) c.OrderedUpdate(t);
+                    foreach (BattleCharactor r in standing)
+                    {
+                        if (r.m_bDead) DropMoney(r);
+                    }
                     if (tip != null)
                     {
                         tip.timerNumShown.OrderedUpdate(t);
@@ -305,8 +317,8 @@ namespace Battle
 
         /// <summary>
         /// The result, from both teams: won when every rival has fallen; the stars are 3 less one
-        /// for each hero fallen (at least 1); the copy's money, experience (Dict_Copy) and drops are
-        /// won with it. The fallen are written back to the team's data; the page follows, except in the
+        /// for each hero fallen (at least 1); the copy's money (with what the rivals dropped),
+        /// experience (Dict_Copy) and drops are won with it. The fallen are written back to the team's data; the page follows, except in the
         /// guard battle, which hands over to the town.
         /// </summary>
         private void ShowResult()
@@ -323,7 +335,7 @@ namespace Battle
             copy.isSucceed = IsBattleWin;
             copy.levelResult = IsBattleWin ? Mathf.Max(3 - dead, 1) : 0;
             DictCopy dict = DictCopyDao.GetModel(copy.copyId);
-            copy.silverCoin = IsBattleWin && dict != null ? dict.DropMoney : 0;
+            copy.silverCoin = IsBattleWin && dict != null ? dict.DropMoney + droppedMoney : 0;
             copy.expValue = IsBattleWin && dict != null ? (int)dict.AddHexp : 0;
             // A won copy drops each of its goods (Dict_Copy_Drop) by its rate.
             StaticData.EQUIPMENT_AWARD.dic.Clear();
@@ -343,6 +355,16 @@ namespace Battle
                 return;
             }
             if (tip != null) tip.ShowResult(IsBattleWin);
+        }
+
+        /// <summary>
+        /// A fallen rival drops its money (Dict_Copy_Enemy.DropMoney) onto the HUD's counter.
+        /// </summary>
+        private void DropMoney(BattleCharactor rival)
+        {
+            int money = dropMoney[rival.SeatId];
+            droppedMoney += money;
+            if (tip != null && money > 0) tip.AddDropMoney(money);
         }
 
         private static bool AllDead(List<BattleCharactor> side)

@@ -69,7 +69,9 @@ namespace Game.Tests.Battles
             Assert.All(bm.rivals, r => Assert.True(r.m_bDead));
             Assert.True(StaticData.CURRENT_COPY.isSucceed);
             Assert.InRange(StaticData.CURRENT_COPY.levelResult, 1, 3);
-            Assert.Equal(120, StaticData.CURRENT_COPY.silverCoin);
+            // the copy's 120 and what its three goblins dropped (10, 10, 30), counted on the HUD as they fell
+            Assert.Equal(170, StaticData.CURRENT_COPY.silverCoin);
+            Assert.Equal("50", bm.tip.moneyDropLabel.text);
             Assert.Equal(60, StaticData.CURRENT_COPY.expValue);
             float time = bm.battleTime;
             List<float> dealt = new List<float>(StaticData.GET_HARM_VALUE);
@@ -78,7 +80,7 @@ namespace Game.Tests.Battles
             BattleSuccessPage page = bm.tip.battleResultLayer.SuccessPage;
             Assert.True(page.gameObject.activeInHierarchy);
             Assert.Equal(StaticData.CURRENT_COPY.levelResult, page.StarSprites.Count(s => s.spriteName == "UI_battle_star_liang"));
-            Assert.Equal("+120", page.MoneyValue.text);
+            Assert.Equal("+170", page.MoneyValue.text);
             Assert.Equal(1, StaticData.EQUIPMENT_AWARD.dic[12001]);
             Assert.Equal(StaticData.EQUIPMENT_AWARD.dic.Count, page.Container.childCount);
 
