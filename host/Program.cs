@@ -1,6 +1,7 @@
 // The host: the engine's stand-in for the scene, the screen and touch. It creates what the game's scene holds,
 // runs the engine stand-in's frame loop in real time, and takes typed lines on its standard input:
 //   show              lists the active objects that show a text, take typed text or take a click, with their paths
+//                     (the n-th of siblings with one name is "name#n")
 //   click PATH        clicks that object as the engine's UI camera does (OnPress, then OnClick)
 //   type PATH TEXT    sets that input's text
 //   wait SECONDS      runs that long
@@ -131,7 +132,7 @@ namespace Host
 
         private static GameObject Target(string[] parts)
         {
-            GameObject go = parts.Length > 1 ? GameObject.Find(parts[1]) : null;
+            GameObject go = parts.Length > 1 ? Find(parts[1]) : null;
             if (go == null)
             {
                 throw new ArgumentException("no active object at " + (parts.Length > 1 ? parts[1] : "(no path)"));
@@ -144,7 +145,7 @@ namespace Host
         {
             for (int space = rest.LastIndexOf(' '); space > 0; space = rest.LastIndexOf(' ', space - 1))
             {
-                GameObject go = GameObject.Find(rest.Substring(0, space));
+                GameObject go = Find(rest.Substring(0, space));
                 if (go != null && go.GetComponent<UIInput>() != null)
                 {
                     go.GetComponent<UIInput>().value = rest.Substring(space + 1);
@@ -159,6 +160,42 @@ namespace Host
             go.SendMessage("OnPress", true);
             go.SendMessage("OnPress", false);
             go.SendMessage("OnClick");
+        }
+
+        /// <summary>An object's step in a path: its name, with "#n" for the n-th of siblings that share it (n from 2).</summary>
+        private static string Step(GameObject go)
+        {
+            int n = 1;
+            Transform parent = go.transform.parent;
+            for (int i = 0; parent != null && parent.GetChild(i) != go.transform; i++)
+            {
+                n += parent.GetChild(i).gameObject.name == go.name ? 1 : 0;
+            }
+            return n > 1 ? go.name + "#" + n : go.name;
+        }
+
+        /// <summary>The active object at a path as show lists it (GameObject.Find when no step has "#n").</summary>
+        private static GameObject Find(string path)
+        {
+            if (!path.Contains("#"))
+            {
+                return GameObject.Find(path);
+            }
+            string[] steps = path.Split('/');
+            GameObject go = GameObject.Find(steps[0]);
+            for (int i = 1; i < steps.Length && go != null; i++)
+            {
+                GameObject next = null;
+                foreach (Transform child in go.transform)
+                {
+                    if (child.gameObject.activeSelf && Step(child.gameObject) == steps[i])
+                    {
+                        next = child.gameObject;
+                    }
+                }
+                go = next;
+            }
+            return go;
         }
 
         private static void Show()
@@ -199,7 +236,7 @@ namespace Host
             }
             foreach (Transform child in go.transform)
             {
-                Show(child.gameObject, path + "/" + child.gameObject.name);
+                Show(child.gameObject, path + "/" + Step(child.gameObject));
             }
         }
     }
