@@ -246,3 +246,10 @@ INSERT INTO Dict_Copy_Enemy VALUES (451, 4511, 90, 1, 1, 2, 0, 1, 10, 0), (452, 
 INSERT INTO Dict_Copy_Drop VALUES (1011, 101, 0, 12001, 1.0, 1), (1012, 101, 0, 2001, 0.3, 1);
 -- Gold hand uses 4 to 20 (the most a VIP level gives)
 INSERT INTO Dict_Gold_Finger VALUES (4, 4, 40, 2.0), (5, 5, 40, 2.0), (6, 6, 40, 2.0), (7, 7, 40, 2.0), (8, 8, 40, 2.0), (9, 9, 40, 2.0), (10, 10, 40, 2.0), (11, 11, 40, 2.0), (12, 12, 40, 2.0), (13, 13, 40, 2.0), (14, 14, 40, 2.0), (15, 15, 40, 2.0), (16, 16, 40, 2.0), (17, 17, 40, 2.0), (18, 18, 40, 2.0), (19, 19, 40, 2.0), (20, 20, 40, 2.0);
+-- The Green Vale's second copy (open once the Vale Gate is passed): one wave
+INSERT INTO Dict_Copy VALUES (102, 'Vale Road', 1, 6, 12, 70, 'Goblins on the road', 0, 2, 130, 200, 200, 'copy_road', 0, 0);
+INSERT INTO Dict_Copy_Lev VALUES (1021, 102, 90, 1, 'bg_vale');
+INSERT INTO Dict_Copy_Enemy VALUES (21, 1021, 90, 1, 1, 2, 0, 1, 10, 0), (22, 1021, 90, 1, 1, 2, 1, 2, 20, 0);
+-- Player levels 6 to 10 (a player may reach the time copies at 8 and the hero copies at 10)
+INSERT INTO Dict_Player_Level VALUES (6, 6, 20, 2200, 70, 2000, 14, 20), (7, 7, 22, 3000, 72, 2200, 14, 22),
+	(8, 8, 24, 4000, 74, 2400, 16, 24), (9, 9, 26, 5200, 76, 2600, 16, 26), (10, 10, 28, 6600, 78, 2800, 18, 28);

@@ -318,7 +318,7 @@ namespace Battle
         /// <summary>
         /// The result, from both teams: won when every rival has fallen; the stars are 3 less one
         /// for each hero fallen (at least 1); the copy's money (with what the rivals dropped),
-        /// experience (Dict_Copy) and drops are won with it. The fallen are written back to the team's data; the page follows, except in the
+        /// experience (Dict_Copy) and drops are won with it, and the player's record of the copy keeps its stars. The fallen are written back to the team's data; the page follows, except in the
         /// guard battle, which hands over to the town.
         /// </summary>
         private void ShowResult()
@@ -347,6 +347,10 @@ namespace Battle
                     StaticData.EQUIPMENT_AWARD.dic.TryGetValue(drop.GoodsId, out count);
                     StaticData.EQUIPMENT_AWARD.dic[drop.GoodsId] = count + 1;
                 }
+            }
+            if (IsBattleWin)
+            {
+                UI.ChapterData.PassCopy(copy.copyId, copy.levelResult);
             }
             Debug.Log("Battle over: " + (IsBattleWin ? "won" : "lost") + ", stars " + copy.levelResult + ", time " + battleTime.ToString("0.0"));
             if (Type == CopyType.GUARD)

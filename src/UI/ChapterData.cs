@@ -82,6 +82,11 @@ namespace UI
                 data.ID = copy.CId;
                 data.Chapter = this;
                 data.Enabled = before == 0 || StaticData.playerCopys.ContainsKey(before);
+                InstPlayerCopy record;
+                if (StaticData.playerCopys.TryGetValue(copy.CId, out record))
+                {
+                    data.star = record.Star;
+                }
                 chapters.Add(copy.CId, data);
                 StaticData.CopyDatas[copy.CId] = data;
                 before = copy.CId;
@@ -283,6 +288,44 @@ namespace UI
                 }
             }
             return count;
+        }
+
+        /// <summary>
+        /// A copy won with its stars: the player's record of it (StaticData.playerCopys) keeps the
+        /// best stars and one more attempt, the copy its stars, and the copy after it opens; the
+        /// chapter is passed once each of its copies has stars, else it has new copies.
+        /// </summary>
+        public static void PassCopy(int copyId, int star)
+        {
+            CopyData data;
+            if (!StaticData.CopyDatas.TryGetValue(copyId, out data))
+            {
+                return;
+            }
+            InstPlayerCopy record;
+            if (!StaticData.playerCopys.TryGetValue(copyId, out record))
+            {
+                record = new InstPlayerCopy();
+                record.CId = copyId;
+                StaticData.playerCopys[copyId] = record;
+            }
+            record.Star = System.Math.Max(record.Star, star);
+            record.PlayerTimes++;
+            data.star = record.Star;
+            ChapterData chapter = data.Chapter;
+            bool next = false;
+            foreach (CopyData cd in chapter.chapters)
+            {
+                if (next)
+                {
+                    cd.Enabled = true;
+                    break;
+                }
+                next = cd == data;
+            }
+            SubCopyType pass = chapter.ChapterOver() ? SubCopyType.NORMAL_COPY_PASS : SubCopyType.NORMAL_COPY_NEW;
+            // Each elite value is its normal value plus 3.
+            chapter.passType = chapter.type == CopyType.ELITE ? pass + 3 : pass;
         }
     }
 }

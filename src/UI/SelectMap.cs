@@ -1,4 +1,6 @@
+using Com.Cyvenex.H1.DbModel;
 using Com.Cyvenex.H1.DictEnum;
+using Com.Game.Module.Widget;
 using UnityEngine;
 
 namespace UI
@@ -14,6 +16,11 @@ namespace UI
 		public CenterView centerView;
 
 		/// <summary>
+		/// The cell of a copy (UI/Cell/CopyItem).
+		/// </summary>
+		public GameObject copyPrefab;
+
+		/// <summary>
 		/// The map of the normal chapters.
 		/// </summary>
 		public static string GetOptionDefault()
@@ -24,6 +31,56 @@ namespace UI
 		protected override void DoOpen()
 		{
 			centerView.onDragFinish = OnChapterCentered;
+			ShowChapters();
+		}
+
+		/// <summary>
+		/// Each chapter of the map's type in its cell, in order: its name, and a cell for each of its
+		/// copies (Dict_Copy's icon and name) named by the copy's id, which leads to its pre-battle page.
+		/// </summary>
+		private void ShowChapters()
+		{
+			int index = 0;
+			foreach (ChapterData chapter in ChapterData.GetChapterDataByType((DictClassEnum)int.Parse(optionParams["type"])))
+			{
+				GameObject cell = centerView.grid.GetChild(index++);
+				if (cell == null)
+				{
+					return;
+				}
+				cell.transform.Find("Name").GetComponent<UILabel>().text = chapter.chapterName;
+				UIGrid copies = cell.transform.Find("Copies").GetComponent<UIGrid>();
+				foreach (CopyData data in chapter.chapters)
+				{
+					DictCopy copy = Com.Cyvenex.H1.Dao.DictCopyDao.GetModel(data.ID);
+					GameObject go = Instantiate(copyPrefab) as GameObject;
+					go.name = data.ID.ToString();
+					copies.AddChild(go.transform);
+					go.GetComponent<CopyItem>().Init(copy.IconName, copy.CopyName);
+					UIEventListener.Get(go).onClick = ToBattleBefore;
+				}
+				copies.Reposition();
+			}
+		}
+
+		/// <summary>
+		/// A copy of an open chapter, open itself, leads to its pre-battle page.
+		/// </summary>
+		public void ToBattleBefore(GameObject go)
+		{
+			CopyData data = StaticData.CopyDatas[int.Parse(go.name)];
+			if (!data.Chapter.ChapterLock)
+			{
+				BoxManager.CreateMsgBox(LanguageTools.GetText(2075));
+			}
+			else if (!data.Enabled)
+			{
+				BoxManager.CreateMsgBox(LanguageTools.GetText(2026));
+			}
+			else
+			{
+				PageManager.GetInstance().OpenPage("BattleBefore", "copy=" + data.ID);
+			}
 		}
 
 		/// <summary>

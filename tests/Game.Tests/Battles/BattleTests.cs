@@ -226,5 +226,50 @@ namespace Game.Tests.Battles
             Assert.Empty(bm.m_team);
             Assert.Equal(SceneType.UI, StaticData.curScene);
         }
+
+        [Fact]
+        public void AChapterCopyFromTheMapIsFoughtAndItsRecordOpensTheNextCopy()
+        {
+            StaticData.allChapters.Clear();
+            StaticData.normalChapters.Clear();
+            StaticData.eliteChapters.Clear();
+            StaticData.endlessChapters.Clear();
+            StaticData.trialChapters.Clear();
+            StaticData.playerCopys.Clear();
+            StaticData.LoginUserInfo = new UserData();
+            StaticData.LoginUserInfo.localLevel = 5;
+            // The chapters as the start reads them.
+            foreach (Com.Cyvenex.H1.DbModel.DictBigCopy copy in Com.Cyvenex.H1.Blo.DictBigCopyBlo.GetAllBigCopys())
+            {
+                new ChapterData(copy);
+            }
+            StaticData.Camp = new List<int> { 1, 2 };
+            mc.PM.OpenPage("SelectMap2", SelectMap.GetOptionDefault());
+            GameObject map = mc.PM.CurShowPage;
+            Transform copies = map.transform.Find("Chapters/Chapter0/Copies");
+            Assert.Equal("Green Vale", map.transform.Find("Chapters/Chapter0/Name").GetComponent<UILabel>().text);
+            Assert.Equal("Vale Road", copies.Find("102/Name").GetComponent<UILabel>().text);
+            // The second copy waits for the first.
+            copies.Find("102").gameObject.SendMessage("OnClick");
+            Assert.Same(map, mc.PM.CurShowPage);
+
+            copies.Find("101").gameObject.SendMessage("OnClick");
+            GameObject before = mc.PM.CurShowPage;
+            Assert.Equal("Vale Gate", before.GetComponent<BattleBeforeCtrl>().copyName.text);
+            before.transform.Find("Fight").gameObject.SendMessage("OnClick");
+            Assert.Equal(CopyType.LEVEL, bm.Type);
+            RunToEnd();
+            Assert.True(bm.IsBattleWin);
+            bm.tip.battleResultLayer.SuccessPage.transform.Find("BackLayer/Exit").gameObject.SendMessage("OnClick");
+            Assert.Equal(SceneType.UI, StaticData.curScene);
+            Assert.Same(before, mc.PM.CurShowPage);
+
+            Assert.Equal(StaticData.CURRENT_COPY.levelResult, StaticData.playerCopys[101].Star);
+            Assert.Equal(StaticData.CURRENT_COPY.levelResult, StaticData.CopyDatas[101].star);
+            Assert.Equal(SubCopyType.NORMAL_COPY_NEW, StaticData.normalChapters[1].passType);
+            before.GetComponent<BattleBeforeCtrl>().Close();
+            copies.Find("102").gameObject.SendMessage("OnClick");
+            Assert.Equal("Vale Road", mc.PM.CurShowPage.GetComponent<BattleBeforeCtrl>().copyName.text);
+        }
     }
 }
