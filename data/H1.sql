@@ -253,3 +253,6 @@ INSERT INTO Dict_Copy_Enemy VALUES (21, 1021, 90, 1, 1, 2, 0, 1, 10, 0), (22, 10
 -- Player levels 6 to 10 (a player may reach the time copies at 8 and the hero copies at 10)
 INSERT INTO Dict_Player_Level VALUES (6, 6, 20, 2200, 70, 2000, 14, 20), (7, 7, 22, 3000, 72, 2200, 14, 22),
 	(8, 8, 24, 4000, 74, 2400, 16, 24), (9, 9, 26, 5200, 76, 2600, 16, 26), (10, 10, 28, 6600, 78, 2800, 18, 28);
+-- Hero levels 4 to 11 (the experience to reach each), so that a hero up to level 10 has its next level's cost
+INSERT INTO Dict_Level VALUES (4, 4, 220, 15, 600), (5, 5, 350, 20, 800), (6, 6, 500, 25, 1000), (7, 7, 700, 30, 1200),
+	(8, 8, 950, 35, 1400), (9, 9, 1250, 40, 1600), (10, 10, 1600, 45, 1800), (11, 11, 2000, 50, 2000);

@@ -22,7 +22,7 @@ namespace Game.Tests.Data
             DictLevel level = DictLevelDao.GetModel(2);
             Assert.Equal(200, level.GrowSkillCostGold);
             Assert.Same(level, DictLevelDao.GetModel(2));
-            Assert.Equal(new[] { 3, 2 }, DictLevelDao.GetList("NeedPlayerLevel>1", "LevelNum DESC").Select(l => l.LevelId));
+            Assert.Equal(new[] { 3, 2 }, DictLevelDao.GetList("NeedPlayerLevel>1 AND LevelNum<4", "LevelNum DESC").Select(l => l.LevelId));
             Assert.Null(DictLevelDao.GetModel(99));
             Assert.True(CacheManager.IsExist("DictLevel_99"));
         }
