@@ -37,9 +37,8 @@ namespace Battle
         {
             int curExp = data.exp;
             int upExp = data.needExp;
-            // Start fraction is taken before any level-ups. A zero needExp here would divide by
-            // zero.
-            float v = (float)curExp / (float)upExp;
+            // Start fraction is taken before any level-ups; a level with no cost starts empty.
+            float v = upExp > 0 ? (float)curExp / (float)upExp : 0f;
             int totalExp = curExp + exp;
             int lvUp = 0;
             expIncreasLabel.text = "+" + exp.ToString();
