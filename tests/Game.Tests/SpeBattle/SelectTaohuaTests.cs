@@ -39,7 +39,7 @@ namespace Game.Tests.SpeBattle
                 // The Dwarf cave's first copy leads to its pre-battle page, as a cavern copy.
                 GameObject stage = page.bBefore.btnClicks[0].gameObject;
                 Assert.Equal("461", stage.name);
-                page.ToSelectHero(stage);
+                stage.SendMessage("OnClick");
                 BattleBeforeCtrl before = manager.CurShowPage.GetComponent<BattleBeforeCtrl>();
                 Assert.Equal("Cave mouth", before.copyName.text);
                 Assert.Equal("0", before.optionParams["type"]);
