@@ -12,5 +12,22 @@ namespace UI
 		{
 			return "id=" + id;
 		}
+
+		public UILabel chapterName;
+
+		/// <summary>
+		/// Names the chapter entered with the prop of the "id" option.
+		/// </summary>
+		protected override void DoOpen()
+		{
+			int prop = int.Parse(optionParams["id"]);
+			foreach (ChapterData chapter in StaticData.allChapters)
+			{
+				if (chapter.prop == prop)
+				{
+					chapterName.text = chapter.chapterName;
+				}
+			}
+		}
 	}
 }

@@ -48,7 +48,7 @@ namespace Game.Tests.SpeBattle
                 Assert.True(StandIn.Frames(() => !page.bBefore.gameObject.activeSelf));
 
                 page.CallTaohuaZhen();
-                Assert.NotNull(manager.CurShowPage.GetComponent<SpeBattleDesc>());
+                Assert.Equal("Peach temple", manager.CurShowPage.GetComponent<SpeBattleDesc>().chapterName.text);
                 Assert.Equal("0", page.optionParams["prop"]);
             }
         }
