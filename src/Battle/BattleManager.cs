@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Com.Cyvenex.H1.Blo;
+using Com.Cyvenex.H1.Communication;
 using Com.Cyvenex.H1.Dao;
 using Com.Cyvenex.H1.DbModel;
 using UnityEngine;
@@ -84,9 +85,9 @@ namespace Battle
             particleContainer = container.transform;
 
             StaticData.ArenaCharactorData = new List<CharactorData>();
-            foreach (int heroId in StaticData.Camp)
+            List<UI.UIHero> team = TwoTeams() ? StaticData.battleInfo.attackTeam : StaticData.Camp.ConvertAll(id => UI.UIHero.GetHeroById(id));
+            foreach (UI.UIHero hero in team)
             {
-                UI.UIHero hero = UI.UIHero.GetHeroById(heroId);
                 if (hero == null) continue;
                 CharactorData data = new CharactorData(hero);
                 data.Seat = StaticData.ArenaCharactorData.Count;
@@ -136,7 +137,15 @@ namespace Battle
         }
 
         /// <summary>
-        /// The copy's levels are its waves (Dict_Copy_Lev by order), each with its enemies
+        /// A fight between two players' teams (StaticData.battleInfo) rather than a copy's waves.
+        /// </summary>
+        private bool TwoTeams()
+        {
+            return Type == CopyType.PVP || Type == CopyType.WULIN;
+        }
+
+        /// <summary>
+        /// The copy's levels are its waves (a fight between players: the attacked team, in one wave) (Dict_Copy_Lev by order), each with its enemies
         /// (Dict_Copy_Enemy by battle order, at their level and skill levels); the first level's
         /// battle time is the time given.
         /// </summary>
@@ -148,6 +157,18 @@ namespace Battle
             StaticData.ArenaNPCCharctorData = new List<CharactorData>();
             timeLeft = DEFAULT_TIME;
             background = null;
+            if (TwoTeams())
+            {
+                List<CharactorData> defenders = StaticData.battleInfo.defendTeam.ConvertAll(hero => new CharactorData(hero));
+                for (int i = 0; i < defenders.Count; i++)
+                {
+                    defenders[i].Seat = i;
+                    dropMoney.Add(0);
+                }
+                waves.Add(defenders);
+                StaticData.ArenaNPCCharctorData.AddRange(defenders);
+                return;
+            }
             foreach (DictCopyLev lev in DictCopyLevDao.GetList(string.Empty, "OrderId"))
             {
                 if (lev.CId != StaticData.CURRENT_COPY.copyId) continue;
@@ -316,7 +337,8 @@ namespace Battle
         }
 
         /// <summary>
-        /// The result, from both teams: won when every rival has fallen; the stars are 3 less one
+        /// The result, from both teams: won when every rival has fallen (a PVP fight's goes to the
+        /// server, op 10102); the stars are 3 less one
         /// for each hero fallen (at least 1); the copy's money (with what the rivals dropped),
         /// experience (Dict_Copy) and drops are won with it. The fallen are written back to the team's data; the page follows, except in the
         /// guard battle, which hands over to the town.
@@ -354,7 +376,20 @@ namespace Battle
                 ManagerController.i.BattleToUI(true);
                 return;
             }
+            // A PVP fight (not a replay) reports its result by its seed.
+            if (Type == CopyType.PVP && !copy.battleFlag)
+            {
+                CSArenaResult result = new CSArenaResult();
+                result.seed = copy.Seed;
+                result.result = IsBattleWin ? 1 : 0;
+                NetManager.Instance.SendHttp((int)NetWork.Layer.Command.ArenaResult, result, new NetWork.Layer.HttpHandler(ArenaResultDone), false);
+            }
             if (tip != null) tip.ShowResult(IsBattleWin);
+        }
+
+        private void ArenaResultDone(NetWork.Layer.Packet data, bool execSuccess)
+        {
+            Debug.Log("Pvp result " + (execSuccess ? "taken" : "not taken") + " for seed " + StaticData.CURRENT_COPY.Seed);
         }
 
         /// <summary>

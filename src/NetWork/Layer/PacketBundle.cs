@@ -80,6 +80,7 @@ namespace NetWork.Layer
 			{ 10068, new Type[] { typeof(CSUseGoldFinger), typeof(SCUseGoldFinger) } },
 			{ 10076, new Type[] { typeof(Com.Cyvenex.H1.Http2.CSAskBoxList), typeof(Com.Cyvenex.H1.Http2.SCAskBoxList) } },
 			{ 10078, new Type[] { typeof(Com.Cyvenex.H1.Http2.CSGamble), typeof(Com.Cyvenex.H1.Http2.SCGamble) } },
+			{ 10104, new Type[] { typeof(CSArenaBattle), typeof(SCArenaBattle) } },
 		};
 
 		/// <summary>

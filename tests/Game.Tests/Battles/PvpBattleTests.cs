@@ -1,0 +1,126 @@
+using System.Collections.Generic;
+using Battle;
+using Com.Cyvenex.H1.Communication;
+using Game.Tests.Network;
+using Game.Tests.Picker;
+using UI;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests.Battles
+{
+    public class PvpBattleTests
+    {
+        private readonly ManagerController mc;
+        private readonly BattleManager bm;
+
+        public PvpBattleTests()
+        {
+            Game.Tests.UI.PageScene.Begin();
+            GameObject go = new GameObject("ManagerController");
+            go.tag = "ManagerController";
+            mc = go.AddComponent<ManagerController>();
+            mc.RM = go.AddComponent<ResourceManager>();
+            mc.PM = go.AddComponent<PageManager>();
+            mc.AM = go.AddComponent<AudioManager>();
+            mc.SA = go.AddComponent<ScreenAdjust>();
+            mc.BM = bm = go.AddComponent<BattleManager>();
+            mc.Login = new GameObject("Login");
+            mc.AudioListener = new GameObject("AudioListener");
+            GameObject resources = new GameObject("ResourceManager");
+            resources.tag = "ResourceManager";
+            resources.AddComponent<ResourceManager>();
+            PvpDefencePickerTests.Own(1, 2, 3);
+            StaticData.Camp = new List<int> { 1, 2 };
+        }
+
+        private Pvp OpenPvp(string url)
+        {
+            NetManager.Instance.InitHttp(url);
+            mc.PM.OpenPage("Pvp", string.Empty);
+            Pvp pvp = mc.PM.CurShowPage.GetComponent<Pvp>();
+            Assert.True(StandIn.Frames(() => pvp.GetComponentInChildren<PvpRival>().PlayerId != 0));
+            return pvp;
+        }
+
+        /// <summary>Waits for the battle the reply starts, and runs it in fixed steps to its end.</summary>
+        private void RunToEnd()
+        {
+            Assert.True(StandIn.Frames(() => bm.enabled));
+            for (int i = 0; i < 10000 && bm.battleState != BattleStateType.END; i++)
+            {
+                bm.OrderedUpdate(BattleTools.FRAME33);
+            }
+            Assert.Equal(BattleStateType.END, bm.battleState);
+        }
+
+        private static List<int> Heroes(List<BattleCharactor> side)
+        {
+            return side.ConvertAll(c => c.m_char.id);
+        }
+
+        [Fact]
+        public void APvpFightTakesThePickedTeamAgainstTheRivalsReportsItsResultAndGoesBack()
+        {
+            using (Recorder server = new Recorder())
+            {
+                Pvp pvp = OpenPvp(server.Url);
+                PvpRival rival = pvp.GetComponentInChildren<PvpRival>();
+                pvp.OnClickFight(rival.gameObject);
+
+                // The picker begins with the last team; a third hero joins it.
+                SelectHeroNormalPage page = mc.PM.CurShowPage.GetComponent<SelectHeroNormalPage>();
+                Assert.True(StandIn.Frames(() => page.ctrl.CouldSelectHero()));
+                Assert.Equal(new List<int> { 1, 2 }, page.ctrl.mTenHeroIDLst);
+                page._gridView.transform.Find("3").gameObject.SendMessage("OnClick");
+                Assert.True(StandIn.Frames(() => page.ctrl.CouldSelectHero() && page.ctrl.mTenHeroIDLst.Count == 3));
+                page.OnOk();
+
+                RunToEnd();
+                Assert.Equal(rival.PlayerId, server.Last<CSArenaBattle>().PId);
+                Assert.Equal(new List<int> { 1, 2, 3 }, StaticData.Camp);
+                Assert.Equal(new List<int> { 1, 2, 3 }, Heroes(bm.m_team));
+                Assert.Equal(new List<int> { 21, 22 }, Heroes(bm.rivals));
+                Assert.Equal(CopyType.PVP, bm.Type);
+                Assert.True(StandIn.Frames(() => server.Last<CSArenaResult>() != null));
+                Assert.Equal(7, server.Last<CSArenaResult>().seed);
+                Assert.Equal(bm.IsBattleWin ? 1 : 0, server.Last<CSArenaResult>().result);
+
+                bm.tip.battleResultLayer.Exit();
+                Assert.Same(pvp.gameObject, mc.PM.CurShowPage);
+                Assert.True(pvp.gameObject.activeSelf);
+            }
+            PvpDefencePickerTests.Own();
+        }
+
+        [Fact]
+        public void ARecordAndAChatShareReplayTheSameFightAndReportNothing()
+        {
+            using (Recorder server = new Recorder())
+            {
+                Pvp pvp = OpenPvp(server.Url);
+                // The records' first row (op 10100) replays its fight.
+                pvp.OnOpenRecord();
+                PvpRecordItem row = null;
+                Assert.True(StandIn.Frames(() => (row = System.Array.Find(pvp.pvpRecord.GetComponentsInChildren<PvpRecordItem>(), r => r.RecordId == 1)) != null));
+                row.OnReplayClick();
+                RunToEnd();
+                Assert.Equal(1, server.Last<CSArenaBattle>().PARId);
+                Assert.Equal(new List<int> { 1, 2 }, Heroes(bm.m_team));
+                Assert.Equal(new List<int> { 21, 22 }, Heroes(bm.rivals));
+                bool won = bm.IsBattleWin;
+                float time = bm.battleTime;
+                bm.tip.battleResultLayer.Exit();
+
+                Pvp.ChatReplay(1, PvpReplay.ViewType.ACTIVE_VIEW);
+                RunToEnd();
+                Assert.Equal(won, bm.IsBattleWin);
+                Assert.Equal(time, bm.battleTime);
+                bm.tip.battleResultLayer.Exit();
+                Assert.Null(server.Last<CSArenaResult>());
+                Assert.Same(pvp.gameObject, mc.PM.CurShowPage);
+            }
+            PvpDefencePickerTests.Own();
+        }
+    }
+}
