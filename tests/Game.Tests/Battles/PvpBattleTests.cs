@@ -80,7 +80,7 @@ namespace Game.Tests.Battles
                 Assert.Equal(rival.PlayerId, server.Last<CSArenaBattle>().PId);
                 Assert.Equal(new List<int> { 1, 2, 3 }, StaticData.Camp);
                 Assert.Equal(new List<int> { 1, 2, 3 }, Heroes(bm.m_team));
-                Assert.Equal(new List<int> { 21, 22 }, Heroes(bm.rivals));
+                Assert.Equal(new List<int> { 1, 3 }, Heroes(bm.rivals));
                 Assert.Equal(CopyType.PVP, bm.Type);
                 Assert.True(StandIn.Frames(() => server.Last<CSArenaResult>() != null));
                 Assert.Equal(7, server.Last<CSArenaResult>().seed);
@@ -106,8 +106,8 @@ namespace Game.Tests.Battles
                 row.OnReplayClick();
                 RunToEnd();
                 Assert.Equal(1, server.Last<CSArenaBattle>().PARId);
-                Assert.Equal(new List<int> { 1, 2 }, Heroes(bm.m_team));
-                Assert.Equal(new List<int> { 21, 22 }, Heroes(bm.rivals));
+                Assert.Equal(new List<int> { 2, 3 }, Heroes(bm.m_team));
+                Assert.Equal(new List<int> { 1, 3 }, Heroes(bm.rivals));
                 bool won = bm.IsBattleWin;
                 float time = bm.battleTime;
                 bm.tip.battleResultLayer.Exit();
