@@ -244,3 +244,7 @@ INSERT INTO Dict_Copy VALUES
 INSERT INTO Dict_Copy_Lev VALUES (4511, 451, 60, 1, 'bg_temple'), (4611, 461, 60, 1, 'bg_dwarf');
 INSERT INTO Dict_Copy_Enemy VALUES (451, 4511, 90, 1, 1, 2, 0, 1, 10, 0), (452, 4511, 90, 1, 1, 2, 0, 2, 10, 0),
 	(461, 4611, 90, 1, 1, 3, 1, 1, 20, 0);
+-- Two more heroes, for the eight a tournament team needs (not shown in the hero list)
+INSERT INTO Dict_Hero VALUES
+	(24, 'Orin', 1, 1, 1, 18, 10, 8, 38, 6, 16, 10, 420, 0.05, 0, 1000, 'A hammer bearer', '', 1, 10, 2.0, 2.8, 0.5, 0, 'hero_orin', 0, ''),
+	(25, 'Mira', 2, 3, 1, 9, 14, 20, 12, 36, 9, 13, 320, 0.04, 0, 1000, 'A frost singer', '', 3, 10, 1.8, 3.0, 0.5, 0, 'hero_mira', 0, '');

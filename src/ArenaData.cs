@@ -68,4 +68,12 @@ public class ArenaData
     /// 盟主币
     /// </summary>
     public static int mengZhuMoney = 0;
+    /// <summary>
+    /// 禁用的对手英雄（至多5个）
+    /// </summary>
+    public static List<int> s_Heroi = new List<int>();
+    /// <summary>
+    /// 本轮已发出的请求，每轮开始时清空
+    /// </summary>
+    public static List<int> m_ListSendTurn = new List<int>();
 }

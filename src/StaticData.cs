@@ -302,4 +302,9 @@ public class StaticData
 	public static int eqEQLvUp = -1;
 	//背包页最近一次列出的物品
 	public static List<UIEquipment> currentEquipments = new List<UIEquipment>();
+	//玩家拥有的英雄（武林大会报名从中选）
+	public static List<UIHero> PlayerInCampHeroList
+	{
+		get { return UIHero.GetAllHeroData().FindAll(hero => hero.exist); }
+	}
 }

@@ -52,7 +52,7 @@ namespace Arena
 		/// </summary>
 		public override StateID CheckTransitions()
 		{
-			switch (controller.enx)
+			switch (controller.m_eServerState)
 			{
 				case ArenaState.Arena_State_Apply_Begin:
 					return StateID.LOGIC_ARENA_APPLY; 
@@ -104,8 +104,8 @@ namespace Arena
 				case ArenaState.Arena_State_Reward:
 					return StateID.LOGIC_ARENA_IDLE;
 			}
-			// Unmapped phases return gaf, leaving the current state unchanged.
-			return gaf;
+			// Unmapped phases return stateID, leaving the current state unchanged.
+			return stateID;
 		}
 		
 		#endregion
@@ -124,8 +124,8 @@ namespace Arena
 		{
 			// Subclasses that want eot visible must set it after calling this base method, since
 			// it always hides it.
-			controller.ࣈ.eot.ࠊ = false;
-			controller.ࣈ.eou.ilk = "[f28409]" + LanguageTools.GetText(2054) + ":[51f4fb]" + StaticData.cga.ࢎ;
+			controller.m_kView.LetterIcon_Question.isEnabled = false;
+			controller.m_kView.LetterIcon_NormalBattle.text = "[f28409]" + LanguageTools.GetText(2054) + ":[51f4fb]" + StaticData.LoginUserInfo.name;
 		}
 		
 		protected void SetTopLeftLabel(int index)

@@ -18,7 +18,7 @@ namespace Arena
               :
               base(id, fsmControl)
         {
-            FSMArena = (ArenaBattleBaseCtrl)m_FSMControl;
+            FSMArena = (ArenaBattleBaseCtrl)control;
             // The controller is taken from the outer state, so the outer state must be set on the
             // control before any sub-phase is built.
             arenaController = FSMArena.FSMBattle.arenaController;
@@ -38,27 +38,27 @@ namespace Arena
             List<WuLinBattleInfo> list = null;
             if (FSMArena.Count == 32)
             {
-                list = ArenaData.W32;
+                list = ArenaData._kBattle32;
             }
             else if (FSMArena.Count == 16)
             {
-                list = ArenaData.W16;
+                list = ArenaData._kBattle16;
             }
             else if (FSMArena.Count == 8)
             {
-                list = ArenaData.W8;
+                list = ArenaData._kBattle8;
             }
             else if (FSMArena.Count == 4)
             {
-                list = ArenaData.W4;
+                list = ArenaData._kBattle4;
             }
             else if (FSMArena.Count == 3)
             {
-                list = ArenaData.W3;
+                list = ArenaData._kBattle3;
             }
             else if (FSMArena.Count == 2)
             {
-                list = ArenaData.W2;
+                list = ArenaData._kBattle2;
             }
             else
             {
@@ -68,7 +68,7 @@ namespace Arena
             }
             foreach (WuLinBattleInfo item in list)
             {
-                if ((item.attPId == StaticData.Player.PlayerId) || (item.defPId == StaticData.Player.PlayerId))
+                if ((item.attPId == StaticData.LoginUserInfo.playerId) || (item.defPId == StaticData.LoginUserInfo.playerId))
                 {
                     return item;
                 }

@@ -36,46 +36,46 @@ namespace Arena
             ArenaBattleRegroup reGroup = new ArenaBattleRegroup(StateID.LOGIC_ARENA_BATTLE_REGROUP, this);//重新编队
             ArenaBattleIng ing = new ArenaBattleIng(StateID.LOGIC_ARENA_BATTLE_ING, this);
             ArenaBattleEnd end = new ArenaBattleEnd(StateID.LOGIC_ARENA_BATTLE_END, this);
-            _Sminginitial.AddState(killHero);
-            _Sminginitial.AddState(reGroup);
-            _Sminginitial.AddState(ing);
-            _Sminginitial.AddState(end);
+            fsm.AddState(killHero);
+            fsm.AddState(reGroup);
+            fsm.AddState(ing);
+            fsm.AddState(end);
             // Picks the sub-phase to start in, so entering mid-round resumes at the matching step.
             // An unlisted value sets no default state.
             switch (state)
             {
                 case ABBEnterState.Forbid:
-                    _Sminginitial.SetDefaultState(killHero);
+                    fsm.SetDefaultState(killHero);
                     break;
                 case ABBEnterState.Confirm:
-                    _Sminginitial.SetDefaultState(reGroup);
+                    fsm.SetDefaultState(reGroup);
                     break;
                 case ABBEnterState.Begin:
-                    _Sminginitial.SetDefaultState(ing);
+                    fsm.SetDefaultState(ing);
                     break;
                 case ABBEnterState.End:
-                    _Sminginitial.SetDefaultState(end);
+                    fsm.SetDefaultState(end);
                     break;
             }
         }
 
         public void Update(float dTime)
         {
-            if (_Sminginitial != null)
+            if (fsm != null)
             {
-                _Sminginitial.UpdateMachine(dTime);
+                fsm.UpdateMachine(dTime);
             }
         }
 
         public void ExitCurState()
         {
             // Throws if no current state is set.
-            _Sminginitial.GetCurrentState().Exit();
+            fsm.GetCurrentState().Exit();
         }
 
         public StateID _GetCurStateID()
         {
-            return _Sminginitial.GetCurrentStateID();
+            return fsm.GetCurrentStateID();
         }
 
         /// <summary>
@@ -84,7 +84,7 @@ namespace Arena
         /// </summary>
         public virtual void ChangeUI()
         {
-            ((ArenaBattleBase)_Sminginitial.GetCurrentState()).ChangeUI();
+            ((ArenaBattleBase)fsm.GetCurrentState()).ChangeUI();
         }
     }
 }

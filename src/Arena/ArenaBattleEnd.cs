@@ -76,22 +76,22 @@ namespace Arena
             }
             http.SetServerUrl(StaticData.url);
 
-            if (arenaController.IsPlay)
+            if (arenaController.m_bRegistration)
             {
                 // With three players left, round 2 means the player is waiting for the final.
-                if (FSMArena.Count == 3 && arenaController.Round == 2)
+                if (FSMArena.Count == 3 && arenaController.m_nCurRank == 2)
                 {
                     arenaController.ViewFinalWait(); 
                 }
                 else
                 {
                     // Round above the round size means the player has been eliminated.
-                    if (arenaController.Round <= FSMArena.Count)
+                    if (arenaController.m_nCurRank <= FSMArena.Count)
                     {
                         arenaController.ViewBattleBegin(GetMyInfo(), false);
-                        arenaController.UIC.WorkGroup.No.gameObject.SetActive(true);
-                        arenaController.UIC.WorkGroup.ArenaRank.gameObject.SetActive(true);
-                        arenaController.UIC.WorkGroup.ArenaNoRank.gameObject.SetActive(false);
+                        arenaController.m_kView.WorkGroup.No.gameObject.SetActive(true);
+                        arenaController.m_kView.WorkGroup.ArenaRank.gameObject.SetActive(true);
+                        arenaController.m_kView.WorkGroup.ArenaNoRank.gameObject.SetActive(false);
                     }
                     else
                     {
@@ -107,13 +107,13 @@ namespace Arena
 
             ArenaData.m_ListSendTurn.Clear();
             text = LanguageTools.GetText(2292);
-            arenaController.UIC.WorkGroup.ArenaRank.text = text;
-            Lab_time = arenaController.UIC.WorkGroup.No;
-            arenaController.UIC.m_ViewMain.ShowWorkGroup();
-            arenaController.UIC.m_TextWinLose.text = LanguageTools.GetText(2171);
-            arenaController.UIC.LetterIcon_Question.IsChange = true;
-            arenaController.UIC.LetterIcon_Task.IsChange = true;
-            arenaController.UIC.LetterIcon_NormalBattle.text = "[f28409]" + LanguageTools.GetText(2054) + ":[51f4fb]" + StaticData.Player.PlayerName;
+            arenaController.m_kView.WorkGroup.ArenaRank.text = text;
+            Lab_time = arenaController.m_kView.WorkGroup.No;
+            arenaController.m_kView.m_ViewMain.ShowWorkGroup();
+            arenaController.m_kView.m_TextWinLose.text = LanguageTools.GetText(2171);
+            arenaController.m_kView.LetterIcon_Question.isEnabled = true;
+            arenaController.m_kView.LetterIcon_Task.isEnabled = true;
+            arenaController.m_kView.LetterIcon_NormalBattle.text = "[f28409]" + LanguageTools.GetText(2054) + ":[51f4fb]" + StaticData.LoginUserInfo.name;
             // Starting above 0.2 makes the first Update refresh the countdown at once.
             dAddTime = 1;
             AskFinishItems();//道具
@@ -124,7 +124,7 @@ namespace Arena
         }
         public override StateID CheckTransitions()
         {
-            return m_StateID;
+            return stateID;
         }
         public override void Update(float dTime)
         {
@@ -135,12 +135,12 @@ namespace Arena
                 // Server time is estimated as local time plus the offset seen at sync. E.g. synced
                 // at server 12:00:10 and local 12:00:00, a later local 12:05:00 reads as server
                 // 12:05:10.
-                TimeSpan tongBu = arenaController.NowTime - arenaController.StartDate;
+                TimeSpan tongBu = arenaController.m_kServerNowTime - arenaController.m_kNowUpdateTime;
                 DateTime dateTimeNow = System.DateTime.Now.Add(tongBu);
-                if (arenaController.NowSeverDate > dateTimeNow)
+                if (arenaController.m_kEndTime > dateTimeNow)
                 {
 
-                    tongBu = arenaController.NowSeverDate - dateTimeNow;
+                    tongBu = arenaController.m_kEndTime - dateTimeNow;
                     Lab_time.text = string.Format(LanguageTools.GetText(2137),
                         tongBu.Minutes,
                         tongBu.Seconds);
@@ -160,12 +160,12 @@ namespace Arena
                 // Polling only goes on while the next round's list is empty.
                 if (GetNextStateList().Count <= 0)
                 {
-                    TimeSpan tongBu = arenaController.NowTime - arenaController.StartDate;
+                    TimeSpan tongBu = arenaController.m_kServerNowTime - arenaController.m_kNowUpdateTime;
                     DateTime dateTimeNow = System.DateTime.Now.Add(tongBu);
-                    if (arenaController.NowSeverDate > dateTimeNow)
+                    if (arenaController.m_kEndTime > dateTimeNow)
                     {
 
-                        tongBu = arenaController.NowSeverDate - dateTimeNow;
+                        tongBu = arenaController.m_kEndTime - dateTimeNow;
                         // No poll within 35 seconds of the deadline, when the phase change is
                         // close anyway.
                         if (tongBu.TotalSeconds > 35)
@@ -208,26 +208,26 @@ namespace Arena
         /// </summary>
         private void RefreshUIAfterFinish()
         {
-            if (arenaController.UIC.Panel_Battle.gameObject.activeSelf)
+            if (arenaController.m_kView.m_kArenaBattleView.gameObject.activeSelf)
             {
                 arenaController.ViewBattle(true);
             }
             else
             {
-                if (arenaController.IsPlay)
+                if (arenaController.m_bRegistration)
                 {
-                    if (FSMArena.Count == 3 && arenaController.Round == 2)
+                    if (FSMArena.Count == 3 && arenaController.m_nCurRank == 2)
                     {
                         arenaController.ViewFinalWait();
                     }
                     else
                     {
-                        if (arenaController.Round <= FSMArena.Count)
+                        if (arenaController.m_nCurRank <= FSMArena.Count)
                         {
                             arenaController.ViewBattleBegin(GetMyInfo(), false);
-                            arenaController.UIC.WorkGroup.No.gameObject.SetActive(true);
-                            arenaController.UIC.WorkGroup.ArenaRank.gameObject.SetActive(true);
-                            arenaController.UIC.WorkGroup.ArenaNoRank.gameObject.SetActive(false);
+                            arenaController.m_kView.WorkGroup.No.gameObject.SetActive(true);
+                            arenaController.m_kView.WorkGroup.ArenaRank.gameObject.SetActive(true);
+                            arenaController.m_kView.WorkGroup.ArenaNoRank.gameObject.SetActive(false);
                         }
                         else
                         {
@@ -247,22 +247,22 @@ namespace Arena
         /// </summary>
         public override void ChangeUI()
         {
-            if (arenaController.UIC.Panel_Battle.gameObject.activeSelf)
+            if (arenaController.m_kView.m_kArenaBattleView.gameObject.activeSelf)
             {
-                if (arenaController.IsPlay)
+                if (arenaController.m_bRegistration)
                 {
-                    if (FSMArena.Count == 3 && arenaController.Round == 2)
+                    if (FSMArena.Count == 3 && arenaController.m_nCurRank == 2)
                     {
                         arenaController.ViewFinalWait();
                     }
                     else
                     {
-                        if (arenaController.Round <= FSMArena.Count)
+                        if (arenaController.m_nCurRank <= FSMArena.Count)
                         {
                             arenaController.ViewBattleBegin(GetMyInfo(), false);
-                            arenaController.UIC.WorkGroup.No.gameObject.SetActive(true);
-                            arenaController.UIC.WorkGroup.ArenaRank.gameObject.SetActive(true);
-                            arenaController.UIC.WorkGroup.ArenaNoRank.gameObject.SetActive(false);
+                            arenaController.m_kView.WorkGroup.No.gameObject.SetActive(true);
+                            arenaController.m_kView.WorkGroup.ArenaRank.gameObject.SetActive(true);
+                            arenaController.m_kView.WorkGroup.ArenaNoRank.gameObject.SetActive(false);
                         }
                         else
                         {
@@ -274,12 +274,12 @@ namespace Arena
                 {
                     arenaController.ViewNotApply();
                 }
-                arenaController.UIC.m_TextWinLose.text = LanguageTools.GetText(2171);
+                arenaController.m_kView.m_TextWinLose.text = LanguageTools.GetText(2171);
             }
             else
             {
                 arenaController.ViewBattle(false);
-                arenaController.UIC.m_TextWinLose.text = LanguageTools.GetText(2146);
+                arenaController.m_kView.m_TextWinLose.text = LanguageTools.GetText(2146);
             }
         }
 
@@ -292,17 +292,17 @@ namespace Arena
             switch (m_Count)
             {
                 case 32:
-                    return ArenaData.W32;
+                    return ArenaData._kBattle32;
                 case 16:
-                    return ArenaData.W16;
+                    return ArenaData._kBattle16;
                 case 8:
-                    return ArenaData.W8;
+                    return ArenaData._kBattle8;
                 case 4:
-                    return ArenaData.W4;
+                    return ArenaData._kBattle4;
                 case 3:
-                    return ArenaData.W3;
+                    return ArenaData._kBattle3;
                 case 2:
-                    return ArenaData.W2;
+                    return ArenaData._kBattle2;
                 default:
                     return new List<WuLinBattleInfo>();
             }

@@ -37,20 +37,20 @@ namespace Arena
         /// </summary>
         public override void Enter()
         {
-            if (arenaController.IsPlay)
+            if (arenaController.m_bRegistration)
             {
-                if (FSMArena.Count == 3 && arenaController.Round == 2)
+                if (FSMArena.Count == 3 && arenaController.m_nCurRank == 2)
                 {
                     arenaController.ViewFinalWait();
                 }
                 else
                 {
-                    if (arenaController.Round <= FSMArena.Count)
+                    if (arenaController.m_nCurRank <= FSMArena.Count)
                     {
                         arenaController.ViewBattleBegin(GetMyInfo(), false);
-                        arenaController.UIC.WorkGroup.No.gameObject.SetActive(true);
-                        arenaController.UIC.WorkGroup.ArenaRank.gameObject.SetActive(true);
-                        arenaController.UIC.WorkGroup.ArenaNoRank.gameObject.SetActive(false);
+                        arenaController.m_kView.WorkGroup.No.gameObject.SetActive(true);
+                        arenaController.m_kView.WorkGroup.ArenaRank.gameObject.SetActive(true);
+                        arenaController.m_kView.WorkGroup.ArenaNoRank.gameObject.SetActive(false);
                     }
                     else
                     {
@@ -65,13 +65,13 @@ namespace Arena
 
             ArenaData.m_ListSendTurn.Clear();
             text = LanguageTools.GetText(2288);
-            arenaController.UIC.WorkGroup.ArenaRank.text = text;
-            Lab_time = arenaController.UIC.WorkGroup.No;
-            arenaController.UIC.m_ViewMain.ShowWorkGroup();
-            arenaController.UIC.m_TextWinLose.text = LanguageTools.GetText(2171);
-            arenaController.UIC.LetterIcon_Question.IsChange = true;
-            arenaController.UIC.LetterIcon_Task.IsChange = true;
-            arenaController.UIC.LetterIcon_NormalBattle.text = "[f28409]" + LanguageTools.GetText(2054) + ":[51f4fb]" + StaticData.Player.PlayerName;
+            arenaController.m_kView.WorkGroup.ArenaRank.text = text;
+            Lab_time = arenaController.m_kView.WorkGroup.No;
+            arenaController.m_kView.m_ViewMain.ShowWorkGroup();
+            arenaController.m_kView.m_TextWinLose.text = LanguageTools.GetText(2171);
+            arenaController.m_kView.LetterIcon_Question.isEnabled = true;
+            arenaController.m_kView.LetterIcon_Task.isEnabled = true;
+            arenaController.m_kView.LetterIcon_NormalBattle.text = "[f28409]" + LanguageTools.GetText(2054) + ":[51f4fb]" + StaticData.LoginUserInfo.name;
             dAddTime = 1;
             dAddTime2 = 0;
             isFirst = false;
@@ -85,7 +85,7 @@ namespace Arena
         {
             // Begin states keep this sub-phase and End states move to the end sub-phase. Any other
             // state, Forbid or Confirm included, also goes to the end sub-phase.
-            switch (arenaController.CurrentState)
+            switch (arenaController.m_eServerState)
             {
                 case ArenaState.Arena_State_32_Begin:
                     return StateID.LOGIC_ARENA_BATTLE_ING;
@@ -121,12 +121,12 @@ namespace Arena
             dAddTime += dTime;
             if (dAddTime > .2f)
             {
-                TimeSpan tongBu = arenaController.NowTime - arenaController.StartDate;
+                TimeSpan tongBu = arenaController.m_kServerNowTime - arenaController.m_kNowUpdateTime;
                 DateTime dateTimeNow = System.DateTime.Now.Add(tongBu);
-                if (arenaController.NowSeverDate > dateTimeNow)
+                if (arenaController.m_kEndTime > dateTimeNow)
                 {
 
-                    tongBu = arenaController.NowSeverDate - dateTimeNow;
+                    tongBu = arenaController.m_kEndTime - dateTimeNow;
                     Lab_time.text = string.Format(LanguageTools.GetText(2137), 
                         tongBu.Minutes, 
                         tongBu.Seconds);
@@ -153,22 +153,22 @@ namespace Arena
 
         public override void ChangeUI()
         {
-            if (arenaController.UIC.Panel_Battle.gameObject.activeSelf)
+            if (arenaController.m_kView.m_kArenaBattleView.gameObject.activeSelf)
             {
-                if (arenaController.IsPlay)
+                if (arenaController.m_bRegistration)
                 {
-                    if (FSMArena.Count == 3 && arenaController.Round == 2)
+                    if (FSMArena.Count == 3 && arenaController.m_nCurRank == 2)
                     {
                         arenaController.ViewFinalWait();
                     }
                     else
                     {
-                        if (arenaController.Round <= FSMArena.Count)
+                        if (arenaController.m_nCurRank <= FSMArena.Count)
                         {
                             arenaController.ViewBattleBegin(GetMyInfo(), false);
-                            arenaController.UIC.WorkGroup.No.gameObject.SetActive(true);
-                            arenaController.UIC.WorkGroup.ArenaRank.gameObject.SetActive(true);
-                            arenaController.UIC.WorkGroup.ArenaNoRank.gameObject.SetActive(false);
+                            arenaController.m_kView.WorkGroup.No.gameObject.SetActive(true);
+                            arenaController.m_kView.WorkGroup.ArenaRank.gameObject.SetActive(true);
+                            arenaController.m_kView.WorkGroup.ArenaNoRank.gameObject.SetActive(false);
                         }
                         else
                         {
@@ -180,12 +180,12 @@ namespace Arena
                 {
                     arenaController.ViewNotApply();
                 }
-                arenaController.UIC.m_TextWinLose.text = LanguageTools.GetText(2171);
+                arenaController.m_kView.m_TextWinLose.text = LanguageTools.GetText(2171);
             }
             else
             {
                 arenaController.ViewBattle(false);
-                arenaController.UIC.m_TextWinLose.text = LanguageTools.GetText(2146);
+                arenaController.m_kView.m_TextWinLose.text = LanguageTools.GetText(2146);
             }
         }
 
@@ -204,9 +204,9 @@ namespace Arena
                 arenaController.SetAllData(scg);
                 // Redraws only if the battle panel is open; otherwise the new data shows on the
                 // next panel switch.
-                if (arenaController.UIC.Panel_Battle.gameObject.activeSelf)
+                if (arenaController.m_kView.m_kArenaBattleView.gameObject.activeSelf)
                 {
-                    arenaController.UIC.Panel_Battle.Show(true);
+                    arenaController.m_kView.m_kArenaBattleView.Show(true);
                 }
             }
             dAddTime2 = 0f;

@@ -7,6 +7,7 @@ using UnityEngine;
 using Com.Cyvenex.H1.Blo;
 using Com.Cyvenex.H1.DbModel;
 using Com.Cyvenex.H1.Login;
+using Com.Game.Module.Widget;
 
 namespace Arena
 {
@@ -18,7 +19,7 @@ namespace Arena
         /// <summary>
         /// 状态
         /// </summary>
-        public ArenaState m_eServerState = ArenaState.ARENA_UNOPENED;
+        public ArenaState m_eServerState = ArenaState.Arena_State_None;
         public bool m_bApplied = false;
         /// <summary>
         /// 是否报名
@@ -115,9 +116,9 @@ namespace Arena
         /// </summary>
         public void Update(float deltaTime)
         {
-            if (m_kFSM != null)
+            if (fsm != null)
             {
-                m_kFSM.UpdateMachine(deltaTime);
+                fsm.UpdateMachine(deltaTime);
             }
 
             if (m_kHttpManager != null)
@@ -134,22 +135,22 @@ namespace Arena
             // The enter state is the default, so the machine starts there until a state switches
             // it using the server phase.
             ArenaStateEnter _state = new ArenaStateEnter(StateID.LOGIC_ARENA_ENTER, this);
-            m_kFSM.AddState(_state);
-            m_kFSM.SetDefaultState(_state);
+            fsm.AddState(_state);
+            fsm.SetDefaultState(_state);
 
-            m_kFSM.AddState(new ArenaStateApply(StateID.LOGIC_ARENA_APPLY, this));
-            m_kFSM.AddState(new ArenaStateApplyEnd(StateID.LOGIC_ARENA_APPLY_END, this));
-            m_kFSM.AddState(new ArenaStateAuditionBefore(StateID.LOGIC_ARENA_AUDITION_BEFORE, this));
-            m_kFSM.AddState(new ArenaStateAudition(StateID.LOGIC_ARENA_AUDITION, this));
-            m_kFSM.AddState(new ArenaStateGuess(StateID.LOGIC_ARENA_GUESS, this));
-            m_kFSM.AddState(new ArenaStateBattleWait(StateID.LOGIC_ARENA_WAIT_BATTLE, this));
-            m_kFSM.AddState(new ArenaStateBattle32(StateID.LOGIC_ARENA_BATTLE_32, this));
-            m_kFSM.AddState(new ArenaStateBattle16(StateID.LOGIC_ARENA_BATTLE_16, this));
-            m_kFSM.AddState(new ArenaStateBattle8(StateID.LOGIC_ARENA_BATTLE_8, this));
-            m_kFSM.AddState(new ArenaStateBattle4(StateID.LOGIC_ARENA_BATTLE_4, this));
-            m_kFSM.AddState(new ArenaStateBattle3(StateID.LOGIC_ARENA_BATTLE_3, this));
-            m_kFSM.AddState(new ArenaStateBattle2(StateID.LOGIC_ARENA_BATTLE_2, this));
-            m_kFSM.AddState(new ArenaStateIdle(StateID.LOGIC_ARENA_IDLE, this));
+            fsm.AddState(new ArenaStateApply(StateID.LOGIC_ARENA_APPLY, this));
+            fsm.AddState(new ArenaStateApplyEnd(StateID.LOGIC_ARENA_APPLY_END, this));
+            fsm.AddState(new ArenaStateAuditionBefore(StateID.LOGIC_ARENA_AUDITION_BEFORE, this));
+            fsm.AddState(new ArenaStateAudition(StateID.LOGIC_ARENA_AUDITION, this));
+            fsm.AddState(new ArenaStateGuess(StateID.LOGIC_ARENA_GUESS, this));
+            fsm.AddState(new ArenaStateBattleWait(StateID.LOGIC_ARENA_WAIT_BATTLE, this));
+            fsm.AddState(new ArenaStateBattle32(StateID.LOGIC_ARENA_BATTLE_32, this));
+            fsm.AddState(new ArenaStateBattle16(StateID.LOGIC_ARENA_BATTLE_16, this));
+            fsm.AddState(new ArenaStateBattle8(StateID.LOGIC_ARENA_BATTLE_8, this));
+            fsm.AddState(new ArenaStateBattle4(StateID.LOGIC_ARENA_BATTLE_4, this));
+            fsm.AddState(new ArenaStateBattle3(StateID.LOGIC_ARENA_BATTLE_3, this));
+            fsm.AddState(new ArenaStateBattle2(StateID.LOGIC_ARENA_BATTLE_2, this));
+            fsm.AddState(new ArenaStateIdle(StateID.LOGIC_ARENA_IDLE, this));
         }
 
         /// <summary>
@@ -160,7 +161,7 @@ namespace Arena
         {
             // Guess and the 32 bracket share one title, as do battle wait and the 8 bracket,
             // matching Round() below.
-            StateID _eState = m_kFSM.GetCurrentStateID();
+            StateID _eState = fsm.GetCurrentStateID();
             switch (_eState)
             {
                 case StateID.LOGIC_ARENA_GUESS:
@@ -189,7 +190,7 @@ namespace Arena
         /// <returns></returns>
         public int Round()
         {
-            StateID _eState = m_kFSM.GetCurrentStateID();
+            StateID _eState = fsm.GetCurrentStateID();
             switch (_eState)
             {
                 case StateID.LOGIC_ARENA_GUESS:
@@ -509,17 +510,17 @@ namespace Arena
         {
             // The regroup window is only shown while a battle state's sub-machine is in its
             // regroup sub-state; every other case hides it.
-            if ((m_kFSM.GetCurrentStateID() == StateID.LOGIC_ARENA_BATTLE_2)
-                    || (m_kFSM.GetCurrentStateID() == StateID.LOGIC_ARENA_BATTLE_3)
-                    || (m_kFSM.GetCurrentStateID() == StateID.LOGIC_ARENA_BATTLE_4)
-                    || (m_kFSM.GetCurrentStateID() == StateID.LOGIC_ARENA_BATTLE_8)
-                    || (m_kFSM.GetCurrentStateID() == StateID.LOGIC_ARENA_BATTLE_16)
-                    || (m_kFSM.GetCurrentStateID() == StateID.LOGIC_ARENA_BATTLE_32))
+            if ((fsm.GetCurrentStateID() == StateID.LOGIC_ARENA_BATTLE_2)
+                    || (fsm.GetCurrentStateID() == StateID.LOGIC_ARENA_BATTLE_3)
+                    || (fsm.GetCurrentStateID() == StateID.LOGIC_ARENA_BATTLE_4)
+                    || (fsm.GetCurrentStateID() == StateID.LOGIC_ARENA_BATTLE_8)
+                    || (fsm.GetCurrentStateID() == StateID.LOGIC_ARENA_BATTLE_16)
+                    || (fsm.GetCurrentStateID() == StateID.LOGIC_ARENA_BATTLE_32))
             {
                 // Every battle state listed above must derive from ArenaStateBattleBase or this
                 // cast throws.
-                if (((ArenaStateBattleBase)m_kFSM.GetCurrentState())
-                     .m_kSubFSM._GetCurStateID() == StateID.LOGIC_ARENA_BATTLE_REGROUP)
+                if (((ArenaStateBattleBase)fsm.GetCurrentState())
+                     .FSMBattle._GetCurStateID() == StateID.LOGIC_ARENA_BATTLE_REGROUP)
                 {
                     m_kView.m_kRegroup.m_kWindows.SetActive(true);
                 }
@@ -602,12 +603,12 @@ namespace Arena
             // side is not the player.
             foreach (WuLinBattleInfo _kInfo in _kList)
             {
-                if (_kInfo.attPId == StaticData.selfPlayerInfo.PId)
+                if (_kInfo.attPId == StaticData.LoginUserInfo.playerId)
                 {
                     AskPlayerHeroInfo(_kInfo.defPId, _nRound, _kInfo.BattleId);
                     break;
                 }
-                else if (_kInfo.defPId == StaticData.selfPlayerInfo.PId)
+                else if (_kInfo.defPId == StaticData.LoginUserInfo.playerId)
                 {
                     AskPlayerHeroInfo(_kInfo.attPId, _nRound, _kInfo.BattleId);
                     break;
@@ -659,10 +660,10 @@ namespace Arena
         {
             // Betting is refused during apply and audition phases with a popup; every later phase
             // opens the guess view.
-            if ((m_kFSM.GetCurrentStateID() == StateID.LOGIC_ARENA_APPLY)
-                || (m_kFSM.GetCurrentStateID() == StateID.LOGIC_ARENA_APPLY_END)
-                || (m_kFSM.GetCurrentStateID() == StateID.LOGIC_ARENA_AUDITION_BEFORE)
-                || (m_kFSM.GetCurrentStateID() == StateID.LOGIC_ARENA_AUDITION))
+            if ((fsm.GetCurrentStateID() == StateID.LOGIC_ARENA_APPLY)
+                || (fsm.GetCurrentStateID() == StateID.LOGIC_ARENA_APPLY_END)
+                || (fsm.GetCurrentStateID() == StateID.LOGIC_ARENA_AUDITION_BEFORE)
+                || (fsm.GetCurrentStateID() == StateID.LOGIC_ARENA_AUDITION))
             {
                 BoxManager.CreatePopupTextBox(LanguageTools.GetText(2176));
             }
@@ -698,7 +699,7 @@ namespace Arena
         /// </summary>
         public void _ChangeView()
         {
-            StateID _eState = m_kFSM.GetCurrentStateID();
+            StateID _eState = fsm.GetCurrentStateID();
             Debug.LogWarning("Enter Change View Base " + _eState);
             switch (_eState)
             {
@@ -708,14 +709,14 @@ namespace Arena
                 case StateID.LOGIC_ARENA_BATTLE_4:
                 case StateID.LOGIC_ARENA_BATTLE_3:
                 case StateID.LOGIC_ARENA_BATTLE_2:
-                    ((ArenaStateBattleBase)m_kFSM.GetCurrentState()).ChangeUI();
+                    ((ArenaStateBattleBase)fsm.GetCurrentState()).ChangeUI();
                     break;
                 default:
                     // Only a UnityException is caught; an InvalidCastException from a state not
                     // derived from ASBase still propagates.
                     try
                     {
-                        ((ASBase)m_kFSM.GetCurrentState()).ChangeUI();
+                        ((ASBase)fsm.GetCurrentState()).ChangeUI();
                     }
                     catch (UnityException error)
                     {
@@ -731,7 +732,7 @@ namespace Arena
 
         public void _Register()
         {
-            if (m_kFSM.GetCurrentStateID() == StateID.LOGIC_ARENA_APPLY)
+            if (fsm.GetCurrentStateID() == StateID.LOGIC_ARENA_APPLY)
             {
                 // Counts heroes in camp with HaveFit set; at least 8 are needed to register.
                 int _nHeroCount = 0;
@@ -769,9 +770,9 @@ namespace Arena
         /// </summary>
         public void __Register(SCAskMyWuLinHeroInfo info)
         {
-            if (m_kFSM.GetCurrentStateID() == StateID.LOGIC_ARENA_APPLY)
+            if (fsm.GetCurrentStateID() == StateID.LOGIC_ARENA_APPLY)
             {
-                ((ArenaStateApply)m_kFSM.GetCurrentState()).SetAfterApply(info);
+                ((ArenaStateApply)fsm.GetCurrentState()).SetAfterApply(info);
             }
         }
 
@@ -792,7 +793,7 @@ namespace Arena
             // current format and the battle sub-state is regroup.
             if (m_bApplied && m_bInCurArenaType)
             {
-                StateID _eState = m_kFSM.GetCurrentStateID();
+                StateID _eState = fsm.GetCurrentStateID();
                 switch (_eState)
                 {
                     case StateID.LOGIC_ARENA_BATTLE_32:
@@ -801,7 +802,7 @@ namespace Arena
                     case StateID.LOGIC_ARENA_BATTLE_4:
                     case StateID.LOGIC_ARENA_BATTLE_3:
                     case StateID.LOGIC_ARENA_BATTLE_2:
-                        if (((ArenaStateBattleBase)m_kFSM.GetCurrentState()).GetCurrentSubStateID()
+                        if (((ArenaStateBattleBase)fsm.GetCurrentState()).GetCurrentSubStateID()
                             == StateID.LOGIC_ARENA_BATTLE_REGROUP)
                         {
                             return true;
@@ -919,7 +920,7 @@ namespace Arena
                 bool _bResult = false;
                 try
                 {
-                    string[] _kCurrentStr = LoginLogic.CurVersion.Split(new char[] { '.' }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] _kCurrentStr = LoginLogic.m_sVersion.Split(new char[] { '.' }, StringSplitOptions.RemoveEmptyEntries);
                     string[] _kVersionSee = _kResult.teamOne.versionSee.Split(new char[] { '.' }, StringSplitOptions.RemoveEmptyEntries);
                     // A replay version without exactly five parts is played anyway.
                     if (_kVersionSee.Length != 5)
@@ -958,17 +959,17 @@ namespace Arena
                     string _kAttackHeadPhotoName = DictPlayerInfoBlo.GetHeadPhotoResourceNameByHPId(_kResult.attPlayer.HPId);
                     string _kDefenseHeadPhotoName = DictPlayerInfoBlo.GetHeadPhotoResourceNameByHPId(_kResult.defPlayer.HPId);
 
-                    StaticData.battleInfoData.attacker = new SimplePlayerInfoData(_kAttackHeadPhotoName, _kResult.attPlayer.PLId, _kResult.attPlayer.playerName);
-                    StaticData.battleInfoData.defender = new SimplePlayerInfoData(_kDefenseHeadPhotoName, _kResult.defPlayer.PLId, _kResult.defPlayer.playerName);
+                    StaticData.battleInfo.left = new SimplePlayerInfoData(_kAttackHeadPhotoName, _kResult.attPlayer.PLId, _kResult.attPlayer.playerName);
+                    StaticData.battleInfo.right = new SimplePlayerInfoData(_kDefenseHeadPhotoName, _kResult.defPlayer.PLId, _kResult.defPlayer.playerName);
 
                     // Marks the replay as someone else's whenever the local player is not the
                     // defender.
-                    bool _bOtherRepord = StaticData.selfPlayerInfo.PId != _kResult.defPlayer.PId ? true : false;
-                    StaticData.battleInfoData.attackWin = _kResult.teamOne.isWin == 1 ? true : false;
-                    StaticData.battleInfoData.SetArenaReplayData(_kListOne, _kListTwo, _bOtherRepord, _kResult.teamOne.viewTime);
+                    bool _bOtherRepord = StaticData.LoginUserInfo.playerId != _kResult.defPlayer.PId ? true : false;
+                    StaticData.battleInfo.attackWin = _kResult.teamOne.isWin == 1 ? true : false;
+                    StaticData.battleInfo.SetArenaReplayData(_kListOne, _kListTwo, _bOtherRepord, _kResult.teamOne.viewTime);
                     // Battle data must be fully set in StaticData before this switches to the
                     // battle scene.
-                    ManagerController.Instance.UIToBattle();
+                    ManagerController.i.UIToBattle();
                 }
                 else
                 {

@@ -31,11 +31,11 @@ namespace Arena
             {
                 // The server clock's offset from the stored origin is added to local time, so the
                 // countdown tracks server time rather than the device clock.
-                TimeSpan timeDelta = page.ctrl.ServerTime - page.ctrl._TimeOrigin;
+                TimeSpan timeDelta = page.ctrl.m_kServerNowTime - page.ctrl.m_kNowUpdateTime;
                 DateTime now = DateTime.Now.Add(timeDelta);
-                if (page.ctrl.TimeOver > now)
+                if (page.ctrl.m_kEndTime > now)
                 {
-                    timeDelta = page.ctrl.TimeOver - now;
+                    timeDelta = page.ctrl.m_kEndTime - now;
                     // The countdown turns red in the last 30 seconds; once the end time has passed
                     // it shows zeros in red.
                     if (timeDelta.TotalSeconds > 30)
@@ -95,9 +95,9 @@ namespace Arena
         {
             // Sorting by littleGroup reorders the shared list in place, so other readers of
             // sBattleInfos see the sorted order too.
-            ArenaData.sBattleInfos.Sort(CompItemData);
+            ArenaData._kMyBattle.Sort(CompItemData);
             int index = 0;
-            foreach (WuLinBattleInfo item in ArenaData.sBattleInfos)
+            foreach (WuLinBattleInfo item in ArenaData._kMyBattle)
             {
                 GameObject itemGo = (GameObject.Instantiate(objItem) as GameObject);
                 // The object name holds the BattleId; UpdateList parses it back to find the
@@ -125,11 +125,11 @@ namespace Arena
         private int GetMyWinTimes()
         {
             int times = 0;
-            foreach (WuLinBattleInfo item in ArenaData.sBattleInfos)
+            foreach (WuLinBattleInfo item in ArenaData._kMyBattle)
             {
                 // An isWin of 1 means the attacker won, so the player's wins are attacker rows
                 // with 1 plus defender rows with any other value.
-                if (item.attPId == StaticData.s_Player.pId && item.isWin == 1 || item.defPId == StaticData.s_Player.pId && item.isWin != 1)
+                if (item.attPId == StaticData.LoginUserInfo.playerId && item.isWin == 1 || item.defPId == StaticData.LoginUserInfo.playerId && item.isWin != 1)
                 {
                     times++;
                 }
@@ -146,7 +146,7 @@ namespace Arena
                 // throw.
                 int id = int.Parse(child.name);
 
-                foreach (WuLinBattleInfo item in ArenaData.sBattleInfos)
+                foreach (WuLinBattleInfo item in ArenaData._kMyBattle)
                 {
                     if (item.BattleId == id)
                     {

@@ -47,9 +47,9 @@ namespace Arena
 
 		protected override void ResetRight()
 		{
-			controller.ࣈ.ࢄ.ShowIdleGroup();
-			controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2171);
-			controller.ࣈ.eos.ࠊ = false;			
+			controller.m_kView.m_ViewMain.ShowIdleGroup();
+			controller.m_kView.m_TextWinLose.text = LanguageTools.GetText(2171);
+			controller.m_kView.LetterIcon_Task.isEnabled = false;			
 			base.ResetRight();
 		}
 		
@@ -70,11 +70,11 @@ namespace Arena
 			// example when 90 seconds remain.
 			if (refreshTimer > 120 && !isAsking)
 			{
-				System.TimeSpan offset = this.controller.ࢁ - this.controller.eoc;
+				System.TimeSpan offset = this.controller.m_kServerNowTime - this.controller.m_kNowUpdateTime;
 				System.DateTime serverNow = System.DateTime.Now.Add(offset);
-				if (this.controller.eod > serverNow)
+				if (this.controller.m_kEndTime > serverNow)
 				{
-					System.TimeSpan span = this.controller.eod - serverNow;
+					System.TimeSpan span = this.controller.m_kEndTime - serverNow;
 					if (span.TotalMinutes > 2)
 					{
 						AskGroupData();
@@ -94,11 +94,11 @@ namespace Arena
 		/// </summary>
 		private void ApplyChangeView()
 		{
-			if (controller.enz == 32)
+			if (controller.m_nCurRank == 32)
 			{
 				controller.ViewApplyEnter32(true);
 			}
-			else if (controller.eny)
+			else if (controller.m_bRegistration)
 			{
 				controller.ViewHadApply(true);
 			}
@@ -115,15 +115,15 @@ namespace Arena
 		private void AskGroupData()
 		{
 			// Only players with eny set and enz of 0 get a refresh; others have no group to show.
-			if (controller.eny)
+			if (controller.m_bRegistration)
 			{
-				if (controller.enz == 0)
+				if (controller.m_nCurRank == 0)
 				{
 					CSAskMyWuLinHeroInfo ask = new CSAskMyWuLinHeroInfo();
 					ask.type = 4;
 					// isAsking takes the return value of Send, so a failed send does not block
 					// later polling.
-					isAsking = controller.ࠄ.Send((int)0x2807, ask, AskGroupDataDone);
+					isAsking = controller.m_kHttpManager.Send((int)0x2807, ask, AskGroupDataDone);
 				}
 			}
 		}
@@ -133,7 +133,7 @@ namespace Arena
 			if (result)
 			{
 				SCAskMyWuLinHeroInfo sc = (SCAskMyWuLinHeroInfo)packet.PBody;
-				ArenaData.ࡄ = sc.groupInfo;
+				ArenaData._kGroupInfo = sc.groupInfo;
 				controller.ViewHadApply(true);
 				
 				SDKTools.SDKPrintLog("Tick refresh arena group info");
@@ -161,7 +161,7 @@ namespace Arena
 			
 			SetArenaGroupInfo(heroInfo.groupInfo);
 			controller.SetArenaBaseInfo(heroInfo.baseInfo);
-			controller.eny = true;
+			controller.m_bRegistration = true;
 			ApplyChangeView();
 		}
 		
@@ -171,11 +171,11 @@ namespace Arena
 			// it.
 			if (groupInfo == null || groupInfo.Count <= 0)
 			{
-				ArenaData.ࡄ.Clear();
+				ArenaData._kGroupInfo.Clear();
 			}
 			else
 			{
-				ArenaData.ࡄ = groupInfo;
+				ArenaData._kGroupInfo = groupInfo;
 			}
 		}
 		
@@ -186,7 +186,7 @@ namespace Arena
 				UIHero hero = UIHero.GetHeroById(heroIdA);
 				UIHero other = UIHero.GetHeroById(heroIdB);
 				
-				return hero.jtj.CompareTo(other.jtj);
+				return hero.SortIndex.CompareTo(other.SortIndex);
 			}
 			catch (UnityException exp)
 			{

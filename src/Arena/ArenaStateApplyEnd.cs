@@ -26,7 +26,7 @@ namespace Arena
 		{
 			// The button is cached once at construction, so later reassignment of eos on the panel
 			// is not picked up here.
-			viewButton = controller.ࣈ.eos;
+			viewButton = controller.m_kView.LetterIcon_Task;
 		}
 		
 		#endregion
@@ -46,11 +46,11 @@ namespace Arena
 		
 		protected override void ResetLeft()
 		{
-			if (controller.enz == 32)
+			if (controller.m_nCurRank == 32)
 			{
 				controller.ViewApplyEnter32(true);
 			}
-			else if (controller.eny)
+			else if (controller.m_bRegistration)
 			{
 				controller.ViewHadApply(true);
 			}
@@ -64,24 +64,24 @@ namespace Arena
 		
 		protected override void ResetRight()
 		{
-			controller.ࣈ.ࢄ.ShowIdleGroup();
-			controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2171);
+			controller.m_kView.m_ViewMain.ShowIdleGroup();
+			controller.m_kView.m_TextWinLose.text = LanguageTools.GetText(2171);
 			
 			// The view button is shown only for players with eny set whose enz is not 32.
-			if (controller.eny)
+			if (controller.m_bRegistration)
 			{
-				if (controller.enz == 32)
+				if (controller.m_nCurRank == 32)
 				{
-					viewButton.ࠊ = false;
+					viewButton.isEnabled = false;
 				}
 				else
 				{
-					viewButton.ࠊ = true;
+					viewButton.isEnabled = true;
 				}
 			}
 			else
 			{
-				viewButton.ࠊ = false;
+				viewButton.isEnabled = false;
 			}			
 			
 			base.ResetRight();
@@ -94,13 +94,13 @@ namespace Arena
 			{
 				// Once battle data in ࡖ arrives the hidden button is shown; it is never hidden
 				// again here.
-				if (viewButton.ࠊ == false ) 
+				if (viewButton.isEnabled == false ) 
 				{
-                    if (ArenaData.ࡖ != null)
+                    if (ArenaData._kMyBattle != null)
                     {
-                        if (ArenaData.ࡖ.Count > 0)
+                        if (ArenaData._kMyBattle.Count > 0)
                         {
-                            viewButton.ࠊ = true;
+                            viewButton.isEnabled = true;
                         }
                     }
 				}	
@@ -118,13 +118,13 @@ namespace Arena
 		/// </summary>
 		public override void ChangeUI()
 		{
-			if (controller.ࣈ.ࡪ.gameObject.activeSelf)
+			if (controller.m_kView.m_kBattleJoin.gameObject.activeSelf)
 			{
-				if (controller.enz == 32)
+				if (controller.m_nCurRank == 32)
 				{
 					controller.ViewApplyEnter32(true);
 				}
-				else if (controller.eny)
+				else if (controller.m_bRegistration)
 				{
 					controller.ViewHadApply(true);
 				}
@@ -133,13 +133,13 @@ namespace Arena
 					controller.ViewNotApply();
 				}
 
-				controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2171);
+				controller.m_kView.m_TextWinLose.text = LanguageTools.GetText(2171);
 			}
 			else
 			{
 				controller.ViewAudition();
-				controller.ࣈ.eov.BattlePlayBG();
-				controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2146);
+				controller.m_kView.m_kUI10UpLeftPageArena.BattlePlayBG();
+				controller.m_kView.m_TextWinLose.text = LanguageTools.GetText(2146);
 			}
 		}
 		
@@ -149,17 +149,17 @@ namespace Arena
 		
 		private void AskGroupInfo()
 		{
-			if (controller.eny)
+			if (controller.m_bRegistration)
 			{
-				if (controller.enz == 0)
+				if (controller.m_nCurRank == 0)
 				{
 					// Group info is requested only when more than 1 minute remains before eod in
 					// server time.
-					TimeSpan offset = this.controller.ࢁ - this.controller.eoc;
+					TimeSpan offset = this.controller.m_kServerNowTime - this.controller.m_kNowUpdateTime;
 					DateTime serverNow = DateTime.Now.Add(offset);
-					if (this.controller.eod > serverNow)
+					if (this.controller.m_kEndTime > serverNow)
 					{
-						TimeSpan span = this.controller.eod - serverNow;
+						TimeSpan span = this.controller.m_kEndTime - serverNow;
 						if (span.TotalMinutes > 1)
 						{
 							CSAskMyWuLinHeroInfo ask = new CSAskMyWuLinHeroInfo();
@@ -176,12 +176,12 @@ namespace Arena
 			if (result)
 			{
 				SCAskMyWuLinHeroInfo sc = (SCAskMyWuLinHeroInfo)packet.PBody;
-				ArenaData.ࡄ = sc.groupInfo;
-				if (controller.enz == 32)
+				ArenaData._kGroupInfo = sc.groupInfo;
+				if (controller.m_nCurRank == 32)
 				{
 					controller.ViewApplyEnter32(true);
 				}
-				else if (controller.eny)
+				else if (controller.m_bRegistration)
 				{
 					controller.ViewHadApply(true);
 				}

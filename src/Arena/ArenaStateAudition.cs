@@ -35,11 +35,11 @@ namespace Arena
 		
 		protected override void ResetLeft()
 		{
-			if (controller.enz == 32)
+			if (controller.m_nCurRank == 32)
 			{
 				controller.ViewApplyEnter32(true);
 			}
-			else if (controller.eny)
+			else if (controller.m_bRegistration)
 			{
 				controller.ViewAudition();
 			}
@@ -54,36 +54,36 @@ namespace Arena
 		{
 			// enz of 32 takes priority, so such a player sees the idle group and no view button
 			// even with eny set.
-			if (controller.enz == 32)
+			if (controller.m_nCurRank == 32)
 			{
-				controller.ࣈ.ࢄ.ShowIdleGroup();
+				controller.m_kView.m_ViewMain.ShowIdleGroup();
 			}
-			else if (controller.eny)
+			else if (controller.m_bRegistration)
 			{
-				controller.ࣈ.ࢄ.ShowWorkGroup();
+				controller.m_kView.m_ViewMain.ShowWorkGroup();
 			}
 			else
 			{
-				controller.ࣈ.ࢄ.ShowIdleGroup();
+				controller.m_kView.m_ViewMain.ShowIdleGroup();
 			}
 			
-			if (controller.eny)
+			if (controller.m_bRegistration)
 			{
-				if (controller.enz == 32)
+				if (controller.m_nCurRank == 32)
 				{
-					controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2171);
-					controller.ࣈ.eos.ࠊ = false;
+					controller.m_kView.m_TextWinLose.text = LanguageTools.GetText(2171);
+					controller.m_kView.LetterIcon_Task.isEnabled = false;
 				}
 				else
 				{
-					controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2146);
-					controller.ࣈ.eos.ࠊ = true;
+					controller.m_kView.m_TextWinLose.text = LanguageTools.GetText(2146);
+					controller.m_kView.LetterIcon_Task.isEnabled = true;
 				}
 			}
 			else
 			{
-				controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2171);
-				controller.ࣈ.eos.ࠊ = false;
+				controller.m_kView.m_TextWinLose.text = LanguageTools.GetText(2171);
+				controller.m_kView.LetterIcon_Task.isEnabled = false;
 			}
 			
 			base.ResetRight();
@@ -95,9 +95,9 @@ namespace Arena
 			// Once eod has passed no round data is requested; only a phase check is made.
 			if (battleTimer > 60)
 			{
-				TimeSpan offset = this.controller.ࢁ - this.controller.eoc;
+				TimeSpan offset = this.controller.m_kServerNowTime - this.controller.m_kNowUpdateTime;
 				DateTime serverNow = DateTime.Now.Add(offset);
-				if (this.controller.eod > serverNow)
+				if (this.controller.m_kEndTime > serverNow)
 				{
 					AskBattleData();
 				}
@@ -116,13 +116,13 @@ namespace Arena
 		
 		public override void ChangeUI()
 		{
-			if (controller.ࣈ.ࡪ.gameObject.activeSelf)
+			if (controller.m_kView.m_kBattleJoin.gameObject.activeSelf)
 			{
-				if (controller.enz == 32)
+				if (controller.m_nCurRank == 32)
 				{
 					controller.ViewApplyEnter32(true);
 				}
-				else if (controller.eny)
+				else if (controller.m_bRegistration)
 				{
 					controller.ViewAuditionGroup();
 				}
@@ -131,12 +131,12 @@ namespace Arena
 					controller.ViewNotApply();
 				}
 
-				controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2171);
+				controller.m_kView.m_TextWinLose.text = LanguageTools.GetText(2171);
 			}
 			else
 			{
 				controller.ViewAudition();
-				controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2146);
+				controller.m_kView.m_TextWinLose.text = LanguageTools.GetText(2146);
 			}
 		}
 		
@@ -151,19 +151,19 @@ namespace Arena
 			// The round number is taken from the controller at send time, not when the state was
 			// entered.
 			cSGetWuLinBattleByRound.round = this.controller.Round();
-			this.controller.ࠄ.Send(0x2803, cSGetWuLinBattleByRound, AskBattleDataDone);		
+			this.controller.m_kHttpManager.Send(0x2803, cSGetWuLinBattleByRound, AskBattleDataDone);		
 		}
 		
 		private void AskBattleDataDone(Packet packet, bool result)
 		{
 			// The reply is dropped if panel ࡪ was closed meanwhile, so the list is not updated
 			// while it is hidden.
-			if (result && controller.ࣈ.ࡪ.gameObject.activeSelf)
+			if (result && controller.m_kView.m_kBattleJoin.gameObject.activeSelf)
 			{
 				Debug.LogWarning("[DEBUG] Update Battle Group List");
 				SCGetWuLinBattleByRound sCGetWuLinBattleByRound = (SCGetWuLinBattleByRound)packet.PBody;
-				ArenaData.ࡖ = sCGetWuLinBattleByRound.battle;
-				controller.ࣈ.ࡪ.UpdateList();
+				ArenaData._kMyBattle = sCGetWuLinBattleByRound.battle;
+				controller.m_kView.m_kBattleJoin.UpdateList();
 			}
 			
 			// Reset on every reply, including failures, so the next request is a full 60 seconds

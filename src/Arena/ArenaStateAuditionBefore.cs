@@ -34,11 +34,11 @@ namespace Arena
 		
 		protected override void ResetLeft()
 		{
-			if (controller.enz == 32)
+			if (controller.m_nCurRank == 32)
 			{
 				controller.ViewApplyEnter32(true);
 			}
-			else if (controller.eny)
+			else if (controller.m_bRegistration)
 			{
 				controller.ViewAuditionGroup();
 			}
@@ -51,23 +51,23 @@ namespace Arena
 		
 		protected override void ResetRight()
 		{
-			controller.ࣈ.ࢄ.ShowIdleGroup();
-			controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2171);
+			controller.m_kView.m_ViewMain.ShowIdleGroup();
+			controller.m_kView.m_TextWinLose.text = LanguageTools.GetText(2171);
 			
-			if (controller.eny)
+			if (controller.m_bRegistration)
 			{
-				if (controller.enz == 32)
+				if (controller.m_nCurRank == 32)
 				{
-					controller.ࣈ.eos.ࠊ = false;
+					controller.m_kView.LetterIcon_Task.isEnabled = false;
 				}
 				else
 				{
-					controller.ࣈ.eos.ࠊ = true;
+					controller.m_kView.LetterIcon_Task.isEnabled = true;
 				}
 			}
 			else
 			{
-				controller.ࣈ.eos.ࠊ = false;
+				controller.m_kView.LetterIcon_Task.isEnabled = false;
 			}
 			
 			base.ResetRight();
@@ -87,13 +87,13 @@ namespace Arena
 		
 		public override void ChangeUI()
 		{
-			if (controller.ࣈ.ࡪ.gameObject.activeSelf)
+			if (controller.m_kView.m_kBattleJoin.gameObject.activeSelf)
 			{
-				if (controller.enz == 32)
+				if (controller.m_nCurRank == 32)
 				{
 					controller.ViewApplyEnter32(true);
 				}
-				else if (controller.eny)
+				else if (controller.m_bRegistration)
 				{
 					controller.ViewAuditionGroup();
 				}
@@ -102,12 +102,12 @@ namespace Arena
 					controller.ViewNotApply();
 				}
 
-				controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2171);
+				controller.m_kView.m_TextWinLose.text = LanguageTools.GetText(2171);
 			}
 			else
 			{
 				controller.ViewAudition();
-				controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2146);
+				controller.m_kView.m_TextWinLose.text = LanguageTools.GetText(2146);
 			}
 		}
 		
@@ -117,13 +117,13 @@ namespace Arena
 		
 		private void AskGroupInfo()
 		{
-			if (controller.eny)
+			if (controller.m_bRegistration)
 			{
-				if (controller.enz == 0)
+				if (controller.m_nCurRank == 0)
 				{
 					// Info is requested again only while the battle list ࡖ is empty; this assumes
 					// ࡖ is not null.
-					if (ArenaData.ࡖ.Count <= 0)
+					if (ArenaData._kMyBattle.Count <= 0)
 					{
 						CSGetWuLinInfo ask = new CSGetWuLinInfo();
 						NetManager.Instance.SendHttp((int)0x2801, ask, AskGroupDone, true);
@@ -141,11 +141,11 @@ namespace Arena
 				// eny and enz.
 				controller.SetAllData(sc);
 
-				if (controller.enz == 32)
+				if (controller.m_nCurRank == 32)
 				{
 					controller.ViewApplyEnter32(true);
 				}
-				else if (controller.eny)
+				else if (controller.m_bRegistration)
 				{
 					controller.ViewAuditionGroup();
 				}

@@ -19,30 +19,30 @@ namespace Arena
 		
 		/// <summary>
 		/// A new per-round controller is built for whichever sub-phase is current. An unlisted enx
-		/// leaves the previous esv in place. The base Enter is not called here.
+		/// leaves the previous FSMBattle in place. The base Enter is not called here.
 		/// </summary>
 		public override void Enter()
 		{
-			if (esw.enx == ArenaState.Arena_State_16_Forbid)
+			if (arenaController.m_eServerState == ArenaState.Arena_State_16_Forbid)
 			{
-				esv = new ArenaBattleBaseCtrl(this, ABBEnterState.Forbid, 16);
+				FSMBattle = new ArenaBattleBaseCtrl(this, ABBEnterState.Forbid, 16);
 			}
-			else if (esw.enx == ArenaState.Arena_State_16_Confirm)
+			else if (arenaController.m_eServerState == ArenaState.Arena_State_16_Confirm)
 			{
-				esv = new ArenaBattleBaseCtrl(this, ABBEnterState.Confirm, 16);
+				FSMBattle = new ArenaBattleBaseCtrl(this, ABBEnterState.Confirm, 16);
 			}
-			else if (esw.enx == ArenaState.Arena_State_16_Begin)
+			else if (arenaController.m_eServerState == ArenaState.Arena_State_16_Begin)
 			{
-				esv = new ArenaBattleBaseCtrl(this, ABBEnterState.Begin, 16);
+				FSMBattle = new ArenaBattleBaseCtrl(this, ABBEnterState.Begin, 16);
 			}
-			else if (esw.enx == ArenaState.Arena_State_16_End)
+			else if (arenaController.m_eServerState == ArenaState.Arena_State_16_End)
 			{
-				esv = new ArenaBattleBaseCtrl(this, ABBEnterState.End, 16);
+				FSMBattle = new ArenaBattleBaseCtrl(this, ABBEnterState.End, 16);
 			}
 		}
 	
 		/// <summary>
-		/// All timing and view work is delegated to the base class, which presumably drives esv.
+		/// All timing and view work is delegated to the base class, which presumably drives FSMBattle.
 		/// </summary>
 		public override void Update(float delta) 
 		{
@@ -65,25 +65,25 @@ namespace Arena
 		
 		/// <summary>
 		/// Builds the controller for the two-player round from the current sub-phase; other values
-		/// keep the old esv.
+		/// keep the old FSMBattle.
 		/// </summary>
 		public override void Enter()
 		{
-			if (esw.enx == ArenaState.Arena_State_2_Forbid)
+			if (arenaController.m_eServerState == ArenaState.Arena_State_2_Forbid)
 			{
-				esv = new ArenaBattleBaseCtrl(this, ABBEnterState.Forbid, 2);
+				FSMBattle = new ArenaBattleBaseCtrl(this, ABBEnterState.Forbid, 2);
 			}
-			else if (esw.enx == ArenaState.Arena_State_2_Confirm)
+			else if (arenaController.m_eServerState == ArenaState.Arena_State_2_Confirm)
 			{
-				esv = new ArenaBattleBaseCtrl(this, ABBEnterState.Confirm, 2);
+				FSMBattle = new ArenaBattleBaseCtrl(this, ABBEnterState.Confirm, 2);
 			}
-			else if (esw.enx == ArenaState.Arena_State_2_Begin)
+			else if (arenaController.m_eServerState == ArenaState.Arena_State_2_Begin)
 			{
-				esv = new ArenaBattleBaseCtrl(this, ABBEnterState.Begin, 2);
+				FSMBattle = new ArenaBattleBaseCtrl(this, ABBEnterState.Begin, 2);
 			}
-			else if (esw.enx == ArenaState.Arena_State_2_End)
+			else if (arenaController.m_eServerState == ArenaState.Arena_State_2_End)
 			{
-				esv = new ArenaBattleBaseCtrl(this, ABBEnterState.End, 2);
+				FSMBattle = new ArenaBattleBaseCtrl(this, ABBEnterState.End, 2);
 			}
 		}
 	
@@ -108,25 +108,25 @@ namespace Arena
 		
 		/// <summary>
 		/// Builds the controller for the three-player round from the current sub-phase; other
-		/// values keep the old esv.
+		/// values keep the old FSMBattle.
 		/// </summary>
 		public override void Enter()
 		{
-			if (esw.enx == ArenaState.Arena_State_3_Forbid)
+			if (arenaController.m_eServerState == ArenaState.Arena_State_3_Forbid)
 			{
-				esv = new ArenaBattleBaseCtrl(this, ABBEnterState.Forbid, 3);
+				FSMBattle = new ArenaBattleBaseCtrl(this, ABBEnterState.Forbid, 3);
 			}
-			else if (esw.enx == ArenaState.Arena_State_3_Confirm)
+			else if (arenaController.m_eServerState == ArenaState.Arena_State_3_Confirm)
 			{
-				esv = new ArenaBattleBaseCtrl(this, ABBEnterState.Confirm, 3);
+				FSMBattle = new ArenaBattleBaseCtrl(this, ABBEnterState.Confirm, 3);
 			}
-			else if (esw.enx == ArenaState.Arena_State_3_Begin)
+			else if (arenaController.m_eServerState == ArenaState.Arena_State_3_Begin)
 			{
-				esv = new ArenaBattleBaseCtrl(this, ABBEnterState.Begin, 3);
+				FSMBattle = new ArenaBattleBaseCtrl(this, ABBEnterState.Begin, 3);
 			}
-			else if (esw.enx == ArenaState.Arena_State_3_End)
+			else if (arenaController.m_eServerState == ArenaState.Arena_State_3_End)
 			{
-				esv = new ArenaBattleBaseCtrl(this, ABBEnterState.End, 3);
+				FSMBattle = new ArenaBattleBaseCtrl(this, ABBEnterState.End, 3);
 			}
 		}
 	
@@ -154,21 +154,21 @@ namespace Arena
 		/// </summary>
 		public override void Enter()
 		{
-			if (esw.enx == ArenaState.Arena_State_32_Forbid)
+			if (arenaController.m_eServerState == ArenaState.Arena_State_32_Forbid)
 			{
-				esv = new ArenaBattleBaseCtrl(this, ABBEnterState.Forbid, 32);
+				FSMBattle = new ArenaBattleBaseCtrl(this, ABBEnterState.Forbid, 32);
 			}
-			else if (esw.enx == ArenaState.Arena_State_32_Confirm)
+			else if (arenaController.m_eServerState == ArenaState.Arena_State_32_Confirm)
 			{
-				esv = new ArenaBattleBaseCtrl(this, ABBEnterState.Confirm, 32);
+				FSMBattle = new ArenaBattleBaseCtrl(this, ABBEnterState.Confirm, 32);
 			}
-			else if (esw.enx == ArenaState.Arena_State_32_Begin)
+			else if (arenaController.m_eServerState == ArenaState.Arena_State_32_Begin)
 			{
-				esv = new ArenaBattleBaseCtrl(this, ABBEnterState.Begin, 32);
+				FSMBattle = new ArenaBattleBaseCtrl(this, ABBEnterState.Begin, 32);
 			}
-			else if (esw.enx == ArenaState.Arena_State_32_End)
+			else if (arenaController.m_eServerState == ArenaState.Arena_State_32_End)
 			{
-				esv = new ArenaBattleBaseCtrl(this, ABBEnterState.End, 32);
+				FSMBattle = new ArenaBattleBaseCtrl(this, ABBEnterState.End, 32);
 			}
 		}
 		
@@ -193,25 +193,25 @@ namespace Arena
 		
 		/// <summary>
 		/// Builds the controller for the four-player round from the current sub-phase; other values
-		/// keep the old esv.
+		/// keep the old FSMBattle.
 		/// </summary>
 		public override void Enter()
 		{
-			if (esw.enx == ArenaState.Arena_State_4_Forbid)
+			if (arenaController.m_eServerState == ArenaState.Arena_State_4_Forbid)
 			{
-				esv = new ArenaBattleBaseCtrl(this, ABBEnterState.Forbid, 4);
+				FSMBattle = new ArenaBattleBaseCtrl(this, ABBEnterState.Forbid, 4);
 			}
-			else if (esw.enx == ArenaState.Arena_State_4_Confirm)
+			else if (arenaController.m_eServerState == ArenaState.Arena_State_4_Confirm)
 			{
-				esv = new ArenaBattleBaseCtrl(this, ABBEnterState.Confirm, 4);
+				FSMBattle = new ArenaBattleBaseCtrl(this, ABBEnterState.Confirm, 4);
 			}
-			else if (esw.enx == ArenaState.Arena_State_4_Begin)
+			else if (arenaController.m_eServerState == ArenaState.Arena_State_4_Begin)
 			{
-				esv = new ArenaBattleBaseCtrl(this, ABBEnterState.Begin, 4);
+				FSMBattle = new ArenaBattleBaseCtrl(this, ABBEnterState.Begin, 4);
 			}
-			else if (esw.enx == ArenaState.Arena_State_4_End)
+			else if (arenaController.m_eServerState == ArenaState.Arena_State_4_End)
 			{
-				esv = new ArenaBattleBaseCtrl(this, ABBEnterState.End, 4);
+				FSMBattle = new ArenaBattleBaseCtrl(this, ABBEnterState.End, 4);
 			}
 		}
 	
@@ -240,21 +240,21 @@ namespace Arena
 		/// </summary>
 		public override void Enter()
 		{
-			if (esw.enx == ArenaState.Arena_State_8_Forbid)
+			if (arenaController.m_eServerState == ArenaState.Arena_State_8_Forbid)
 			{
-				esv = new ArenaBattleBaseCtrl(this, ABBEnterState.Forbid, 8);
+				FSMBattle = new ArenaBattleBaseCtrl(this, ABBEnterState.Forbid, 8);
 			}
-			else if (esw.enx == ArenaState.Arena_State_8_Confirm)
+			else if (arenaController.m_eServerState == ArenaState.Arena_State_8_Confirm)
 			{
-				esv = new ArenaBattleBaseCtrl(this, ABBEnterState.Confirm, 8);
+				FSMBattle = new ArenaBattleBaseCtrl(this, ABBEnterState.Confirm, 8);
 			}
-			else if (esw.enx == ArenaState.Arena_State_8_Begin)
+			else if (arenaController.m_eServerState == ArenaState.Arena_State_8_Begin)
 			{
-				esv = new ArenaBattleBaseCtrl(this, ABBEnterState.Begin, 8);
+				FSMBattle = new ArenaBattleBaseCtrl(this, ABBEnterState.Begin, 8);
 			}
-			else if (esw.enx == ArenaState.Arena_State_8_End)
+			else if (arenaController.m_eServerState == ArenaState.Arena_State_8_End)
 			{
-				esv = new ArenaBattleBaseCtrl(this, ABBEnterState.End, 8);
+				FSMBattle = new ArenaBattleBaseCtrl(this, ABBEnterState.End, 8);
 			}
 		}
 	

@@ -16,7 +16,7 @@ namespace Arena
               :
               base(id, fsmControl)
         {
-            arenaController = (ArenaController)m_FSMControl;
+            arenaController = (ArenaController)control;
         }
 
         #region 实现接口方法
@@ -38,7 +38,7 @@ namespace Arena
             // Maps the server-reported arena state to an outer state; all four sub-phases of one
             // round map to the same battle state, so moving between sub-phases never leaves this
             // outer state.
-            switch (arenaController.CurrentState)
+            switch (arenaController.m_eServerState)
             {
                 case ArenaState.Arena_State_Apply_Begin:
                     return StateID.LOGIC_ARENA_APPLY;
@@ -87,7 +87,7 @@ namespace Arena
                     return StateID.LOGIC_ARENA_IDLE;
             }
             // Any state not listed keeps the current outer state.
-            return m_StateID;
+            return stateID;
         }
 
         public override void Exit()

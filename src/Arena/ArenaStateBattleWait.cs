@@ -26,18 +26,18 @@ namespace Arena
 
 		protected override void ResetLeft()
 		{
-			if (controller.eny)
+			if (controller.m_bRegistration)
 			{
 				// A player with eny set and enz of 8 or lower gets a battle view with a countdown;
 				// anyone else sees the lose view.
-				if (controller.enz <= 8)
+				if (controller.m_nCurRank <= 8)
 				{
 					controller.ViewBattleBegin(GetMyInfo(), false);
-					controller.ࣈ.ࡆ.ࢫ.ilk = LanguageTools.GetText(2293);
-					countdownLabel = controller.ࣈ.ࡆ.euu;
+					controller.m_kView.WorkGroup.ArenaRank.text = LanguageTools.GetText(2293);
+					countdownLabel = controller.m_kView.WorkGroup.No;
 					// countdownLabel is set only in this branch, so the other views show no
 					// countdown.
-					controller.ࣈ.ࡆ.ࢰ.gameObject.SetActive(false);
+					controller.m_kView.WorkGroup.ArenaNoRank.gameObject.SetActive(false);
 				}
 				else
 				{
@@ -58,10 +58,10 @@ namespace Arena
 		/// </summary>
 		public WuLinBattleInfo GetMyInfo()
 		{
-			List<WuLinBattleInfo> battle = ArenaData.ࠤ;
+			List<WuLinBattleInfo> battle = ArenaData._kBattle8;
 			foreach (WuLinBattleInfo item in battle)
 			{
-				if (item.attPId == StaticData.cga.cok || item.defPId == StaticData.cga.cok)
+				if (item.attPId == StaticData.LoginUserInfo.playerId || item.defPId == StaticData.LoginUserInfo.playerId)
 				{
 					return item;
 				}
@@ -72,13 +72,13 @@ namespace Arena
 		
 		protected override void ResetRight()
 		{
-			controller.ࣈ.ࢄ.ShowIdleGroup();
+			controller.m_kView.m_ViewMain.ShowIdleGroup();
 
 			// Called before the label and buttons are set, because the base hides eot.
 			base.ResetRight();
-			controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2171);
-			controller.ࣈ.eos.ࠊ = true;
-			controller.ࣈ.eot.ࠊ = true;
+			controller.m_kView.m_TextWinLose.text = LanguageTools.GetText(2171);
+			controller.m_kView.LetterIcon_Task.isEnabled = true;
+			controller.m_kView.LetterIcon_Question.isEnabled = true;
 		}
 		
 		public override void Update(float delta) 
@@ -89,14 +89,14 @@ namespace Arena
 			// 23, then minutes and seconds; for 25h 3m 7s left it shows 25, 3 and 7.
 			if (tickTimer > 0.25f)
 			{
-				System.TimeSpan offset = this.controller.ࢁ - this.controller.eoc;
+				System.TimeSpan offset = this.controller.m_kServerNowTime - this.controller.m_kNowUpdateTime;
 				System.DateTime serverNow = System.DateTime.Now.Add(offset);
-				if (this.controller.eod > serverNow)
+				if (this.controller.m_kEndTime > serverNow)
 				{
-					System.TimeSpan span = this.controller.eod - serverNow;
+					System.TimeSpan span = this.controller.m_kEndTime - serverNow;
 					if (countdownLabel != null)
 					{
-						countdownLabel.ilk = string.Format(LanguageTools.GetText(2136), System.Math.Floor(span.TotalHours), span.Minutes, span.Seconds);
+						countdownLabel.text = string.Format(LanguageTools.GetText(2136), System.Math.Floor(span.TotalHours), span.Minutes, span.Seconds);
 					}
 				}
 				else
@@ -105,7 +105,7 @@ namespace Arena
 					{
 						// At or past eod the label shows zero, and the next phase is requested on
 						// every tick until the state changes.
-						countdownLabel.ilk = string.Format(LanguageTools.GetText(2136), 0, 0, 0);
+						countdownLabel.text = string.Format(LanguageTools.GetText(2136), 0, 0, 0);
 					}
 					
 					controller.AskNextState();
@@ -117,11 +117,11 @@ namespace Arena
 		
 		public override void ChangeUI()
 		{
-			if (controller.ࣈ.eow.gameObject.activeSelf)
+			if (controller.m_kView.m_kArenaBattleView.gameObject.activeSelf)
 			{
-				if (controller.eny)
+				if (controller.m_bRegistration)
 				{
-					if (controller.enz <= 8)
+					if (controller.m_nCurRank <= 8)
 					{
 						controller.ViewBattleForbid(GetMyInfo(), true);
 					}
@@ -135,12 +135,12 @@ namespace Arena
 					controller.ViewNotApply();
 				}
 
-				controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2171);
+				controller.m_kView.m_TextWinLose.text = LanguageTools.GetText(2171);
 			}
 			else
 			{
 				controller.ViewBattle(false);
-				controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2146);
+				controller.m_kView.m_TextWinLose.text = LanguageTools.GetText(2146);
 			}
 		}	
 		

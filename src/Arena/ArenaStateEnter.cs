@@ -30,12 +30,12 @@ namespace Arena
 		public override void Enter()
 		{		
 			this.dataReady = false;
-			controller.ࣈ.eou.ilk = "[f28409]" + LanguageTools.GetText(2054) + ":[51f4fb]" + StaticData.cga.ࢎ;
-			controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2171);
-			controller.ࣈ.eos.ࠊ = false;
-			controller.ࣈ.ࡪ.Hide();
-			controller.ࣈ.eow.Hide();
-			controller.ࣈ.ࢿ.Hide();
+			controller.m_kView.LetterIcon_NormalBattle.text = "[f28409]" + LanguageTools.GetText(2054) + ":[51f4fb]" + StaticData.LoginUserInfo.name;
+			controller.m_kView.m_TextWinLose.text = LanguageTools.GetText(2171);
+			controller.m_kView.LetterIcon_Task.isEnabled = false;
+			controller.m_kView.m_kBattleJoin.Hide();
+			controller.m_kView.m_kArenaBattleView.Hide();
+			controller.m_kView.m_kAudition.Hide();
 				
 			//获取竞技场状态信息
 			AskArenaData();
@@ -51,7 +51,7 @@ namespace Arena
 			}
 			else
 			{
-				return gaf;
+				return stateID;
 			}
 		}
 		

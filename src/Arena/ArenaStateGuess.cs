@@ -19,7 +19,7 @@ namespace Arena
 			: base(id, control)
 		{
 			// Bound at construction to the eoy panel's label; that panel is closed on exit.
-			countdownLabel = controller.ࣈ.eoy.ࢰ;
+			countdownLabel = controller.m_kView.m_kArenaGuessMain.Lab_time;
 		}
 		
 		#endregion
@@ -41,39 +41,39 @@ namespace Arena
 			{
 				// Only in guess begin does a countdown run; in audition end the state just waits
 				// for eod to pass.
-				if (controller.enx == ArenaState.Arena_State_Guess_Begin)
+				if (controller.m_eServerState == ArenaState.Arena_State_Guess_Begin)
 				{
-					System.TimeSpan offset = this.controller.ࢁ - this.controller.eoc;
+					System.TimeSpan offset = this.controller.m_kServerNowTime - this.controller.m_kNowUpdateTime;
 					System.DateTime serverNow = System.DateTime.Now.Add(offset);
-					if (this.controller.eod > serverNow)
+					if (this.controller.m_kEndTime > serverNow)
 					{
-						System.TimeSpan span = this.controller.eod - serverNow;
-						countdownLabel.ilk = string.Format(LanguageTools.GetText(2136), System.Math.Floor(span.TotalHours), span.Minutes, span.Seconds);
+						System.TimeSpan span = this.controller.m_kEndTime - serverNow;
+						countdownLabel.text = string.Format(LanguageTools.GetText(2136), System.Math.Floor(span.TotalHours), span.Minutes, span.Seconds);
 					}
 					else
 					{
-						countdownLabel.ilk = string.Format(LanguageTools.GetText(2136), 0, 0, 0);
+						countdownLabel.text = string.Format(LanguageTools.GetText(2136), 0, 0, 0);
 						controller.AskNextState();
 					}
 				}
 				else
 				{
-					System.TimeSpan offset = this.controller.ࢁ - this.controller.eoc;
+					System.TimeSpan offset = this.controller.m_kServerNowTime - this.controller.m_kNowUpdateTime;
 					System.DateTime serverNow = System.DateTime.Now.Add(offset);
-					if (this.controller.eod < serverNow)
+					if (this.controller.m_kEndTime < serverNow)
 					{
 						controller.AskNextState();
 					}
 				}
 				
 				// eot is visible only while guessing is open.
-				if (controller.enx == ArenaState.Arena_State_Guess_Begin)
+				if (controller.m_eServerState == ArenaState.Arena_State_Guess_Begin)
 				{
-					controller.ࣈ.eot.ࠊ = true;
+					controller.m_kView.LetterIcon_Question.isEnabled = true;
 				}
 				else
 				{
-					controller.ࣈ.eot.ࠊ = false;
+					controller.m_kView.LetterIcon_Question.isEnabled = false;
 				}					
 				tickTimer = 0;
 			}
@@ -81,7 +81,7 @@ namespace Arena
 		
 		protected override void ResetLeft()
 		{
-			if (controller.eny)
+			if (controller.m_bRegistration)
 			{
 				controller.ViewBattle(false);
 			}
@@ -95,37 +95,37 @@ namespace Arena
 		
 		protected override void ResetRight()
 		{
-			controller.ࣈ.ࢄ.ShowWorkGroup();
-			if (controller.eny)
+			controller.m_kView.m_ViewMain.ShowWorkGroup();
+			if (controller.m_bRegistration)
 			{
-				controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2146);
+				controller.m_kView.m_TextWinLose.text = LanguageTools.GetText(2146);
 			}
 			else
 			{
-				controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2171);
+				controller.m_kView.m_TextWinLose.text = LanguageTools.GetText(2171);
 			}
 			
-			controller.ࣈ.eos.ࠊ = true;
+			controller.m_kView.LetterIcon_Task.isEnabled = true;
 			base.ResetRight();
 			// Set after base.ResetRight, which hides eot.
-			controller.ࣈ.eot.ࠊ = true;
+			controller.m_kView.LetterIcon_Question.isEnabled = true;
 		}
 		
 		public override void ChangeUI()
 		{
-			if (controller.ࣈ.eow.gameObject.activeSelf)
+			if (controller.m_kView.m_kArenaBattleView.gameObject.activeSelf)
 			{
-				if (controller.eny)
+				if (controller.m_bRegistration)
 				{
 					// Players whose flag ࡰ is set, or whose enz is 32, see their own match from
 					// the guess list ࡢ; currentBattleInfo may be null if no entry matches.
-					if (controller.ࡰ || controller.enz == 32)
+					if (controller.m_bInCurArenaType || controller.m_nCurRank == 32)
 					{
 						WuLinBattleInfo currentBattleInfo = null;
-						System.Collections.Generic.List<WuLinBattleInfo> guess = ArenaData.ࡢ;
+						System.Collections.Generic.List<WuLinBattleInfo> guess = ArenaData._kBattle32;
 						foreach (WuLinBattleInfo item in guess)
 						{
-							if (item.attPId == StaticData.cga.cok || item.defPId == StaticData.cga.cok)
+							if (item.attPId == StaticData.LoginUserInfo.playerId || item.defPId == StaticData.LoginUserInfo.playerId)
 							{
 								currentBattleInfo = item;
 								break;
@@ -133,9 +133,9 @@ namespace Arena
 						}
 						
 						controller.ViewBattleBegin(currentBattleInfo, false);
-						controller.ࣈ.ࡆ.euu.gameObject.SetActive(false);
-						controller.ࣈ.ࡆ.ࢫ.gameObject.SetActive(false);
-						controller.ࣈ.ࡆ.ࢰ.ࠊ = false;
+						controller.m_kView.WorkGroup.No.gameObject.SetActive(false);
+						controller.m_kView.WorkGroup.ArenaRank.gameObject.SetActive(false);
+						controller.m_kView.WorkGroup.ArenaNoRank.isEnabled = false;
 					}
 					else
 					{
@@ -147,12 +147,12 @@ namespace Arena
 					controller.ViewNotApply();
 				}
 
-				controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2171);
+				controller.m_kView.m_TextWinLose.text = LanguageTools.GetText(2171);
 			}
 			else
 			{
 				controller.ViewBattle(false);
-				controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2146);
+				controller.m_kView.m_TextWinLose.text = LanguageTools.GetText(2146);
 			}
 		}
 		
@@ -163,9 +163,9 @@ namespace Arena
 		/// </summary>
 		public override void Exit()
 		{
-			if (controller.ࣈ.eoy.gameObject.activeSelf)
+			if (controller.m_kView.m_kArenaGuessMain.gameObject.activeSelf)
 			{
-				controller.ࣈ.eoy.Close();
+				controller.m_kView.m_kArenaGuessMain.Close();
 			}
 			
 			base.Exit();

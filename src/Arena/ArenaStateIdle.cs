@@ -30,26 +30,26 @@ namespace Arena
 		
 		protected override void ResetRight()
 		{
-			controller.ࣈ.ࢄ.ShowIdleGroup();
+			controller.m_kView.m_ViewMain.ShowIdleGroup();
 			// eos and eot are set after the base call so that eot, which the base hides, ends up
 			// visible.
 			base.ResetRight();
-			controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2171);
-			controller.ࣈ.eos.ࠊ = true;
-			controller.ࣈ.eot.ࠊ = true;
+			controller.m_kView.m_TextWinLose.text = LanguageTools.GetText(2171);
+			controller.m_kView.LetterIcon_Task.isEnabled = true;
+			controller.m_kView.LetterIcon_Question.isEnabled = true;
 		}
 		
 		public override void ChangeUI()
 		{
-			if (controller.ࣈ.eow.gameObject.activeSelf)
+			if (controller.m_kView.m_kArenaBattleView.gameObject.activeSelf)
 			{
 				controller.ViewArenaEnd();
-				controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2171);
+				controller.m_kView.m_TextWinLose.text = LanguageTools.GetText(2171);
 			}
 			else
 			{
 				controller.ViewBattle(false);
-				controller.ࣈ.ࢶ.ilk = LanguageTools.GetText(2146);
+				controller.m_kView.m_TextWinLose.text = LanguageTools.GetText(2146);
 			}
 		}
 

@@ -4,6 +4,7 @@ using UnityEngine;
 using NetWork.Layer;
 using Com.Cyvenex.H1.Communication;
 using UI;
+using Com.Game.Module.Widget;
 
 namespace Arena
 {
@@ -23,27 +24,27 @@ namespace Arena
              _flag = flag;
              _timesNum = timesNum;
              _battleId = battleID;
-            m_Type = SelectHeroType.SHT_All;
-            _page.ShowTypeBtn(m_Type);
+            mSHType = SelectHeroType.SHT_All;
+            _page.ShowTypeBtn(mSHType);
             // Picks from a previous ban screen are cleared so each session starts with none.
             ArenaData.s_Heroi.Clear();
             deltaTime = 0;
-            // m_HeroIDs is the same list as s_Heroi, so items created later show the current picks
+            // mTenHeroIDLst is the same list as s_Heroi, so items created later show the current picks
             // as selected.
-            m_HeroIDs = GetHeroIDList(0);
+            mTenHeroIDLst = GetHeroIDList(0);
         }
 
         protected override void InitFSM()
         {
             SelectHeroCreateBase stateCreate = new SelectHeroCreateBase(StateID.UI_SELECT_HERO_CREATE, this);
-            fsmHandler.AddState(stateCreate);
-            fsmHandler.SetDefaultState(stateCreate);
+            fsm.AddState(stateCreate);
+            fsm.SetDefaultState(stateCreate);
 
             SelectHeroIdleBase stateIdle = new SelectHeroIdleBase(StateID.UI_SELECT_HERO_IDLE, this);
-            fsmHandler.AddState(stateIdle);
+            fsm.AddState(stateIdle);
 
             SelectHeroChangeTypeBase stateChange = new SelectHeroChangeTypeBase(StateID.UI_SELECT_HERO_CHANGETYPE, this);
-            fsmHandler.AddState(stateChange);
+            fsm.AddState(stateChange);
         }
 
         public override void Update(float dTime)
@@ -52,7 +53,7 @@ namespace Arena
             // The picked-count label is refreshed about once a second instead of every frame.
             if (deltaTime > 1)
             {
-                (_page as KillHeroPage).numLabel.text = string.Format(LanguageTools.GetText(2177), ArenaData.s_Heroi.Count);
+                (mSelectHeroPage as KillHeroPage).numLabel.text = string.Format(LanguageTools.GetText(2177), ArenaData.s_Heroi.Count);
                 deltaTime = 0; 
             }
             base.Update(dTime);
@@ -60,29 +61,29 @@ namespace Arena
 
         public override void CreateAllTopHeroItems()
         {
-            ArenaData.s_heroList.Sort(CompHeros);
-            foreach (ChatArenaHeroInfo sheroInfo in ArenaData.s_heroList)
+            ArenaData._kArenaList.Sort(CompHeros);
+            foreach (ChatArenaHeroInfo sheroInfo in ArenaData._kArenaList)
             {
-                GameObject itemGo = (GameObject.Instantiate(_page.Item) as GameObject);
+                GameObject itemGo = (GameObject.Instantiate(mSelectHeroPage.Item) as GameObject);
                 ArenaKillHeroItem sitem = itemGo.GetComponent<ArenaKillHeroItem>();
 
                 if (sitem != null)
                 {
-                    if (m_HeroIDs.Contains(sheroInfo.heroId))
+                    if (mTenHeroIDLst.Contains(sheroInfo.heroId))
                         sitem.Init(this, sheroInfo, true, false, false);
                     else
                         sitem.Init(this, sheroInfo, false, false, false);
                 }
 
-                _page._gridView.AddChild(itemGo);
-                _heroItemList.Add(itemGo);
+                mSelectHeroPage._gridView.AddChild(itemGo);
+                mTenItemsLst.Add(itemGo);
 
                 itemGo.name = sheroInfo.heroId.ToString();
                 
                 UIHero hero = UIHero.GetHeroById(sheroInfo.heroId);
                 if (hero != null)
                 {
-                    ShowGameObject(m_Type, hero.headresId, itemGo);
+                    ShowGameObject(mSHType, hero.PosType, itemGo);
                 }
             }
         }
@@ -100,16 +101,16 @@ namespace Arena
 
         public override void CleanAllItems()
         {
-            _heroItemList.Clear();
+            mTenItemsLst.Clear();
             // Items are removed from _children and then destroyed, working backward so the indexes
             // stay valid.
-            for (int i = _page._gridView._children.Count - 1; i >= 0; i--)
+            for (int i = mSelectHeroPage._gridView._children.Count - 1; i >= 0; i--)
             {
-                GameObject item = _page._gridView._children[i];
-                _page._gridView._children.Remove(item);
+                GameObject item = mSelectHeroPage._gridView._children[i];
+                mSelectHeroPage._gridView._children.Remove(item);
                 GameObject.Destroy(item);
             }
-            _page._gridView._children.Clear();
+            mSelectHeroPage._gridView._children.Clear();
         }
 
         public override List<int> GetHeroIDList(int nHeroID)
@@ -126,10 +127,10 @@ namespace Arena
         {
             // A type change is accepted only in the idle state; the flag tells that state to
             // rebuild the visible items.
-            if (fsmHandler.GetCurrentStateID() == StateID.UI_SELECT_HERO_IDLE)
+            if (fsm.GetCurrentStateID() == StateID.UI_SELECT_HERO_IDLE)
             {
-                m_Type = type;
-                (fsmHandler.GetCurrentState() as SelectHeroIdleBase).m_IsNeedShowHeroItem = true;
+                mSHType = type;
+                (fsm.GetCurrentState() as SelectHeroIdleBase).mChangeTypeTrigger = true;
             }
         }
 
@@ -210,14 +211,14 @@ namespace Arena
         {
             if (success)
             {
-                (_page as KillHeroPage).ctrl._ConfirmForbid();
+                (mSelectHeroPage as KillHeroPage).ctrl._ConfirmForbid();
             }
         }
         void _ConfirmTimeOverDone(Packet packet, bool success)
         {
             if (success)
             {
-                (_page as KillHeroPage).ctrl._ConfirmForbid();
+                (mSelectHeroPage as KillHeroPage).ctrl._ConfirmForbid();
                 // _over is called only on success, so on failure the caller is never notified.
                 _over();
             }

@@ -1,5 +1,6 @@
 using NetWork.Layer;
 using UI;
+using Com.Game.Module.Widget;
 
 namespace Arena
 {

@@ -89,6 +89,16 @@ namespace Battle
                 StaticData.ArenaCharactorData.Add(data);
             }
             LoadWaves();
+            if (StaticData.battleInfo.replayAttack != null)
+            {
+                // A replay fights the two recorded teams, once: the attackers on the player's side, the defenders as the one wave.
+                StaticData.ArenaCharactorData = ReplayTeam(StaticData.battleInfo.replayAttack);
+                StaticData.ArenaNPCCharctorData = ReplayTeam(StaticData.battleInfo.replayDefend);
+                waves.Clear();
+                waves.Add(StaticData.ArenaNPCCharctorData);
+                StaticData.battleInfo.replayAttack = null;
+                StaticData.battleInfo.replayDefend = null;
+            }
             StaticData.battleInfo.battle_num = waves.Count;
             StaticData.GET_HARM_VALUE = new List<float>();
             StaticData.LOSE_HARM_VALUE = new List<float>();
@@ -166,6 +176,18 @@ namespace Battle
                 }
                 waves.Add(wave);
             }
+        }
+
+        private static List<CharactorData> ReplayTeam(List<UI.UIHero> heroes)
+        {
+            List<CharactorData> team = new List<CharactorData>();
+            foreach (UI.UIHero hero in heroes)
+            {
+                CharactorData data = new CharactorData(hero);
+                data.Seat = team.Count;
+                team.Add(data);
+            }
+            return team;
         }
 
         private void SpawnWave(int index)

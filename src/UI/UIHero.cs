@@ -333,5 +333,15 @@ namespace UI
                 }
             }
         }
+
+        /// <summary>
+        /// The player's own hero, not a hired one: what the tournament's team takes.
+        /// </summary>
+        public bool HaveFit { get { return exist && !IsEmploy; } }
+
+        /// <summary>
+        /// A team's order: by battle position, front first.
+        /// </summary>
+        public int SortIndex { get { return (int)PosType; } }
     }
 }

@@ -80,6 +80,14 @@ namespace NetWork.Layer
 			{ 10068, new Type[] { typeof(CSUseGoldFinger), typeof(SCUseGoldFinger) } },
 			{ 10076, new Type[] { typeof(Com.Cyvenex.H1.Http2.CSAskBoxList), typeof(Com.Cyvenex.H1.Http2.SCAskBoxList) } },
 			{ 10078, new Type[] { typeof(Com.Cyvenex.H1.Http2.CSGamble), typeof(Com.Cyvenex.H1.Http2.SCGamble) } },
+			{ 10241, new Type[] { typeof(CSGetWuLinInfo), typeof(SCGetWuLinInfo) } },
+			{ 10243, new Type[] { typeof(CSGetWuLinBattleByRound), typeof(SCGetWuLinBattleByRound) } },
+			{ 10245, new Type[] { typeof(CSRefreshWuLinInfo), typeof(SCRefreshWuLinInfo) } },
+			{ 10247, new Type[] { typeof(CSAskMyWuLinHeroInfo), typeof(SCAskMyWuLinHeroInfo) } },
+			{ 10251, new Type[] { typeof(CSAskWuLinBattleInfo), typeof(SCAskWuLinBattleInfo) } },
+			{ 10253, new Type[] { typeof(CSAskGuessAllInfo), typeof(SCAskGuessAllInfo) } },
+			{ 10257, new Type[] { typeof(CSAskForbidPlayerInfo), typeof(SCAskForbidPlayerInfo) } },
+			{ 10259, new Type[] { typeof(CSConfirmForbidWuLinHero), null } },
 		};
 
 		/// <summary>

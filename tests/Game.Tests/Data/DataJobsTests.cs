@@ -99,7 +99,7 @@ namespace Game.Tests.Data
         public void HeroLookups()
         {
             Assert.Equal("Lyra", DictHeroDataBlo.GetDictHeroByHeroId(2).HeroName);
-            Assert.Equal(new[] { 1, 2, 3, 21, 22, 23 }, DictHerosBlo.GetAllHeros().Select(h => h.HeroId));
+            Assert.Equal(new[] { 1, 2, 3, 21, 22, 23, 24, 25 }, DictHerosBlo.GetAllHeros().Select(h => h.HeroId));
         }
 
         [Fact]

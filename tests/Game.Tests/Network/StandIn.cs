@@ -15,11 +15,11 @@ namespace Game.Tests.Network
         private readonly GameServer server;
         public readonly string Url;
 
-        public StandIn()
+        public StandIn(string dataDir = null)
         {
             int port = FreePort();
             Url = "http://127.0.0.1:" + port + "/";
-            server = new GameServer(port, Path.Combine(AppContext.BaseDirectory, "data"));
+            server = new GameServer(port, dataDir ?? Path.Combine(AppContext.BaseDirectory, "data"));
             server.Start();
         }
 

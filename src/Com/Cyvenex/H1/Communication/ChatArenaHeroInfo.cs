@@ -17,5 +17,6 @@ namespace Com.Cyvenex.H1.Communication
 		/// Number of stars.
 		/// </summary>
 		[ProtoMember(3)] public int starId { get; set; }
+		[ProtoMember(4)] public int level { get; set; }
 	}
 }

@@ -1,0 +1,167 @@
+using System;
+using System.IO;
+using Arena;
+using Com.Game.Module.Widget;
+using Game.Tests.Network;
+using UI;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests.Arena
+{
+    public class ArenaTests
+    {
+        private static GameObject camera;
+
+        /// <summary>The stand-in's shipped data with some replies replaced, for a phase of the tournament.</summary>
+        private static string Data(params string[] opAndJson)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "h1-arena-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            foreach (string file in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "data")))
+            {
+                File.Copy(file, Path.Combine(dir, Path.GetFileName(file)));
+            }
+            for (int i = 0; i < opAndJson.Length; i += 2)
+            {
+                File.WriteAllText(Path.Combine(dir, opAndJson[i] + ".json"), opAndJson[i + 1]);
+            }
+            return dir;
+        }
+
+        /// <summary>The state of the tournament as WuLinCurInfo's JSON: a phase (ArenaState), signed up or not, its end in ms.</summary>
+        private static string Phase(ArenaState phase, int flag, long endTime)
+        {
+            return "{\"type\": " + (int)phase + ", \"flag\": " + flag + ", \"joinFlag\": " + flag + ", \"endTime\": " + endTime + "}";
+        }
+
+        /// <summary>The tournament page opened from its view, as the town's building opens it, against the stand-in.</summary>
+        private static ArenaPage Open(StandIn server)
+        {
+            camera = Game.Tests.UI.PageScene.Begin();
+            StaticData.LoginUserInfo.playerId = 10001;
+            StaticData.LoginUserInfo.name = "Player";
+            NetManager.Instance.InitHttp(server.Url);
+            StaticData.httpURL = StaticData.url = server.Url;
+            // The scene's managers, which the replay hands over to the battle with.
+            GameObject go = new GameObject("ManagerController");
+            go.tag = "ManagerController";
+            ManagerController mc = go.AddComponent<ManagerController>();
+            mc.RM = go.AddComponent<ResourceManager>();
+            PageManager manager = mc.PM = go.AddComponent<PageManager>();
+            mc.AM = go.AddComponent<Battle.AudioManager>();
+            mc.SA = go.AddComponent<ScreenAdjust>();
+            mc.BM = go.AddComponent<Battle.BattleManager>();
+            mc.Login = new GameObject("Login");
+            mc.AudioListener = new GameObject("AudioListener");
+            manager.OpenPage("ArenaPage", string.Empty);
+            return manager.CurShowPage.GetComponent<ArenaPage>();
+        }
+
+        private static string MsgBox()
+        {
+            MessageBoxController box = camera.GetComponentInChildren<MessageBoxController>();
+            return box == null ? null : box.m_MessageLabel.text;
+        }
+
+        [Fact]
+        public void LoadingInTheSignUpPhaseAndSigningUpWithEightHeroes()
+        {
+            int[] owned = UIHero.GetAllHeroData().FindAll(hero => hero.exist).ConvertAll(hero => hero.heroId).ToArray();
+            using (StandIn server = new StandIn())
+            try
+            {
+                ArenaPage page = Open(server);
+                // 10241: the sign-up phase, not signed up yet.
+                Assert.True(StandIn.Frames(() => page.ctrl.fsm.GetCurrentStateID() == StateID.LOGIC_ARENA_APPLY));
+                Assert.True(page.m_kUI10UpLeftPageArena.CouldApply.activeSelf);
+                Assert.Equal("[f28409]Player:[51f4fb]Player", page.LetterIcon_NormalBattle.text);
+
+                // Seven heroes of one's own are too few.
+                Game.Tests.Picker.PvpDefencePickerTests.Own(1, 2, 3, 21, 22, 23, 24);
+                page.OnRegister();
+                FrameLoop.Step(0.02f);
+                Assert.Equal("You need at least 8 heroes to sign up", MsgBox());
+                Assert.False(page.m_kRegroup.gameObject.activeSelf);
+
+                // Eight: the team window, then 10247 signs up and the page shows the player's group.
+                Game.Tests.Picker.PvpDefencePickerTests.Own(1, 2, 3, 21, 22, 23, 24, 25);
+                page.OnRegister();
+                Assert.True(page.m_kRegroup.gameObject.activeSelf);
+                Assert.False(page.m_kMainPage.m_kLeftPanel.gameObject.activeSelf);
+                Assert.Equal("8", page.m_kRegroup.m_kHeroCount.text);
+                page.m_kRegroup.Confirm();
+                Assert.True(StandIn.Frames(() => page.ctrl.m_bRegistration));
+                Assert.True(page.m_kUI10UpLeftPageArena.HadApply.activeSelf);
+                Assert.False(page.m_kRegroup.gameObject.activeSelf);
+                Assert.True(page.m_kMainPage.m_kLeftPanel.gameObject.activeSelf);
+                Assert.Equal(8, ArenaData._kTeamList.Count);
+            }
+            finally
+            {
+                Game.Tests.Picker.PvpDefencePickerTests.Own(owned);
+            }
+        }
+
+        [Fact]
+        public void OutsideTheSignUpPhaseSigningUpIsRefused()
+        {
+            string data = Data("10241", "{\"baseInfo\": " + Phase(ArenaState.Arena_State_Audition_Confirm, 0, 4102444800000) + "}");
+            using (StandIn server = new StandIn(data))
+            {
+                ArenaPage page = Open(server);
+                Assert.True(StandIn.Frames(() => page.ctrl.fsm.GetCurrentStateID() == StateID.LOGIC_ARENA_APPLY_END));
+                Assert.True(page.m_kUI10UpLeftPageArena.NotApply.activeSelf);
+                page.OnRegister();
+                FrameLoop.Step(0.02f);
+                Assert.Equal("You have not signed up for the tournament", camera.GetComponentInChildren<PopupTextBox>().m_Text.GetComponent<UILabel>().text);
+                Assert.False(page.m_kRegroup.gameObject.activeSelf);
+            }
+        }
+
+        [Fact]
+        public void APhaseThatHasEndedMovesOnWithTheServersNextPhase()
+        {
+            // 10241: the sign-up phase already over; 10245 gives the next one, sign-up closed.
+            string data = Data("10241", "{\"baseInfo\": " + Phase(ArenaState.Arena_State_Apply_Begin, 0, 1000) + "}",
+                "10245", "{\"baseInfo\": " + Phase(ArenaState.Arena_State_Audition_Confirm, 1, 4102444800000) + "}");
+            using (StandIn server = new StandIn(data))
+            {
+                ArenaPage page = Open(server);
+                Assert.True(StandIn.Frames(() => page.ctrl.fsm.GetCurrentStateID() == StateID.LOGIC_ARENA_APPLY_END));
+                Assert.Equal(ArenaState.Arena_State_Audition_Confirm, page.ctrl.m_eServerState);
+                Assert.True(page.ctrl.m_bRegistration);
+                Assert.True(page.m_kUI10UpLeftPageArena.HadApply.activeSelf);
+                Assert.False(page.ctrl.m_bRequest);
+            }
+        }
+
+        [Fact]
+        public void AnAuditionFightIsListedAndReplayedInTheBattle()
+        {
+            // 10241: the audition running, the player signed up, with two fights of the player; 10251 the fight.
+            string fight = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "10243.json")).Replace("\"battle\"", "\"myBattle\"");
+            string data = Data("10241", fight.Insert(1, "\"baseInfo\": " + Phase(ArenaState.Arena_State_Audition_Begin, 1, 4102444800000) + ","));
+            using (StandIn server = new StandIn(data))
+            {
+                ArenaPage page = Open(server);
+                Assert.True(StandIn.Frames(() => page.ctrl.fsm.GetCurrentStateID() == StateID.LOGIC_ARENA_AUDITION));
+                FrameLoop.Step(0.02f);
+                Assert.True(page.m_kBattleJoin.gameObject.activeSelf);
+                Assert.Equal("Audition ranking", page.m_kBattleJoin.title.text);
+                Transform first = page.m_kBattleJoin.parent.Find("1");
+                Assert.Equal("Rival One", first.Find("DefName").GetComponent<UILabel>().text);
+                Assert.True(first.Find("Replay").gameObject.activeSelf);
+
+                first.Find("Replay").gameObject.SendMessage("OnClick");
+                Assert.True(StandIn.Frames(() => StaticData.curScene == SceneType.BATTLE));
+                // The recorded teams and seed: the player's two heroes against the rival's one.
+                Assert.Equal(7, StaticData.battleRandomSeed);
+                Assert.Equal("Rival One", StaticData.battleInfo.right.name);
+                Assert.True(StaticData.battleInfo.attackWin);
+                Assert.Equal(new[] { 1, 2 }, StaticData.ArenaCharactorData.ConvertAll(d => d.id).ToArray());
+                Assert.Equal(new[] { 3 }, StaticData.ArenaNPCCharctorData.ConvertAll(d => d.id).ToArray());
+            }
+        }
+    }
+}
