@@ -235,8 +235,6 @@ INSERT INTO Dict_Big_Copy VALUES (45, 3, 45, 'Peach temple', 3, 45, 'bg_temple')
 INSERT INTO Dict_Box_Cost VALUES (1, 1, 0, -1, 1, 1000, 1000, ''), (2, 2, 0, -1, 2, 100, 100, ''), (3, 3, 0, -1, 2, 300, 300, '');
 INSERT OR IGNORE INTO Dict_Goods VALUES (2001, 1, 'Iron sword', 99, 100, '', 0, 1, 1, 1, 'item_sword', 0),
 	(3001, 4, 'Ares soul stone', 999, 10, '', 0, 1, 3, 1, 'soul_ares', 0), (3002, 4, 'Lyra soul stone', 999, 10, '', 0, 1, 3, 1, 'soul_lyra', 0);
--- Gold hand uses 4 to 20 (the most a VIP level gives)
-INSERT INTO Dict_Gold_Finger VALUES (4, 4, 40, 2.0), (5, 5, 40, 2.0), (6, 6, 40, 2.0), (7, 7, 40, 2.0), (8, 8, 40, 2.0), (9, 9, 40, 2.0), (10, 10, 40, 2.0), (11, 11, 40, 2.0), (12, 12, 40, 2.0), (13, 13, 40, 2.0), (14, 14, 40, 2.0), (15, 15, 40, 2.0), (16, 16, 40, 2.0), (17, 17, 40, 2.0), (18, 18, 40, 2.0), (19, 19, 40, 2.0), (20, 20, 40, 2.0);
 -- The special battles' first copies (Peach temple, Dwarf cave): one wave each
 INSERT INTO Dict_Copy VALUES
 	(451, 'Temple steps', 45, 6, 10, 40, 'Goblins on the temple steps', 3, 1, 80, 0, 0, 'copy_temple', 0, 0),
@@ -248,3 +246,7 @@ INSERT INTO Dict_Copy_Enemy VALUES (451, 4511, 90, 1, 1, 2, 0, 1, 10, 0), (452, 
 INSERT INTO Dict_Hero VALUES
 	(24, 'Orin', 1, 1, 1, 18, 10, 8, 38, 6, 16, 10, 420, 0.05, 0, 1000, 'A hammer bearer', '', 1, 10, 2.0, 2.8, 0.5, 0, 'hero_orin', 0, ''),
 	(25, 'Mira', 2, 3, 1, 9, 14, 20, 12, 36, 9, 13, 320, 0.04, 0, 1000, 'A frost singer', '', 3, 10, 1.8, 3.0, 0.5, 0, 'hero_mira', 0, '');
+-- What the chapter copy 101 drops: a sure sword and a rarer one
+INSERT INTO Dict_Copy_Drop VALUES (1011, 101, 0, 12001, 1.0, 1), (1012, 101, 0, 2001, 0.3, 1);
+-- Gold hand uses 4 to 20 (the most a VIP level gives)
+INSERT INTO Dict_Gold_Finger VALUES (4, 4, 40, 2.0), (5, 5, 40, 2.0), (6, 6, 40, 2.0), (7, 7, 40, 2.0), (8, 8, 40, 2.0), (9, 9, 40, 2.0), (10, 10, 40, 2.0), (11, 11, 40, 2.0), (12, 12, 40, 2.0), (13, 13, 40, 2.0), (14, 14, 40, 2.0), (15, 15, 40, 2.0), (16, 16, 40, 2.0), (17, 17, 40, 2.0), (18, 18, 40, 2.0), (19, 19, 40, 2.0), (20, 20, 40, 2.0);
