@@ -71,7 +71,7 @@ namespace Arena
                 ArenaHeroMine ctrl = go.GetComponent<ArenaHeroMine>();
                 if (ctrl != null)
                 {
-                    ctrl.Init(hero.Career, hero.Quality, hero.Icon);
+                    ctrl.Init(hero.HeroType, hero.Quality, hero.prefabID);
                 }
 
                 // Parent is set before scale and position so both are taken relative to the team

@@ -163,5 +163,41 @@ namespace Game.Tests.Arena
                 Assert.Equal(new[] { 3 }, StaticData.ArenaNPCCharctorData.ConvertAll(d => d.id).ToArray());
             }
         }
+    
+        [Fact]
+        public void InAKnockoutRoundTheOpponentsHeroesAreBannedAtMostFive()
+        {
+            // 10241: the 32's ban phase with the player's fight against Rival One; 10257 gives Rival One's six heroes.
+            string fight = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "10243.json")).Replace("\"battle\"", "\"battle32\"");
+            string data = Data("10241", fight.Insert(1, "\"baseInfo\": " + Phase(ArenaState.Arena_State_32_Forbid, 1, 4102444800000) + ","));
+            using (StandIn server = new StandIn(data))
+            {
+                ArenaPage page = Open(server);
+                Assert.True(StandIn.Frames(() => page.ctrl.fsm.GetCurrentStateID() == StateID.LOGIC_ARENA_BATTLE_32
+                    && ((ArenaStateBattleBase)page.ctrl.fsm.GetCurrentState()).GetCurrentSubStateID() == StateID.LOGIC_ARENA_BATTLE_KILL_HERO));
+                FrameLoop.Step(0.02f);
+                Assert.True(page.m_kBattleMyGroup.gameObject.activeSelf);
+                Assert.Equal("Rival One", page.m_kBattleMyGroup.NameDef.text);
+
+                page.OnForbid();
+                KillHeroPage ban = page.m_kUIBattleResultMsg;
+                Assert.True(StandIn.Frames(() => ban.gameObject.activeSelf && ban._gridView._children.Count == 6 && ((SelectHeroPageBase)ban).ctrl.CouldSelectHero()));
+                Assert.False(page.m_kMainPage.m_kLeftPanel.gameObject.activeSelf);
+                // Highest level first; a sixth ban is refused.
+                Assert.Equal("1", ban._gridView._children[0].name);
+                foreach (GameObject item in ban._gridView._children.ToArray())
+                {
+                    item.SendMessage("OnClick");
+                }
+                Assert.Equal(new[] { 1, 2, 3, 21, 22 }, ArenaData.s_Heroi.ToArray());
+                FrameLoop.Run(60, 0.02f);
+                Assert.Equal("Heroes chosen: 5", ban.numLabel.text);
+
+                // 10259: the bans confirmed, the page back.
+                ban.Confirm();
+                Assert.True(StandIn.Frames(() => !ban.gameObject.activeSelf));
+                Assert.True(page.m_kMainPage.m_kLeftPanel.gameObject.activeSelf);
+            }
+        }
     }
 }
