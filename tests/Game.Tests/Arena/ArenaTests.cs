@@ -43,6 +43,7 @@ namespace Game.Tests.Arena
             StaticData.LoginUserInfo.name = "Player";
             NetManager.Instance.InitHttp(server.Url);
             StaticData.httpURL = StaticData.url = server.Url;
+            StaticData.curScene = SceneType.UI;
             // The scene's managers, which the replay hands over to the battle with.
             GameObject go = new GameObject("ManagerController");
             go.tag = "ManagerController";
