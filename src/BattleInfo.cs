@@ -1,6 +1,3 @@
-using System.Collections.Generic;
-using UI;
-
 /// <summary>
 /// The battle's frame (StaticData.battleInfo): how many waves it has, and for a duel whether the
 /// two players' headers show, with the players.
@@ -11,23 +8,22 @@ public class BattleInfo
 	public bool is_new;
 	public SimplePlayerInfoData left;
 	public SimplePlayerInfoData right;
-
-	// The two teams of a fight between players (CopyType PVP or WULIN): the attacker's fights on
-	// the player's side, the attacked one's as the one wave of rivals.
-	public List<UIHero> attackTeam;
-	public List<UIHero> defendTeam;
-	// A replay: whether the record is another's, and how long it is watched.
+	//回放：进攻方是否胜利，双方队伍，是否别人的战报，观看时间
+	public bool attackWin;
+	public System.Collections.Generic.List<UI.UIHero> replayAttack;
+	public System.Collections.Generic.List<UI.UIHero> replayDefend;
 	public bool otherReport;
 	public int viewTime;
 
 	/// <summary>
-	/// The two teams of a recorded fight to replay.
+	/// A fought battle to replay: the next battle fights these two teams (the attackers on the
+	/// player's side, the defenders as its one wave) instead of the player's camp and the copy's waves.
 	/// </summary>
-	public void SetArenaReplayData(List<UIHero> attack, List<UIHero> defend, bool otherReport, int viewTime)
+	public void SetArenaReplayData(System.Collections.Generic.List<UI.UIHero> attack, System.Collections.Generic.List<UI.UIHero> defend, bool other, int time)
 	{
-		attackTeam = attack;
-		defendTeam = defend;
-		this.otherReport = otherReport;
-		this.viewTime = viewTime;
+		replayAttack = attack;
+		replayDefend = defend;
+		otherReport = other;
+		viewTime = time;
 	}
 }

@@ -85,9 +85,9 @@ namespace Battle
             particleContainer = container.transform;
 
             StaticData.ArenaCharactorData = new List<CharactorData>();
-            List<UI.UIHero> team = TwoTeams() ? StaticData.battleInfo.attackTeam : StaticData.Camp.ConvertAll(id => UI.UIHero.GetHeroById(id));
-            foreach (UI.UIHero hero in team)
+            foreach (int heroId in StaticData.Camp)
             {
+                UI.UIHero hero = UI.UIHero.GetHeroById(heroId);
                 if (hero == null) continue;
                 CharactorData data = new CharactorData(hero);
                 data.Seat = StaticData.ArenaCharactorData.Count;
@@ -96,6 +96,18 @@ namespace Battle
                 StaticData.ArenaCharactorData.Add(data);
             }
             LoadWaves();
+            if (StaticData.battleInfo.replayAttack != null)
+            {
+                // A replay fights the two recorded teams, once: the attackers on the player's side, the defenders as the one wave.
+                StaticData.ArenaCharactorData = ReplayTeam(StaticData.battleInfo.replayAttack);
+                StaticData.ArenaNPCCharctorData = ReplayTeam(StaticData.battleInfo.replayDefend);
+                waves.Clear();
+                waves.Add(StaticData.ArenaNPCCharctorData);
+                // Players' heroes drop no money.
+                dropMoney = new List<int>(new int[StaticData.ArenaNPCCharctorData.Count]);
+                StaticData.battleInfo.replayAttack = null;
+                StaticData.battleInfo.replayDefend = null;
+            }
             StaticData.battleInfo.battle_num = waves.Count;
             StaticData.GET_HARM_VALUE = new List<float>();
             StaticData.LOSE_HARM_VALUE = new List<float>();
@@ -137,15 +149,7 @@ namespace Battle
         }
 
         /// <summary>
-        /// A fight between two players' teams (StaticData.battleInfo) rather than a copy's waves.
-        /// </summary>
-        private bool TwoTeams()
-        {
-            return Type == CopyType.PVP || Type == CopyType.WULIN;
-        }
-
-        /// <summary>
-        /// The copy's levels are its waves (a fight between players: the attacked team, in one wave) (Dict_Copy_Lev by order), each with its enemies
+        /// The copy's levels are its waves (Dict_Copy_Lev by order), each with its enemies
         /// (Dict_Copy_Enemy by battle order, at their level and skill levels); the first level's
         /// battle time is the time given.
         /// </summary>
@@ -157,18 +161,6 @@ namespace Battle
             StaticData.ArenaNPCCharctorData = new List<CharactorData>();
             timeLeft = DEFAULT_TIME;
             background = null;
-            if (TwoTeams())
-            {
-                List<CharactorData> defenders = StaticData.battleInfo.defendTeam.ConvertAll(hero => new CharactorData(hero));
-                for (int i = 0; i < defenders.Count; i++)
-                {
-                    defenders[i].Seat = i;
-                    dropMoney.Add(0);
-                }
-                waves.Add(defenders);
-                StaticData.ArenaNPCCharctorData.AddRange(defenders);
-                return;
-            }
             foreach (DictCopyLev lev in DictCopyLevDao.GetList(string.Empty, "OrderId"))
             {
                 if (lev.CId != StaticData.CURRENT_COPY.copyId) continue;
@@ -196,6 +188,18 @@ namespace Battle
                 }
                 waves.Add(wave);
             }
+        }
+
+        private static List<CharactorData> ReplayTeam(List<UI.UIHero> heroes)
+        {
+            List<CharactorData> team = new List<CharactorData>();
+            foreach (UI.UIHero hero in heroes)
+            {
+                CharactorData data = new CharactorData(hero);
+                data.Seat = team.Count;
+                team.Add(data);
+            }
+            return team;
         }
 
         private void SpawnWave(int index)

@@ -61,8 +61,7 @@ namespace UI
             StaticData.CURRENT_COPY.copyType = CopyType.PVP;
             StaticData.CURRENT_COPY.Seed = sc.seed;
             StaticData.battleRandomSeed = sc.seed;
-            StaticData.battleInfo.attackTeam = StaticData.Camp.ConvertAll(id => UIHero.GetHeroById(id));
-            StaticData.battleInfo.defendTeam = PvpReplay.ToHeroes(sc.AttackedObject);
+            StaticData.battleInfo.SetArenaReplayData(StaticData.Camp.ConvertAll(id => UIHero.GetHeroById(id)), PvpReplay.ToHeroes(sc.AttackedObject), false, 0);
             ManagerController.i.UIToBattle();
         }
     }
