@@ -46,14 +46,23 @@ namespace UI
                 return;
             }
             SCArenaBattle sc = (SCArenaBattle)packet.PBody;
+            bool otherReport = sc.AttackObject.instPlayers.PId != StaticData.LoginUserInfo.playerId && sc.AttackedObject.instPlayers.PId != StaticData.LoginUserInfo.playerId;
+            Fight(sc, ToHeroes(sc.AttackObject), true, otherReport);
+        }
+
+        /// <summary>
+        /// Goes into the PVP fight of the reply (its seed, the attacked team) with the attacking team
+        /// given; a replay (battleFlag) reports no result.
+        /// </summary>
+        public static void Fight(SCArenaBattle sc, List<UIHero> attack, bool replay, bool otherReport)
+        {
             StaticData.CURRENT_COPY = new CurrentCopy();
             StaticData.CURRENT_COPY.copyType = CopyType.PVP;
             StaticData.CURRENT_COPY.Seed = sc.seed;
-            StaticData.CURRENT_COPY.battleFlag = true;
+            StaticData.CURRENT_COPY.battleFlag = replay;
             StaticData.battleRandomSeed = sc.seed;
             StaticData.ReportRandom = sc.seed;
-            bool otherReport = sc.AttackObject.instPlayers.PId != StaticData.LoginUserInfo.playerId && sc.AttackedObject.instPlayers.PId != StaticData.LoginUserInfo.playerId;
-            StaticData.battleInfo.SetArenaReplayData(ToHeroes(sc.AttackObject), ToHeroes(sc.AttackedObject), otherReport, 0);
+            StaticData.battleInfo.SetArenaReplayData(attack, ToHeroes(sc.AttackedObject), otherReport, 0);
             ManagerController.i.UIToBattle();
         }
 

@@ -56,13 +56,7 @@ namespace UI
             {
                 return;
             }
-            SCArenaBattle sc = (SCArenaBattle)packet.PBody;
-            StaticData.CURRENT_COPY = new CurrentCopy();
-            StaticData.CURRENT_COPY.copyType = CopyType.PVP;
-            StaticData.CURRENT_COPY.Seed = sc.seed;
-            StaticData.battleRandomSeed = sc.seed;
-            StaticData.battleInfo.SetArenaReplayData(StaticData.Camp.ConvertAll(id => UIHero.GetHeroById(id)), PvpReplay.ToHeroes(sc.AttackedObject), false, 0);
-            ManagerController.i.UIToBattle();
+            PvpReplay.Fight((SCArenaBattle)packet.PBody, StaticData.Camp.ConvertAll(id => UIHero.GetHeroById(id)), false, false);
         }
     }
 }

@@ -17,22 +17,30 @@ namespace Game.Tests.Battles
         {
             ShippedDatabase.PutInPlace();
             FrameLoop.Reset();
-            GameObject go = new GameObject("ManagerController");
-            go.tag = "ManagerController";
-            mc = go.AddComponent<ManagerController>();
-            mc.RM = go.AddComponent<ResourceManager>();
-            mc.PM = go.AddComponent<PageManager>();
-            mc.AM = go.AddComponent<AudioManager>();
-            mc.SA = go.AddComponent<ScreenAdjust>();
-            mc.BM = bm = go.AddComponent<BattleManager>();
-            mc.Login = new GameObject("Login");
-            mc.AudioListener = new GameObject("AudioListener");
+            mc = Managers();
+            bm = mc.BM;
             // The page the player leaves for the battle (the town's stand-in: its view is not shipped).
             mc.PM.OpenPage("CraftedItems", string.Empty);
             foreach (int id in new[] { 1, 2 })
             {
                 UIHero.GetHeroById(id).Level = 3;
             }
+        }
+
+        /// <summary>The object of the scene tagged ManagerController, with its managers.</summary>
+        public static ManagerController Managers()
+        {
+            GameObject go = new GameObject("ManagerController");
+            go.tag = "ManagerController";
+            ManagerController mc = go.AddComponent<ManagerController>();
+            mc.RM = go.AddComponent<ResourceManager>();
+            mc.PM = go.AddComponent<PageManager>();
+            mc.AM = go.AddComponent<AudioManager>();
+            mc.SA = go.AddComponent<ScreenAdjust>();
+            mc.BM = go.AddComponent<BattleManager>();
+            mc.Login = new GameObject("Login");
+            mc.AudioListener = new GameObject("AudioListener");
+            return mc;
         }
 
         /// <summary>Runs the started battle in fixed steps to its end, going on to each next wave as the player does.</summary>

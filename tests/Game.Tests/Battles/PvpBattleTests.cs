@@ -17,16 +17,8 @@ namespace Game.Tests.Battles
         public PvpBattleTests()
         {
             Game.Tests.UI.PageScene.Begin();
-            GameObject go = new GameObject("ManagerController");
-            go.tag = "ManagerController";
-            mc = go.AddComponent<ManagerController>();
-            mc.RM = go.AddComponent<ResourceManager>();
-            mc.PM = go.AddComponent<PageManager>();
-            mc.AM = go.AddComponent<AudioManager>();
-            mc.SA = go.AddComponent<ScreenAdjust>();
-            mc.BM = bm = go.AddComponent<BattleManager>();
-            mc.Login = new GameObject("Login");
-            mc.AudioListener = new GameObject("AudioListener");
+            mc = BattleTests.Managers();
+            bm = mc.BM;
             GameObject resources = new GameObject("ResourceManager");
             resources.tag = "ResourceManager";
             resources.AddComponent<ResourceManager>();
