@@ -197,6 +197,8 @@ namespace Battle
             {
                 CharactorData data = new CharactorData(hero);
                 data.Seat = team.Count;
+                data.exp = hero.Exp;
+                data.needExp = UI.UIHero.GetLevelUpExp(hero.Level);
                 team.Add(data);
             }
             return team;

@@ -23,6 +23,10 @@ namespace Game.Tests.Battles
             resources.tag = "ResourceManager";
             resources.AddComponent<ResourceManager>();
             PvpDefencePickerTests.Own(1, 2, 3);
+            foreach (int id in new[] { 1, 2, 3 })
+            {
+                UIHero.GetHeroById(id).Level = 2;
+            }
             StaticData.Camp = new List<int> { 1, 2 };
         }
 
@@ -74,6 +78,8 @@ namespace Game.Tests.Battles
                 Assert.Equal(new List<int> { 1, 2, 3 }, Heroes(bm.m_team));
                 Assert.Equal(new List<int> { 1, 3 }, Heroes(bm.rivals));
                 Assert.Equal(CopyType.PVP, bm.Type);
+                // The result page's experience bars fill towards each hero's next level.
+                Assert.All(StaticData.ArenaCharactorData, c => Assert.True(c.needExp > 0));
                 Assert.True(StandIn.Frames(() => server.Last<CSArenaResult>() != null));
                 Assert.Equal(7, server.Last<CSArenaResult>().seed);
                 Assert.Equal(bm.IsBattleWin ? 1 : 0, server.Last<CSArenaResult>().result);
