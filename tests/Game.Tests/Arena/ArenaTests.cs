@@ -200,5 +200,33 @@ namespace Game.Tests.Arena
                 Assert.True(page.m_kMainPage.m_kLeftPanel.gameObject.activeSelf);
             }
         }
+    
+        [Fact]
+        public void BetsOpenInTheGuessPhaseWithItsCountdownAndNotDuringTheSignUp()
+        {
+            using (StandIn server = new StandIn())
+            {
+                ArenaPage page = Open(server);
+                Assert.True(StandIn.Frames(() => page.ctrl.fsm.GetCurrentStateID() == StateID.LOGIC_ARENA_APPLY));
+                page.OnLottery();
+                FrameLoop.Step(0.02f);
+                Assert.Equal("The tournament has not reached the battles yet", camera.GetComponentInChildren<PopupTextBox>().m_Text.GetComponent<UILabel>().text);
+                Assert.False(page.m_kArenaGuessMain.gameObject.activeSelf);
+            }
+            // 10241: bets open, ending 90 minutes after the server's clock.
+            string data = Data("10241", "{\"baseInfo\": " + Phase(ArenaState.Arena_State_Guess_Begin, 1, 5400000).Replace("}", ", \"nowTime\": 0}") + "}");
+            using (StandIn server = new StandIn(data))
+            {
+                ArenaPage page = Open(server);
+                Assert.True(StandIn.Frames(() => page.ctrl.fsm.GetCurrentStateID() == StateID.LOGIC_ARENA_GUESS));
+                Assert.True(StandIn.Frames(() => page.m_kArenaGuessMain.Lab_time.text == "1:29:59 left" || page.m_kArenaGuessMain.Lab_time.text == "1:30:00 left"));
+                Assert.True(page.LetterIcon_Question.isEnabled);
+                // 10253: the bet's cost and the players, the one bet on marked.
+                page.OnLottery();
+                Assert.True(StandIn.Frames(() => page.m_kArenaGuessMain.gameObject.activeSelf));
+                Assert.Equal("100", page.m_kArenaGuessMain.cost.text);
+                Assert.Equal("[ffed00]Rival One\nRival Two", page.m_kArenaGuessMain.players.text);
+            }
+        }
     }
 }
