@@ -140,8 +140,10 @@ namespace Game.Tests.Arena
         [Fact]
         public void AnAuditionFightIsListedAndReplayedInTheBattle()
         {
-            // 10241: the audition running, the player signed up, with two fights of the player; 10251 the fight.
-            string fight = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "10243.json")).Replace("\"battle\"", "\"myBattle\"");
+            // 10241: the audition running, the player signed up, with two fights of the player, the first not fought yet;
+            // 10243 (each minute) the pairings with its result; 10251 the fight.
+            string fight = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "10243.json")).Replace("\"battle\"", "\"myBattle\"")
+                .Replace("\"isWin\": 1", "\"isWin\": -1");
             string data = Data("10241", fight.Insert(1, "\"baseInfo\": " + Phase(ArenaState.Arena_State_Audition_Begin, 1, 4102444800000) + ","));
             using (StandIn server = new StandIn(data))
             {
@@ -152,7 +154,9 @@ namespace Game.Tests.Arena
                 Assert.Equal("Audition ranking", page.m_kBattleJoin.title.text);
                 Transform first = page.m_kBattleJoin.parent.Find("1");
                 Assert.Equal("Rival One", first.Find("DefName").GetComponent<UILabel>().text);
-                Assert.True(first.Find("Replay").gameObject.activeSelf);
+                Assert.False(first.Find("Replay").gameObject.activeSelf);
+                FrameLoop.Step(61f);
+                Assert.True(StandIn.Frames(() => first.Find("Replay").gameObject.activeSelf));
 
                 first.Find("Replay").gameObject.SendMessage("OnClick");
                 Assert.True(StandIn.Frames(() => StaticData.curScene == SceneType.BATTLE));
