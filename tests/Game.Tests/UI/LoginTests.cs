@@ -75,6 +75,13 @@ namespace Game.Tests.UI
                 Click("ManagerController/Pvp/Back");
                 Assert.True(StandIn.Frames(() => GameObject.Find("ManagerController/Pvp") == null));
                 Assert.Equal("Town", pages.CurShowPage.name);
+
+                // The tournament's building: its page in the stand-in's sign-up phase, and back.
+                Click(town + "Buildings/wulindahui");
+                Assert.True(StandIn.Frames(() => GameObject.Find("ManagerController/ArenaPage/Left/UpLeft/CouldApply") != null));
+                Click("ManagerController/ArenaPage/Left/Back");
+                Assert.True(StandIn.Frames(() => GameObject.Find("ManagerController/ArenaPage") == null));
+                Assert.Equal("Town", pages.CurShowPage.name);
             }
         }
 
