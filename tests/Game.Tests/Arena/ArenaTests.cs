@@ -232,5 +232,29 @@ namespace Game.Tests.Arena
                 Assert.Equal("[ffed00]Rival One\nRival Two", page.m_kArenaGuessMain.players.text);
             }
         }
+    
+        [Fact]
+        public void AKnockoutRoundRunsToItsEndAndTheTournamentToItsReward()
+        {
+            // 10241: the 32's fights running, the player's against Rival One, ending a second after the server's clock;
+            // 10245: the reward phase.
+            string fight = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "10243.json")).Replace("\"battle\"", "\"battle32\"");
+            string data = Data("10241", fight.Insert(1, "\"baseInfo\": " + Phase(ArenaState.Arena_State_32_Begin, 1, 1000) + ","),
+                "10245", "{\"baseInfo\": " + Phase(ArenaState.Arena_State_Reward, 1, 4102444800000) + "}");
+            using (StandIn server = new StandIn(data))
+            {
+                ArenaPage page = Open(server);
+                Assert.True(StandIn.Frames(() => page.ctrl.fsm.GetCurrentStateID() == StateID.LOGIC_ARENA_BATTLE_32
+                    && ((ArenaStateBattleBase)page.ctrl.fsm.GetCurrentState()).GetCurrentSubStateID() == StateID.LOGIC_ARENA_BATTLE_ING));
+                FrameLoop.Run(15, 0.02f);
+                Assert.Equal("Rival One", page.m_kBattleMyGroup.NameDef.text);
+                Assert.Equal("The battle is being fought", page.WorkGroup.ArenaRank.text);
+                Assert.StartsWith("00:0", page.WorkGroup.No.text);
+
+                Assert.True(StandIn.Frames(() => page.ctrl.fsm.GetCurrentStateID() == StateID.LOGIC_ARENA_IDLE));
+                Assert.Equal(ArenaState.Arena_State_Reward, page.ctrl.m_eServerState);
+                Assert.True(page.m_kUI10UpLeftPageArena.End.activeSelf);
+            }
+        }
     }
 }
