@@ -66,6 +66,11 @@ namespace Arena
             ctrl._Forbid();
         }
 
+        public void OnRegroup()
+        {
+            ctrl.EnterRegroup();
+        }
+
         public void OnBack()
         {
             Close();

@@ -8,7 +8,7 @@ namespace Arena
 {
     /// <summary>
     /// The tournament's team window: signing up (the player's fit heroes, op 10247 type 1, the reply
-    /// handed to ArenaController.__Register) or, before a knockout fight, the same team confirmed again
+    /// handed to ArenaController.__Register) or, before a knockout fight, the team kept as it is now
     /// (m_kWindows, shown by the controller only in the regroup sub-state). Closing it shows the page's
     /// halves again.
     /// </summary>
@@ -37,6 +37,12 @@ namespace Arena
 
         public void Confirm()
         {
+            if (inBattle)
+            {
+                ArenaData._kTeamList = new List<int>(team);
+                Close();
+                return;
+            }
             CSAskMyWuLinHeroInfo ask = new CSAskMyWuLinHeroInfo();
             ask.type = 1;
             ask.heriList = new WuLinHeroStr() { HeroStr = string.Join(",", team) };
@@ -48,10 +54,7 @@ namespace Arena
             if (result)
             {
                 ArenaData._kTeamList = new List<int>(team);
-                if (!inBattle)
-                {
-                    ctrl.__Register((SCAskMyWuLinHeroInfo)packet.PBody);
-                }
+                ctrl.__Register((SCAskMyWuLinHeroInfo)packet.PBody);
                 Close();
             }
         }

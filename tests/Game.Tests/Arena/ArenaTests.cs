@@ -250,10 +250,33 @@ namespace Game.Tests.Arena
                 Assert.Equal("Rival One", page.m_kBattleMyGroup.NameDef.text);
                 Assert.Equal("The battle is being fought", page.WorkGroup.ArenaRank.text);
                 Assert.StartsWith("00:0", page.WorkGroup.No.text);
+                page.OnRegroup();
+                Assert.False(page.m_kRegroup.m_kWindows.activeSelf);
 
                 Assert.True(StandIn.Frames(() => page.ctrl.fsm.GetCurrentStateID() == StateID.LOGIC_ARENA_IDLE));
                 Assert.Equal(ArenaState.Arena_State_Reward, page.ctrl.m_eServerState);
                 Assert.True(page.m_kUI10UpLeftPageArena.End.activeSelf);
+            }
+        }
+    
+        [Fact]
+        public void BeforeAKnockoutFightTheTeamWindowOpensOnlyInTheRegroupPhase()
+        {
+            string fight = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "10243.json")).Replace("\"battle\"", "\"battle32\"");
+            string data = Data("10241", fight.Insert(1, "\"baseInfo\": " + Phase(ArenaState.Arena_State_32_Confirm, 1, 4102444800000) + ","));
+            using (StandIn server = new StandIn(data))
+            {
+                ArenaPage page = Open(server);
+                Assert.True(StandIn.Frames(() => page.ctrl.fsm.GetCurrentStateID() == StateID.LOGIC_ARENA_BATTLE_32
+                    && ((ArenaStateBattleBase)page.ctrl.fsm.GetCurrentState()).GetCurrentSubStateID() == StateID.LOGIC_ARENA_BATTLE_REGROUP));
+                FrameLoop.Step(0.02f);
+                page.OnRegroup();
+                Assert.True(page.m_kRegroup.gameObject.activeSelf);
+                Assert.True(page.m_kRegroup.m_kWindows.activeSelf);
+                Assert.False(page.m_kMainPage.m_kRightPanel.gameObject.activeSelf);
+                page.m_kRegroup.Confirm();
+                Assert.False(page.m_kRegroup.gameObject.activeSelf);
+                Assert.True(page.m_kMainPage.m_kRightPanel.gameObject.activeSelf);
             }
         }
     }
