@@ -35,6 +35,20 @@ namespace Game.Tests.Arena
             return "{\"type\": " + (int)phase + ", \"flag\": " + flag + ", \"joinFlag\": " + flag + ", \"endTime\": " + endTime + "}";
         }
 
+        /// <summary>10241's reply in a phase, with the two fights of the stand-in's 10243 as the list named (myBattle, battle32 ...).</summary>
+        private static string WithFights(string list, ArenaState phase, long endTime)
+        {
+            string fights = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "10243.json")).Replace("\"battle\"", "\"" + list + "\"");
+            return fights.Insert(1, "\"baseInfo\": " + Phase(phase, 1, endTime) + ",");
+        }
+
+        /// <summary>Runs frames until the page is in the round of 32 and its sub-state.</summary>
+        private static bool InRound32(ArenaPage page, StateID sub)
+        {
+            return StandIn.Frames(() => page.ctrl.fsm.GetCurrentStateID() == StateID.LOGIC_ARENA_BATTLE_32
+                && ((ArenaStateBattleBase)page.ctrl.fsm.GetCurrentState()).GetCurrentSubStateID() == sub);
+        }
+
         /// <summary>The tournament page opened from its view, as the town's building opens it, against the stand-in.</summary>
         private static ArenaPage Open(StandIn server)
         {
@@ -142,9 +156,7 @@ namespace Game.Tests.Arena
         {
             // 10241: the audition running, the player signed up, with two fights of the player, the first not fought yet;
             // 10243 (each minute) the pairings with its result; 10251 the fight.
-            string fight = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "10243.json")).Replace("\"battle\"", "\"myBattle\"")
-                .Replace("\"isWin\": 1", "\"isWin\": -1");
-            string data = Data("10241", fight.Insert(1, "\"baseInfo\": " + Phase(ArenaState.Arena_State_Audition_Begin, 1, 4102444800000) + ","));
+            string data = Data("10241", WithFights("myBattle", ArenaState.Arena_State_Audition_Begin, 4102444800000).Replace("\"isWin\": 1", "\"isWin\": -1"));
             using (StandIn server = new StandIn(data))
             {
                 ArenaPage page = Open(server);
@@ -173,13 +185,11 @@ namespace Game.Tests.Arena
         public void InAKnockoutRoundTheOpponentsHeroesAreBannedAtMostFive()
         {
             // 10241: the 32's ban phase with the player's fight against Rival One; 10257 gives Rival One's six heroes.
-            string fight = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "10243.json")).Replace("\"battle\"", "\"battle32\"");
-            string data = Data("10241", fight.Insert(1, "\"baseInfo\": " + Phase(ArenaState.Arena_State_32_Forbid, 1, 4102444800000) + ","));
+            string data = Data("10241", WithFights("battle32", ArenaState.Arena_State_32_Forbid, 4102444800000));
             using (StandIn server = new StandIn(data))
             {
                 ArenaPage page = Open(server);
-                Assert.True(StandIn.Frames(() => page.ctrl.fsm.GetCurrentStateID() == StateID.LOGIC_ARENA_BATTLE_32
-                    && ((ArenaStateBattleBase)page.ctrl.fsm.GetCurrentState()).GetCurrentSubStateID() == StateID.LOGIC_ARENA_BATTLE_KILL_HERO));
+                Assert.True(InRound32(page, StateID.LOGIC_ARENA_BATTLE_KILL_HERO));
                 FrameLoop.Step(0.02f);
                 Assert.True(page.m_kBattleMyGroup.gameObject.activeSelf);
                 Assert.Equal("Rival One", page.m_kBattleMyGroup.NameDef.text);
@@ -238,14 +248,12 @@ namespace Game.Tests.Arena
         {
             // 10241: the 32's fights running, the player's against Rival One, ending a second after the server's clock;
             // 10245: the reward phase.
-            string fight = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "10243.json")).Replace("\"battle\"", "\"battle32\"");
-            string data = Data("10241", fight.Insert(1, "\"baseInfo\": " + Phase(ArenaState.Arena_State_32_Begin, 1, 1000) + ","),
+            string data = Data("10241", WithFights("battle32", ArenaState.Arena_State_32_Begin, 1000),
                 "10245", "{\"baseInfo\": " + Phase(ArenaState.Arena_State_Reward, 1, 4102444800000) + "}");
             using (StandIn server = new StandIn(data))
             {
                 ArenaPage page = Open(server);
-                Assert.True(StandIn.Frames(() => page.ctrl.fsm.GetCurrentStateID() == StateID.LOGIC_ARENA_BATTLE_32
-                    && ((ArenaStateBattleBase)page.ctrl.fsm.GetCurrentState()).GetCurrentSubStateID() == StateID.LOGIC_ARENA_BATTLE_ING));
+                Assert.True(InRound32(page, StateID.LOGIC_ARENA_BATTLE_ING));
                 FrameLoop.Run(15, 0.02f);
                 Assert.Equal("Rival One", page.m_kBattleMyGroup.NameDef.text);
                 Assert.Equal("The battle is being fought", page.WorkGroup.ArenaRank.text);
@@ -262,13 +270,11 @@ namespace Game.Tests.Arena
         [Fact]
         public void BeforeAKnockoutFightTheTeamWindowOpensOnlyInTheRegroupPhase()
         {
-            string fight = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "10243.json")).Replace("\"battle\"", "\"battle32\"");
-            string data = Data("10241", fight.Insert(1, "\"baseInfo\": " + Phase(ArenaState.Arena_State_32_Confirm, 1, 4102444800000) + ","));
+            string data = Data("10241", WithFights("battle32", ArenaState.Arena_State_32_Confirm, 4102444800000));
             using (StandIn server = new StandIn(data))
             {
                 ArenaPage page = Open(server);
-                Assert.True(StandIn.Frames(() => page.ctrl.fsm.GetCurrentStateID() == StateID.LOGIC_ARENA_BATTLE_32
-                    && ((ArenaStateBattleBase)page.ctrl.fsm.GetCurrentState()).GetCurrentSubStateID() == StateID.LOGIC_ARENA_BATTLE_REGROUP));
+                Assert.True(InRound32(page, StateID.LOGIC_ARENA_BATTLE_REGROUP));
                 FrameLoop.Step(0.02f);
                 page.OnRegroup();
                 Assert.True(page.m_kRegroup.gameObject.activeSelf);
