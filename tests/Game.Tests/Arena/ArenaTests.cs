@@ -148,6 +148,8 @@ namespace Game.Tests.Arena
                 Assert.True(page.ctrl.m_bRegistration);
                 Assert.True(page.m_kUI10UpLeftPageArena.HadApply.activeSelf);
                 Assert.False(page.ctrl.m_bRequest);
+                // 10247: the signed-up player's group list.
+                Assert.True(StandIn.Frames(() => ArenaData._kGroupInfo.Count == 1));
             }
         }
 
