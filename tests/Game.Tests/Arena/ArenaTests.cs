@@ -35,6 +35,20 @@ namespace Game.Tests.Arena
             return "{\"type\": " + (int)phase + ", \"flag\": " + flag + ", \"joinFlag\": " + flag + ", \"endTime\": " + endTime + "}";
         }
 
+        /// <summary>10241's reply in a phase, with the two fights of the stand-in's 10243 as the list named (myBattle, battle32 ...).</summary>
+        private static string WithFights(string list, ArenaState phase, long endTime)
+        {
+            string fights = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "10243.json")).Replace("\"battle\"", "\"" + list + "\"");
+            return fights.Insert(1, "\"baseInfo\": " + Phase(phase, 1, endTime) + ",");
+        }
+
+        /// <summary>Runs frames until the page is in the round of 32 and its sub-state.</summary>
+        private static bool InRound32(ArenaPage page, StateID sub)
+        {
+            return StandIn.Frames(() => page.ctrl.fsm.GetCurrentStateID() == StateID.LOGIC_ARENA_BATTLE_32
+                && ((ArenaStateBattleBase)page.ctrl.fsm.GetCurrentState()).GetCurrentSubStateID() == sub);
+        }
+
         /// <summary>The tournament page opened from its view, as the town's building opens it, against the stand-in.</summary>
         private static ArenaPage Open(StandIn server)
         {
@@ -134,15 +148,17 @@ namespace Game.Tests.Arena
                 Assert.True(page.ctrl.m_bRegistration);
                 Assert.True(page.m_kUI10UpLeftPageArena.HadApply.activeSelf);
                 Assert.False(page.ctrl.m_bRequest);
+                // 10247: the signed-up player's group list.
+                Assert.True(StandIn.Frames(() => ArenaData._kGroupInfo.Count == 1));
             }
         }
 
         [Fact]
         public void AnAuditionFightIsListedAndReplayedInTheBattle()
         {
-            // 10241: the audition running, the player signed up, with two fights of the player; 10251 the fight.
-            string fight = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "10243.json")).Replace("\"battle\"", "\"myBattle\"");
-            string data = Data("10241", fight.Insert(1, "\"baseInfo\": " + Phase(ArenaState.Arena_State_Audition_Begin, 1, 4102444800000) + ","));
+            // 10241: the audition running, the player signed up, with two fights of the player, the first not fought yet;
+            // 10243 (each minute) the pairings with its result; 10251 the fight.
+            string data = Data("10241", WithFights("myBattle", ArenaState.Arena_State_Audition_Begin, 4102444800000).Replace("\"isWin\": 1", "\"isWin\": -1"));
             using (StandIn server = new StandIn(data))
             {
                 ArenaPage page = Open(server);
@@ -152,7 +168,9 @@ namespace Game.Tests.Arena
                 Assert.Equal("Audition ranking", page.m_kBattleJoin.title.text);
                 Transform first = page.m_kBattleJoin.parent.Find("1");
                 Assert.Equal("Rival One", first.Find("DefName").GetComponent<UILabel>().text);
-                Assert.True(first.Find("Replay").gameObject.activeSelf);
+                Assert.False(first.Find("Replay").gameObject.activeSelf);
+                FrameLoop.Step(61f);
+                Assert.True(StandIn.Frames(() => first.Find("Replay").gameObject.activeSelf));
 
                 first.Find("Replay").gameObject.SendMessage("OnClick");
                 Assert.True(StandIn.Frames(() => StaticData.curScene == SceneType.BATTLE));
@@ -169,13 +187,11 @@ namespace Game.Tests.Arena
         public void InAKnockoutRoundTheOpponentsHeroesAreBannedAtMostFive()
         {
             // 10241: the 32's ban phase with the player's fight against Rival One; 10257 gives Rival One's six heroes.
-            string fight = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "10243.json")).Replace("\"battle\"", "\"battle32\"");
-            string data = Data("10241", fight.Insert(1, "\"baseInfo\": " + Phase(ArenaState.Arena_State_32_Forbid, 1, 4102444800000) + ","));
+            string data = Data("10241", WithFights("battle32", ArenaState.Arena_State_32_Forbid, 4102444800000));
             using (StandIn server = new StandIn(data))
             {
                 ArenaPage page = Open(server);
-                Assert.True(StandIn.Frames(() => page.ctrl.fsm.GetCurrentStateID() == StateID.LOGIC_ARENA_BATTLE_32
-                    && ((ArenaStateBattleBase)page.ctrl.fsm.GetCurrentState()).GetCurrentSubStateID() == StateID.LOGIC_ARENA_BATTLE_KILL_HERO));
+                Assert.True(InRound32(page, StateID.LOGIC_ARENA_BATTLE_KILL_HERO));
                 FrameLoop.Step(0.02f);
                 Assert.True(page.m_kBattleMyGroup.gameObject.activeSelf);
                 Assert.Equal("Rival One", page.m_kBattleMyGroup.NameDef.text);
@@ -198,6 +214,77 @@ namespace Game.Tests.Arena
                 ban.Confirm();
                 Assert.True(StandIn.Frames(() => !ban.gameObject.activeSelf));
                 Assert.True(page.m_kMainPage.m_kLeftPanel.gameObject.activeSelf);
+            }
+        }
+    
+        [Fact]
+        public void BetsOpenInTheGuessPhaseWithItsCountdownAndNotDuringTheSignUp()
+        {
+            using (StandIn server = new StandIn())
+            {
+                ArenaPage page = Open(server);
+                Assert.True(StandIn.Frames(() => page.ctrl.fsm.GetCurrentStateID() == StateID.LOGIC_ARENA_APPLY));
+                page.OnLottery();
+                FrameLoop.Step(0.02f);
+                Assert.Equal("The tournament has not reached the battles yet", camera.GetComponentInChildren<PopupTextBox>().m_Text.GetComponent<UILabel>().text);
+                Assert.False(page.m_kArenaGuessMain.gameObject.activeSelf);
+            }
+            // 10241: bets open, ending 90 minutes after the server's clock.
+            string data = Data("10241", "{\"baseInfo\": " + Phase(ArenaState.Arena_State_Guess_Begin, 1, 5400000).Replace("}", ", \"nowTime\": 0}") + "}");
+            using (StandIn server = new StandIn(data))
+            {
+                ArenaPage page = Open(server);
+                Assert.True(StandIn.Frames(() => page.ctrl.fsm.GetCurrentStateID() == StateID.LOGIC_ARENA_GUESS));
+                Assert.True(StandIn.Frames(() => page.m_kArenaGuessMain.Lab_time.text == "1:29:59 left" || page.m_kArenaGuessMain.Lab_time.text == "1:30:00 left"));
+                Assert.True(page.LetterIcon_Question.isEnabled);
+                // 10253: the bet's cost and the players, the one bet on marked.
+                page.OnLottery();
+                Assert.True(StandIn.Frames(() => page.m_kArenaGuessMain.gameObject.activeSelf));
+                Assert.Equal("100", page.m_kArenaGuessMain.cost.text);
+                Assert.Equal("[ffed00]Rival One\nRival Two", page.m_kArenaGuessMain.players.text);
+            }
+        }
+    
+        [Fact]
+        public void AKnockoutRoundRunsToItsEndAndTheTournamentToItsReward()
+        {
+            // 10241: the 32's fights running, the player's against Rival One, ending a second after the server's clock;
+            // 10245: the reward phase.
+            string data = Data("10241", WithFights("battle32", ArenaState.Arena_State_32_Begin, 1000),
+                "10245", "{\"baseInfo\": " + Phase(ArenaState.Arena_State_Reward, 1, 4102444800000) + "}");
+            using (StandIn server = new StandIn(data))
+            {
+                ArenaPage page = Open(server);
+                Assert.True(InRound32(page, StateID.LOGIC_ARENA_BATTLE_ING));
+                FrameLoop.Run(15, 0.02f);
+                Assert.Equal("Rival One", page.m_kBattleMyGroup.NameDef.text);
+                Assert.Equal("The battle is being fought", page.WorkGroup.ArenaRank.text);
+                Assert.StartsWith("00:0", page.WorkGroup.No.text);
+                page.OnRegroup();
+                Assert.False(page.m_kRegroup.m_kWindows.activeSelf);
+
+                Assert.True(StandIn.Frames(() => page.ctrl.fsm.GetCurrentStateID() == StateID.LOGIC_ARENA_IDLE));
+                Assert.Equal(ArenaState.Arena_State_Reward, page.ctrl.m_eServerState);
+                Assert.True(page.m_kUI10UpLeftPageArena.End.activeSelf);
+            }
+        }
+    
+        [Fact]
+        public void BeforeAKnockoutFightTheTeamWindowOpensOnlyInTheRegroupPhase()
+        {
+            string data = Data("10241", WithFights("battle32", ArenaState.Arena_State_32_Confirm, 4102444800000));
+            using (StandIn server = new StandIn(data))
+            {
+                ArenaPage page = Open(server);
+                Assert.True(InRound32(page, StateID.LOGIC_ARENA_BATTLE_REGROUP));
+                FrameLoop.Step(0.02f);
+                page.OnRegroup();
+                Assert.True(page.m_kRegroup.gameObject.activeSelf);
+                Assert.True(page.m_kRegroup.m_kWindows.activeSelf);
+                Assert.False(page.m_kMainPage.m_kRightPanel.gameObject.activeSelf);
+                page.m_kRegroup.Confirm();
+                Assert.False(page.m_kRegroup.gameObject.activeSelf);
+                Assert.True(page.m_kMainPage.m_kRightPanel.gameObject.activeSelf);
             }
         }
     }
