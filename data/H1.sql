@@ -133,7 +133,7 @@ INSERT INTO Dict_Head_Poto VALUES (1, 1, 0, 'head_knight', 1), (2, 1, 0, 'head_m
 -- Gold hand and PVP cool-down
 INSERT INTO Dict_Gold_Finger VALUES (1, 1, 0, 1.0), (2, 2, 10, 1.5), (3, 3, 20, 2.0);
 -- Modules by DictModuleEnum value: shown from level 1, open from the level given
-INSERT INTO Dict_Module VALUES (0, 'Arena', 1, 3, 0, 0, 'ARENA'), (1, 'Lottery', 1, 1, 0, 0, 'LOTTERY'), (2, 'Copy', 1, 1, 0, 0, 'COPY'), (3, 'Mail', 1, 1, 0, 0, 'MAIL'), (4, 'Time copy', 1, 8, 0, 0, 'TIME_COPY'), (5, 'Shop', 1, 1, 0, 0, 'SHOP_LEVEL1'), (6, 'Hero copy', 1, 10, 0, 0, 'HERO_COPY'), (7, 'Enchant', 1, 12, 0, 0, 'ENCHANT'), (8, 'Expedition', 1, 15, 0, 0, 'LONG_COPY'), (9, 'Guild', 1, 5, 0, 0, 'GROUP'), (10, 'Mine', 1, 5, 0, 0, 'MINE'), (11, 'Shop II', 1, 20, 0, 0, 'SHOP_LEVEL2'), (12, 'Shop III', 1, 30, 0, 0, 'SHOP_LEVEL3'), (13, 'Sign in', 1, 1, 0, 0, 'SIGN'), (14, 'Recharge', 1, 1, 0, 0, 'RECHARGE'), (21, 'World boss', 1, 25, 0, 0, 'WB'), (22, 'Martial meet', 1, 28, 0, 0, 'WLDH');
+INSERT INTO Dict_Module VALUES (0, 'Arena', 1, 3, 0, 0, 'ARENA'), (1, 'Lottery', 1, 1, 0, 0, 'LOTTERY'), (2, 'Copy', 1, 1, 0, 0, 'COPY'), (3, 'Mail', 1, 1, 0, 0, 'MAIL'), (4, 'Time copy', 1, 8, 0, 0, 'TIME_COPY'), (5, 'Shop', 1, 1, 0, 0, 'SHOP_LEVEL1'), (6, 'Hero copy', 1, 10, 0, 0, 'HERO_COPY'), (7, 'Enchant', 1, 12, 0, 0, 'ENCHANT'), (8, 'Expedition', 1, 15, 0, 0, 'LONG_COPY'), (9, 'Guild', 1, 5, 0, 0, 'GROUP'), (10, 'Mine', 1, 5, 0, 0, 'MINE'), (11, 'Shop II', 1, 20, 0, 0, 'SHOP_LEVEL2'), (12, 'Shop III', 1, 30, 0, 0, 'SHOP_LEVEL3'), (13, 'Sign in', 1, 1, 0, 0, 'SIGN'), (14, 'Recharge', 1, 1, 0, 0, 'RECHARGE'), (21, 'World boss', 1, 25, 0, 0, 'WB'), (22, 'Martial meet', 1, 5, 0, 0, 'WLDH');
 INSERT INTO Dict_Module_Cooling VALUES (0, 'PVP', 600, 10, 'PVP');
 -- Mines (ProductPropId 1 silver, 2 diamonds) and the mines a VIP level may hold at once (prop 87)
 INSERT INTO Dict_Mineral VALUES (1, 'Silver mine', 0, 1, 1, 0.5, 100, 0, 1, 0, 5, 10, 'bg_mine_silver', 600, 1800), (2, 'Diamond mine', 0, 1, 1, 0.1, 20, 0, 2, 0, 10, 5, 'bg_mine_diamond', 600, 1800);
@@ -242,6 +242,10 @@ INSERT INTO Dict_Copy VALUES
 INSERT INTO Dict_Copy_Lev VALUES (4511, 451, 60, 1, 'bg_temple'), (4611, 461, 60, 1, 'bg_dwarf');
 INSERT INTO Dict_Copy_Enemy VALUES (451, 4511, 90, 1, 1, 2, 0, 1, 10, 0), (452, 4511, 90, 1, 1, 2, 0, 2, 10, 0),
 	(461, 4611, 90, 1, 1, 3, 1, 1, 20, 0);
+-- Two more heroes, for the eight a tournament team needs (not shown in the hero list)
+INSERT INTO Dict_Hero VALUES
+	(24, 'Orin', 1, 1, 1, 18, 10, 8, 38, 6, 16, 10, 420, 0.05, 0, 1000, 'A hammer bearer', '', 1, 10, 2.0, 2.8, 0.5, 0, 'hero_orin', 0, ''),
+	(25, 'Mira', 2, 3, 1, 9, 14, 20, 12, 36, 9, 13, 320, 0.04, 0, 1000, 'A frost singer', '', 3, 10, 1.8, 3.0, 0.5, 0, 'hero_mira', 0, '');
 -- What the chapter copy 101 drops: a sure sword and a rarer one
 INSERT INTO Dict_Copy_Drop VALUES (1011, 101, 0, 12001, 1.0, 1), (1012, 101, 0, 2001, 0.3, 1);
 -- Gold hand uses 4 to 20 (the most a VIP level gives)

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Com.Cyvenex.H1.Blo;
+using Com.Cyvenex.H1.Communication;
 using Com.Cyvenex.H1.Dao;
 using Com.Cyvenex.H1.DbModel;
 using UnityEngine;
@@ -95,6 +96,18 @@ namespace Battle
                 StaticData.ArenaCharactorData.Add(data);
             }
             LoadWaves();
+            if (StaticData.battleInfo.replayAttack != null)
+            {
+                // A replay fights the two recorded teams, once: the attackers on the player's side, the defenders as the one wave.
+                StaticData.ArenaCharactorData = ReplayTeam(StaticData.battleInfo.replayAttack);
+                StaticData.ArenaNPCCharctorData = ReplayTeam(StaticData.battleInfo.replayDefend);
+                waves.Clear();
+                waves.Add(StaticData.ArenaNPCCharctorData);
+                // Players' heroes drop no money.
+                dropMoney = new List<int>(new int[StaticData.ArenaNPCCharctorData.Count]);
+                StaticData.battleInfo.replayAttack = null;
+                StaticData.battleInfo.replayDefend = null;
+            }
             StaticData.battleInfo.battle_num = waves.Count;
             StaticData.GET_HARM_VALUE = new List<float>();
             StaticData.LOSE_HARM_VALUE = new List<float>();
@@ -175,6 +188,20 @@ namespace Battle
                 }
                 waves.Add(wave);
             }
+        }
+
+        private static List<CharactorData> ReplayTeam(List<UI.UIHero> heroes)
+        {
+            List<CharactorData> team = new List<CharactorData>();
+            foreach (UI.UIHero hero in heroes)
+            {
+                CharactorData data = new CharactorData(hero);
+                data.Seat = team.Count;
+                data.exp = hero.Exp;
+                data.needExp = UI.UIHero.GetLevelUpExp(hero.Level);
+                team.Add(data);
+            }
+            return team;
         }
 
         private void SpawnWave(int index)
@@ -316,7 +343,8 @@ namespace Battle
         }
 
         /// <summary>
-        /// The result, from both teams: won when every rival has fallen; the stars are 3 less one
+        /// The result, from both teams: won when every rival has fallen (a PVP fight's goes to the
+        /// server, op 10102); the stars are 3 less one
         /// for each hero fallen (at least 1); the copy's money (with what the rivals dropped),
         /// experience (Dict_Copy) and drops are won with it, and the player's record of the copy keeps its stars. The fallen are written back to the team's data; the page follows, except in the
         /// guard battle, which hands over to the town.
@@ -358,7 +386,20 @@ namespace Battle
                 ManagerController.i.BattleToUI(true);
                 return;
             }
+            // A PVP fight (not a replay) reports its result by its seed.
+            if (Type == CopyType.PVP && !copy.battleFlag)
+            {
+                CSArenaResult result = new CSArenaResult();
+                result.seed = copy.Seed;
+                result.result = IsBattleWin ? 1 : 0;
+                NetManager.Instance.SendHttp((int)NetWork.Layer.Command.ArenaResult, result, new NetWork.Layer.HttpHandler(ArenaResultDone), false);
+            }
             if (tip != null) tip.ShowResult(IsBattleWin);
+        }
+
+        private void ArenaResultDone(NetWork.Layer.Packet data, bool execSuccess)
+        {
+            Debug.Log("Pvp result " + (execSuccess ? "taken" : "not taken") + " for seed " + StaticData.CURRENT_COPY.Seed);
         }
 
         /// <summary>
