@@ -38,6 +38,7 @@ namespace Game.Tests.UI
             using (StandIn server = new StandIn())
             {
                 StartGame(server);
+                PlayerPrefs.SetString("Camp", "3,1"); // a team kept on this device: hero 3 is not the player's
                 Assert.True(File.Exists(Application.persistentDataPath + "/H1"));
                 Click("UI Root/LoginMain/LoginType/AccountLogin");
                 Assert.True(StandIn.Frames(() => GameObject.Find("UI Root/LoginMain/Login") != null));
@@ -62,6 +63,7 @@ namespace Game.Tests.UI
                 Assert.Equal(1, LoginManager.GetLastLoginServerID());
                 Assert.Equal("Player", StaticData.LoginUserInfo.name);
                 Assert.Equal(5000, StaticData.LoginUserInfo.localMoney);
+                Assert.Equal(new[] { 1 }, StaticData.Camp);
                 Assert.Equal(StaticData.LoginUserInfo.staminaLimit, StaticData.LoginUserInfo.currentPower); // recovered since 1970
                 FrameLoop.Run(3, 0.02f);
                 string town = "ManagerController/Town/";

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using Chat;
 using Com.Cyvenex.H1.Blo;
 using Com.Cyvenex.H1.DbModel;
@@ -74,6 +76,16 @@ namespace Com.Cyvenex.H1.Login
                     hero.SetEquip(equip);
                     hero.ATTR_AddEquip(equip.EquipLocation);
                     hero.ATTR_EnchantEquip(equip.EquipLocation, equip.CurrentLevel);
+                }
+            }
+            // The team kept on this device (StaticData.SaveCamp), of the heroes the player owns.
+            StaticData.Camp = new List<int>();
+            foreach (string id in PlayerPrefs.GetString("Camp").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                UI.UIHero hero = UI.UIHero.GetHeroById(int.Parse(id));
+                if (hero != null && hero.exist)
+                {
+                    StaticData.Camp.Add(hero.heroId);
                 }
             }
             foreach (DictGoods goods in Dao.DictGoodsDao.GetList(string.Empty, string.Empty))
