@@ -32,7 +32,7 @@ namespace UI
 			ctrl.ChangeType(SelectHeroType.SHT_Hou);
 		}
 
-		public void OnOk()
+		public virtual void OnOk()
 		{
 			((PVPSetDefendCtrl)ctrl).Confirm();
 			Close();

@@ -147,5 +147,52 @@ namespace Game.Tests.Mining
                 Assert.False(page.mineralLabel.gameObject.activeSelf);
             }
         }
+
+        [Fact]
+        public void AnAttackFightsTheMinesDefendersAndAWonMineGoesToItsDefenceSetup()
+        {
+            using (StandIn server = new StandIn())
+            {
+                camera = Game.Tests.UI.PageScene.Begin();
+                StaticData.mineralData = null;
+                ManagerController mc = Battles.BattleTests.Managers();
+                new GameObject("ResourceManager") { tag = "ResourceManager" }.AddComponent<ResourceManager>();
+                NetManager.Instance.InitHttp(server.Url);
+                mc.PM.OpenPage("Gumu", string.Empty);
+                GumuPage page = mc.PM.CurShowPage.GetComponent<GumuPage>();
+                Assert.True(StandIn.Frames(() => StaticData.mineralData != null && page.mineralLabel.gameObject.activeSelf));
+                // Fewer than six heroes: only the popup.
+                Picker.PvpDefencePickerTests.Own(1, 2);
+                page.FightButton.SendMessage("OnClick");
+                FrameLoop.Step(0.02f);
+                Assert.Equal("You cannot attack this mine now", Popup());
+                Assert.Same(page.gameObject, mc.PM.CurShowPage);
+
+                Picker.PvpDefencePickerTests.Own(1, 2, 3, 21, 22, 23);
+                StaticData.Camp = new System.Collections.Generic.List<int> { 2, 3 };
+                page.FightButton.SendMessage("OnClick");
+                MineralSelectAttackPage picker = null;
+                Assert.True(StandIn.Frames(() => (picker = mc.PM.CurShowPage.GetComponent<MineralSelectAttackPage>()) != null && picker.ctrl.CouldSelectHero()));
+                Assert.Equal(new System.Collections.Generic.List<int> { 2, 3 }, picker.ctrl.mTenHeroIDLst);
+                picker.OnOk();
+
+                // The team against the mine's defender (hero 1), in the two-team fight, to its end.
+                Battle.BattleManager bm = mc.BM;
+                Assert.True(StandIn.Frames(() => bm.enabled));
+                for (int i = 0; i < 10000 && bm.battleState != Battle.BattleStateType.END; i++)
+                {
+                    bm.OrderedUpdate(Battle.BattleTools.FRAME33);
+                }
+                Assert.Equal(new[] { 2, 3 }, bm.m_team.ConvertAll(c => c.m_char.id));
+                Assert.Equal(new[] { 1 }, bm.rivals.ConvertAll(c => c.m_char.id));
+                bool won = bm.IsBattleWin;
+                bm.tip.battleResultLayer.Exit();
+
+                // Back on the mine screen: a won mine opens its defence setup, a lost one waits again.
+                Assert.True(StandIn.Frames(() => won ? mc.PM.CurShowPage.GetComponent<MineralSelectDefends>() != null
+                    : mc.PM.CurShowPage == page.gameObject && page.FightButton.activeSelf));
+                Picker.PvpDefencePickerTests.Own();
+            }
+        }
     }
 }
