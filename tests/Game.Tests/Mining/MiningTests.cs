@@ -174,7 +174,7 @@ namespace Game.Tests.Mining
                 MineralSelectAttackPage picker = null;
                 Assert.True(StandIn.Frames(() => (picker = mc.PM.CurShowPage.GetComponent<MineralSelectAttackPage>()) != null && picker.ctrl.CouldSelectHero()));
                 Assert.Equal(new System.Collections.Generic.List<int> { 2, 3 }, picker.ctrl.mTenHeroIDLst);
-                picker.OnOk();
+                picker.transform.Find("Ok").gameObject.SendMessage("OnClick");
 
                 // The team against the mine's defender (hero 1), in the two-team fight, to its end.
                 Battle.BattleManager bm = mc.BM;
