@@ -95,7 +95,7 @@ namespace Host
             }
         }
 
-        /// <summary>What the game's scene holds: the manager object, the preload's host, the UI root with its camera, the login.</summary>
+        /// <summary>What the game's scene holds: the manager object, the preload's host, the UI root with its camera, the login, the page manager's top bar and guide sliders.</summary>
         public static void BuildScene()
         {
             GameObject uiRoot = new GameObject("UI Root");
