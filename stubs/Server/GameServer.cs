@@ -55,18 +55,18 @@ namespace Server
 
         private void Answer(HttpListenerContext context)
         {
-            MemoryStream request = new MemoryStream();
-            context.Request.InputStream.CopyTo(request);
-            byte[] reply = Reply(request.ToArray());
             try
             {
+                MemoryStream request = new MemoryStream();
+                context.Request.InputStream.CopyTo(request);
+                byte[] reply = Reply(request.ToArray());
                 context.Response.ContentType = "application/octet-stream";
                 context.Response.OutputStream.Write(reply, 0, reply.Length);
                 context.Response.Close();
             }
-            catch (ObjectDisposedException)
+            catch (Exception e) when (e is ObjectDisposedException || e is HttpListenerException || e is IOException)
             {
-                // stopped while answering: the reply goes nowhere
+                // stopped, or the caller gone, while answering: the reply goes nowhere
             }
         }
 
