@@ -370,14 +370,19 @@ namespace UnityEngine
             {
                 return;
             }
+            // the object's scripts go while its children are still there (their OnDisable may reach them), as the engine does
+            foreach (Component comp in components.ToArray())
+            {
+                if (!(comp is Transform))
+                {
+                    comp.DestroyNow();
+                }
+            }
             foreach (Transform child in transform)
             {
                 child.gameObject.DestroyNow();
             }
-            foreach (Component comp in components.ToArray())
-            {
-                comp.DestroyNow();
-            }
+            transform.DestroyNow();
             transform.SetParent(null, false);
             All.Remove(this);
             base.DestroyNow();
