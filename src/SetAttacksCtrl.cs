@@ -9,7 +9,7 @@ using UI;
 /// (GumuPage.currMineralInfo) in a two-team fight. No op reports the result; the page hands it to
 /// the mine screen when the pages come back.
 /// </summary>
-public class SetAttacksCtrl : PVPSetDefendCtrl
+public class SetAttacksCtrl : SelectHeroCtrl
 {
 	//已进入战斗
 	public bool fought;
@@ -18,18 +18,9 @@ public class SetAttacksCtrl : PVPSetDefendCtrl
 	{
 	}
 
-	protected override List<int> StartTeam()
-	{
-		return StaticData.Camp;
-	}
-
 	public override void Confirm()
 	{
-		StaticData.Camp = new List<int>();
-		foreach (int heroId in mTenHeroIDLst)
-		{
-			StaticData.SaveCamp(heroId);
-		}
+		KeepTeam();
 		List<UIHero> defenders = new List<UIHero>();
 		foreach (int heroId in GumuPage.currMineralInfo.defenderHeroIds)
 		{

@@ -34,16 +34,24 @@ namespace UI
 
         public override void Confirm()
         {
-            StaticData.Camp = new List<int>();
-            foreach (int heroId in mTenHeroIDLst)
-            {
-                StaticData.SaveCamp(heroId);
-            }
+            KeepTeam();
             if (int.Parse(mSelectHeroPage.optionParams["type"]) == PVP_TYPE)
             {
                 CSArenaBattle cs = new CSArenaBattle();
                 cs.PId = StaticData.PvpRivalData.PlayerId;
                 NetManager.Instance.SendHttp(10104, cs, PvpFightDone, true);
+            }
+        }
+
+        /// <summary>
+        /// The team picked becomes the team last taken, kept on this device.
+        /// </summary>
+        protected void KeepTeam()
+        {
+            StaticData.Camp = new List<int>();
+            foreach (int heroId in mTenHeroIDLst)
+            {
+                StaticData.SaveCamp(heroId);
             }
         }
 
