@@ -97,7 +97,6 @@ namespace Game.Tests.UI
                 Assert.True(StandIn.Frames(() => GameObject.Find("UI Root/LoginMain/Login") != null));
                 GameObject.Find("UI Root/LoginMain/Login/Account").GetComponent<UIInput>().value = "alice";
                 Click("UI Root/LoginMain/Login/Login");
-                FrameLoop.Run(10, 0.02f);
 
                 Assert.Equal("登录账号密码不能为空", GameObject.Find("UI Root/Camera/MessageBox/Message").GetComponent<UILabel>().text);
                 Assert.True(GameObject.Find("UI Root/LoginMain/Login") != null);
