@@ -269,7 +269,18 @@ namespace UnityEngine
         private static void Advance(Coroutine co)
         {
             waits.Remove(co);
-            if (!co.routine.MoveNext())
+            bool more;
+            try
+            {
+                more = co.routine.MoveNext();
+            }
+            catch (Exception e)
+            {
+                // as the engine does: the script's exception is logged and the coroutine ends
+                Debug.LogError(e);
+                more = false;
+            }
+            if (!more)
             {
                 co.done = true;
                 coroutines.Remove(co);
