@@ -218,7 +218,8 @@ namespace Host
             StringBuilder line = new StringBuilder();
             UILabel label = go.GetComponent<UILabel>();
             UIInput input = go.GetComponent<UIInput>();
-            if (go.GetComponent<BoxCollider>() != null)
+            BoxCollider collider = go.GetComponent<BoxCollider>();
+            if (collider != null && collider.enabled)
             {
                 line.Append(" [click]");
             }
