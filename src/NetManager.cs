@@ -75,5 +75,12 @@ public class NetManager : MonoBehaviour
 	void Update()
 	{
 		HTTPManager.Instance.OrderTick();
+		// The chat's connection hands its replies on here too, so that a share sent from a page
+		// that covers the town (and its chat bar) is answered there.
+		if (Chat.StaticChatCtrl.sendManager != null)
+		{
+			Chat.StaticChatCtrl.sendManager.OrderTick();
+			Chat.StaticChatCtrl.receiveManager.OrderTick();
+		}
 	}
 }

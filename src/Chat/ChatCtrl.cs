@@ -35,11 +35,6 @@ namespace Chat {
 		}
 		
 		public void Update(float dt) {
-			// The chat server's replies are handed to their handlers here, once a frame.
-			if(StaticChatCtrl.sendManager != null) {
-				StaticChatCtrl.sendManager.OrderTick();
-				StaticChatCtrl.receiveManager.OrderTick();
-			}
 			fsm.UpdateMachine(dt);
 		}
 		

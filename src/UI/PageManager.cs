@@ -125,15 +125,27 @@ namespace UI
 			}
 		}
 
+		/// <summary>
+		/// Closes the pages over the main page and shows it (the chat bar on it stays as it was).
+		/// </summary>
 		public void CloseAllPage()
+		{
+			ClosePages(false);
+		}
+
+		private void ClosePages(bool withMainPage)
 		{
 			foreach (Page page in pages.ToArray())
 			{
-				page.OnForceClose();
-				page.OnMemoryPageDestory();
-				Destroy(page.gameObject);
+				if (withMainPage || page.pageName != MainPage)
+				{
+					page.OnForceClose();
+					page.OnMemoryPageDestory();
+					Destroy(page.gameObject);
+					pages.Remove(page);
+				}
 			}
-			pages.Clear();
+			ShowTop();
 		}
 
 		private void ShowTop()
@@ -162,7 +174,7 @@ namespace UI
 
 		public void HideUI()
 		{
-			CloseAllPage();
+			ClosePages(true);
 		}
 
 		/// <summary>
