@@ -5,7 +5,8 @@
 //   click PATH        clicks that object as the engine's UI camera does (OnPress, then OnClick)
 //   type PATH TEXT    sets that input's text
 //   wait SECONDS      runs that long
-//   quit              ends (so does the end of the input)
+//   key NAME          releases that key of the device (Input.GetKeyUp(KeyCode.NAME) holds for one frame; the back key is Escape)
+//   quit              ends (so does the end of the input, and Application.Quit)
 // The game's log (Debug.Log) goes to the console. The server's address is the setting GAME_SERVER_URL.
 using System;
 using System.Collections.Concurrent;
@@ -39,7 +40,7 @@ namespace Host
 
             Stopwatch clock = Stopwatch.StartNew();
             double last = 0, waitUntil = 0;
-            while (true)
+            while (!Application.QuitRequested)
             {
                 double now = clock.Elapsed.TotalSeconds;
                 FrameLoop.Step((float)Math.Min(now - last, 0.1));
@@ -78,13 +79,16 @@ namespace Host
                         case "type":
                             Type(parts.Length > 1 ? parts[1] : string.Empty);
                             break;
+                        case "key":
+                            Input.ReleaseKey((KeyCode)Enum.Parse(typeof(KeyCode), parts[1]));
+                            break;
                         case "wait":
                             waitUntil = now + double.Parse(parts[1], System.Globalization.CultureInfo.InvariantCulture);
                             break;
                         case "quit":
                             return 0;
                         default:
-                            Console.WriteLine("? show | click PATH | type PATH TEXT | wait SECONDS | quit");
+                            Console.WriteLine("? show | click PATH | type PATH TEXT | wait SECONDS | key NAME | quit");
                             break;
                     }
                 }
@@ -93,6 +97,7 @@ namespace Host
                     Console.WriteLine("! " + e.Message);
                 }
             }
+            return 0;
         }
 
         /// <summary>What the game's scene holds: the manager object, the preload's host, the UI root with its camera, the login, the page manager's top bar and guide sliders.</summary>

@@ -31,6 +31,7 @@ namespace UnityEngine
             Time.deltaTime = deltaTime * Time.timeScale;
             Time.time += Time.deltaTime;
             Time.realtimeSinceStartup += deltaTime;
+            Input.NextFrame();
             foreach (Component c in live.ToArray())
             {
                 if (IsRunning(c) && !c.started)
