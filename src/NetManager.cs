@@ -55,6 +55,10 @@ public class NetManager : MonoBehaviour
 		bool sent = HTTPManager.Instance.Send(op, msg, delegate(Packet packet, bool success)
 		{
 			BoxManager.CleanAllBox();
+			if (packet.cmdId == PacketBundle.ERROR_OP)
+			{
+				BoxManager.CreateNetError(((Com.Cyvenex.H1.Communication.ErrorMessage)packet.PBody).msg);
+			}
 			handler(packet, success);
 		});
 		if (!sent)

@@ -25,6 +25,19 @@ namespace Game.Tests.UI
             return login;
         }
 
+        /// <summary>A copy of the stand-in's data with the given op's reply replaced.</summary>
+        private static string Data(string op, string json)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "h1-login-data-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            foreach (string file in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "data")))
+            {
+                File.Copy(file, Path.Combine(dir, Path.GetFileName(file)));
+            }
+            File.WriteAllText(Path.Combine(dir, op + ".json"), json);
+            return dir;
+        }
+
         private static void Click(string path)
         {
             GameObject button = GameObject.Find(path);
@@ -101,6 +114,27 @@ namespace Game.Tests.UI
                 Assert.Equal("登录账号密码不能为空", GameObject.Find("UI Root/Camera/MessageBox/Message").GetComponent<UILabel>().text);
                 Assert.True(GameObject.Find("UI Root/LoginMain/Login") != null);
                 Assert.Equal(-1L, LoginManager.GetAccountID());
+            }
+        }
+
+        [Fact]
+        public void ARefusedLoginShowsTheServersReasonOnceOverTheForm()
+        {
+            // a 10004 reply that does not decode: the stand-in answers an ErrorMessage with the reason
+            using (StandIn server = new StandIn(Data("10004", "\"refused\"")))
+            {
+                StartGame(server);
+                Click("UI Root/LoginMain/LoginType/AccountLogin");
+                Assert.True(StandIn.Frames(() => GameObject.Find("UI Root/LoginMain/Login") != null));
+                GameObject.Find("UI Root/LoginMain/Login/Account").GetComponent<UIInput>().value = "alice";
+                GameObject.Find("UI Root/LoginMain/Login/Password").GetComponent<UIInput>().value = "secret";
+                Click("UI Root/LoginMain/Login/Login");
+                Assert.True(StandIn.Frames(() => GameObject.Find("UI Root/Camera/MessageBox") != null));
+                FrameLoop.Step(0.02f);
+
+                Assert.Contains("SCLogin", GameObject.Find("UI Root/Camera/MessageBox/Message").GetComponent<UILabel>().text);
+                Assert.Single(GameObject.Find("UI Root/Camera").GetComponentsInChildren<Com.Game.Module.Widget.MessageBoxController>());
+                Assert.True(GameObject.Find("UI Root/LoginMain/Login") != null);
             }
         }
 
