@@ -83,8 +83,18 @@ namespace Com.Cyvenex.H1.Login
             }
             else
             {
-                BoxManager.CleanAllBox();
-                BoxManager.CreateOneDelMsgBox(LanguageTools.GetText(2808), BeginGame);
+                BoxManager.CreateMessageBoxWithCofirmAndCancelButton(LanguageTools.GetText(2808), delegate(bool retry)
+                {
+                    if (retry)
+                    {
+                        BeginGame();
+                    }
+                    else
+                    {
+                        BoxManager.CleanAllBox();
+                        m_bBackToZone = true;
+                    }
+                });
             }
         }
     }
