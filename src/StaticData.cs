@@ -117,7 +117,6 @@ public class StaticData
 	public static bool isCanWorldFight;
 	public static bool isOpenWorldFight;
 	public static bool isOpenWuLin;
-	public static bool isWuLinDaHuiOpen;
 	public static bool isOpenPrestige;
 	public static bool isShowArenaRedPoint;
 	public static bool isShowMailRedPoint;

@@ -168,7 +168,7 @@ public class Town : Page
 				this.extraTagTwo.SetActive(false);
 			}
 		}
-		this.WulindaHuiOpen(StaticData.isWuLinDaHuiOpen);
+		this.WulindaHuiOpen(StaticData.isOpenWuLin);
 	}
 
 	private void ResetAllTopIconActive()
