@@ -139,6 +139,30 @@ namespace Game.Tests.UI
         }
 
         [Fact]
+        public void APlayerOfLevelThirtyLogsIn()
+        {
+            string begin = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "10008.json")).Replace("\"PLId\": 5,", "\"PLId\": 30,");
+            using (StandIn server = new StandIn(Data("10008", begin)))
+            {
+                StartGame(server);
+                Click("UI Root/LoginMain/LoginType/AccountLogin");
+                Assert.True(StandIn.Frames(() => GameObject.Find("UI Root/LoginMain/Login") != null));
+                GameObject.Find("UI Root/LoginMain/Login/Account").GetComponent<UIInput>().value = "alice";
+                GameObject.Find("UI Root/LoginMain/Login/Password").GetComponent<UIInput>().value = "secret";
+                Click("UI Root/LoginMain/Login/Login");
+                Assert.True(StandIn.Frames(() => GameObject.Find("UI Root/LoginMain/Main") != null));
+                Click("UI Root/LoginMain/Main/Begin");
+                global::UI.PageManager pages = GameObject.Find("ManagerController").GetComponent<global::UI.PageManager>();
+                Assert.True(StandIn.Frames(() => pages.CurShowPage != null));
+                TickKit.canTick = false;
+
+                Assert.Equal("Town", pages.CurShowPage.name);
+                Assert.Equal(30, StaticData.LoginUserInfo.localLevel);
+                Assert.Equal(118, StaticData.LoginUserInfo.staminaLimit);
+            }
+        }
+
+        [Fact]
         public void ZonesAreNumberedByIdListedNewFirstAndTheLastOneChosen()
         {
             PlayerPrefs.SetInt("KEY_LASTSERVER", 0);
