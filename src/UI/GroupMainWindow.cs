@@ -455,10 +455,22 @@ namespace UI
             if (success)
             {
                 StaticData.unionData.exitUnion();
-                if (PageManager.GetInstance().CurShowPage.GetComponent<GroupPage>() != null)
-                {
-                    PageManager.GetInstance().CurShowPage.GetComponent<GroupPage>().Refresh();
-                }
+                UnionData.AskMyUnionInfo(UnionListCallBack);
+            }
+        }
+
+        /// <summary>
+        /// The guilds to join, asked again (op 10164) once the player has left.
+        /// </summary>
+        private void UnionListCallBack(NetWork.Layer.Packet packet, bool success)
+        {
+            if (success)
+            {
+                StaticData.unionData.SetUnionData(((Com.Cyvenex.H1.Communication.SCAskUnionInfo)packet.PBody).noUnionShow);
+            }
+            if (PageManager.GetInstance().CurShowPage.GetComponent<GroupPage>() != null)
+            {
+                PageManager.GetInstance().CurShowPage.GetComponent<GroupPage>().Refresh();
             }
         }
     }
