@@ -29,24 +29,27 @@ namespace UI
         }
 
         /// <summary>
-        /// Takes each hero's row from the pool the first time, then keeps it; rows come in id order.
+        /// Builds each hero's row again as the hero stands now (PreLoadManager.PreLoadHeroListItem: owned or
+        /// not, its soul stones) in place of the row kept or preloaded; rows come in id order.
         /// </summary>
         private void Fill()
         {
             StaticPool pool = StaticPool.GetPool("HeroListItemPool");
+            GameObject skin1 = Resources.Load("PreLoadObject/HeroListItem_1") as GameObject;
+            GameObject skin2 = Resources.Load("PreLoadObject/HeroListItem_2") as GameObject;
             foreach (UIHero hero in UIHero.GetAllHeroData())
             {
                 GameObject item;
                 if (!items.TryGetValue(hero.heroId, out item))
                 {
                     item = pool.Pop(hero.heroId);
-                    if (item == null)
-                    {
-                        continue;
-                    }
-                    items[hero.heroId] = item;
-                    UIEventListener.Get(item).onClick = OnClickHero;
                 }
+                grid.m_grid.Remove(item);
+                Destroy(item);
+                PreLoadManager.PreLoadHeroListItem(hero.heroId, skin1, skin2);
+                item = pool.Pop(hero.heroId);
+                items[hero.heroId] = item;
+                UIEventListener.Get(item).onClick = OnClickHero;
                 item.SetActive(true);
                 grid.AddChild(item);
             }

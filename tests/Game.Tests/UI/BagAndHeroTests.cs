@@ -267,6 +267,20 @@ namespace Game.Tests.UI
         }
 
         [Fact]
+        public void TheHeroListShowsTheSoulStonesGotSinceItWasBuilt()
+        {
+            using (StandIn server = new StandIn())
+            {
+                Start(server);
+                Open<HeroList>("HeroList", string.Empty).Close();
+                StaticData.AddEquipment(new Dictionary<int, int> { { 3002, 21 } }); // as a lottery's goods come
+
+                HeroList list = Open<HeroList>("HeroList", string.Empty);
+                Assert.Equal("21", list.grid.m_grid.Find(r => r.name == "2").GetComponent<HeroListItem_2>().soulLabel.text);
+            }
+        }
+
+        [Fact]
         public void TheDetailsPopupStaysInsideItsPanel()
         {
             using (StandIn server = new StandIn())
