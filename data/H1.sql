@@ -271,3 +271,16 @@ INSERT INTO Dict_Player_Level VALUES (11, 11, 30, 8200, 80, 3000, 18, 30), (12, 
 -- Hero levels 4 to 11 (the experience to reach each), so that a hero up to level 10 has its next level's cost
 INSERT INTO Dict_Level VALUES (4, 4, 220, 15, 600), (5, 5, 350, 20, 800), (6, 6, 500, 25, 1000), (7, 7, 700, 30, 1200),
 	(8, 8, 950, 35, 1400), (9, 9, 1250, 40, 1600), (10, 10, 1600, 45, 1800), (11, 11, 2000, 50, 2000);
+-- The goods' descriptions, which the bag's details (Introduce) show
+ALTER TABLE Dict_Goods ADD COLUMN Description TEXT DEFAULT '';
+UPDATE Dict_Goods SET Description = CASE GoodsId
+	WHEN 2001 THEN 'A plain iron sword; worn, it adds to a hero''s physical attack.'
+	WHEN 12001 THEN 'A plain iron sword; worn, it adds to a hero''s physical attack.'
+	WHEN 12002 THEN 'A fragment of an iron sword; enough of them are crafted into the sword.'
+	WHEN 12003 THEN 'A bow that strikes like a storm; worn, it adds to a hero''s physical attack.'
+	WHEN 12004 THEN 'A fragment of a storm bow; enough of them are crafted into the bow.'
+	WHEN 12005 THEN 'A fragment of a healing scroll; enough of them are crafted into the scroll.'
+	WHEN 12006 THEN 'An old coin, good only for the gold it sells for.'
+	WHEN 3001 THEN 'A soul stone of Ares.'
+	WHEN 3002 THEN 'A soul stone of Lyra.'
+	ELSE '' END;

@@ -26,6 +26,7 @@ namespace Com.Cyvenex.H1.Dao
                 ViewLev = sqliteQuery.GetInteger("ViewLev"),
                 ResourceName = sqliteQuery.GetString("ResourceName"),
                 EnchantingExp = sqliteQuery.GetInteger("EnchantingExp"),
+                Description = sqliteQuery.GetString("Description"),
             };
         }
 
@@ -41,7 +42,7 @@ namespace Com.Cyvenex.H1.Dao
             }
 
             DictGoods model = null;
-            SQLiteQuery sqliteQuery = SqliteGate.GetDao().Query("SELECT GoodsId,GTId,GoodsName,StackNum,SellPrice,Voiceover,CompoundPrice,NeedHeroLevel,GQId,ViewLev,ResourceName,EnchantingExp FROM Dict_Goods WHERE GoodsId=?1");
+            SQLiteQuery sqliteQuery = SqliteGate.GetDao().Query("SELECT GoodsId,GTId,GoodsName,StackNum,SellPrice,Voiceover,CompoundPrice,NeedHeroLevel,GQId,ViewLev,ResourceName,EnchantingExp,Description FROM Dict_Goods WHERE GoodsId=?1");
             sqliteQuery.Bind(id);
             if(sqliteQuery.Step())
             {
@@ -68,7 +69,7 @@ namespace Com.Cyvenex.H1.Dao
                 return (IList<DictGoods>)CacheManager.Get(memkey);
             }
 
-            string sql = "SELECT GoodsId,GTId,GoodsName,StackNum,SellPrice,Voiceover,CompoundPrice,NeedHeroLevel,GQId,ViewLev,ResourceName,EnchantingExp FROM Dict_Goods";
+            string sql = "SELECT GoodsId,GTId,GoodsName,StackNum,SellPrice,Voiceover,CompoundPrice,NeedHeroLevel,GQId,ViewLev,ResourceName,EnchantingExp,Description FROM Dict_Goods";
             if(!string.IsNullOrEmpty(where))
                 sql += " WHERE " + where;
             if(!string.IsNullOrEmpty(order))
