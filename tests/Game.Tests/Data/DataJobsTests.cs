@@ -46,7 +46,7 @@ namespace Game.Tests.Data
             DictPlayerLevel data = DictPlayerLevelBlo.GetPlayerLevelData(3);
             Assert.Equal(64, data.Power);
             Assert.Equal(500, data.LevUpExp);
-            Assert.Equal(10, DictPlayerLevelBlo.GetPlayerMaxLevel());
+            Assert.Equal(50, DictPlayerLevelBlo.GetPlayerMaxLevel());
             Assert.Equal(1600, DictPlayerLevelBlo.GetPlayerGoldFingerNumByLevel(4));
             Assert.Equal(new List<int> { 1, 2 }, DictUserGuideBlo.GetUnlockUserGuideModelsByLevel(2, 5));
         }
