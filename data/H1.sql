@@ -284,3 +284,6 @@ UPDATE Dict_Goods SET Description = CASE GoodsId
 	WHEN 3001 THEN 'A soul stone of Ares.'
 	WHEN 3002 THEN 'A soul stone of Lyra.'
 	ELSE '' END;
+-- The goods each slot of a hero of a quality takes (the equipment page's slots): Ares at quality 2
+CREATE TABLE Dict_Hero_Quality_Equip (HQGId INTEGER PRIMARY KEY, HeroId INTEGER, HQId INTEGER, EquipLocation INTEGER, GoodsId INTEGER);
+INSERT INTO Dict_Hero_Quality_Equip VALUES (1, 1, 2, 0, 12001), (2, 1, 2, 2, 12003);

@@ -31,8 +31,8 @@ namespace UI
         }
 
         /// <summary>
-        /// Shows the hero's slots: a worn one with its icon and enchant level (HAD_DRESS), an empty one as
-        /// NOT_HAVE.
+        /// Shows the hero's slots: a worn one with its icon and enchant level (HAD_DRESS), an empty one with the
+        /// state of the goods the hero's quality takes there (Dict_Hero_Quality_Equip), else NOT_HAVE.
         /// </summary>
         public void OnChoseHeroDone(int heroId)
         {
@@ -55,10 +55,34 @@ namespace UI
                 }
                 else
                 {
-                    slots[i].ID = 0;
+                    int goodsId = DictHeroDataBlo.GetQualityEquipGoodsId(heroId, hero.Quality, i);
+                    if (goodsId != 0)
+                    {
+                        UIHeroEquipment equip = new UIHeroEquipment(DictGoodsBlo.GetGoodById(goodsId), heroId, i);
+                        equipments.Add(equip);
+                        state = equip.RefreshState();
+                    }
+                    slots[i].ID = goodsId;
                     slots[i].Init("UI_weapon_kuang_0", string.Empty, 0);
                 }
                 slotStates[i].text = state.ToString();
+                UIEventListener.Get(slots[i].gameObject).onClick = OnClickSlot;
+            }
+        }
+
+        /// <summary>
+        /// Wears the slot's equipment when the bag holds it and the hero may (HAVE_CAN_DRESS), on the client
+        /// (UIHeroEquipment.FakeEquip, which adds to the hero what the slot wears).
+        /// </summary>
+        public void OnClickSlot(GameObject slot)
+        {
+            int pos = slots.IndexOf(slot.GetComponent<EquipIcon>());
+            UIHeroEquipment equip = equipments.Find(e => e.enchantLevel == pos);
+            if (equip != null && equip.state == EquipmentState.HAVE_CAN_DRESS)
+            {
+                UIHero.GetHeroById(equip.heroId).SetEquip(new InstHeroEquip { HeroId = equip.heroId, GoodsId = equip.id, EquipLocation = pos });
+                equip.FakeEquip();
+                OnChoseHeroDone(equip.heroId);
             }
         }
 

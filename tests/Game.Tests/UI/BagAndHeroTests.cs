@@ -281,6 +281,24 @@ namespace Game.Tests.UI
         }
 
         [Fact]
+        public void AHeroWearsTheEquipmentOfItsSlotFromTheBag()
+        {
+            using (StandIn server = new StandIn())
+            {
+                Start(server);
+                StaticData.AddEquipment(new Dictionary<int, int> { { 12003, 1 } });
+                EnchantPage page = Open<EnchantPage>("EnchantPage", "heroId=1");
+                Assert.Equal("HAVE_CAN_DRESS", page.slotStates[2].text);
+
+                page.slots[2].SendMessage("OnClick");
+                Assert.Equal("HAD_DRESS", page.slotStates[2].text);
+                Assert.Equal(0, StaticData.Goods[12003].count);
+                Assert.Equal(12003, UIHero.GetHeroById(1).GetEquip(2).GoodsId);
+                Assert.Equal(30f, UIHero.GetHeroById(1).equipProps[4]); // the bow's magic attack
+            }
+        }
+
+        [Fact]
         public void TheDetailsPopupStaysInsideItsPanel()
         {
             using (StandIn server = new StandIn())

@@ -15,5 +15,20 @@ namespace Com.Cyvenex.H1.Blo
         {
             return DictHeroDao.GetModel(heroId);
         }
+
+        /// <summary>
+        /// The goods a hero of a quality wears on a slot (Dict_Hero_Quality_Equip); 0 when the table names none.
+        /// </summary>
+        public static int GetQualityEquipGoodsId(int heroId, int hqId, int location)
+        {
+            foreach (DictHeroQualityEquip row in DictHeroQualityEquipDao.GetList(string.Empty, string.Empty))
+            {
+                if (row.HeroId == heroId && row.HQId == hqId && row.EquipLocation == location)
+                {
+                    return row.GoodsId;
+                }
+            }
+            return 0;
+        }
     }
 }
