@@ -257,6 +257,33 @@ INSERT INTO Dict_Copy_Enemy VALUES (21, 1021, 90, 1, 1, 2, 0, 1, 10, 0), (22, 10
 -- Player levels 6 to 10 (a player may reach the time copies at 8 and the hero copies at 10)
 INSERT INTO Dict_Player_Level VALUES (6, 6, 20, 2200, 70, 2000, 14, 20), (7, 7, 22, 3000, 72, 2200, 14, 22),
 	(8, 8, 24, 4000, 74, 2400, 16, 24), (9, 9, 26, 5200, 76, 2600, 16, 26), (10, 10, 28, 6600, 78, 2800, 18, 28);
+-- Player levels 11 to 50, the highest that the tables name (Dict_Level's hero level 11 needs player level 50)
+INSERT INTO Dict_Player_Level VALUES (11, 11, 30, 8200, 80, 3000, 18, 30), (12, 12, 32, 10000, 82, 3200, 20, 32), (13, 13, 34, 12000, 84, 3400, 20, 34), (14, 14, 36, 14200, 86, 3600, 22, 36),
+	(15, 15, 38, 16600, 88, 3800, 22, 38), (16, 16, 40, 19200, 90, 4000, 24, 40), (17, 17, 42, 22000, 92, 4200, 24, 42), (18, 18, 44, 25000, 94, 4400, 26, 44),
+	(19, 19, 46, 28200, 96, 4600, 26, 46), (20, 20, 48, 31600, 98, 4800, 28, 48), (21, 21, 50, 35200, 100, 5000, 28, 50), (22, 22, 52, 39000, 102, 5200, 30, 52),
+	(23, 23, 54, 43000, 104, 5400, 30, 54), (24, 24, 56, 47200, 106, 5600, 32, 56), (25, 25, 58, 51600, 108, 5800, 32, 58), (26, 26, 60, 56200, 110, 6000, 34, 60),
+	(27, 27, 62, 61000, 112, 6200, 34, 62), (28, 28, 64, 66000, 114, 6400, 36, 64), (29, 29, 66, 71200, 116, 6600, 36, 66), (30, 30, 68, 76600, 118, 6800, 38, 68),
+	(31, 31, 70, 82200, 120, 7000, 38, 70), (32, 32, 72, 88000, 122, 7200, 40, 72), (33, 33, 74, 94000, 124, 7400, 40, 74), (34, 34, 76, 100200, 126, 7600, 42, 76),
+	(35, 35, 78, 106600, 128, 7800, 42, 78), (36, 36, 80, 113200, 130, 8000, 44, 80), (37, 37, 82, 120000, 132, 8200, 44, 82), (38, 38, 84, 127000, 134, 8400, 46, 84),
+	(39, 39, 86, 134200, 136, 8600, 46, 86), (40, 40, 88, 141600, 138, 8800, 48, 88), (41, 41, 90, 149200, 140, 9000, 48, 90), (42, 42, 92, 157000, 142, 9200, 50, 92),
+	(43, 43, 94, 165000, 144, 9400, 50, 94), (44, 44, 96, 173200, 146, 9600, 52, 96), (45, 45, 98, 181600, 148, 9800, 52, 98), (46, 46, 100, 190200, 150, 10000, 54, 100),
+	(47, 47, 102, 199000, 152, 10200, 54, 102), (48, 48, 104, 208000, 154, 10400, 56, 104), (49, 49, 106, 217200, 156, 10600, 56, 106), (50, 50, 108, 226600, 158, 10800, 58, 108);
 -- Hero levels 4 to 11 (the experience to reach each), so that a hero up to level 10 has its next level's cost
 INSERT INTO Dict_Level VALUES (4, 4, 220, 15, 600), (5, 5, 350, 20, 800), (6, 6, 500, 25, 1000), (7, 7, 700, 30, 1200),
 	(8, 8, 950, 35, 1400), (9, 9, 1250, 40, 1600), (10, 10, 1600, 45, 1800), (11, 11, 2000, 50, 2000);
+-- The goods' descriptions, which the bag's details (Introduce) show
+ALTER TABLE Dict_Goods ADD COLUMN Description TEXT DEFAULT '';
+UPDATE Dict_Goods SET Description = CASE GoodsId
+	WHEN 2001 THEN 'A plain iron sword; worn, it adds to a hero''s physical attack.'
+	WHEN 12001 THEN 'A plain iron sword; worn, it adds to a hero''s physical attack.'
+	WHEN 12002 THEN 'A fragment of an iron sword; enough of them are crafted into the sword.'
+	WHEN 12003 THEN 'A bow that strikes like a storm; worn, it adds to a hero''s physical attack.'
+	WHEN 12004 THEN 'A fragment of a storm bow; enough of them are crafted into the bow.'
+	WHEN 12005 THEN 'A fragment of a healing scroll; enough of them are crafted into the scroll.'
+	WHEN 12006 THEN 'An old coin, good only for the gold it sells for.'
+	WHEN 3001 THEN 'A soul stone of Ares.'
+	WHEN 3002 THEN 'A soul stone of Lyra.'
+	ELSE '' END;
+-- The goods each slot of a hero of a quality takes (the equipment page's slots): Ares at quality 2
+CREATE TABLE Dict_Hero_Quality_Equip (HQGId INTEGER PRIMARY KEY, HeroId INTEGER, HQId INTEGER, EquipLocation INTEGER, GoodsId INTEGER);
+INSERT INTO Dict_Hero_Quality_Equip VALUES (1, 1, 2, 0, 12001), (2, 1, 2, 2, 12003);
