@@ -134,7 +134,9 @@ INSERT INTO Dict_Head_Poto VALUES (1, 1, 0, 'head_knight', 1), (2, 1, 0, 'head_m
 INSERT INTO Dict_Gold_Finger VALUES (1, 1, 0, 1.0), (2, 2, 10, 1.5), (3, 3, 20, 2.0);
 -- Modules by DictModuleEnum value: shown from level 1, open from the level given
 INSERT INTO Dict_Module VALUES (0, 'Arena', 1, 3, 0, 0, 'ARENA'), (1, 'Lottery', 1, 1, 0, 0, 'LOTTERY'), (2, 'Copy', 1, 1, 0, 0, 'COPY'), (3, 'Mail', 1, 1, 0, 0, 'MAIL'), (4, 'Time copy', 1, 8, 0, 0, 'TIME_COPY'), (5, 'Shop', 1, 1, 0, 0, 'SHOP_LEVEL1'), (6, 'Hero copy', 1, 10, 0, 0, 'HERO_COPY'), (7, 'Enchant', 1, 12, 0, 0, 'ENCHANT'), (8, 'Expedition', 1, 15, 0, 0, 'LONG_COPY'), (9, 'Guild', 1, 5, 0, 0, 'GROUP'), (10, 'Mine', 1, 5, 0, 0, 'MINE'), (11, 'Shop II', 1, 20, 0, 0, 'SHOP_LEVEL2'), (12, 'Shop III', 1, 30, 0, 0, 'SHOP_LEVEL3'), (13, 'Sign in', 1, 1, 0, 0, 'SIGN'), (14, 'Recharge', 1, 1, 0, 0, 'RECHARGE'), (21, 'World boss', 1, 25, 0, 0, 'WB'), (22, 'Martial meet', 1, 5, 0, 0, 'WLDH');
-INSERT INTO Dict_Module_Cooling VALUES (0, 'PVP', 600, 10, 'PVP');
+INSERT INTO Dict_Module_Cooling VALUES (0, 'PVP', 600, 1, 'PVP');
+-- PVP battles a VIP level may buy a day (prop 63) and the VIP levels that may skip the PVP cool-down (class 18, prop 64)
+INSERT INTO Dict_VIP_Auth VALUES (180, 1, 0, 0, 63, 1, ''), (181, 2, 0, 0, 63, 2, ''), (182, 3, 0, 0, 63, 3, ''), (183, 1, 18, 0, 64, 1, ''), (184, 2, 18, 0, 64, 1, ''), (185, 3, 18, 0, 64, 1, '');
 -- Mines (ProductPropId 1 silver, 2 diamonds) and the mines a VIP level may hold at once (prop 87)
 INSERT INTO Dict_Mineral VALUES (1, 'Silver mine', 0, 1, 1, 0.5, 100, 0, 1, 0, 5, 10, 'bg_mine_silver', 600, 1800), (2, 'Diamond mine', 0, 1, 1, 0.1, 20, 0, 2, 0, 10, 5, 'bg_mine_diamond', 600, 1800);
 INSERT INTO Dict_VIP_Auth VALUES (15, 0, 0, 0, 87, 2, ''), (16, 1, 0, 0, 87, 2, ''), (17, 2, 0, 0, 87, 3, '');

@@ -578,6 +578,15 @@ public class UserData
 			StaticData.yuanZhengData.totalTimes = DictVIPDataBlo.GetYuanZhengTotalTimesByVIP(StaticData.LoginUserInfo.vipLevel);
 		}
 		StaticData.mineralMaxCount = DictVIPDataBlo.GetMineralMaxCountByVip(StaticData.LoginUserInfo.vipLevel);
+		// The n-th PVP battle bought needs the lowest VIP level whose allowance (prop 63) passes n.
+		StaticData.vipArenaBuyCount.Clear();
+		for (int lv = 0; lv <= StaticData.LoginUserInfo.vipLevelLimit; lv++)
+		{
+			while (StaticData.vipArenaBuyCount.Count < DictVIPDataBlo.GetVipCount(lv, 0, 63))
+			{
+				StaticData.vipArenaBuyCount.Add(lv);
+			}
+		}
 		UI.UITask task = UI.UITask.GetPlayerTaskByTaskId(13);
 		if (task != null)
 		{

@@ -14,7 +14,7 @@ namespace Game.Tests.Arena
         private static GameObject camera;
 
         /// <summary>The stand-in's shipped data with some replies replaced, for a phase of the tournament.</summary>
-        private static string Data(params string[] opAndJson)
+        internal static string Data(params string[] opAndJson)
         {
             string dir = Path.Combine(Path.GetTempPath(), "h1-arena-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);

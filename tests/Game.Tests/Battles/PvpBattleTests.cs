@@ -120,5 +120,30 @@ namespace Game.Tests.Battles
             }
             PvpDefencePickerTests.Own();
         }
+
+        [Fact]
+        public void AtNoBattlesLeftTheRivalsCannotBeFoughtAndAVipPlayerBuysOneMore()
+        {
+            string data = Game.Tests.Arena.ArenaTests.Data("10094", "{\"totalAttackNum\": 5, \"haveAttackNum\": 5, \"playerInfos\": [{\"PId\": 10002}]}");
+            using (StandIn server = new StandIn(data))
+            {
+                StaticData.LoginUserInfo.vipLevel = 1;
+                StaticData.LoginUserInfo.vipLevelLimit = 3;
+                StaticData.LoginUserInfo.localGold = 100;
+                UserData.OnVIPLevelChange(null);
+                NetManager.Instance.InitHttp(server.Url);
+                mc.PM.OpenPage("Pvp", string.Empty);
+                Pvp pvp = mc.PM.CurShowPage.GetComponent<Pvp>();
+                Assert.True(StandIn.Frames(() => pvp.DefenseObj.activeSelf && !pvp.RivalObjects[0].activeSelf));
+
+                pvp.OnVipBuyCount();
+                Assert.True(StandIn.Frames(() => pvp.pvpBuyCount.gameObject.activeSelf));
+                Assert.Equal("x1", pvp.pvpBuyCount.rubyText.text);
+                pvp.pvpBuyCount.OnBuyCount();
+                Assert.True(StandIn.Frames(() => StaticData.LoginUserInfo.VipArenaBuyTime == 1));
+                Assert.Equal(99, StaticData.LoginUserInfo.localGold);
+            }
+            PvpDefencePickerTests.Own();
+        }
     }
 }

@@ -22,7 +22,7 @@ namespace Com.Cyvenex.H1.Blo
 
 
             // Queries the Dao a second time.
-            return DictModuleCoolingDao.GetModel(buildingId).Time;
+            return DictModuleCoolingDao.GetModel(buildingId).KillTimeCostRuby;
         }
     }
 }
