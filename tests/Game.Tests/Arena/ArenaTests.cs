@@ -129,7 +129,7 @@ namespace Game.Tests.Arena
                 Assert.True(page.m_kUI10UpLeftPageArena.NotApply.activeSelf);
                 page.OnRegister();
                 FrameLoop.Step(0.02f);
-                Assert.Equal("You have not signed up for the tournament", camera.GetComponentInChildren<PopupTextBox>().m_Text.GetComponent<UILabel>().text);
+                Assert.Equal("Sign-up has closed", camera.GetComponentInChildren<PopupTextBox>().m_Text.GetComponent<UILabel>().text);
                 Assert.False(page.m_kRegroup.gameObject.activeSelf);
             }
         }

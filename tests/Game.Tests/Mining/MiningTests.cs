@@ -165,7 +165,7 @@ namespace Game.Tests.Mining
                 Picker.PvpDefencePickerTests.Own(1, 2);
                 page.FightButton.SendMessage("OnClick");
                 FrameLoop.Step(0.02f);
-                Assert.Equal("You cannot attack this mine now", Popup());
+                Assert.Equal("You need at least six heroes to attack a mine", Popup());
                 Assert.Same(page.gameObject, mc.PM.CurShowPage);
 
                 Picker.PvpDefencePickerTests.Own(1, 2, 3, 21, 22, 23);
