@@ -77,6 +77,7 @@ namespace Com.Cyvenex.H1.Login
                     hero.ATTR_AddEquip(equip.EquipLocation);
                     hero.ATTR_EnchantEquip(equip.EquipLocation, equip.CurrentLevel);
                 }
+                hero.RefreshHeroAttribute();
             }
             // The team kept on this device (StaticData.SaveCamp), of the heroes the player owns.
             StaticData.Camp = new List<int>();
