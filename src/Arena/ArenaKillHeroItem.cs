@@ -8,7 +8,7 @@ namespace Arena
     /// A cell of the ban picker: one hero of the opponent (name, level); a click bans it or lifts the
     /// ban through the picker (which keeps at most five), and the mark shows whether it is banned.
     /// </summary>
-    public class ArenaKillHeroItem : MonoBehaviour
+    public class ArenaKillHeroItem : SelectheroItemBase
     {
         public UILabel heroName;
         public UILabel level;
@@ -21,6 +21,7 @@ namespace Arena
             ctrl = killHeroCtrl;
             heroId = info.heroId;
             UIHero hero = UIHero.GetHeroById(info.heroId);
+            mHero = hero;
             heroName.text = hero == null ? info.heroId.ToString() : hero.HeroName;
             level.text = info.level.ToString();
             selectedMark.SetActive(selected);

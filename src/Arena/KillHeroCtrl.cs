@@ -76,7 +76,7 @@ namespace Arena
                 }
 
                 mSelectHeroPage._gridView.AddChild(itemGo);
-                mTenItemsLst.Add(itemGo);
+                mTopHeroItems.Add(itemGo);
 
                 itemGo.name = sheroInfo.heroId.ToString();
                 
@@ -101,7 +101,7 @@ namespace Arena
 
         public override void CleanAllItems()
         {
-            mTenItemsLst.Clear();
+            mTopHeroItems.Clear();
             // Items are removed from _children and then destroyed, working backward so the indexes
             // stay valid.
             for (int i = mSelectHeroPage._gridView._children.Count - 1; i >= 0; i--)

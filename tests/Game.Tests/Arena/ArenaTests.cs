@@ -202,6 +202,12 @@ namespace Game.Tests.Arena
                 Assert.False(page.m_kMainPage.m_kLeftPanel.gameObject.activeSelf);
                 // Highest level first; a sixth ban is refused.
                 Assert.Equal("1", ban._gridView._children[0].name);
+                // The front row's filter shows its heroes only.
+                ban.ShowQ();
+                Assert.True(StandIn.Frames(() => ((SelectHeroPageBase)ban).ctrl.CouldSelectHero() && ban._gridView._children.FindAll(c => c.activeSelf).Count == 2));
+                Assert.Equal(new[] { "1", "21" }, ban._gridView._children.FindAll(c => c.activeSelf).ConvertAll(c => c.name).ToArray());
+                ban.ShowAll();
+                Assert.True(StandIn.Frames(() => ban._gridView._children.TrueForAll(c => c.activeSelf)));
                 foreach (GameObject item in ban._gridView._children.ToArray())
                 {
                     item.SendMessage("OnClick");
