@@ -33,16 +33,13 @@ namespace UI
 		}
 
 		/// <summary>
-		/// The mine left is the one shown, so its label goes with it.
+		/// The mine left is the one shown: the mine shown next gets its label and tip as the waiting state gives them.
 		/// </summary>
 		public void LeaveSuccess()
 		{
 			StaticData.mineralData.AllMineral.Remove(info);
-			if (control.currLabel != null)
-			{
-				control.currLabel.gameObject.SetActive(false);
-			}
 			control.RefreshUIAfterSearch();
+			control.fsm.GetState(StateID.UI_MINERAL_WAIT).Enter();
 		}
 	}
 }
