@@ -278,9 +278,12 @@ namespace Game.Tests.Arena
         [Fact]
         public void BeforeAKnockoutFightTheTeamWindowOpensOnlyInTheRegroupPhase()
         {
+            int[] owned = UIHero.GetAllHeroData().FindAll(hero => hero.exist).ConvertAll(hero => hero.heroId).ToArray();
             string data = Data("10241", WithFights("battle32", ArenaState.Arena_State_32_Confirm, 4102444800000));
             using (StandIn server = new StandIn(data))
+            try
             {
+                Game.Tests.Picker.PvpDefencePickerTests.Own(1, 2);
                 ArenaPage page = Open(server);
                 Assert.True(InRound32(page, StateID.LOGIC_ARENA_BATTLE_REGROUP));
                 FrameLoop.Step(0.02f);
@@ -288,9 +291,17 @@ namespace Game.Tests.Arena
                 Assert.True(page.m_kRegroup.gameObject.activeSelf);
                 Assert.True(page.m_kRegroup.m_kWindows.activeSelf);
                 Assert.False(page.m_kMainPage.m_kRightPanel.gameObject.activeSelf);
+                // A hero picked joins the team, which 10247 sends.
+                page.m_kRegroup.m_kGrid.transform.Find("2").gameObject.SendMessage("OnClick");
+                Assert.Equal("1", page.m_kRegroup.m_kHeroCount.text);
                 page.m_kRegroup.Confirm();
-                Assert.False(page.m_kRegroup.gameObject.activeSelf);
+                Assert.True(StandIn.Frames(() => !page.m_kRegroup.gameObject.activeSelf));
+                Assert.Equal(new[] { 2 }, ArenaData._kTeamList.ToArray());
                 Assert.True(page.m_kMainPage.m_kRightPanel.gameObject.activeSelf);
+            }
+            finally
+            {
+                Game.Tests.Picker.PvpDefencePickerTests.Own(owned);
             }
         }
     }
