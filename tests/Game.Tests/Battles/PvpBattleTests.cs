@@ -26,6 +26,8 @@ namespace Game.Tests.Battles
             foreach (int id in new[] { 1, 2, 3 })
             {
                 UIHero.GetHeroById(id).Level = 2;
+                UIHero.GetHeroById(id).Star = 1;
+                UIHero.GetHeroById(id).RefreshHeroAttribute();
             }
             StaticData.Camp = new List<int> { 1, 2 };
         }

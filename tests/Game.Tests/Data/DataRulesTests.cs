@@ -45,9 +45,9 @@ namespace Game.Tests.Data
         }
 
         [Fact]
-        public void PvpCoolDownIsTheRowsTimeElseFifty()
+        public void PvpCoolDownSkipCostsTheRowsRubiesElseFifty()
         {
-            Assert.Equal(600, DictModuleCoolingBlo.GetCoolingCastById(0));
+            Assert.Equal(1, DictModuleCoolingBlo.GetCoolingCastById(0));
             Assert.Equal(50, DictModuleCoolingBlo.GetCoolingCastById(7));
         }
     }

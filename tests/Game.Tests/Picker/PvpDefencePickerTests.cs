@@ -26,6 +26,14 @@ namespace Game.Tests.Picker
         {
             camera = Game.Tests.UI.PageScene.Begin();
             Own(owned);
+            // New heroes (star 1, level 1): the team keeps the order of their equal powers.
+            foreach (int id in owned)
+            {
+                UIHero hero = UIHero.GetHeroById(id);
+                hero.Star = 1;
+                hero.Level = 1;
+                hero.RefreshHeroAttribute();
+            }
             StaticData.defenseHeroList = defence;
             Pvp.isChangeDefenseHero = false;
             PageManager manager = new GameObject("UI Root").AddComponent<PageManager>();
