@@ -207,7 +207,7 @@ namespace Game.Tests.Arena
                 Assert.True(StandIn.Frames(() => ((SelectHeroPageBase)ban).ctrl.CouldSelectHero() && ban._gridView._children.FindAll(c => c.activeSelf).Count == 2));
                 Assert.Equal(new[] { "1", "21" }, ban._gridView._children.FindAll(c => c.activeSelf).ConvertAll(c => c.name).ToArray());
                 ban.ShowAll();
-                Assert.True(StandIn.Frames(() => ban._gridView._children.TrueForAll(c => c.activeSelf)));
+                Assert.True(StandIn.Frames(() => ((SelectHeroPageBase)ban).ctrl.CouldSelectHero() && ban._gridView._children.TrueForAll(c => c.activeSelf)));
                 foreach (GameObject item in ban._gridView._children.ToArray())
                 {
                     item.SendMessage("OnClick");
