@@ -14,7 +14,7 @@ namespace Game.Tests.Arena
         private static GameObject camera;
 
         /// <summary>The stand-in's shipped data with some replies replaced, for a phase of the tournament.</summary>
-        private static string Data(params string[] opAndJson)
+        internal static string Data(params string[] opAndJson)
         {
             string dir = Path.Combine(Path.GetTempPath(), "h1-arena-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -129,7 +129,7 @@ namespace Game.Tests.Arena
                 Assert.True(page.m_kUI10UpLeftPageArena.NotApply.activeSelf);
                 page.OnRegister();
                 FrameLoop.Step(0.02f);
-                Assert.Equal("You have not signed up for the tournament", camera.GetComponentInChildren<PopupTextBox>().m_Text.GetComponent<UILabel>().text);
+                Assert.Equal("Sign-up has closed", camera.GetComponentInChildren<PopupTextBox>().m_Text.GetComponent<UILabel>().text);
                 Assert.False(page.m_kRegroup.gameObject.activeSelf);
             }
         }
@@ -202,6 +202,12 @@ namespace Game.Tests.Arena
                 Assert.False(page.m_kMainPage.m_kLeftPanel.gameObject.activeSelf);
                 // Highest level first; a sixth ban is refused.
                 Assert.Equal("1", ban._gridView._children[0].name);
+                // The front row's filter shows its heroes only.
+                ban.ShowQ();
+                Assert.True(StandIn.Frames(() => ((SelectHeroPageBase)ban).ctrl.CouldSelectHero() && ban._gridView._children.FindAll(c => c.activeSelf).Count == 2));
+                Assert.Equal(new[] { "1", "21" }, ban._gridView._children.FindAll(c => c.activeSelf).ConvertAll(c => c.name).ToArray());
+                ban.ShowAll();
+                Assert.True(StandIn.Frames(() => ((SelectHeroPageBase)ban).ctrl.CouldSelectHero() && ban._gridView._children.TrueForAll(c => c.activeSelf)));
                 foreach (GameObject item in ban._gridView._children.ToArray())
                 {
                     item.SendMessage("OnClick");
@@ -272,9 +278,12 @@ namespace Game.Tests.Arena
         [Fact]
         public void BeforeAKnockoutFightTheTeamWindowOpensOnlyInTheRegroupPhase()
         {
+            int[] owned = UIHero.GetAllHeroData().FindAll(hero => hero.exist).ConvertAll(hero => hero.heroId).ToArray();
             string data = Data("10241", WithFights("battle32", ArenaState.Arena_State_32_Confirm, 4102444800000));
             using (StandIn server = new StandIn(data))
+            try
             {
+                Game.Tests.Picker.PvpDefencePickerTests.Own(1, 2);
                 ArenaPage page = Open(server);
                 Assert.True(InRound32(page, StateID.LOGIC_ARENA_BATTLE_REGROUP));
                 FrameLoop.Step(0.02f);
@@ -282,9 +291,17 @@ namespace Game.Tests.Arena
                 Assert.True(page.m_kRegroup.gameObject.activeSelf);
                 Assert.True(page.m_kRegroup.m_kWindows.activeSelf);
                 Assert.False(page.m_kMainPage.m_kRightPanel.gameObject.activeSelf);
+                // A hero picked joins the team, which 10247 sends.
+                page.m_kRegroup.m_kGrid.transform.Find("2").gameObject.SendMessage("OnClick");
+                Assert.Equal("1", page.m_kRegroup.m_kHeroCount.text);
                 page.m_kRegroup.Confirm();
-                Assert.False(page.m_kRegroup.gameObject.activeSelf);
+                Assert.True(StandIn.Frames(() => !page.m_kRegroup.gameObject.activeSelf));
+                Assert.Equal(new[] { 2 }, ArenaData._kTeamList.ToArray());
                 Assert.True(page.m_kMainPage.m_kRightPanel.gameObject.activeSelf);
+            }
+            finally
+            {
+                Game.Tests.Picker.PvpDefencePickerTests.Own(owned);
             }
         }
     }
