@@ -346,7 +346,7 @@ namespace Battle
         /// The result, from both teams: won when every rival has fallen (a PVP fight's goes to the
         /// server, op 10102); the stars are 3 less one
         /// for each hero fallen (at least 1); the copy's money (with what the rivals dropped),
-        /// experience (Dict_Copy) and drops are won with it, and the player's record of the copy keeps its stars. The fallen are written back to the team's data; the page follows, except in the
+        /// experience (Dict_Copy) and drops are won with it and reach the player, and the player's record of the copy keeps its stars. The fallen are written back to the team's data; the page follows, except in the
         /// guard battle, which hands over to the town.
         /// </summary>
         private void ShowResult()
@@ -379,7 +379,17 @@ namespace Battle
             if (IsBattleWin)
             {
                 UI.ChapterData.PassCopy(copy.copyId, copy.levelResult);
+                // The drops go into the bag, each standing hero takes its share of the heroes' experience.
+                StaticData.AddEquipment(StaticData.EQUIPMENT_AWARD.dic);
+                foreach (BattleCharactor c in m_team)
+                {
+                    if (!c.m_bDead) UI.UIHero.GetHeroById(c.m_char.id).AddHeroExp(copy.expValue / (m_team.Count - dead));
+                }
             }
+            // The money and the player's experience reach the player by the battle-over message (UserData.OnBattleOverHandler).
+            StaticData.battleResult.rewardMoney = copy.silverCoin;
+            StaticData.battleResult.rewardExp = IsBattleWin && dict != null ? dict.AddPExp : 0;
+            DataMessageTool.AddMessage(DataMessage.BATTLE_OVER, null);
             Debug.Log("Battle over: " + (IsBattleWin ? "won" : "lost") + ", stars " + copy.levelResult + ", time " + battleTime.ToString("0.0"));
             if (Type == CopyType.GUARD)
             {

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
 using Battle;
+using Com.Cyvenex.H1.Communication;
+using Com.Cyvenex.H1.Login;
 using Game.Tests.Data;
 using UI;
 using UnityEngine;
@@ -123,6 +125,27 @@ namespace Game.Tests.Battles
             ares.m_char.attack = 63;
             slash.Effect(slash.member[0], new List<BattleCharactor> { goblin });
             Assert.Equal(100 - 46.5f * 100 / 105 - 56.5f * 100 / 195, goblin.currentHp, 3);
+        }
+
+        [Fact]
+        public void AWonCopysRewardsReachThePlayer()
+        {
+            // The start registers what a battle's end sends (LoginAsycInit).
+            GameObject preload = new GameObject("PreLoadManager");
+            preload.tag = "PreLoadManager";
+            preload.AddComponent<PreLoadManager>();
+            StaticData.VersionInfoSC = new SCBeginGame();
+            LoginAsycInit.UseBeginData(StaticData.VersionInfoSC);
+            int money = StaticData.LoginUserInfo.localMoney;
+            int swords = StaticData.Goods[12001].count;
+            int exp = UIHero.GetHeroById(1).Exp;
+            StartCopy(101, 7);
+            RunToEnd();
+
+            Assert.Equal(money + 170, StaticData.LoginUserInfo.localMoney);
+            Assert.Equal(swords + 1, StaticData.Goods[12001].count);
+            // the copy's 60 shared by the two heroes standing
+            Assert.Equal(exp + 30, UIHero.GetHeroById(1).Exp);
         }
 
         [Fact]

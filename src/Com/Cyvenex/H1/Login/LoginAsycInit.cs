@@ -99,6 +99,8 @@ namespace Com.Cyvenex.H1.Login
             // The VIP limits (worships a day, skill buys, gold hand, expedition, mines) follow the VIP level from now on.
             DataMessageTool.AddListener(DataMessage.VIP_LEVLE_CHANGE, UserData.OnVIPLevelChange);
             DataMessageTool.AddMessage(DataMessage.VIP_LEVLE_CHANGE, null);
+            // A battle's rewards reach the player when it is over.
+            DataMessageTool.AddListener(DataMessage.BATTLE_OVER, UserData.OnBattleOverHandler);
         }
     }
 }
