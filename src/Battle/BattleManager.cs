@@ -449,8 +449,8 @@ namespace Battle
             if (battleState == BattleStateType.PAUSE) return;
             stateBeforePause = battleState;
             SwitchState(BattleStateType.PAUSE);
+            // The HUD's timer stops with the fight, which steps it only while battling.
             foreach (BattleCharactor c in AllCharactors()) c.Pause();
-            if (tip != null) tip.timerNumShown.Pause();
         }
 
         public void Resume()
@@ -458,7 +458,6 @@ namespace Battle
             if (battleState != BattleStateType.PAUSE) return;
             SwitchState(stateBeforePause);
             foreach (BattleCharactor c in AllCharactors()) c.Continue();
-            if (tip != null) tip.timerNumShown.Continue();
         }
 
         /// <summary>

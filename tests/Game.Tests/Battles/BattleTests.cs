@@ -227,7 +227,7 @@ namespace Game.Tests.Battles
         {
             StartCopy(101, 3);
             GameObject hud = bm.tip.gameObject;
-            bm.OrderedUpdate(BattleTools.FRAME33);
+            for (int i = 0; i < 100; i++) bm.OrderedUpdate(BattleTools.FRAME33);
             hud.transform.Find("SettingBtn").gameObject.SendMessage("OnClick");
             Assert.Equal(BattleStateType.PAUSE, bm.battleState);
             float time = bm.battleTime;
@@ -235,6 +235,9 @@ namespace Game.Tests.Battles
             Assert.Equal(time, bm.battleTime);
             hud.transform.Find("Setting/Continue").gameObject.SendMessage("OnClick");
             Assert.Equal(BattleStateType.BATTLING, bm.battleState);
+            // The HUD's timer goes on from where it stood.
+            Assert.Equal("01:26", bm.tip.timerNumShown.showTime.text);
+            Assert.Equal(3, bm.tip.timerNumShown.GetTime());
 
             StaticData.LoginUserInfo.localLevel = 1;
             hud.transform.Find("Auto").gameObject.SendMessage("OnClick");
