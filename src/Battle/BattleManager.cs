@@ -455,7 +455,8 @@ namespace Battle
 
         public void Resume()
         {
-            if (battleState != BattleStateType.PAUSE) return;
+            // The open pause panel holds the fight until it is closed.
+            if (battleState != BattleStateType.PAUSE || (tip != null && tip.battleSetting.gameObject.activeSelf)) return;
             SwitchState(stateBeforePause);
             foreach (BattleCharactor c in AllCharactors()) c.Continue();
         }
@@ -515,6 +516,8 @@ namespace Battle
 
         public void ShowBattleDialog(List<DictCopyLevelStory> list)
         {
+            // The story stops the fight until it is closed (its handler resumes).
+            Pause();
             if (tip != null) tip.charDialog.Show(list, new DialogOver(Resume));
         }
 
