@@ -187,12 +187,14 @@ namespace Game.Tests.Battles
                 else if (bm.tip.guardTip.gameObject.activeSelf)
                 {
                     prompts++;
-                    bm.tip.m_portraitPanel.portraits.Find(p => p.GetComponent<TipClickKit>() != null).gameObject.SendMessage("OnClick");
+                    bm.tip.m_portraitPanel.portraits.Find(p => p.transform.position == bm.tip.guardTip.target.position).gameObject.SendMessage("OnClick");
                 }
                 bm.OrderedUpdate(BattleTools.FRAME33);
                 FrameLoop.Step(0f);
             }
-            Assert.True(lines >= 2 && prompts >= 1);
+            // the intro, three heroes' prompts and the closing story, when four of the six have fallen
+            Assert.Equal(6, lines);
+            Assert.Equal(3, prompts);
 
             Assert.True(StaticData.isGuardFinished);
             Assert.Equal(SceneType.UI, StaticData.curScene);
