@@ -138,11 +138,11 @@ INSERT INTO Dict_Module_Cooling VALUES (0, 'PVP', 600, 10, 'PVP');
 -- Mines (ProductPropId 1 silver, 2 diamonds) and the mines a VIP level may hold at once (prop 87)
 INSERT INTO Dict_Mineral VALUES (1, 'Silver mine', 0, 1, 1, 0.5, 100, 0, 1, 0, 5, 10, 'bg_mine_silver', 600, 1800), (2, 'Diamond mine', 0, 1, 1, 0.1, 20, 0, 2, 0, 10, 5, 'bg_mine_diamond', 600, 1800);
 INSERT INTO Dict_VIP_Auth VALUES (15, 0, 0, 0, 87, 2, ''), (16, 1, 0, 0, 87, 2, ''), (17, 2, 0, 0, 87, 3, '');
--- More heroes for a full team of five (the PVP defence picker), shown (the guard battle lends them)
+-- More heroes for a full team of five (the PVP defence picker); Brom and Sela shown (the guard battle lends them)
 INSERT INTO Dict_Hero VALUES
 	(21, 'Brom', 1, 1, 1, 22, 8, 6, 45, 5, 20, 12, 500, 0.04, 0, 1000, 'A shield bearer', '', 1, 10, 2.0, 2.8, 0.5, 1, 'hero_brom', 0, ''),
 	(22, 'Sela', 2, 2, 1, 10, 20, 10, 30, 10, 10, 10, 350, 0.08, 0, 1000, 'A blade dancer', '', 2, 10, 1.8, 3.2, 0.5, 1, 'hero_sela', 0, ''),
-	(23, 'Tove', 1, 3, 1, 12, 18, 12, 32, 12, 12, 12, 380, 0.06, 0, 1000, 'A spear hunter', '', 2, 10, 1.9, 3.0, 0.5, 1, 'hero_tove', 0, '');
+	(23, 'Tove', 1, 3, 1, 12, 18, 12, 32, 12, 12, 12, 380, 0.06, 0, 1000, 'A spear hunter', '', 2, 10, 1.9, 3.0, 0.5, 0, 'hero_tove', 0, '');
 
 -- Battle: the heroes' star growth, skills (slot 0 the ultimate), their releases, what they hand out, how they
 -- pick targets, projectiles and buffers; the guard copy (1) and a chapter copy (101) of two waves with their enemies
@@ -189,10 +189,10 @@ INSERT INTO Dict_Copy_Enemy VALUES
 	(4, 11, 90, 1, 1, 2, 0, 4, 0, 0), (5, 11, 90, 1, 1, 5, 1, 5, 0, 0),
 	(11, 1011, 90, 1, 1, 1, 0, 1, 10, 0), (12, 1011, 90, 1, 1, 1, 0, 2, 10, 0), (13, 1012, 90, 1, 1, 3, 1, 1, 30, 0);
 INSERT INTO Dict_Copy_Enemy_Skill_Level VALUES (1, 13, 901, 2), (2, 13, 902, 2);
--- The guard copy's two spearmen behind the goblins: they strike hard enough that four of the six heroes lent fall and the
+-- The guard copy's spearman behind the goblins: he strikes hard enough that four of the five heroes lent fall and the
 -- closing story comes
-INSERT INTO Dict_Copy_Enemy VALUES (6, 11, 3, 1, 1, 10, 0, 6, 0, 0), (7, 11, 3, 1, 1, 10, 0, 7, 0, 0);
-INSERT INTO Dict_Copy_Enemy_Skill_Level VALUES (11, 6, 301, 1), (12, 6, 302, 15), (13, 7, 301, 1), (14, 7, 302, 15);
+INSERT INTO Dict_Copy_Enemy VALUES (6, 11, 3, 1, 1, 10, 0, 6, 0, 0);
+INSERT INTO Dict_Copy_Enemy_Skill_Level VALUES (11, 6, 301, 1), (12, 6, 302, 40);
 INSERT INTO Dict_Copy_Level_Story VALUES
 	(1, 11, 2, 'The town is under attack! Hold the gate.', 1), (2, 11, 1, 'Leave them to me.', 2),
 	(3, 11, 0, 'Ares is ready: touch his portrait.', 3), (4, 11, 1, 'Lyra is ready: touch her portrait.', 4),

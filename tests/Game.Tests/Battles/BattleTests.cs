@@ -192,9 +192,9 @@ namespace Game.Tests.Battles
                 bm.OrderedUpdate(BattleTools.FRAME33);
                 FrameLoop.Step(0f);
             }
-            // the intro, three heroes' prompts and the closing story, when four of the six have fallen
-            Assert.Equal(6, lines);
-            Assert.Equal(3, prompts);
+            // the intro, a hero's prompt and the closing story, when four of the five have fallen
+            Assert.Equal(4, lines);
+            Assert.Equal(1, prompts);
 
             Assert.True(StaticData.isGuardFinished);
             Assert.Equal(SceneType.UI, StaticData.curScene);
