@@ -178,7 +178,8 @@ namespace UI
 		}
 
 		/// <summary>
-		/// Back from a battle: the page left is reopened, or the main page opened after the guard
+		/// Back from a battle: the page left is reopened (a pre-battle page fights its copy again when
+		/// the flag says so: the result page's Again), or the main page opened after the guard
 		/// battle that a new player starts with.
 		/// </summary>
 		public void ChangeUIBack(bool isGuardFinished)
@@ -191,6 +192,10 @@ namespace UI
 			}
 			top.gameObject.SetActive(true);
 			top.DoReopen();
+			if (isGuardFinished && top is BattleBeforeCtrl)
+			{
+				((BattleBeforeCtrl)top).Fight();
+			}
 		}
 
 		/// <summary>
