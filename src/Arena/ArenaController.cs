@@ -955,6 +955,10 @@ namespace Arena
                     // original.
                     StaticData.battleRandomSeed = _kTeamOne.seed;
                     StaticData.ReportRandom = _kTeamOne.seed;
+                    // The tournament's fight played again reports nothing (battleFlag), as a PvP record's replay.
+                    StaticData.CURRENT_COPY = new CurrentCopy();
+                    StaticData.CURRENT_COPY.copyType = CopyType.WULIN;
+                    StaticData.CURRENT_COPY.battleFlag = true;
 
                     string _kAttackHeadPhotoName = DictPlayerInfoBlo.GetHeadPhotoResourceNameByHPId(_kResult.attPlayer.HPId);
                     string _kDefenseHeadPhotoName = DictPlayerInfoBlo.GetHeadPhotoResourceNameByHPId(_kResult.defPlayer.HPId);
