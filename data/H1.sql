@@ -92,11 +92,11 @@ INSERT INTO Dict_VIP_Auth VALUES
 	(12, 2, 0, 0, 69, 2, ''), (13, 3, 0, 0, 87, 4, ''), (14, 1, 0, 0, 92, 2, '');
 INSERT INTO Dict_VIP_Func_Desc VALUES (1, 1, 'One sweep ticket a day', 1), (2, 2, 'Buy skill points', 1);
 
--- Player levels 1..5 and the guides unlocked by level (ClassId 0, PropId 26 = level)
+-- Player levels 1..5 and the guides unlocked by level (ClassId 0, PropId 26 = level), the shop's by the first chapter (ClassId 3)
 INSERT INTO Dict_Player_Level VALUES (1, 1, 10, 100, 60, 1000, 0, 10), (2, 2, 12, 250, 62, 1200, 10, 12),
 	(3, 3, 14, 500, 64, 1400, 10, 14), (4, 4, 16, 900, 66, 1600, 12, 16), (5, 5, 18, 1500, 68, 1800, 12, 18);
-INSERT INTO Dict_User_Guide VALUES (1, 'Arena opens', 2, 8, '2'), (2, 'Mine opens', 2, 9, '2');
-INSERT INTO Dict_User_Guide_Limit VALUES (1, 1, 0, 0, 26, 3), (2, 2, 0, 0, 26, 5);
+INSERT INTO Dict_User_Guide VALUES (1, 'Arena opens', 2, 7, '2'), (2, 'Mine opens', 2, 9, '2'), (3, 'Shop opens', 2, 8, '');
+INSERT INTO Dict_User_Guide_Limit VALUES (1, 1, 0, 0, 26, 3), (2, 2, 0, 0, 26, 5), (3, 3, 3, 1, 0, 0);
 
 -- Tasks, their targets and rewards
 INSERT INTO Dict_Task_Type VALUES (1, 'Main', 'MAIN'), (2, 'Daily', 'DAILY');
