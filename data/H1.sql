@@ -246,6 +246,14 @@ INSERT INTO Dict_Copy VALUES
 INSERT INTO Dict_Copy_Lev VALUES (4511, 451, 60, 1, 'bg_temple'), (4611, 461, 60, 1, 'bg_dwarf');
 INSERT INTO Dict_Copy_Enemy VALUES (451, 4511, 90, 1, 1, 2, 0, 1, 10, 0), (452, 4511, 90, 1, 1, 2, 0, 2, 10, 0),
 	(461, 4611, 90, 1, 1, 3, 1, 1, 20, 0);
+-- The hero chapters' first copies (Halberd hall, Cursed tomb, Warlord keep): one wave each
+INSERT INTO Dict_Copy VALUES
+	(471, 'Hall gate', 47, 6, 10, 40, 'Goblins at the hall', 3, 1, 80, 0, 0, 'copy_halberd', 0, 0),
+	(481, 'Tomb door', 48, 6, 10, 40, 'Goblins at the tomb', 3, 1, 80, 0, 0, 'copy_curse', 0, 0),
+	(491, 'Keep wall', 49, 6, 10, 40, 'Goblins on the keep', 3, 1, 80, 0, 0, 'copy_warlord', 0, 0);
+INSERT INTO Dict_Copy_Lev VALUES (4711, 471, 60, 1, 'bg_halberd'), (4811, 481, 60, 1, 'bg_curse'), (4911, 491, 60, 1, 'bg_warlord');
+INSERT INTO Dict_Copy_Enemy VALUES (471, 4711, 90, 1, 1, 3, 1, 1, 20, 0), (481, 4811, 90, 1, 1, 3, 1, 1, 20, 0),
+	(491, 4911, 90, 1, 1, 3, 1, 1, 20, 0);
 -- Two more heroes, for the eight a tournament team needs (not shown in the hero list)
 INSERT INTO Dict_Hero VALUES
 	(24, 'Orin', 1, 1, 1, 18, 10, 8, 38, 6, 16, 10, 420, 0.05, 0, 1000, 'A hammer bearer', '', 1, 10, 2.0, 2.8, 0.5, 0, 'hero_orin', 0, ''),

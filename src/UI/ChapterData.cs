@@ -80,6 +80,7 @@ namespace UI
                 if (copy.BCId != chapterId) continue;
                 CopyData data = new CopyData();
                 data.ID = copy.CId;
+                data.nameID = copy.OrderId;
                 data.Chapter = this;
                 data.Enabled = before == 0 || StaticData.playerCopys.ContainsKey(before);
                 InstPlayerCopy record;
@@ -292,7 +293,7 @@ namespace UI
 
         /// <summary>
         /// A copy won with its stars: the player's record of it (StaticData.playerCopys) keeps the
-        /// best stars and one more attempt, the copy its stars, and the copy after it opens; the
+        /// best stars and one more attempt (the chapter one more used), the copy its stars, and the copy after it opens; the
         /// chapter is passed once each of its copies has stars, else it has new copies.
         /// </summary>
         public static void PassCopy(int copyId, int star)
@@ -311,6 +312,7 @@ namespace UI
             }
             record.Star = System.Math.Max(record.Star, star);
             record.PlayerTimes++;
+            data.Chapter.count++;
             data.star = record.Star;
             ChapterData chapter = data.Chapter;
             bool next = false;

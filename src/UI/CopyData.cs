@@ -6,7 +6,7 @@ namespace UI
     public class CopyData
     {
         public int ID;
-        // Text id of the stage's name.
+        // The stage's number in its chapter (Dict_Copy.OrderId), shown on its button.
         public int nameID;
         // Stars won; 0 until the stage is passed.
         public int star;

@@ -43,6 +43,14 @@ namespace UI
             base.DoOpen();
         }
 
+        /// <summary>
+        /// Back from the pre-battle page: the figures that the stage's click took away are built again.
+        /// </summary>
+        public override void OnCoverPageRemove()
+        {
+            InitUI();
+        }
+
         protected virtual void Update()
         {
             if (_sbControl != null)
