@@ -92,11 +92,11 @@ INSERT INTO Dict_VIP_Auth VALUES
 	(12, 2, 0, 0, 69, 2, ''), (13, 3, 0, 0, 87, 4, ''), (14, 1, 0, 0, 92, 2, '');
 INSERT INTO Dict_VIP_Func_Desc VALUES (1, 1, 'One sweep ticket a day', 1), (2, 2, 'Buy skill points', 1);
 
--- Player levels 1..5 and the guides unlocked by level (ClassId 0, PropId 26 = level)
+-- Player levels 1..5 and the guides unlocked by level (ClassId 0, PropId 26 = level), the shop's by the first chapter (ClassId 3)
 INSERT INTO Dict_Player_Level VALUES (1, 1, 10, 100, 60, 1000, 0, 10), (2, 2, 12, 250, 62, 1200, 10, 12),
 	(3, 3, 14, 500, 64, 1400, 10, 14), (4, 4, 16, 900, 66, 1600, 12, 16), (5, 5, 18, 1500, 68, 1800, 12, 18);
-INSERT INTO Dict_User_Guide VALUES (1, 'Arena opens', 2, 8, '2'), (2, 'Mine opens', 2, 9, '2');
-INSERT INTO Dict_User_Guide_Limit VALUES (1, 1, 0, 0, 26, 3), (2, 2, 0, 0, 26, 5);
+INSERT INTO Dict_User_Guide VALUES (1, 'Arena opens', 2, 7, '2'), (2, 'Mine opens', 2, 9, '2'), (3, 'Shop opens', 2, 8, '');
+INSERT INTO Dict_User_Guide_Limit VALUES (1, 1, 0, 0, 26, 3), (2, 2, 0, 0, 26, 5), (3, 3, 3, 1, 0, 0);
 
 -- Tasks, their targets and rewards
 INSERT INTO Dict_Task_Type VALUES (1, 'Main', 'MAIN'), (2, 'Daily', 'DAILY');
@@ -142,10 +142,10 @@ INSERT INTO Dict_VIP_Auth VALUES (180, 1, 0, 0, 63, 1, ''), (181, 2, 0, 0, 63, 2
 -- Mines (ProductPropId 1 silver, 2 diamonds) and the mines a VIP level may hold at once (prop 87)
 INSERT INTO Dict_Mineral VALUES (1, 'Silver mine', 0, 1, 1, 0.5, 100, 0, 1, 0, 5, 10, 'bg_mine_silver', 600, 1800), (2, 'Diamond mine', 0, 1, 1, 0.1, 20, 0, 2, 0, 10, 5, 'bg_mine_diamond', 600, 1800);
 INSERT INTO Dict_VIP_Auth VALUES (15, 0, 0, 0, 87, 2, ''), (16, 1, 0, 0, 87, 2, ''), (17, 2, 0, 0, 87, 3, '');
--- More heroes for a full team of five (the PVP defence picker), not shown in the hero list
+-- More heroes for a full team of five (the PVP defence picker); Brom and Sela shown (the guard battle lends them)
 INSERT INTO Dict_Hero VALUES
-	(21, 'Brom', 1, 1, 1, 22, 8, 6, 45, 5, 20, 12, 500, 0.04, 0, 1000, 'A shield bearer', '', 1, 10, 2.0, 2.8, 0.5, 0, 'hero_brom', 0, ''),
-	(22, 'Sela', 2, 2, 1, 10, 20, 10, 30, 10, 10, 10, 350, 0.08, 0, 1000, 'A blade dancer', '', 2, 10, 1.8, 3.2, 0.5, 0, 'hero_sela', 0, ''),
+	(21, 'Brom', 1, 1, 1, 22, 8, 6, 45, 5, 20, 12, 500, 0.04, 0, 1000, 'A shield bearer', '', 1, 10, 2.0, 2.8, 0.5, 1, 'hero_brom', 0, ''),
+	(22, 'Sela', 2, 2, 1, 10, 20, 10, 30, 10, 10, 10, 350, 0.08, 0, 1000, 'A blade dancer', '', 2, 10, 1.8, 3.2, 0.5, 1, 'hero_sela', 0, ''),
 	(23, 'Tove', 1, 3, 1, 12, 18, 12, 32, 12, 12, 12, 380, 0.06, 0, 1000, 'A spear hunter', '', 2, 10, 1.9, 3.0, 0.5, 0, 'hero_tove', 0, '');
 
 -- Battle: the heroes' star growth, skills (slot 0 the ultimate), their releases, what they hand out, how they
@@ -193,10 +193,14 @@ INSERT INTO Dict_Copy_Enemy VALUES
 	(4, 11, 90, 1, 1, 2, 0, 4, 0, 0), (5, 11, 90, 1, 1, 5, 1, 5, 0, 0),
 	(11, 1011, 90, 1, 1, 1, 0, 1, 10, 0), (12, 1011, 90, 1, 1, 1, 0, 2, 10, 0), (13, 1012, 90, 1, 1, 3, 1, 1, 30, 0);
 INSERT INTO Dict_Copy_Enemy_Skill_Level VALUES (1, 13, 901, 2), (2, 13, 902, 2);
+-- The guard copy's spearman behind the goblins: he strikes hard enough that four of the five heroes lent fall and the
+-- closing story comes
+INSERT INTO Dict_Copy_Enemy VALUES (6, 11, 3, 1, 1, 10, 0, 6, 0, 0);
+INSERT INTO Dict_Copy_Enemy_Skill_Level VALUES (11, 6, 301, 1), (12, 6, 302, 40);
 INSERT INTO Dict_Copy_Level_Story VALUES
-	(1, 11, 0, 'The town is under attack! Hold the gate.', 1), (2, 11, 1, 'Leave them to me.', 2),
+	(1, 11, 2, 'The town is under attack! Hold the gate.', 1), (2, 11, 1, 'Leave them to me.', 2),
 	(3, 11, 0, 'Ares is ready: touch his portrait.', 3), (4, 11, 1, 'Lyra is ready: touch her portrait.', 4),
-	(5, 11, 2, 'Again!', 5), (6, 11, 3, 'Once more!', 6), (7, 11, 0, 'The town is safe. Welcome, commander.', 7);
+	(5, 11, 2, 'Again!', 5), (6, 11, 3, 'Once more!', 6), (7, 11, 2, 'The town is safe. Welcome, commander.', 7);
 -- Goods of the bag (GTId 1 equipment, 2 equipment fragment, 3 scroll fragment, 4 soul stone, 5 sell only; GQId quality),
 -- the crafting rules (GoodsId made from NeedNum of NeedGoodsId), the attack they give (PropId 3 physical, 4 magic)
 -- and the enchant levels of quality 2
@@ -246,6 +250,14 @@ INSERT INTO Dict_Copy VALUES
 INSERT INTO Dict_Copy_Lev VALUES (4511, 451, 60, 1, 'bg_temple'), (4611, 461, 60, 1, 'bg_dwarf');
 INSERT INTO Dict_Copy_Enemy VALUES (451, 4511, 90, 1, 1, 2, 0, 1, 10, 0), (452, 4511, 90, 1, 1, 2, 0, 2, 10, 0),
 	(461, 4611, 90, 1, 1, 3, 1, 1, 20, 0);
+-- The hero chapters' first copies (Halberd hall, Cursed tomb, Warlord keep): one wave each
+INSERT INTO Dict_Copy VALUES
+	(471, 'Hall gate', 47, 6, 10, 40, 'Goblins at the hall', 3, 1, 80, 0, 0, 'copy_halberd', 0, 0),
+	(481, 'Tomb door', 48, 6, 10, 40, 'Goblins at the tomb', 3, 1, 80, 0, 0, 'copy_curse', 0, 0),
+	(491, 'Keep wall', 49, 6, 10, 40, 'Goblins on the keep', 3, 1, 80, 0, 0, 'copy_warlord', 0, 0);
+INSERT INTO Dict_Copy_Lev VALUES (4711, 471, 60, 1, 'bg_halberd'), (4811, 481, 60, 1, 'bg_curse'), (4911, 491, 60, 1, 'bg_warlord');
+INSERT INTO Dict_Copy_Enemy VALUES (471, 4711, 90, 1, 1, 3, 1, 1, 20, 0), (481, 4811, 90, 1, 1, 3, 1, 1, 20, 0),
+	(491, 4911, 90, 1, 1, 3, 1, 1, 20, 0);
 -- Two more heroes, for the eight a tournament team needs (not shown in the hero list)
 INSERT INTO Dict_Hero VALUES
 	(24, 'Orin', 1, 1, 1, 18, 10, 8, 38, 6, 16, 10, 420, 0.05, 0, 1000, 'A hammer bearer', '', 1, 10, 2.0, 2.8, 0.5, 0, 'hero_orin', 0, ''),

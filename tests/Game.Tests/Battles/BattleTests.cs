@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
 using Battle;
+using Com.Cyvenex.H1.Communication;
+using Com.Cyvenex.H1.Login;
 using Game.Tests.Data;
 using UI;
 using UnityEngine;
@@ -126,6 +128,27 @@ namespace Game.Tests.Battles
         }
 
         [Fact]
+        public void AWonCopysRewardsReachThePlayer()
+        {
+            // The start registers what a battle's end sends (LoginAsycInit).
+            GameObject preload = new GameObject("PreLoadManager");
+            preload.tag = "PreLoadManager";
+            preload.AddComponent<PreLoadManager>();
+            StaticData.VersionInfoSC = new SCBeginGame();
+            LoginAsycInit.UseBeginData(StaticData.VersionInfoSC);
+            int money = StaticData.LoginUserInfo.localMoney;
+            int swords = StaticData.Goods[12001].count;
+            int exp = UIHero.GetHeroById(1).Exp;
+            StartCopy(101, 7);
+            RunToEnd();
+
+            Assert.Equal(money + 170, StaticData.LoginUserInfo.localMoney);
+            Assert.Equal(swords + 1, StaticData.Goods[12001].count);
+            // the copy's 60 shared by the two heroes standing
+            Assert.Equal(exp + 30, UIHero.GetHeroById(1).Exp);
+        }
+
+        [Fact]
         public void ABufferLowersAFigureAndWearsOff()
         {
             StartCopy(101, 1);
@@ -164,12 +187,14 @@ namespace Game.Tests.Battles
                 else if (bm.tip.guardTip.gameObject.activeSelf)
                 {
                     prompts++;
-                    bm.tip.m_portraitPanel.portraits.Find(p => p.GetComponent<TipClickKit>() != null).gameObject.SendMessage("OnClick");
+                    bm.tip.m_portraitPanel.portraits.Find(p => p.transform.position == bm.tip.guardTip.target.position).gameObject.SendMessage("OnClick");
                 }
                 bm.OrderedUpdate(BattleTools.FRAME33);
                 FrameLoop.Step(0f);
             }
-            Assert.True(lines >= 2 && prompts >= 1);
+            // the intro, a hero's prompt and the closing story, when four of the five have fallen
+            Assert.Equal(4, lines);
+            Assert.Equal(1, prompts);
 
             Assert.True(StaticData.isGuardFinished);
             Assert.Equal(SceneType.UI, StaticData.curScene);
@@ -204,7 +229,7 @@ namespace Game.Tests.Battles
         {
             StartCopy(101, 3);
             GameObject hud = bm.tip.gameObject;
-            bm.OrderedUpdate(BattleTools.FRAME33);
+            for (int i = 0; i < 100; i++) bm.OrderedUpdate(BattleTools.FRAME33);
             hud.transform.Find("SettingBtn").gameObject.SendMessage("OnClick");
             Assert.Equal(BattleStateType.PAUSE, bm.battleState);
             float time = bm.battleTime;
@@ -212,6 +237,9 @@ namespace Game.Tests.Battles
             Assert.Equal(time, bm.battleTime);
             hud.transform.Find("Setting/Continue").gameObject.SendMessage("OnClick");
             Assert.Equal(BattleStateType.BATTLING, bm.battleState);
+            // The HUD's timer goes on from where it stood.
+            Assert.Equal("01:26", bm.tip.timerNumShown.showTime.text);
+            Assert.Equal(3, bm.tip.timerNumShown.GetTime());
 
             StaticData.LoginUserInfo.localLevel = 1;
             hud.transform.Find("Auto").gameObject.SendMessage("OnClick");
