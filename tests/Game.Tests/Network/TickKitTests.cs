@@ -14,6 +14,7 @@ namespace Game.Tests.Network
             FrameLoop.Reset();
             ServerTimerTool.CorrectTime(DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() - 3600000L);
             StaticData.LoginUserInfo = new UserData();
+            StaticData.LoginUserInfo.SetLastPowerTime(0); // the stamina countdown the login gives the player
             using (StandIn server = new StandIn())
             {
                 StaticData.url = server.Url;

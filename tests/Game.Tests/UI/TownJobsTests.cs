@@ -22,6 +22,7 @@ namespace Game.Tests.UI
             ShippedDatabase.PutInPlace();
             FrameLoop.Reset();
             StaticData.LoginUserInfo = new UserData();
+            StaticData.LoginUserInfo.SetLastPowerTime(0); // the stamina countdown the login gives the player
             StaticData.LoginUserInfo.localLevel = 5;
             StaticData.LoginUserInfo.userGuide = new UIUserGuide(0, false, 0, false);
             StaticData.Goods = new OrderDictionary<int, UIEquipment>();
