@@ -45,6 +45,16 @@ namespace Game.Tests.UI
             button.SendMessage("OnClick");
         }
 
+        /// <summary>The account form with alice's name and password, sent by its button (Register or Login).</summary>
+        private static void SignIn(string button)
+        {
+            Click("UI Root/LoginMain/LoginType/AccountLogin");
+            Assert.True(StandIn.Frames(() => GameObject.Find("UI Root/LoginMain/Login") != null));
+            GameObject.Find("UI Root/LoginMain/Login/Account").GetComponent<UIInput>().value = "alice";
+            GameObject.Find("UI Root/LoginMain/Login/Password").GetComponent<UIInput>().value = "secret";
+            Click("UI Root/LoginMain/Login/" + button);
+        }
+
         [Fact]
         public void ANewPlayerRegistersChoosesAZoneAndReachesTheTown()
         {
@@ -53,11 +63,7 @@ namespace Game.Tests.UI
                 StartGame(server);
                 PlayerPrefs.SetString("Camp", "3,1"); // a team kept on this device: hero 3 is not the player's
                 Assert.True(File.Exists(Application.persistentDataPath + "/H1"));
-                Click("UI Root/LoginMain/LoginType/AccountLogin");
-                Assert.True(StandIn.Frames(() => GameObject.Find("UI Root/LoginMain/Login") != null));
-                GameObject.Find("UI Root/LoginMain/Login/Account").GetComponent<UIInput>().value = "alice";
-                GameObject.Find("UI Root/LoginMain/Login/Password").GetComponent<UIInput>().value = "secret";
-                Click("UI Root/LoginMain/Login/Register");
+                SignIn("Register");
                 Assert.True(StandIn.Frames(() => GameObject.Find("UI Root/LoginMain/Main") != null));
                 Assert.Equal("Zone 2", GameObject.Find("UI Root/LoginMain/Main/Name").GetComponent<UILabel>().text);
 
@@ -124,11 +130,7 @@ namespace Game.Tests.UI
             using (StandIn server = new StandIn(Data("10004", "\"refused\"")))
             {
                 StartGame(server);
-                Click("UI Root/LoginMain/LoginType/AccountLogin");
-                Assert.True(StandIn.Frames(() => GameObject.Find("UI Root/LoginMain/Login") != null));
-                GameObject.Find("UI Root/LoginMain/Login/Account").GetComponent<UIInput>().value = "alice";
-                GameObject.Find("UI Root/LoginMain/Login/Password").GetComponent<UIInput>().value = "secret";
-                Click("UI Root/LoginMain/Login/Login");
+                SignIn("Login");
                 Assert.True(StandIn.Frames(() => GameObject.Find("UI Root/Camera/MessageBox") != null));
                 FrameLoop.Step(0.02f);
 
@@ -145,11 +147,7 @@ namespace Game.Tests.UI
             using (StandIn server = new StandIn(Data("10008", begin)))
             {
                 StartGame(server);
-                Click("UI Root/LoginMain/LoginType/AccountLogin");
-                Assert.True(StandIn.Frames(() => GameObject.Find("UI Root/LoginMain/Login") != null));
-                GameObject.Find("UI Root/LoginMain/Login/Account").GetComponent<UIInput>().value = "alice";
-                GameObject.Find("UI Root/LoginMain/Login/Password").GetComponent<UIInput>().value = "secret";
-                Click("UI Root/LoginMain/Login/Login");
+                SignIn("Login");
                 Assert.True(StandIn.Frames(() => GameObject.Find("UI Root/LoginMain/Main") != null));
                 Click("UI Root/LoginMain/Main/Begin");
                 global::UI.PageManager pages = GameObject.Find("ManagerController").GetComponent<global::UI.PageManager>();
