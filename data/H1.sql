@@ -19,12 +19,13 @@ CREATE TABLE Dict_Equip_Quality_Level (EQLId INTEGER PRIMARY KEY, GQId INTEGER, 
 CREATE TABLE Dict_Family_Name (Id INTEGER PRIMARY KEY, FamilyName TEXT);
 CREATE TABLE Dict_Frist_Name (Id INTEGER PRIMARY KEY, FristName TEXT, Sex INTEGER);
 CREATE TABLE Dict_Gold_Finger (GFId INTEGER PRIMARY KEY, UseNum INTEGER, CostRuby INTEGER, Odds REAL);
-CREATE TABLE Dict_Goods (GoodsId INTEGER PRIMARY KEY, GTId INTEGER, GoodsName TEXT, StackNum INTEGER, SellPrice INTEGER, Voiceover TEXT, CompoundPrice INTEGER, NeedHeroLevel INTEGER, GQId INTEGER, ViewLev INTEGER, ResourceName TEXT, EnchantingExp INTEGER);
+CREATE TABLE Dict_Goods (GoodsId INTEGER PRIMARY KEY, GTId INTEGER, GoodsName TEXT, StackNum INTEGER, SellPrice INTEGER, Voiceover TEXT, CompoundPrice INTEGER, NeedHeroLevel INTEGER, GQId INTEGER, ViewLev INTEGER, ResourceName TEXT, EnchantingExp INTEGER, Description TEXT);
 CREATE TABLE Dict_Goods_Compound_Rule (GCRId INTEGER PRIMARY KEY, GoodsId INTEGER, NeedGoodsId INTEGER, NeedNum INTEGER);
 CREATE TABLE Dict_Goods_Prop (GPId INTEGER PRIMARY KEY, GoodsId INTEGER, ClassId INTEGER, ObjId INTEGER, PropId INTEGER, ValNum REAL, LevelProp INTEGER, ValType TEXT);
 CREATE TABLE Dict_Head_Poto (HPId INTEGER PRIMARY KEY, HPTId INTEGER, HeroId INTEGER, ResourceName TEXT, ShowOrder INTEGER);
 CREATE TABLE Dict_Head_Poto_Type (HPTId INTEGER PRIMARY KEY, Name TEXT, PotoDesc TEXT, IsPlayerHeadPoto INTEGER, LimitHQId INTEGER);
 CREATE TABLE Dict_Hero (HeroId INTEGER PRIMARY KEY, HeroName TEXT, HeroSex INTEGER, CareerId INTEGER, DefaultStarId INTEGER, DefaultSTR INTEGER, DefaultAGI INTEGER, DefaultINT INTEGER, DefaultPhyATK INTEGER, DefaultMagATK INTEGER, DefaultPhyDEF INTEGER, DefaultMagDEF INTEGER, DefaultHP INTEGER, DefaultPhyCrit REAL, StarGoodsId INTEGER, GoldNum INTEGER, HeroDesc TEXT, Voiceover TEXT, BattlePos INTEGER, BattlePosWeight INTEGER, Height REAL, Speed REAL, HalfWidth REAL, IsShow INTEGER, ResourceName TEXT, TypeClassId INTEGER, DeadVoiceName TEXT);
+CREATE TABLE Dict_Hero_Quality_Equip (HQGId INTEGER PRIMARY KEY, HeroId INTEGER, HQId INTEGER, EquipLocation INTEGER, GoodsId INTEGER);
 CREATE TABLE Dict_Hero_Skill (HSId INTEGER PRIMARY KEY, SCId INTEGER, HeroId INTEGER, SkillName TEXT, SkillDesc TEXT, SkillSeq INTEGER, AnimationTime REAL, ReleaseTime REAL, CDTime REAL, BeforeCDTime REAL, AfterCDTime REAL, StartCDTime REAL, SelectTargetRange INTEGER, HeroAnimation TEXT, LessThanHeroLevel INTEGER, DefaultFightExp INTEGER, GrowUpFightExp INTEGER, ReleaseWeight INTEGER, PauseStartTime REAL, PauseEndTime REAL, HQId INTEGER, ReplaceNormalAttack INTEGER, CanBeSilence INTEGER, ResourceName TEXT, SkillAudio TEXT, SkillImage TEXT);
 CREATE TABLE Dict_Hero_Skill_Buff (HSBId INTEGER PRIMARY KEY, HSId INTEGER, BCId INTEGER, BALId INTEGER, DefaultBuffTime REAL, GrowUpBuffTime REAL, TickTime REAL, MaxTickNum INTEGER, HSRId INTEGER, STId INTEGER, BuffAnimation TEXT);
 CREATE TABLE Dict_Hero_Skill_Buff_Factor (HSBFId INTEGER PRIMARY KEY, HSBId INTEGER, BFId INTEGER, DefaultBFNum INTEGER, GrowUpNum INTEGER, ValType TEXT);
@@ -204,14 +205,14 @@ INSERT INTO Dict_Copy_Level_Story VALUES
 -- Goods of the bag (GTId 1 equipment, 2 equipment fragment, 3 scroll fragment, 4 soul stone, 5 sell only; GQId quality),
 -- the crafting rules (GoodsId made from NeedNum of NeedGoodsId), the attack they give (PropId 3 physical, 4 magic)
 -- and the enchant levels of quality 2
-INSERT INTO Dict_Goods VALUES (12001, 1, 'Iron sword', 99, 100, '', 500, 1, 2, 1, 'icon_sword', 10),
-	(12002, 2, 'Iron sword fragment', 999, 10, '', 0, 1, 2, 1, 'icon_sword_clip', 1),
-	(12003, 1, 'Storm bow', 99, 150, '', 800, 1, 3, 1, 'icon_bow', 15),
-	(12004, 2, 'Storm bow fragment', 999, 15, '', 0, 1, 3, 1, 'icon_bow_clip', 1),
-	(12005, 3, 'Healing scroll fragment', 999, 5, '', 0, 1, 1, 1, 'icon_scroll_clip', 1),
-	(12006, 5, 'Old coin', 999, 50, '', 0, 1, 1, 1, 'icon_coin', 0),
-	(3001, 4, 'Ares soul stone', 999, 20, '', 0, 1, 2, 1, 'icon_soul_ares', 0),
-	(3002, 4, 'Lyra soul stone', 999, 20, '', 0, 1, 2, 1, 'icon_soul_lyra', 0);
+INSERT INTO Dict_Goods VALUES (12001, 1, 'Iron sword', 99, 100, '', 500, 1, 2, 1, 'icon_sword', 10, 'A plain iron sword; worn, it adds to a hero''s physical attack.'),
+	(12002, 2, 'Iron sword fragment', 999, 10, '', 0, 1, 2, 1, 'icon_sword_clip', 1, 'A fragment of an iron sword; enough of them are crafted into the sword.'),
+	(12003, 1, 'Storm bow', 99, 150, '', 800, 1, 3, 1, 'icon_bow', 15, 'A bow that strikes like a storm; worn, it adds to a hero''s physical attack.'),
+	(12004, 2, 'Storm bow fragment', 999, 15, '', 0, 1, 3, 1, 'icon_bow_clip', 1, 'A fragment of a storm bow; enough of them are crafted into the bow.'),
+	(12005, 3, 'Healing scroll fragment', 999, 5, '', 0, 1, 1, 1, 'icon_scroll_clip', 1, 'A fragment of a healing scroll; enough of them are crafted into the scroll.'),
+	(12006, 5, 'Old coin', 999, 50, '', 0, 1, 1, 1, 'icon_coin', 0, 'An old coin, good only for the gold it sells for.'),
+	(3001, 4, 'Ares soul stone', 999, 20, '', 0, 1, 2, 1, 'icon_soul_ares', 0, 'A soul stone of Ares.'),
+	(3002, 4, 'Lyra soul stone', 999, 20, '', 0, 1, 2, 1, 'icon_soul_lyra', 0, 'A soul stone of Lyra.');
 INSERT INTO Dict_Goods_Compound_Rule VALUES (1201, 12001, 12002, 10), (1202, 12003, 12004, 20);
 INSERT INTO Dict_Prop VALUES (3, 'Physical attack', 'PHY_ATK'), (4, 'Magic attack', 'MAG_ATK');
 INSERT INTO Dict_Goods_Prop VALUES (1201, 12001, 0, 0, 3, 25, 5, ''), (1202, 12003, 0, 0, 4, 30, 6, '');
@@ -241,8 +242,8 @@ INSERT INTO Dict_Big_Copy VALUES (45, 3, 45, 'Peach temple', 3, 45, 'bg_temple')
 	(47, 4, 47, 'Halberd hall', 3, 47, 'bg_halberd'), (48, 4, 48, 'Cursed tomb', 3, 48, 'bg_curse'), (49, 4, 49, 'Warlord keep', 3, 49, 'bg_warlord');
 -- Lottery prices of one draw (PropId 1 gold, 2 ruby); goods a draw may give (rows other areas may hold too)
 INSERT INTO Dict_Box_Cost VALUES (1, 1, 0, -1, 1, 1000, 1000, ''), (2, 2, 0, -1, 2, 100, 100, ''), (3, 3, 0, -1, 2, 300, 300, '');
-INSERT OR IGNORE INTO Dict_Goods VALUES (2001, 1, 'Iron sword', 99, 100, '', 0, 1, 1, 1, 'item_sword', 0),
-	(3001, 4, 'Ares soul stone', 999, 10, '', 0, 1, 3, 1, 'soul_ares', 0), (3002, 4, 'Lyra soul stone', 999, 10, '', 0, 1, 3, 1, 'soul_lyra', 0);
+INSERT OR IGNORE INTO Dict_Goods VALUES (2001, 1, 'Iron sword', 99, 100, '', 0, 1, 1, 1, 'item_sword', 0, 'A plain iron sword; worn, it adds to a hero''s physical attack.'),
+	(3001, 4, 'Ares soul stone', 999, 10, '', 0, 1, 3, 1, 'soul_ares', 0, 'A soul stone of Ares.'), (3002, 4, 'Lyra soul stone', 999, 10, '', 0, 1, 3, 1, 'soul_lyra', 0, 'A soul stone of Lyra.');
 -- The special battles' first copies (Peach temple, Dwarf cave): one wave each
 INSERT INTO Dict_Copy VALUES
 	(451, 'Temple steps', 45, 6, 10, 40, 'Goblins on the temple steps', 3, 1, 80, 0, 0, 'copy_temple', 0, 0),
@@ -287,19 +288,5 @@ INSERT INTO Dict_Player_Level VALUES (11, 11, 30, 8200, 80, 3000, 18, 30), (12, 
 -- Hero levels 4 to 11 (the experience to reach each), so that a hero up to level 10 has its next level's cost
 INSERT INTO Dict_Level VALUES (4, 4, 220, 15, 600), (5, 5, 350, 20, 800), (6, 6, 500, 25, 1000), (7, 7, 700, 30, 1200),
 	(8, 8, 950, 35, 1400), (9, 9, 1250, 40, 1600), (10, 10, 1600, 45, 1800), (11, 11, 2000, 50, 2000);
--- The goods' descriptions, which the bag's details (Introduce) show
-ALTER TABLE Dict_Goods ADD COLUMN Description TEXT DEFAULT '';
-UPDATE Dict_Goods SET Description = CASE GoodsId
-	WHEN 2001 THEN 'A plain iron sword; worn, it adds to a hero''s physical attack.'
-	WHEN 12001 THEN 'A plain iron sword; worn, it adds to a hero''s physical attack.'
-	WHEN 12002 THEN 'A fragment of an iron sword; enough of them are crafted into the sword.'
-	WHEN 12003 THEN 'A bow that strikes like a storm; worn, it adds to a hero''s physical attack.'
-	WHEN 12004 THEN 'A fragment of a storm bow; enough of them are crafted into the bow.'
-	WHEN 12005 THEN 'A fragment of a healing scroll; enough of them are crafted into the scroll.'
-	WHEN 12006 THEN 'An old coin, good only for the gold it sells for.'
-	WHEN 3001 THEN 'A soul stone of Ares.'
-	WHEN 3002 THEN 'A soul stone of Lyra.'
-	ELSE '' END;
 -- The goods each slot of a hero of a quality takes (the equipment page's slots): Ares at quality 2
-CREATE TABLE Dict_Hero_Quality_Equip (HQGId INTEGER PRIMARY KEY, HeroId INTEGER, HQId INTEGER, EquipLocation INTEGER, GoodsId INTEGER);
 INSERT INTO Dict_Hero_Quality_Equip VALUES (1, 1, 2, 0, 12001), (2, 1, 2, 2, 12003);
