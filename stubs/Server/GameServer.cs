@@ -1,9 +1,12 @@
 // Stand-in of the game server. It listens on 127.0.0.1, decodes each request with the game's own wire
 // format (NetWork.Layer.PacketBundle) and answers the op with the op's reply class, filled from
 // data/<op>.json where that file exists, else an empty reply; a reply member serverTime gets the
-// server's clock (milliseconds since 1970, UTC). An op that the wire table lacks, or a
+// server's clock (milliseconds since 1970, UTC). A chat line sent (op 10234) is the reply's last line, whose sender
+// data/10234.json gives: it carries what the request sent, at the server clock, and a shared fight's data as the
+// file's lines that share the same fight hold it. An op that the wire table lacks, or a
 // body that does not decode, gets an ErrorMessage (op 10001). It keeps nothing between requests.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Reflection;
@@ -82,8 +85,12 @@ namespace Server
                 {
                     throw new InvalidDataException("unknown op " + op);
                 }
-                PacketBundle.FromMsg(request, requestType, out op);
+                object sent = PacketBundle.FromMsg(request, requestType, out op);
                 body = Fill(op, PacketBundle.ReplyType(op));
+                if (sent is CSChatSend)
+                {
+                    Own(((SCChatGet)body).chatList, ((CSChatSend)sent).baseInfo);
+                }
             }
             catch (Exception e)
             {
@@ -93,6 +100,18 @@ namespace Server
             byte[] data;
             PacketBundle.ToMsg(op, body, out data);
             return data;
+        }
+
+        /// <summary>The player's own line, the last of lines: what was sent, at the server clock; a shared fight's data from the line that shares the same one.</summary>
+        private static void Own(List<ChatListItem> lines, ChatBaseInfo sent)
+        {
+            ChatListItem own = lines[lines.Count - 1];
+            own.baseInfo = sent;
+            own.sendTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+            if (sent.contentType == (int)Chat.ChatContentType.CHAT_PVP)
+            {
+                own.arenaInfo = lines.Find(line => line.arenaInfo != null && line.baseInfo.parId == sent.parId)?.arenaInfo;
+            }
         }
 
         /// <summary>The reply of op: from data/op.json where it exists, else empty, with the server clock; null when the reply has no body.</summary>

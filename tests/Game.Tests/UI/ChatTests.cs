@@ -33,12 +33,30 @@ namespace Game.Tests.UI
                 chat.Find("Box/Send").SendMessage("OnClick");
                 Assert.Equal("The message is empty", GameObject.Find("Camera/MessageBox/Message").GetComponent<UILabel>().text);
 
-                chat.Find("Box/World/Input").GetComponent<UIInput>().value = "Hello from the town";
+                chat.Find("Box/World/Input").GetComponent<UIInput>().value = "Good evening, guild";
                 chat.Find("Box/Send").SendMessage("OnClick");
                 Assert.True(StandIn.Frames(() => list.childCount == 3));
-                Assert.Equal("Hello from the town", server.Last<CSChatSend>().baseInfo.chatContent);
-                Assert.Equal("Hello from the town", list.GetChild(2).Find("Content").GetComponent<UILabel>().text);
+                Assert.Equal("Good evening, guild", server.Last<CSChatSend>().baseInfo.chatContent);
+                Assert.Equal("Good evening, guild", list.GetChild(2).Find("Content").GetComponent<UILabel>().text);
                 Assert.Equal(string.Empty, chat.Find("Box/World/Input").GetComponent<UIInput>().value);
+
+                // Ten seconds on (the send's cool-down), a second line is a line of its own: its send time is the server's.
+                StaticChatCtrl.chatTimeStamp = System.DateTime.Now.AddSeconds(-10);
+                chat.Find("Box/World/Input").GetComponent<UIInput>().value = "And good night";
+                chat.Find("Box/Send").SendMessage("OnClick");
+                Assert.True(StandIn.Frames(() => list.childCount == 4));
+                Assert.Equal("And good night", list.GetChild(3).Find("Content").GetComponent<UILabel>().text);
+
+                // A record's fight shared (the records' share box): the player's line, a shared fight that opens its view.
+                Com.Game.Module.Widget.BoxManager.CreateChatSharePVP(ChatType.CHAT_WORLD, "[Zone 2]Rival One", 1);
+                GameObject.Find("Camera/ChatSharePVP/Share").SendMessage("OnClick");
+                Assert.True(StandIn.Frames(() => StaticChatCtrl.worldChatList.Count == 5));
+                chat.Find("Box/Lower").SendMessage("OnClick");
+                FrameLoop.Run(50, 0.02f);
+                chat.Find("Icon").SendMessage("OnClick");
+                Assert.True(StandIn.Frames(() => list.childCount == 5));
+                list.GetChild(4).Find("Special/Title").SendMessage("OnClick");
+                Assert.Equal("Rival One", chat.Find("PVPView/Attack/Name").GetComponent<UILabel>().text);
             }
         }
     }

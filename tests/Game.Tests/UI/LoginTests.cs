@@ -103,6 +103,10 @@ namespace Game.Tests.UI
                 Click("ManagerController/ArenaPage/Left/Back");
                 Assert.True(StandIn.Frames(() => GameObject.Find("ManagerController/ArenaPage") == null));
                 Assert.Equal("Town", pages.CurShowPage.name);
+
+                // The world boss opens at level 25 (module 21).
+                Click(town + "TopIcons/WorldBoss");
+                Assert.Equal("Opens at level 25: World boss", GameObject.Find("UI Root/Camera/MessageBox/Message").GetComponent<UILabel>().text);
             }
         }
 
@@ -141,10 +145,12 @@ namespace Game.Tests.UI
         }
 
         [Fact]
-        public void APlayerOfLevelThirtyLogsIn()
+        public void APlayerOfLevelThirtyLogsInAndTheTownShowsTheOpenTournament()
         {
             string begin = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "10008.json")).Replace("\"PLId\": 5,", "\"PLId\": 30,");
-            using (StandIn server = new StandIn(Data("10008", begin)))
+            string state = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "10158.json")).Replace("\"levGiftStr\": \"\"", "\"levGiftStr\": \"5|10\"").Replace("\"wuLin\": 0", "\"wuLin\": 4");
+            StaticData.isOpenWuLin = false;
+            using (StandIn server = new StandIn(Game.Tests.Arena.ArenaTests.Data("10008", begin, "10158", state)))
             {
                 StartGame(server);
                 SignIn("Login");
@@ -152,11 +158,15 @@ namespace Game.Tests.UI
                 Click("UI Root/LoginMain/Main/Begin");
                 global::UI.PageManager pages = GameObject.Find("ManagerController").GetComponent<global::UI.PageManager>();
                 Assert.True(StandIn.Frames(() => pages.CurShowPage != null));
-                TickKit.canTick = false;
 
                 Assert.Equal("Town", pages.CurShowPage.name);
                 Assert.Equal(30, StaticData.LoginUserInfo.localLevel);
                 Assert.Equal(118, StaticData.LoginUserInfo.staminaLimit);
+                // The town asks for the game's state (op 10158, on TickKit's line): the tournament is open.
+                Assert.True(StandIn.Frames(() => StaticData.isOpenWuLin));
+                TickKit.canTick = false;
+                FrameLoop.Step(0.02f);
+                Assert.True(GameObject.Find("ManagerController/Town/Buildings/wulindahui/Opened").activeSelf);
             }
         }
 
