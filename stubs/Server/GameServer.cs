@@ -1,10 +1,11 @@
 // Stand-in of the game server. It listens on 127.0.0.1, decodes each request with the game's own wire
 // format (NetWork.Layer.PacketBundle) and answers the op with the op's reply class, filled from
 // data/<op>.json where that file exists, else an empty reply; a reply member serverTime gets the
-// server's clock (milliseconds since 1970, UTC). A chat line sent (op 10234) is the reply's last line, whose sender
-// data/10234.json gives: it carries what the request sent, at the server clock, and a shared fight's data as the
-// file's lines that share the same fight hold it. An op that the wire table lacks, or a
-// body that does not decode, gets an ErrorMessage (op 10001). It keeps nothing between requests.
+// server's clock (milliseconds since 1970, UTC). A chat line sent (op 10234) is the reply's last
+// line, whose sender data/10234.json gives: it carries what the request sent, at the server clock,
+// and a shared fight's data as the file's line that shares the same fight holds it. An op that the
+// wire table lacks, or a body that does not decode, gets an ErrorMessage (op 10001). It keeps
+// nothing between requests.
 using System;
 using System.Collections.Generic;
 using System.IO;
