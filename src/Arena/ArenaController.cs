@@ -831,7 +831,7 @@ namespace Arena
             // Empty or null lists become new empty lists, so later code can iterate without null
             // checks.
             SetArenaBattleList(out ArenaData._kMyBattle, getWuLinInfo.myBattle);
-            Debug.Log("Battle count: " + getWuLinInfo.myBattle.Count + " " + ArenaData._kMyBattle.Count);
+            Debug.Log("Battle count: " + (getWuLinInfo.myBattle == null ? 0 : getWuLinInfo.myBattle.Count) + " " + ArenaData._kMyBattle.Count);
             SetArenaBattleList(out ArenaData._kBattle32, getWuLinInfo.battle32);
             SetArenaBattleList(out ArenaData._kBattle16, getWuLinInfo.battle16);
             SetArenaBattleList(out ArenaData._kBattle8, getWuLinInfo.battle8);
