@@ -17,6 +17,8 @@ namespace Battle {
     /// </summary>
     public TargetClickHandler Handler;
 
+    private TipClickKit clickKit;
+
     public void ShowGuardTip(string content,Transform trans,TargetClickHandler hander) {
 
       // Clears first so any previous target loses its TipClickKit and its old handler.
@@ -28,9 +30,9 @@ namespace Battle {
 
       target.position = trans.position;
 
-      // TipClickKit is attached to the target itself. Clear destroys it via `target`, which is
-      // moved to the target's position but is a different object.
+      // TipClickKit is attached to the target itself. Clear destroys it through the reference kept here.
       TipClickKit kit = trans.gameObject.AddComponent<TipClickKit>();
+      clickKit = kit;
       kit.tipTrigger = gameObject;
       kit.tipShow = "OnTargetClick";
       this.Handler = hander;
@@ -54,8 +56,9 @@ namespace Battle {
     public void Clear() {
       Content.text = string.Empty;
       Handler = null;
-      if(target!=null)
-        Destroy(target.gameObject.GetComponent<TipClickKit>());
+      if(clickKit!=null)
+        Destroy(clickKit);
+      clickKit = null;
     }
   }
 }
