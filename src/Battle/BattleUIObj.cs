@@ -240,7 +240,7 @@ namespace Battle
             // Waits one frame before showing the widgets.
             yield return null;
 
-            GameObject[] showArray = normalAll;
+            GameObject[] showArray = (BattleManager.GetInstance().Type == CopyType.WORLD_BOSS) ? bossAll : normalAll;
 
             foreach (GameObject item in showArray)
             {
