@@ -11,6 +11,7 @@ namespace Battle{
         TimeoverCallback callback;
         float timer;
         bool perMerged=false;
+        bool pausing=false;
 
         int m;
         int s;
@@ -28,18 +29,22 @@ namespace Battle{
         }
         public void Pause()
         {
+            pausing=true;
             this.enabled=false;
+            pausing=false;
         }
         public void Continue()
         {
             this.enabled=true;
         }
         /// <summary>
-        /// Unity calls this when Pause sets enabled to false, so pausing also resets the limit,
+        /// Unity calls this when enabled is set to false; except during Pause, this resets the limit,
         /// timer and callback to the 90-second defaults.
         /// </summary>
         public void OnDisable()
         {
+            if(pausing)
+                return;
             showTime.color=Color.white;
             showTime.GetComponent<TweenScale>().enabled=false;
             showTime.transform.localScale=Vector3.one;
@@ -55,14 +60,14 @@ namespace Battle{
                 return;
             timer-=delta;
             ProcessTimer();
-            // The callback runs before Pause, because Pause clears callback through OnDisable.
+            // The callback runs before disabling, because disabling clears callback through OnDisable.
             if(timer<=0)
             {
                 if(callback!=null)
                 {
                     callback();
                 }
-                Pause();
+                this.enabled=false;
             }
             // In the last 20 seconds the text turns red and pulses. perMerged makes this happen
             // only once per reset.
