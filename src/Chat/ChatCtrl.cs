@@ -99,19 +99,17 @@ namespace Chat {
 			
 			// 只创建比最后一条更新的消息
 			long lastTime = 0;
-			long lastPid = 0;
 			if(items.Count > 0) {
 				MsgItem lastItem = items[items.Count - 1].GetComponent<MsgItem>();
 				if(lastItem != null) {
 					lastTime = lastItem.chat_item.sendTime;
-					lastPid = lastItem.chat_item.sendPid;
 				}
 			}
 			
 			foreach(ChatListItem item in data) {
-				// Ties are told apart only by sender, so a second message from another sender with
-				// the same time is still created.
-				bool bCreated = item.sendTime < lastTime || (item.sendTime == lastTime && item.sendPid == lastPid);
+				// Ties are told apart by sender against the items already built, so a message from
+				// another sender with the same time is created once.
+				bool bCreated = item.sendTime < lastTime || (item.sendTime == lastTime && HasItem(items, item));
 				if(bCreated) {
 					continue;
 				}
@@ -168,6 +166,16 @@ namespace Chat {
 			if(items != null) {
 				SetItemsActive(items, false);
 			}
+		}
+		
+		private bool HasItem(List<GameObject> items, ChatListItem item) {
+			foreach(GameObject obj in items) {
+				MsgItem msg = obj.GetComponent<MsgItem>();
+				if(msg != null && msg.chat_item.sendTime == item.sendTime && msg.chat_item.sendPid == item.sendPid) {
+					return true;
+				}
+			}
+			return false;
 		}
 		
 		private void SetItemsActive(List<GameObject> items, bool bActive) {
