@@ -295,15 +295,20 @@ namespace Lottery
 					BoxManager.CreatePopupTextBox(LanguageTools.GetText(2408));
 					return;
 				}
+				if (!StaticData.LoginUserInfo.AssetsEnough(VipBoxData.PriceType, (int)(ActivityDataCtr.uiIds*VipBoxData.Count)))
+				{
+					BoxManager.CreatePopupTextBox(LanguageTools.GetText(2405));
+					return;
+				}
             }
 			if (ResTimes == 1)
 			{
-				// A single draw the player cannot pay for is refused only while the free cooldown
-				// is still running; the VIP box has no such exemption here.
+				// A coin or gold single draw the player cannot pay for is refused unless a free
+				// draw is available; the VIP box is checked above.
 				if (!StaticData.LoginUserInfo.AssetsEnough(GetBoxByType().PriceType, GetBoxByType().Count))
 				{
 				  //铜钱免费抽取
-					if (ResBtid == MoneyBoxData.Btid && !MoneyBoxData.CDTimeOver())
+					if (ResBtid == MoneyBoxData.Btid && !(MoneyBoxData.CDTimeOver() && MoneyBoxData.AmountLimit > 0))
 					{
 						BoxManager.CreatePopupTextBox(LanguageTools.GetText(2405));
 						return;

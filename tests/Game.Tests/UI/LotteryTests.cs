@@ -179,6 +179,14 @@ namespace Game.Tests.UI
                 Assert.Contains("Not enough to pay for this draw", Boxes());
                 Assert.Null(page.transform.Find("ResultPanel"));
                 Assert.Equal(10, StaticData.Goods[3001].count);
+
+                // the soul box's draw is refused too when the player cannot pay for it
+                StaticData.LoginUserInfo.vipLevel = 2;
+                int refusals = Boxes().Split("Not enough to pay for this draw").Length;
+                Click(page, "Vip/Group/Draw");
+                Assert.Equal(refusals + 1, Boxes().Split("Not enough to pay for this draw").Length);
+                FrameLoop.Run(10, 0.02f);
+                Assert.Null(page.transform.Find("ResultPanel"));
             }
         }
 
