@@ -185,8 +185,8 @@ public class RedPointDisplay
 
 
             //新的到场礼包
-            if (_gameState.levGiftStr == string.Empty)
-                return;
+            if (_gameState.levGiftStr != string.Empty)
+            {
             int _flag = _gameState.levGiftflag;//当前已领取的位运算值
             string[] _giftArr = _gameState.levGiftStr.Split('|');//排序好的等级数据
             int _index = 0;
@@ -215,6 +215,7 @@ public class RedPointDisplay
 
                 _index++;
                 _postion *= 2;//为下次比较做准备
+            }
             }
             string[] _worldInfos = _gameState.worldBossState.Split('|');
             // "0" means closed, "1" means open and fightable, and "2" means open but not

@@ -148,7 +148,7 @@ namespace Game.Tests.UI
         public void APlayerOfLevelThirtyLogsInAndTheTownShowsTheOpenTournament()
         {
             string begin = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "10008.json")).Replace("\"PLId\": 5,", "\"PLId\": 30,");
-            string state = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "10158.json")).Replace("\"levGiftStr\": \"\"", "\"levGiftStr\": \"5|10\"").Replace("\"wuLin\": 0", "\"wuLin\": 4");
+            string state = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "10158.json")).Replace("\"wuLin\": 0", "\"wuLin\": 4");
             StaticData.isOpenWuLin = false;
             using (StandIn server = new StandIn(Game.Tests.Arena.ArenaTests.Data("10008", begin, "10158", state)))
             {
