@@ -58,7 +58,9 @@ public class TextureLoader
 	public IEnumerator _ResourcesLoad(string path, UITexture toShow){
 		string url = ART_PATH + "/" + path + ".jpg";
 		yield return null;
+		Texture old = toShow.mainTexture;
 		toShow.mainTexture = ResourcesLoad(url);
+		if (old != null && old != toShow.mainTexture) Object.Destroy(old);
 	}
 
     public Texture2D ResourcesLoad(string path)
