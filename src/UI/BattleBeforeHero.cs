@@ -69,8 +69,13 @@ namespace UI
             // stars still leaves the template star visible at 9.
             star.transform.localPosition = Vector3.zero - new Vector3((18 * (num - 1) / 2.0f), 0);
 
-            // The template counts as the first star, so only num - 1 copies are made; a second
-            // call adds more copies without removing the old ones.
+            // The template counts as the first star, so only num - 1 copies are made; copies left
+            // from an earlier call are removed first.
+            foreach (Transform child in startGroup.transform)
+            {
+                if (child.gameObject != star)
+                    GameObject.Destroy(child.gameObject);
+            }
             for (int i = 1; i < num; i++)
             {
                 UnityEngine.GameObject obj = GameObject.Instantiate(star) as UnityEngine.GameObject;
