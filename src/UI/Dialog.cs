@@ -63,6 +63,9 @@ namespace UI
 			mRotate.to = new Vector3(0f, 0f, 0f);
 			mRotate.amountPercent = mAmountPercent;
 			mRotate.duration = mDuration;
+			mFadeAlpha.PlayForward();
+			mSetScale.PlayForward();
+			mPos.PlayForward();
 			mRotate.PlayForward();
 			mSetScale.SetOnFinished(OnOpened);
 		}
