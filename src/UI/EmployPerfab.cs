@@ -311,7 +311,7 @@ namespace UI
 			foreach (GameObject obj in m_EmployHeroControl.m_SelectHero.m_CanAddListSelectedGameObj)
 			{
 				SelectHeroItem item = obj.GetComponent<SelectHeroItem>();
-				if (item.m_Hero.live)
+				if (!item.m_Hero.live)
 				{
 					BoxManager.CreatePopupTextBox(LanguageTools.GetText(4627));
 					return false;
