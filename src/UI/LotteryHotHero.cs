@@ -23,6 +23,7 @@ namespace UI
         /// </summary>
         public void InitHero(SimpleHeroInfo sHeroInfo)
         {
+            this.sHeroInfo = sHeroInfo;
             int lvType = 0;
             if (UIHero.GetHeroById(sHeroInfo.heroId) != null)
             {
