@@ -104,6 +104,8 @@ namespace UI
 
         private void Init()
         {
+            mailbox_grid.gameObject.SetActive( true );
+
             // Init Slider
             mailbox_slider.value = 0;
 
