@@ -249,13 +249,14 @@ namespace UI
 					
 					if(bhas)
 					{
-						// Each slot owns two label entries, i*2 and i*2+1, so a hero with more
-						// than two relations writes into the next slot's labels.
-						mSelectHeroPage.mRankName[i*2 + j].text = 
-							RichTextColorData.GetColoredRichText(RelationData.mID_Relation[heroid][j].relationName, RichTextColorData.BrightPurple);
+						// Each slot owns two label entries, i*2 and i*2+1, so only a hero's
+						// first two relations get a label.
+						if(j < 2)
+							mSelectHeroPage.mRankName[i*2 + j].text = 
+								RichTextColorData.GetColoredRichText(RelationData.mID_Relation[heroid][j].relationName, RichTextColorData.BrightPurple);
 						yua_number++;
 					}
-					else
+					else if(j < 2)
 					{
 						mSelectHeroPage.mRankName[i*2 + j].text = 
 							RichTextColorData.GetColoredRichText(RelationData.mID_Relation[heroid][j].relationName, RichTextColorData.ColorClose);
