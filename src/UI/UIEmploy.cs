@@ -700,16 +700,16 @@ namespace UI
         }
 
         /// <summary>
-        /// The same values are written to both the attack hero and its employ, and no scaling is
-        /// done here. Callers must pass values on the scale each holder expects.
+        /// The values are on the employ's 0 to 100 scale. The employ keeps them as they are, and
+        /// the attack hero gets them as fractions, as in FillMineraAttackEmployHeroInst.
         /// </summary>
         public static void SetMineraAttackEmployHpAndAnger(int hpValue, int angerValue)
         {
             MineralAttackHero mineraAttackEmployInst = GetMineraAttackEmployInst();
             if (mineraAttackEmployInst != null)
             {
-                mineraAttackEmployInst.Hp = hpValue;
-                mineraAttackEmployInst.Anger = angerValue;
+                mineraAttackEmployInst.Hp = hpValue / 100f;
+                mineraAttackEmployInst.Anger = angerValue / 100f;
             }
             UIEmploy employ = mineraAttackEmployInst != null ? mineraAttackEmployInst.Employ : null;
             if (employ != null)
