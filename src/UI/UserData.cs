@@ -359,8 +359,11 @@ public class UserData
 			cost = StaticData.LoginUserInfo.buyCostList[StaticData.LoginUserInfo.buyCostList.Length - 1];
 		}
 		cost = (int)(cost * rate);
-		// The result of AddRuby is ignored, so a failed payment still grants 10 points.
-		AddRuby(-cost);
+		// When AddRuby fails, nothing is bought and no points are granted.
+		if (!AddRuby(-cost))
+		{
+			return;
+		}
 		localSkillEachBuyNum++;
 		remainSkillCount += 10;
 	}
@@ -484,7 +487,7 @@ public class UserData
 			{
 				Debug.LogError("Exp Add Wrong. Mine Level:" + localLevel + " Exp:" + localExp);
 				localExp = StaticData.serverExp;
-				localLevel = StaticData.serverLevel;
+				RefreshLevelData(StaticData.serverLevel);
 			}
 			StaticData.serverExp = -1;
 			StaticData.serverLevel = -1;
