@@ -143,13 +143,14 @@ namespace pumpkin.swf
 		private IEnumerator OnStreamSim()
 		{
 			int loadedTextureCount = 0;
-			// One run loads at most streamingBandwidth textures (8 by default). It ends sooner
-			// when the queue empties.
+			// One run loads at most streamingBandwidth textures (8 by default). While the queue
+			// is empty it waits a frame and checks again.
 			while(loadedTextureCount < streamingBandwidth)
 			{
 				if(streamlist.Count == 0)
 				{
-					yield break;
+					yield return null;
+					continue;
 				}
 
 				StreamTextureLoadInfo info = streamlist[0];
@@ -172,15 +173,15 @@ namespace pumpkin.swf
 				if(loader.texture == null)
 				{
 					Debug.LogError("StreamResourceLoader Texture load failed: " + file);
-					// A missing texture or material ends the coroutine, and the remaining entries
-					// stay queued.
-					break;
+					// A missing texture or material skips the entry, and the remaining entries
+					// are still loaded.
+					continue;
 				}
 
 				if(info.material == null)
 				{
 					Debug.LogError("StreamResourceLoader Internal error, material is invalid for associated url : " + file + ", got " + info.material);
-					break;
+					continue;
 				}
 
 				info.material.mainTexture = (Texture)((Texture2D)loader.texture);
@@ -199,6 +200,8 @@ namespace pumpkin.swf
 				}
 			}
 
+			// A new run handles the entries still queued and those queued later.
+			UniSWFRuntimeManagerBehaviour.instance.StartCoroutine(OnStreamSim());
 			yield break;
 		}
 
@@ -241,6 +244,10 @@ namespace pumpkin.swf
 			if(UnityEngine.Application.isEditor)
 			{
 				streamingAssetsPath = "file://" + UnityEngine.Application.dataPath + "/StreamingAssets";
+			}
+			else if(UnityEngine.Application.platform == RuntimePlatform.WindowsPlayer || UnityEngine.Application.platform == RuntimePlatform.OSXPlayer || UnityEngine.Application.platform == RuntimePlatform.LinuxPlayer)
+			{
+				streamingAssetsPath = "file://" + UnityEngine.Application.streamingAssetsPath;
 			}
 			else
 			{
