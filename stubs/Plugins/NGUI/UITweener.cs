@@ -83,15 +83,15 @@ public abstract class UITweener : MonoBehaviour
         float val = Mathf.Clamp01(factor);
         if (method == Method.EaseIn)
         {
-            val = 1f - (float)System.Math.Sin(0.5f * Mathf.PI * (1f - val));
+            val = 1f - Mathf.Sin(0.5f * Mathf.PI * (1f - val));
         }
         else if (method == Method.EaseOut)
         {
-            val = (float)System.Math.Sin(0.5f * Mathf.PI * val);
+            val = Mathf.Sin(0.5f * Mathf.PI * val);
         }
         else if (method == Method.EaseInOut)
         {
-            val = val - (float)System.Math.Sin(2f * Mathf.PI * val) / (2f * Mathf.PI);
+            val = val - Mathf.Sin(2f * Mathf.PI * val) / (2f * Mathf.PI);
         }
         if (curve != null && curve.length > 0)
         {

@@ -201,10 +201,9 @@ namespace Game.Tests.UI
             using (StandIn server = new StandIn())
             {
                 Start(server);
-                FirsetRechargePage page = null;
                 pages.OpenPage("FirstChargePage", string.Empty);
                 Assert.True(StandIn.Frames(() => pages.CurShowPage.transform.Find("Presents").childCount == 3));
-                page = pages.CurShowPage.GetComponent<FirsetRechargePage>();
+                FirsetRechargePage page = pages.CurShowPage.GetComponent<FirsetRechargePage>();
                 Transform first = null;
                 foreach (Transform row in page.m_presentContent.transform)
                 {

@@ -13,7 +13,7 @@ namespace Game.Tests.UI
         {
             long now = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
             ServerTimerTool.CorrectTime(now);
-            Countdown stamina = new Countdown(360f, now - 725000L, 12, 10);
+            Countdown stamina = new Countdown(UserData.powerTotalSec, now - 725000L, 12, 10);
 
             int added;
             float left = stamina.RefheshSurplusTime(out added);
@@ -26,7 +26,7 @@ namespace Game.Tests.UI
             Assert.Equal(12, stamina.currentValue);
             left = stamina.RefheshSurplusTime(out added);
             Assert.Equal(0, added);
-            Assert.InRange(left, 355f, 360f);
+            Assert.InRange(left, UserData.powerTotalSec - 5f, UserData.powerTotalSec);
         }
 
         [Fact]
