@@ -47,7 +47,7 @@ namespace Arena
 		}
 		
 		/// <summary>
-		/// Maps the server-reported phase in enx to a client state. Several server phases collapse
+		/// Maps the server-reported phase in controller.m_eServerState to a client state. Several server phases collapse
 		/// onto one state, so a new ArenaState value must be added here or the machine stays put.
 		/// </summary>
 		public override StateID CheckTransitions()
@@ -63,7 +63,7 @@ namespace Arena
 				case ArenaState.Arena_State_Audition_Begin:
 					return StateID.LOGIC_ARENA_AUDITION;
 				// Audition end and guess begin share the guess state, which tells them apart
-				// itself by checking enx.
+				// itself by checking controller.m_eServerState.
 				case ArenaState.Arena_State_Audition_End:
 				case ArenaState.Arena_State_Guess_Begin:
 					return StateID.LOGIC_ARENA_GUESS;
@@ -122,7 +122,7 @@ namespace Arena
 		
 		protected virtual void ResetRight()
 		{
-			// Subclasses that want eot visible must set it after calling this base method, since
+			// Subclasses that want m_kView.LetterIcon_Question visible must set it after calling this base method, since
 			// it always hides it.
 			controller.m_kView.LetterIcon_Question.isEnabled = false;
 			controller.m_kView.LetterIcon_NormalBattle.text = "[f28409]" + LanguageTools.GetText(2054) + ":[51f4fb]" + StaticData.LoginUserInfo.name;

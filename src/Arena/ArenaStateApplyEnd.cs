@@ -24,7 +24,7 @@ namespace Arena
 		public ArenaStateApplyEnd(StateID id, FSMControl control) 
 			: base(id, control)
 		{
-			// The button is cached once at construction, so later reassignment of eos on the panel
+			// The button is cached once at construction, so later reassignment of LetterIcon_Task on the panel
 			// is not picked up here.
 			viewButton = controller.m_kView.LetterIcon_Task;
 		}
@@ -67,7 +67,7 @@ namespace Arena
 			controller.m_kView.m_ViewMain.ShowIdleGroup();
 			controller.m_kView.m_TextWinLose.text = LanguageTools.GetText(2171);
 			
-			// The view button is shown only for players with eny set whose enz is not 32.
+			// The view button is shown only for players with m_bRegistration set whose m_nCurRank is not 32.
 			if (controller.m_bRegistration)
 			{
 				if (controller.m_nCurRank == 32)
@@ -92,7 +92,7 @@ namespace Arena
 			checkTimer += delta;
 			if (checkTimer > 1)
 			{
-				// Once battle data in ࡖ arrives the hidden button is shown; it is never hidden
+				// Once battle data in ArenaData._kMyBattle arrives the hidden button is shown; it is never hidden
 				// again here.
 				if (viewButton.isEnabled == false ) 
 				{
@@ -113,7 +113,7 @@ namespace Arena
 		}
 		
 		/// <summary>
-		/// Toggles between the sign-up panel ࡪ and the audition view depending on which one is
+		/// Toggles between the sign-up panel m_kView.m_kBattleJoin and the audition view depending on which one is
 		/// currently active.
 		/// </summary>
 		public override void ChangeUI()
@@ -153,7 +153,7 @@ namespace Arena
 			{
 				if (controller.m_nCurRank == 0)
 				{
-					// Group info is requested only when more than 1 minute remains before eod in
+					// Group info is requested only when more than 1 minute remains before m_kEndTime in
 					// server time.
 					TimeSpan offset = this.controller.m_kServerNowTime - this.controller.m_kNowUpdateTime;
 					DateTime serverNow = DateTime.Now.Add(offset);

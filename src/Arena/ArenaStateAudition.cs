@@ -52,8 +52,8 @@ namespace Arena
 		
 		protected override void ResetRight()
 		{
-			// enz of 32 takes priority, so such a player sees the idle group and no view button
-			// even with eny set.
+			// m_nCurRank of 32 takes priority, so such a player sees the idle group and no view button
+			// even with m_bRegistration set.
 			if (controller.m_nCurRank == 32)
 			{
 				controller.m_kView.m_ViewMain.ShowIdleGroup();
@@ -92,7 +92,7 @@ namespace Arena
 		public override void Update(float delta)
 		{
 			battleTimer += delta;
-			// Once eod has passed no round data is requested; only a phase check is made.
+			// Once m_kEndTime has passed no round data is requested; only a phase check is made.
 			if (battleTimer > 60)
 			{
 				TimeSpan offset = this.controller.m_kServerNowTime - this.controller.m_kNowUpdateTime;
@@ -156,7 +156,7 @@ namespace Arena
 		
 		private void AskBattleDataDone(Packet packet, bool result)
 		{
-			// The reply is dropped if panel ࡪ was closed meanwhile, so the list is not updated
+			// The reply is dropped if panel m_kView.m_kBattleJoin was closed meanwhile, so the list is not updated
 			// while it is hidden.
 			if (result && controller.m_kView.m_kBattleJoin.gameObject.activeSelf)
 			{

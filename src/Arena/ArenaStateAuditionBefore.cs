@@ -121,8 +121,8 @@ namespace Arena
 			{
 				if (controller.m_nCurRank == 0)
 				{
-					// Info is requested again only while the battle list ࡖ is empty; this assumes
-					// ࡖ is not null.
+					// Info is requested again only while the battle list ArenaData._kMyBattle is empty; this assumes
+					// ArenaData._kMyBattle is not null.
 					if (ArenaData._kMyBattle.Count <= 0)
 					{
 						CSGetWuLinInfo ask = new CSGetWuLinInfo();
@@ -138,7 +138,7 @@ namespace Arena
 			{
 				SCGetWuLinInfo sc = (SCGetWuLinInfo)packet.PBody;
 				// SetAllData refreshes the controller before the view is chosen from its updated
-				// eny and enz.
+				// m_bRegistration and m_nCurRank.
 				controller.SetAllData(sc);
 
 				if (controller.m_nCurRank == 32)

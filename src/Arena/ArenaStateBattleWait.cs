@@ -28,7 +28,7 @@ namespace Arena
 		{
 			if (controller.m_bRegistration)
 			{
-				// A player with eny set and enz of 8 or lower gets a battle view with a countdown;
+				// A player with m_bRegistration set and m_nCurRank of 8 or lower gets a battle view with a countdown;
 				// anyone else sees the lose view.
 				if (controller.m_nCurRank <= 8)
 				{
@@ -53,7 +53,7 @@ namespace Arena
 		}
 		
 		/// <summary>
-		/// Returns the first battle in ࠤ where the local player cok is attacker or defender, or
+		/// Returns the first battle in ArenaData._kBattle8 where the local player (StaticData.LoginUserInfo.playerId) is attacker or defender, or
 		/// null if none.
 		/// </summary>
 		public WuLinBattleInfo GetMyInfo()
@@ -74,7 +74,7 @@ namespace Arena
 		{
 			controller.m_kView.m_ViewMain.ShowIdleGroup();
 
-			// Called before the label and buttons are set, because the base hides eot.
+			// Called before the label and buttons are set, because the base hides LetterIcon_Question.
 			base.ResetRight();
 			controller.m_kView.m_TextWinLose.text = LanguageTools.GetText(2171);
 			controller.m_kView.LetterIcon_Task.isEnabled = true;
@@ -103,7 +103,7 @@ namespace Arena
 				{
 					if (countdownLabel != null)
 					{
-						// At or past eod the label shows zero, and the next phase is requested on
+						// At or past m_kEndTime the label shows zero, and the next phase is requested on
 						// every tick until the state changes.
 						countdownLabel.text = string.Format(LanguageTools.GetText(2136), 0, 0, 0);
 					}

@@ -44,7 +44,7 @@ namespace Arena
 		public override StateID CheckTransitions()
 		{
 			// Blocks the base phase mapping until the first info reply has filled the controller,
-			// because enx is not yet meaningful before that.
+			// because controller.m_eServerState is not yet meaningful before that.
 			if (this.dataReady)
 			{
 				return base.CheckTransitions();

@@ -18,7 +18,7 @@ namespace Arena
 		public ArenaStateGuess(StateID id, FSMControl control)
 			: base(id, control)
 		{
-			// Bound at construction to the eoy panel's label; that panel is closed on exit.
+			// Bound at construction to the m_kArenaGuessMain panel's label; that panel is closed on exit.
 			countdownLabel = controller.m_kView.m_kArenaGuessMain.Lab_time;
 		}
 		
@@ -40,7 +40,7 @@ namespace Arena
 			if (tickTimer > 0.25f)
 			{
 				// Only in guess begin does a countdown run; in audition end the state just waits
-				// for eod to pass.
+				// for m_kEndTime to pass.
 				if (controller.m_eServerState == ArenaState.Arena_State_Guess_Begin)
 				{
 					System.TimeSpan offset = this.controller.m_kServerNowTime - this.controller.m_kNowUpdateTime;
@@ -66,7 +66,7 @@ namespace Arena
 					}
 				}
 				
-				// eot is visible only while guessing is open.
+				// LetterIcon_Question is visible only while guessing is open.
 				if (controller.m_eServerState == ArenaState.Arena_State_Guess_Begin)
 				{
 					controller.m_kView.LetterIcon_Question.isEnabled = true;
@@ -107,7 +107,7 @@ namespace Arena
 			
 			controller.m_kView.LetterIcon_Task.isEnabled = true;
 			base.ResetRight();
-			// Set after base.ResetRight, which hides eot.
+			// Set after base.ResetRight, which hides LetterIcon_Question.
 			controller.m_kView.LetterIcon_Question.isEnabled = true;
 		}
 		
@@ -117,8 +117,8 @@ namespace Arena
 			{
 				if (controller.m_bRegistration)
 				{
-					// Players whose flag ࡰ is set, or whose enz is 32, see their own match from
-					// the guess list ࡢ; currentBattleInfo may be null if no entry matches.
+					// Players whose m_bInCurArenaType is set, or whose m_nCurRank is 32, see their own match from
+					// the round-of-32 battle list ArenaData._kBattle32; currentBattleInfo may be null if no entry matches.
 					if (controller.m_bInCurArenaType || controller.m_nCurRank == 32)
 					{
 						WuLinBattleInfo currentBattleInfo = null;
@@ -159,7 +159,7 @@ namespace Arena
 		#endregion
 		
 		/// <summary>
-		/// Closes the eoy panel if it is open, so it does not stay on screen in the next phase.
+		/// Closes the m_kArenaGuessMain panel if it is open, so it does not stay on screen in the next phase.
 		/// </summary>
 		public override void Exit()
 		{

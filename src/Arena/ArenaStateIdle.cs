@@ -31,7 +31,7 @@ namespace Arena
 		protected override void ResetRight()
 		{
 			controller.m_kView.m_ViewMain.ShowIdleGroup();
-			// eos and eot are set after the base call so that eot, which the base hides, ends up
+			// LetterIcon_Task and LetterIcon_Question are set after the base call so that LetterIcon_Question, which the base hides, ends up
 			// visible.
 			base.ResetRight();
 			controller.m_kView.m_TextWinLose.text = LanguageTools.GetText(2171);
