@@ -94,7 +94,7 @@ namespace Arena
         private void CreateAllItems()
         {
             // Sorting by littleGroup reorders the shared list in place, so other readers of
-            // sBattleInfos see the sorted order too.
+            // ArenaData._kMyBattle see the sorted order too.
             ArenaData._kMyBattle.Sort(CompItemData);
             int index = 0;
             foreach (WuLinBattleInfo item in ArenaData._kMyBattle)

@@ -106,7 +106,7 @@ namespace Battle
             }
 
             // Registered on the target before the end event exists, so UnLoadBuffer can find it in
-            // bufferList.
+            // buffList.
             target.LoadBuffer(this);
 
             // The effect ends itself after totalTime unless the event is paused or deleted first.

@@ -33,7 +33,7 @@ namespace Battle
 
             foreach (DictHeroSkillTriger extra in skillExtraTrigers)
             {
-                // Every trigger row must name a loaded skill; an unknown CMId throws.
+                // Every trigger row must name a loaded skill; an unknown HSId throws.
                 BattleDataCache.skillData[extra.HSId].SetExtraTrigger(extra);
             }
 
@@ -68,7 +68,7 @@ namespace Battle
                 }
 
                 // The cast is stored before it is attached to its skill, so an unknown
-                // MInitiativeSkillId throws with the cast already in onceCasts.
+                // HSId throws with the cast already in onceCasts.
                 BattleDataCache.onceCasts[once.HSRId] = cast;
 
                 //Skill add This OnceCast

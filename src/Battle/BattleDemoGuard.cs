@@ -131,7 +131,7 @@ namespace Battle {
 
       List<DictCopyLevelStory> list = new List<DictCopyLevelStory>();
 
-      // Only the first prompt whose CharacterID matches the seat is shown. If nothing matches, the
+      // Only the first prompt whose HeroId matches the seat is shown. If nothing matches, the
       // battle is not paused and no tip appears.
       for (int i = _introductionStepCount; i < 6; i++) {
 

@@ -42,8 +42,8 @@ namespace Battle{
             bool isPlayer = false;
 
 
-            // In GUARD copies, the speaker is a player if their CharacterID matches a player seat.
-            // In other copies, only CharacterID 0 counts as the player. CharacterID must be
+            // In GUARD copies, the speaker is a player if their HeroId matches a player seat.
+            // In other copies, only HeroId 0 counts as the player. HeroId must be
             // non-null in GUARD copies, because .Value throws on null.
             if (StaticData.CURRENT_COPY.copyType == CopyType.GUARD)
             {
