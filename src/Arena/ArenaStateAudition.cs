@@ -147,11 +147,11 @@ namespace Arena
 		private void AskBattleData()
 		{
 			//发送请求
-			CSGetWuLinBattleByRound cSGetWuLinBattleByRound = new CSGetWuLinBattleByRound();
+			CSGetWuLinBattleByRound ask = new CSGetWuLinBattleByRound();
 			// The round number is taken from the controller at send time, not when the state was
 			// entered.
-			cSGetWuLinBattleByRound.round = this.controller.Round();
-			this.controller.m_kHttpManager.Send(0x2803, cSGetWuLinBattleByRound, AskBattleDataDone);		
+			ask.round = this.controller.Round();
+			this.controller.m_kHttpManager.Send(0x2803, ask, AskBattleDataDone);		
 		}
 		
 		private void AskBattleDataDone(Packet packet, bool result)
@@ -161,8 +161,8 @@ namespace Arena
 			if (result && controller.m_kView.m_kBattleJoin.gameObject.activeSelf)
 			{
 				Debug.LogWarning("[DEBUG] Update Battle Group List");
-				SCGetWuLinBattleByRound sCGetWuLinBattleByRound = (SCGetWuLinBattleByRound)packet.PBody;
-				ArenaData._kMyBattle = sCGetWuLinBattleByRound.battle;
+				SCGetWuLinBattleByRound sc = (SCGetWuLinBattleByRound)packet.PBody;
+				ArenaData._kMyBattle = sc.battle;
 				controller.m_kView.m_kBattleJoin.UpdateList();
 			}
 			

@@ -67,8 +67,8 @@ namespace Arena
 		private void AskArenaData()
 		{
 			//发送请求
-			CSGetWuLinInfo cSGetWuLinInfo = new CSGetWuLinInfo();
-			NetManager.Instance.SendHttp((int)0x2801, cSGetWuLinInfo, AskArenaDataDown, true);
+			CSGetWuLinInfo ask = new CSGetWuLinInfo();
+			NetManager.Instance.SendHttp((int)0x2801, ask, AskArenaDataDown, true);
 		}
 		
 		/// <summary>
@@ -79,8 +79,8 @@ namespace Arena
 		{
 			if (ret)
 			{		
-				SCGetWuLinInfo sCGetWuLinInfo = (SCGetWuLinInfo)packet.PBody;	
-				controller.SetAllData(sCGetWuLinInfo);
+				SCGetWuLinInfo sc = (SCGetWuLinInfo)packet.PBody;	
+				controller.SetAllData(sc);
 				this.dataReady = true;
 			}
 		}		
