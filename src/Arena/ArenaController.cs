@@ -84,7 +84,7 @@ namespace Arena
         /// <summary>
         /// 请求的战斗ID
         /// </summary>
-        private int m_nCurRound = 0;
+        private int m_nAskBattleId = 0;
         /// <summary>
         /// 请求的玩家ID
         /// </summary>
@@ -625,7 +625,7 @@ namespace Arena
             _kInfo.forbidPId = playerPId;
             m_nAskRound = round;
             _kInfo.round = round;
-            m_nCurRound = battleId;
+            m_nAskBattleId = battleId;
             _kInfo.battleId = battleId;
             NetManager.Instance.SendHttp(10257
                 , _kInfo, AskDone, true);
@@ -642,7 +642,7 @@ namespace Arena
                 Debug.Log("Count is " + _kResult.attackHeros.Count + " " + ArenaData._kArenaList.Count);
                 m_kView.m_kMainPage.m_kLeftPanel.Hide();
                 m_kView.m_kMainPage.m_kRightPanel.Hide();
-                m_kView.m_kUIBattleResultMsg.Init(this, m_nForbidPId, m_nAskRound, m_nCurRound);
+                m_kView.m_kUIBattleResultMsg.Init(this, m_nForbidPId, m_nAskRound, m_nAskBattleId);
             }
         }
 

@@ -14,15 +14,15 @@ namespace Arena
     /// </summary>
     public class KillHeroCtrl : SelectHeroCtrlBase
     {
-        long _flag;
-        int _timesNum;
+        long _forbidPId;
+        int _round;
         int _battleId;
         private float deltaTime = 0;
         ConfirmOver _over;
-        public KillHeroCtrl(KillHeroPage _page,long flag,int timesNum,int battleID) : base(_page)
+        public KillHeroCtrl(KillHeroPage _page,long forbidPId,int round,int battleID) : base(_page)
         {
-             _flag = flag;
-             _timesNum = timesNum;
+             _forbidPId = forbidPId;
+             _round = round;
              _battleId = battleID;
             mSHType = SelectHeroType.SHT_All;
             _page.ShowTypeBtn(mSHType);
@@ -159,8 +159,8 @@ namespace Arena
         public void _Confirm()
         {
             CSConfirmForbidWuLinHero info = new CSConfirmForbidWuLinHero();
-            info.forbidPId = _flag;
-            info.round = _timesNum;
+            info.forbidPId = _forbidPId;
+            info.round = _round;
             info.battleId = _battleId;
             // Picks are sent as a comma-separated ID list, e.g. "12,40,7"; with no picks an empty
             // string is sent.
@@ -188,8 +188,8 @@ namespace Arena
         {
             _over = overHandle;
             CSConfirmForbidWuLinHero info = new CSConfirmForbidWuLinHero();
-            info.forbidPId = _flag;
-            info.round = _timesNum;
+            info.forbidPId = _forbidPId;
+            info.round = _round;
             info.battleId = _battleId;
             string str = string.Empty;
             if (ArenaData.s_Heroi.Count > 0)

@@ -13,12 +13,12 @@ namespace Arena
         /// The arena controller is kept on this page, while base.ctrl receives the hero-picking
         /// controller for this battle.
         /// </summary>
-        public void Init(ArenaController _ctrl,long flag,int timesNum,int battleId)
+        public void Init(ArenaController _ctrl,long forbidPId,int round,int battleId)
         {
             ctrl = _ctrl;
             gameObject.SetActive(true);
 
-            base.ctrl = new KillHeroCtrl(this, flag,timesNum,battleId);
+            base.ctrl = new KillHeroCtrl(this, forbidPId,round,battleId);
             BoxManager.CreatePopupTextBox(LanguageTools.GetText(2192));
         }
         public override void RefreashTeamScore()

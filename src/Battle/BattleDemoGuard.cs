@@ -207,15 +207,15 @@ namespace Battle {
             }
           }
 
-          int aliveCount = 0;
+          int deadCount = 0;
 
-          // aliveCount is incremented for each dead character. The story ends when exactly
+          // deadCount is incremented for each dead character. The story ends when exactly
           // _endStepCount (4) of them are dead.
           foreach (BattleCharactor c in _bm.m_team) {
-            if (c.m_bDead) aliveCount++;
+            if (c.m_bDead) deadCount++;
           }
 
-          if (aliveCount == _endStepCount)
+          if (deadCount == _endStepCount)
             _IsBattleStoryOver = true;
         }
 

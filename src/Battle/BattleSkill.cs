@@ -14,7 +14,7 @@ namespace Battle
     {
         public BattleCharactor currentTarget;
         public BattleManager battle;
-        public EventDelayManger sine;
+        public EventDelayManger eventDelayManager;
         public FightingAnimation animation;
         public SkillData data;
         public int level;
@@ -47,7 +47,7 @@ namespace Battle
             currentTarget = owner;
             this.level = level;
             battle = BattleManager.GetInstance();
-            sine = EventDelayManger.GetInstance();
+            eventDelayManager = EventDelayManger.GetInstance();
             animation = owner.tAnimation;
             ReadConfigure(sd);
         }
@@ -275,13 +275,13 @@ namespace Battle
         public virtual void Pause()
         {
             paused = true;
-            foreach (EventDelayManger.EventDelay e in autoFill) sine.Pause(e);
+            foreach (EventDelayManger.EventDelay e in autoFill) eventDelayManager.Pause(e);
         }
 
         public virtual void Continue()
         {
             paused = false;
-            foreach (EventDelayManger.EventDelay e in autoFill) sine.Continue(e);
+            foreach (EventDelayManger.EventDelay e in autoFill) eventDelayManager.Continue(e);
         }
 
         /// <summary>
@@ -355,7 +355,7 @@ namespace Battle
         public virtual void ClearObj()
         {
             foreach (SkillProjector p in projectInstance.ToArray()) OnDisappearProject(p);
-            foreach (EventDelayManger.EventDelay e in autoFill) sine.Delete(e);
+            foreach (EventDelayManger.EventDelay e in autoFill) eventDelayManager.Delete(e);
             autoFill.Clear();
             foreach (GameObject pref in particles)
             {

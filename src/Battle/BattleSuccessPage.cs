@@ -133,7 +133,7 @@ namespace Battle {
       List<CharactorData> list = null;
 
       //因为可能是pvp也可能是非法操作造成胜利页面出现,决定返还玩家经验
-      int deadCount = 0;
+      int aliveCount = 0;
       // In the arena, the list comes from the player side if the fight was won and from the NPC
       // side if it was lost.
       if(isInArena){
@@ -144,33 +144,33 @@ namespace Battle {
             list = StaticData.ArenaNPCCharctorData;
         }
 
-        // deadCount counts living characters. expValue is split evenly among them with integer
+        // aliveCount counts living characters. expValue is split evenly among them with integer
         // division. For example, 100 split over 3 gives 33 each, and the remainder is dropped.
         // With none alive, the share is 0 rather than a division by zero.
         foreach(CharactorData d in list){
           if(!d.IsDead){
-            deadCount++;
+            aliveCount++;
           }
         }
 
-        if(deadCount == 0){
+        if(aliveCount == 0){
           CharactorExp = 0;
         }else{
-          CharactorExp = StaticData.CURRENT_COPY.expValue / deadCount;
+          CharactorExp = StaticData.CURRENT_COPY.expValue / aliveCount;
         }
       }else{
         list = StaticData.ArenaCharactorData;
 
         foreach(CharactorData d in list){
           if(!d.IsDead){
-            deadCount++;
+            aliveCount++;
           }
         }
 
-        if(deadCount == 0){
+        if(aliveCount == 0){
           CharactorExp = 0;
         }else{
-          CharactorExp = StaticData.CURRENT_COPY.expValue / deadCount;
+          CharactorExp = StaticData.CURRENT_COPY.expValue / aliveCount;
         }
       }
 

@@ -9,10 +9,10 @@ namespace Battle
         {
         }
 
-        public override void ExportHandle(BattleOnceCast bo, System.Collections.Generic.List<BattleCharactor> source)
+        public override void ExportHandle(BattleOnceCast bo, System.Collections.Generic.List<BattleCharactor> target)
         {
-            base.ExportHandle(bo, source);
-            foreach (BattleCharactor t in source)
+            base.ExportHandle(bo, target);
+            foreach (BattleCharactor t in target)
             {
                 float stolen = t.m_curUtValue * 0.5f;
                 t.SetAnger(t.m_curUtValue - stolen);

@@ -45,23 +45,23 @@ namespace Battle
             float[] x = GetPosition(b.Count);
             for (int i = 0; i < x.Length; i++)
             {
-                GameObject bossIcon = Instantiate(portraitPrefab) as GameObject;
-                bossIcon.transform.parent = transform;
-                bossIcon.transform.localScale = new Vector3(1.1f, 1.1f, 1.0f);
-                bossIcon.transform.localPosition = new Vector3(x[i], LOCAL_Y_POSITION, LOCAL_Z_POSITION);
-                PortraitBtn btn = bossIcon.GetComponent<PortraitBtn>();
+                GameObject heroPortrait = Instantiate(portraitPrefab) as GameObject;
+                heroPortrait.transform.parent = transform;
+                heroPortrait.transform.localScale = new Vector3(1.1f, 1.1f, 1.0f);
+                heroPortrait.transform.localPosition = new Vector3(x[i], LOCAL_Y_POSITION, LOCAL_Z_POSITION);
+                PortraitBtn btn = heroPortrait.GetComponent<PortraitBtn>();
                 btn.Init(b[i]);
                 btn.lockAudio = lockAudio;
                 portraits.Add(btn);
 
-                UI.PortraitIcon portraitIcon = bossIcon.GetComponent<UI.PortraitIcon>();
+                UI.PortraitIcon portraitIcon = heroPortrait.GetComponent<UI.PortraitIcon>();
                 portraitIcon.SetEmployFlag(b[i].m_char.isAssistant);
 
                 if (isPvpBool)
                 {
                     // Auto is set on every loop pass. An empty team list leaves it unchanged.
                     StaticData.isAuto = true;
-                    bossIcon.GetComponent<Collider>().enabled = false;
+                    heroPortrait.GetComponent<Collider>().enabled = false;
                 }
             }
         }

@@ -73,7 +73,7 @@ namespace Battle{
             open=true;
             currentTarget.revivalCount++;
             currentTarget.tAnimation.Play(fiilModle,false);
-            afterFillId=sine.CreateEvent(new EventCallback(this.AfterFill),afterFill);
+            afterFillId=eventDelayManager.CreateEvent(new EventCallback(this.AfterFill),afterFill);
             autoFill.Add(afterFillId);
             currentTarget.onFmining=true;
             currentTarget.SetAnger(0);

@@ -17,7 +17,7 @@ namespace Battle{
 
 			// Damage is delayed by delay seconds, so it lands after the targets are pulled toward
 			// the caster.
-			throwToBomd=sine.CreateEvent(new EventCallback(Bomb),delay);
+			throwToBomd=eventDelayManager.CreateEvent(new EventCallback(Bomb),delay);
 
             if(p.interrupt)
             {
@@ -51,14 +51,14 @@ namespace Battle{
 		{
 			base.Pause ();
 			if(throwToBomd!=null)
-				sine.Pause(throwToBomd);
+				eventDelayManager.Pause(throwToBomd);
 		}
 
 		public override void Continue ()
 		{
 			base.Continue ();
 			if(throwToBomd!=null)
-				sine.Continue(throwToBomd);
+				eventDelayManager.Continue(throwToBomd);
 		}
 	}
 }

@@ -129,9 +129,9 @@ namespace Mineral.FSM {
 		
 		void getDazhe ()
 		{
-			CSGetDiscountState sc = new CSGetDiscountState();
-			sc.mid = 13;
-			NetManager.Instance.SendHttp(10269, sc, activityhandle, true);
+			CSGetDiscountState cs = new CSGetDiscountState();
+			cs.mid = 13;
+			NetManager.Instance.SendHttp(10269, cs, activityhandle, true);
 		}
 		void activityhandle (NetWork.Layer.Packet package,bool result)
 		{
