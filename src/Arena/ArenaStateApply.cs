@@ -123,7 +123,7 @@ namespace Arena
 					ask.type = 4;
 					// isAsking takes the return value of Send, so a failed send does not block
 					// later polling.
-					isAsking = controller.m_kHttpManager.Send((int)0x2807, ask, AskGroupDataDone);
+					isAsking = controller.m_kHttpManager.Send(10247, ask, AskGroupDataDone);
 				}
 			}
 		}

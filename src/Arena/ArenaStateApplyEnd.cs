@@ -164,7 +164,7 @@ namespace Arena
 						{
 							CSAskMyWuLinHeroInfo ask = new CSAskMyWuLinHeroInfo();
 							ask.type = 4;
-							NetManager.Instance.SendHttp((int)0x2807, ask, AskGroupDone, true);
+							NetManager.Instance.SendHttp(10247, ask, AskGroupDone, true);
 						}
 					}
 				}

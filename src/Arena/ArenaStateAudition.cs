@@ -151,7 +151,7 @@ namespace Arena
 			// The round number is taken from the controller at send time, not when the state was
 			// entered.
 			ask.round = this.controller.Round();
-			this.controller.m_kHttpManager.Send(0x2803, ask, AskBattleDataDone);		
+			this.controller.m_kHttpManager.Send(10243, ask, AskBattleDataDone);		
 		}
 		
 		private void AskBattleDataDone(Packet packet, bool result)

@@ -126,7 +126,7 @@ namespace Arena
 					if (ArenaData._kMyBattle.Count <= 0)
 					{
 						CSGetWuLinInfo ask = new CSGetWuLinInfo();
-						NetManager.Instance.SendHttp((int)0x2801, ask, AskGroupDone, true);
+						NetManager.Instance.SendHttp(10241, ask, AskGroupDone, true);
 					}
 				}
 			}

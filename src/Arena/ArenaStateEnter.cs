@@ -68,7 +68,7 @@ namespace Arena
 		{
 			//发送请求
 			CSGetWuLinInfo ask = new CSGetWuLinInfo();
-			NetManager.Instance.SendHttp((int)0x2801, ask, AskArenaDataDown, true);
+			NetManager.Instance.SendHttp(10241, ask, AskArenaDataDown, true);
 		}
 		
 		/// <summary>
