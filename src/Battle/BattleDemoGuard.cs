@@ -135,9 +135,7 @@ namespace Battle {
       // battle is not paused and no tip appears.
       for (int i = _introductionStepCount; i < 6; i++) {
 
-        int? id = _battleStoryData[i].HeroId;
-
-        if (id.GetValueOrDefault() == seatId && id != null) {
+        if (_battleStoryData[i].HeroId == seatId) {
 
           list.Add(_battleStoryData[i]);
           break;

@@ -62,7 +62,7 @@ namespace Battle{
             }
             else
             {
-                if (data.HeroId == 0 && data.HeroId != null)
+                if (data.HeroId == 0)
                 {
                     isPlayer = true;
                 }
