@@ -32,10 +32,6 @@ namespace Arena
         /// 是否已经晋级 如果没有 重新显示
         /// </summary>
         private bool m_IsNext;
-        /// <summary>
-        /// 自己排名
-        /// </summary>
-        private string text = string.Empty;
         private float m_TotalTime;
         /// <summary>
         /// 这一组有多少人
@@ -106,8 +102,7 @@ namespace Arena
             }
 
             ArenaData.m_ListSendTurn.Clear();
-            text = LanguageTools.GetText(2292);
-            arenaController.m_kView.WorkGroup.ArenaRank.text = text;
+            arenaController.m_kView.WorkGroup.ArenaRank.text = LanguageTools.GetText(2292);
             Lab_time = arenaController.m_kView.WorkGroup.No;
             arenaController.m_kView.m_ViewMain.ShowWorkGroup();
             arenaController.m_kView.m_TextWinLose.text = LanguageTools.GetText(2171);

@@ -31,7 +31,6 @@ namespace Arena
 
         private bool isFirst;
 
-        private string text = string.Empty;
         /// <summary>
         /// The same status view as ArenaBattleEnd, with a different rank caption.
         /// </summary>
@@ -64,8 +63,7 @@ namespace Arena
             }
 
             ArenaData.m_ListSendTurn.Clear();
-            text = LanguageTools.GetText(2288);
-            arenaController.m_kView.WorkGroup.ArenaRank.text = text;
+            arenaController.m_kView.WorkGroup.ArenaRank.text = LanguageTools.GetText(2288);
             Lab_time = arenaController.m_kView.WorkGroup.No;
             arenaController.m_kView.m_ViewMain.ShowWorkGroup();
             arenaController.m_kView.m_TextWinLose.text = LanguageTools.GetText(2171);

@@ -252,9 +252,8 @@ namespace Arena
             if (!m_bRequest)
             {
                 CSRefreshWuLinInfo _kNext = new CSRefreshWuLinInfo();
-                bool _bResult = m_kHttpManager.Send(10245, _kNext,
+                m_bRequest = m_kHttpManager.Send(10245, _kNext,
                     new HttpHandler(NextStateDone));
-                m_bRequest = _bResult;
             }
         }
 

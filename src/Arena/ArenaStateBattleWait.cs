@@ -58,8 +58,7 @@ namespace Arena
 		/// </summary>
 		public WuLinBattleInfo GetMyInfo()
 		{
-			List<WuLinBattleInfo> battle = ArenaData._kBattle8;
-			foreach (WuLinBattleInfo item in battle)
+			foreach (WuLinBattleInfo item in ArenaData._kBattle8)
 			{
 				if (item.attPId == StaticData.LoginUserInfo.playerId || item.defPId == StaticData.LoginUserInfo.playerId)
 				{

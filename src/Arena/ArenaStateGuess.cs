@@ -122,8 +122,7 @@ namespace Arena
 					if (controller.m_bInCurArenaType || controller.m_nCurRank == 32)
 					{
 						WuLinBattleInfo currentBattleInfo = null;
-						System.Collections.Generic.List<WuLinBattleInfo> guess = ArenaData._kBattle32;
-						foreach (WuLinBattleInfo item in guess)
+						foreach (WuLinBattleInfo item in ArenaData._kBattle32)
 						{
 							if (item.attPId == StaticData.LoginUserInfo.playerId || item.defPId == StaticData.LoginUserInfo.playerId)
 							{

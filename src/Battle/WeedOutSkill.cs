@@ -29,7 +29,7 @@ namespace Battle{
                 return false;
             // Casting is preferred only once the first target is at or below 30%; for example, 290
             // of 1000 hp.
-            if(target[0].currentHp/(float)target[0].totalHp<=this.percent)
+            if(target[0].currentHp/target[0].totalHp<=this.percent)
                 return true;
                 
 			return false;

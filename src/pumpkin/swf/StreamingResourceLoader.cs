@@ -61,7 +61,7 @@ namespace pumpkin.swf
 					}
 					else if(info.wwwLoader.isDone)
 					{
-						info.material.mainTexture = (Texture)((Texture2D)info.wwwLoader.texture);
+						info.material.mainTexture = info.wwwLoader.texture;
 					}
 				}
 				else
@@ -184,7 +184,7 @@ namespace pumpkin.swf
 					continue;
 				}
 
-				info.material.mainTexture = (Texture)((Texture2D)loader.texture);
+				info.material.mainTexture = loader.texture;
 
 				loadedTextureCount++;
 
