@@ -47,11 +47,11 @@ public class SetPrivateChatTargetBox : MonoBehaviour {
 			BoxManager.CreatePopupTextBox(LanguageTools.GetText(2715));
 			return;
 		}
-		// The level is stored in s_l64PrivateTargetId, the same field that MsgItem fills from
+		// The level is stored in s_l64PrivateTargetLevel, the same field that MsgItem fills from
 		// sendPLId.
-		StaticChatCtrl.s_l64PrivateTargetId = m_level;
+		StaticChatCtrl.s_l64PrivateTargetLevel = m_level;
 		StaticChatCtrl.privatePid = m_playerID;
-		StaticChatCtrl.s_nPrivateTargetHeroPID = m_headID;
+		StaticChatCtrl.s_nPrivateTargetHeadPhotoId = m_headID;
 		StaticChatCtrl.privateName = m_strName;
 		// Only the next channel is set here; the change is applied when the change-mode state is
 		// entered.

@@ -291,8 +291,8 @@ namespace Chat {
 					baseInfo.chatContent = m_mainPage.PrivateInput.value;
 					baseInfo.targetPid = StaticChatCtrl.privatePid;
 					baseInfo.targetNickName = StaticChatCtrl.privateName;
-					baseInfo.targetPLId = StaticChatCtrl.s_l64PrivateTargetId;
-					baseInfo.targetHPId = StaticChatCtrl.s_nPrivateTargetHeroPID;
+					baseInfo.targetPLId = StaticChatCtrl.s_l64PrivateTargetLevel;
+					baseInfo.targetHPId = StaticChatCtrl.s_nPrivateTargetHeadPhotoId;
 					break;
 			}
 			baseInfo.chatType = (int)StaticChatCtrl.currentChatType;

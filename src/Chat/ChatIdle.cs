@@ -11,7 +11,7 @@ namespace Chat
     {
         private const float FlashInterval = 15f;
         private ChatCtrl _chatCtrl;
-        private string _Str;
+        private string _noTargetText;
         private float _curTime;
         private bool _IsRequesting;
         private bool bselfenter;
@@ -19,7 +19,7 @@ namespace Chat
         public ChatIdle(StateID stateID, FSMControl control) : base(stateID, control)
         {
             this._chatCtrl = (ChatCtrl) base.control;
-            this._Str = LanguageTools.GetText(0xad0);
+            this._noTargetText = LanguageTools.GetText(0xad0);
             this._curTime = 0f;
             // The chat starts on the world channel with no items and no box shown (moved from the
             // second ChatIdle of ChatState.cs, whose Enter ran once, at the start).
@@ -75,7 +75,7 @@ namespace Chat
                 }
                 else
                 {
-                    this._chatCtrl.m_mainPage.inputRef.inpName = this._Str;
+                    this._chatCtrl.m_mainPage.inputRef.inpName = this._noTargetText;
                 }
             }
             // Polling runs only while the chat is hidden.

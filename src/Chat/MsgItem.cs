@@ -155,9 +155,9 @@ namespace Chat {
 			// In the private channel a tap sets the sender as the target at once; in other
 			// channels a target box is opened.
 			if(chat_Type == ChatType.CHAT_PRIVATE) {
-				StaticChatCtrl.s_l64PrivateTargetId = chat_item.sendPLId;
+				StaticChatCtrl.s_l64PrivateTargetLevel = chat_item.sendPLId;
 				StaticChatCtrl.privatePid = chat_item.sendPid;
-				StaticChatCtrl.s_nPrivateTargetHeroPID = chat_item.sendHPId;
+				StaticChatCtrl.s_nPrivateTargetHeadPhotoId = chat_item.sendHPId;
 				StaticChatCtrl.privateName = chat_item.sendNickName;
 			} else {
 				BoxManager.SetPrivateChatTarget(chat_item);

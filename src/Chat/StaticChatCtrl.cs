@@ -256,12 +256,12 @@ namespace Chat
         /// <summary>
         /// 私聊对象等级
         /// </summary>
-        public static long s_l64PrivateTargetId;
+        public static long s_l64PrivateTargetLevel;
 
         /// <summary>
         /// 私聊对象头像id
         /// </summary>
-        public static int s_nPrivateTargetHeroPID;
+        public static int s_nPrivateTargetHeadPhotoId;
 
         /// <summary>
         /// 从外部选了私聊对象：聊天框展开一次
@@ -345,8 +345,8 @@ namespace Chat
             // remaining fields still get filled.
             try
             {
-                string buildingIconPath = Com.Cyvenex.H1.Blo.DictPlayerInfoBlo.GetHeadPhotoResourceNameByHPId(nHPID);
-                target.spriteName = buildingIconPath;
+                string headSpriteName = Com.Cyvenex.H1.Blo.DictPlayerInfoBlo.GetHeadPhotoResourceNameByHPId(nHPID);
+                target.spriteName = headSpriteName;
             }
             catch (Exception)
             {

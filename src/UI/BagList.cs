@@ -234,12 +234,12 @@ namespace UI
         {
             if ( m_goodsItems . ContainsKey ( equip.id ) )
             {
-                GoodsGameObject zVGoodsGameObject = m_goodsItems [ equip.id ] ;
-                zVGoodsGameObject . gameObject . GetComponent < BagItemCell > ( ) . Init ( equip , currentGoodsType ) ;
-                zVGoodsGameObject . equipment = equip ;
-                if ( !zVGoodsGameObject . gameObject . activeSelf )
-                    zVGoodsGameObject . gameObject . SetActive ( true ) ;
-                grid . AddChild ( zVGoodsGameObject . gameObject ) ;
+                GoodsGameObject goodsItem = m_goodsItems [ equip.id ] ;
+                goodsItem . gameObject . GetComponent < BagItemCell > ( ) . Init ( equip , currentGoodsType ) ;
+                goodsItem . equipment = equip ;
+                if ( !goodsItem . gameObject . activeSelf )
+                    goodsItem . gameObject . SetActive ( true ) ;
+                grid . AddChild ( goodsItem . gameObject ) ;
             }
             else
             {

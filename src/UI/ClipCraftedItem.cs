@@ -223,9 +223,9 @@ namespace UI
         /// The bag is only changed when the callback reports a result. Fragments drop by needCount,
         /// one weapon is added, then the bag is refreshed.
         /// </summary>
-        public void NetCallback ( Packet msg , bool WaitForResult )
+        public void NetCallback ( Packet msg , bool success )
         {
-            if ( WaitForResult )
+            if ( success )
             {
                 var temp = new Dictionary < int , int > ( ) ;
 

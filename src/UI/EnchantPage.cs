@@ -77,7 +77,7 @@ namespace UI
         public void OnClickSlot(GameObject slot)
         {
             int pos = slots.IndexOf(slot.GetComponent<EquipIcon>());
-            UIHeroEquipment equip = equipments.Find(e => e.enchantLevel == pos);
+            UIHeroEquipment equip = equipments.Find(e => e.equipLocation == pos);
             if (equip != null && equip.state == EquipmentState.HAVE_CAN_DRESS)
             {
                 UIHero.GetHeroById(equip.heroId).SetEquip(new InstHeroEquip { HeroId = equip.heroId, GoodsId = equip.id, EquipLocation = pos });

@@ -38,10 +38,10 @@ namespace UI
             this.Init(bgName, this.mHero.prefabID, this.mHero.Star, this.mHero.Level, isShowPercent, isShowStar, isShowLevel);
         }
 
-        public void Init(string bgName, string spName, int starNum, int lvl, bool b, bool isShowStar, bool isShowLevel)
+        public void Init(string bgName, string spName, int starNum, int lvl, bool isShowPercent, bool isShowStar, bool isShowLevel)
         {
             this.Init(bgName, spName);
-            if (b)
+            if (isShowPercent)
             {
                 // The percent flag tints the background a dark brown instead of white.
                 this.mBgSpr.color = new Color(109f / 255f, 87f / 255f, 49f / 255f);
@@ -89,13 +89,13 @@ namespace UI
                     this.stars = new List<GameObject>();
                     this.stars.Clear();
                 }
-                foreach (GameObject obj2 in this.stars)
+                foreach (GameObject star in this.stars)
                 {
-                    UnityEngine.Object.Destroy(obj2);
+                    UnityEngine.Object.Destroy(star);
                 }
                 this.stars.Clear();
                 // Spacing is a seventh of the head width, and each star is 1.3 times that spacing.
-                float num = this.m_icon.width / 7f;
+                float starSpacing = this.m_icon.width / 7f;
                 this.starSpr.gameObject.SetActive(true);
                 for (int i = 0; i < sNum; i++)
                 {
@@ -107,11 +107,11 @@ namespace UI
                     this.stars.Add(sprite.gameObject);
                 }
                 // Stars are centred on zero, e.g. three stars 20 apart sit at -20, 0 and 20.
-                float num3 = -(sNum - 1) * num / 2f;
+                float firstStarX = -(sNum - 1) * starSpacing / 2f;
                 for (int j = 0; j < sNum; j++)
                 {
-                    this.stars[j].transform.localPosition = new Vector3(num3 + (num * j), 0f, 0f);
-                    this.stars[j].GetComponent<UISprite>().SetDimensions((int)(num * 1.3f), (int)(num * 1.3f));
+                    this.stars[j].transform.localPosition = new Vector3(firstStarX + (starSpacing * j), 0f, 0f);
+                    this.stars[j].GetComponent<UISprite>().SetDimensions((int)(starSpacing * 1.3f), (int)(starSpacing * 1.3f));
                 }
                 this.starSpr.gameObject.SetActive(false);
             }

@@ -39,9 +39,9 @@ namespace UI
             // 设置物理显示
             
             lblDesc.text = info.Info;
-            lblDamageValue.text = info.GetTurpitude.ToString();
+            lblDamageValue.text = info.PhysicalAttack.ToString();
 
-            lblMagicDamageValue.text = info.GetAntichrist.ToString();
+            lblMagicDamageValue.text = info.MagicAttack.ToString();
 
             lblSkillDesc.text = info.skill_Name;
 

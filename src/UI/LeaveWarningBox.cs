@@ -20,7 +20,7 @@ namespace UI
 
         private int currType;
         private int addPieces;
-        private MineralDefendMine mccp;
+        private MineralDefendMine defendMine;
 
 
 
@@ -32,7 +32,7 @@ namespace UI
         {
             addPieces = pieces;
             currType = type;
-            mccp = attackControler;
+            defendMine = attackControler;
             if (currType == (int)ResType.MineralPieces)
             {
                 icon.spriteName = YinbiID;
@@ -88,7 +88,7 @@ namespace UI
                     info = string.Format(LanguageTools.GetText(2552), LanguageTools.GetText(2551), 0);
                 }
 
-                mccp.LeaveSuccess();
+                defendMine.LeaveSuccess();
             }
             Destroy(gameObject);
         }

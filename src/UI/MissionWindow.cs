@@ -373,10 +373,10 @@ namespace UI
         /// <summary>
         /// 完成任务的服务器回调函数
         /// </summary>
-        private void OnFinishTaskCallBack(Packet packet, bool flag)
+        private void OnFinishTaskCallBack(Packet packet, bool success)
         {
-            // When flag is false, nothing changes, including m_currentClickTaskId.
-            if (flag == true)
+            // When success is false, nothing changes, including m_currentClickTaskId.
+            if (success == true)
             {
                 SCFinishTask scFinishTask = (SCFinishTask)packet.PBody;
                 List<Com.Cyvenex.H1.DbModel.InstPlayerTask> tasks = Com.Cyvenex.H1.Communication.DbModel.ProtoToModel.toInstPlayerTasks(scFinishTask.playerTask);

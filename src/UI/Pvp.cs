@@ -444,7 +444,7 @@ namespace UI
                 pvpRival.Level= playerInfos[i].PLId;
                 pvpRival.PlayerName = playerInfos[i].playerName;
                 pvpRival.Rank = playerInfos[i].rank;
-                pvpRival.serverId = playerInfos[i].VLId;
+                pvpRival.VipLevel = playerInfos[i].VLId;
 
                 //用于visit的头像
                 pvpRival.HeadId = playerInfos[i].HPId;

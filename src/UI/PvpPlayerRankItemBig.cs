@@ -29,16 +29,16 @@ namespace UI
             Init(obj.playerName, obj.PLId + string.Empty, DictPlayerInfoBlo.GetHeadPhotoResourceNameByHPId(obj.HPId), num);
         }
 
-        public void Init(string s, string t, string p, int i)
+        public void Init(string nameText, string levelText, string headSprite, int rank)
         {
             // For ranks 1 to 3 the sprite names take the rank as a suffix, e.g. rank 2 uses
             // UI_lunjian_paiming_2 and UI_9g_2.
-            if (i <= 3)
+            if (rank <= 3)
             {
                 rankValueLabel.SetActive(false);
                 rankValueIcon.SetActive(true);
-                rankValueIcon.GetComponent<UISprite>().spriteName = rankIcon + i;
-                rankIcon123.GetComponent<UISprite>().spriteName = rankIconText + i;
+                rankValueIcon.GetComponent<UISprite>().spriteName = rankIcon + rank;
+                rankIcon123.GetComponent<UISprite>().spriteName = rankIconText + rank;
             }
             else
             {
@@ -48,10 +48,10 @@ namespace UI
             }
 
             // The rank text is always set, though it is visible only from rank 4 on.
-            rankValueLabel.GetComponent<UILabel>().text = i + string.Empty;
-            playerName.GetComponent<UILabel>().text = s;
-            mottoValue.GetComponent<UILabel>().text = t;
-            playerPhoto.GetComponent<UISprite>().spriteName = p;
+            rankValueLabel.GetComponent<UILabel>().text = rank + string.Empty;
+            playerName.GetComponent<UILabel>().text = nameText;
+            mottoValue.GetComponent<UILabel>().text = levelText;
+            playerPhoto.GetComponent<UISprite>().spriteName = headSprite;
         }
 
     }

@@ -24,12 +24,12 @@ namespace UI
         }
 
 
-        public void Init(string s, string t, string p, int i)
+        public void Init(string nameText, string levelText, string headSprite, int rank)
         {
-            rankValue.GetComponent<UILabel>().text = i + string.Empty;
-            playerName.GetComponent<UILabel>().text = s;
-            mottoValue.GetComponent<UILabel>().text = t;
-            playerPhoto.GetComponent<UISprite>().spriteName = p;
+            rankValue.GetComponent<UILabel>().text = rank + string.Empty;
+            playerName.GetComponent<UILabel>().text = nameText;
+            mottoValue.GetComponent<UILabel>().text = levelText;
+            playerPhoto.GetComponent<UISprite>().spriteName = headSprite;
             
         }
 

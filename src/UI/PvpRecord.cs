@@ -28,9 +28,9 @@ namespace UI
         public void OnGlanceRivalInfo(GameObject obj)
         {
             PvpRecordItem recordItem = obj.GetComponent<PvpRecordItem>();
-            long giftId = recordItem.PAId;          //获取玩家账号
+            long playerId = recordItem.PAId;          //获取玩家账号
 
-            pvpRivalPopup.OnOpenPvpRivalPopup(giftId); 
+            pvpRivalPopup.OnOpenPvpRivalPopup(playerId); 
         }
 
         //打开记录窗口

@@ -14,6 +14,6 @@ namespace UI
         public int Power;
         public long PlayerId;
         public string PlayerName;
-        public int serverId;
+        public int VipLevel;
     }
 }

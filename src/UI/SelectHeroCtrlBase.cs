@@ -132,10 +132,10 @@ namespace UI
 			{
 				// Item names must be hero ids; a bad name or unknown hero is logged and treated as
 				// equal, so sorting still completes.
-				int servera = UIHero.GetHeroById(int.Parse(a.name)).fightingPower;
-				int serverb = UIHero.GetHeroById(int.Parse(b.name)).fightingPower;
+				int powerA = UIHero.GetHeroById(int.Parse(a.name)).fightingPower;
+				int powerB = UIHero.GetHeroById(int.Parse(b.name)).fightingPower;
 				
-				return servera.CompareTo(serverb);
+				return powerA.CompareTo(powerB);
 			}
 			catch (Exception ex)
 			{

@@ -827,7 +827,7 @@ namespace UI
 
         public static List<UIEquipment> sellGoods = new List<UIEquipment>();
 
-        public bool IsCanCompound
+        public bool HasNoRecipe
         {
             get
             {
@@ -903,27 +903,27 @@ namespace UI
         /// </summary>
         public int CouldCompoundCount()
         {
-            if (IsCanCompound)
+            if (HasNoRecipe)
             {
                 return count;
             }
-            int num = this.count;
-            int num2 = int.MaxValue;
+            int ownCount = this.count;
+            int craftable = int.MaxValue;
             for (int i = 0; i < compoundGoods.Count; i++)
             {
                 UIEquipment equipById = GetEquipById(compoundGoods[i]);
-                int num3 = equipById.CouldCompoundCount() / compoundNums[i];
-                if (num3 <= 0)
+                int craftsFromPart = equipById.CouldCompoundCount() / compoundNums[i];
+                if (craftsFromPart <= 0)
                 {
-                    num2 = 0;
+                    craftable = 0;
                     break;
                 }
-                if (num3 < num2)
+                if (craftsFromPart < craftable)
                 {
-                    num2 = num3;
+                    craftable = craftsFromPart;
                 }
             }
-            return num + num2;
+            return ownCount + craftable;
         }
 
         public static UIEquipment GetEquipById(int goodsId)
@@ -1111,7 +1111,7 @@ namespace UI
         /// <summary>
         /// The physical attack the item gives (its Dict_Goods_Prop rows of that prop).
         /// </summary>
-        public int GetTurpitude
+        public int PhysicalAttack
         {
             get { return SumProp(Com.Cyvenex.H1.DictEnum.DictPropEnum.PhyATK); }
         }
@@ -1119,7 +1119,7 @@ namespace UI
         /// <summary>
         /// The magic attack the item gives.
         /// </summary>
-        public int GetAntichrist
+        public int MagicAttack
         {
             get { return SumProp(Com.Cyvenex.H1.DictEnum.DictPropEnum.MagATK); }
         }

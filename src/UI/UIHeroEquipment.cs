@@ -45,7 +45,7 @@ namespace UI
         /// <summary>
         /// 装备位置
         /// </summary>
-        public int enchantLevel;
+        public int equipLocation;
 
         /// <summary>
         /// 附魔等级-非持久化
@@ -118,9 +118,9 @@ namespace UI
         	this.equipStar = equip.equipStar;
         	this.equipwakeUpMaterials = equip.equipwakeUpMaterials;
         	this.heroId = heroId;//重要
-        	// The pos argument is stored in enchantLevel. Every later use of enchantLevel treats
+        	// The pos argument is stored in equipLocation. Every later use of equipLocation treats
         	// it as the slot position passed to the hero attribute calls.
-        	this.enchantLevel = pos;
+        	this.equipLocation = pos;
         	this.enchantLevelAtFake = 0;
         	this.enchantExpAtFake = 0;
         	this.enchantLevelMax = 0;
@@ -139,7 +139,7 @@ namespace UI
             // The heroId must be set, because RefreshState and the attribute updates look up the
             // hero by this id.
             this.heroId = heroId;//重要
-            this.enchantLevel = pos;
+            this.equipLocation = pos;
             this.enchantLevelAtFake = 0;
             this.enchantExpAtFake = 0;
             this.enchantLevelMax = 0;
@@ -254,7 +254,7 @@ namespace UI
             // UpdateAttributes, which reads enchantLevelAtFake.
             enchantLevelMax = DictEquipEnchantData.GetEquipEnchantMaxLevelById(DictGoodsBlo.GetGoodById(equip.GoodsId).GQId);
             enchantLevelNextExp = DictEquipEnchantData.GetEquipEnchantLevelUpExp(enchantLevelAtFake, (int)quality);
-            enchantLevel = equip.EquipLocation;
+            equipLocation = equip.EquipLocation;
             UpdateAttributes();
             // The state is set last. Server data always means the item is worn.
             state = EquipmentState.HAD_DRESS;
@@ -287,7 +287,7 @@ namespace UI
             UIEquipment.GetEquipById(id).AddCount(-1);
 
             //修改英雄身上的属性
-            UIHero.GetHeroById(heroId).ATTR_AddEquip(enchantLevel);
+            UIHero.GetHeroById(heroId).ATTR_AddEquip(equipLocation);
 
             //推送消息
             DataMessageTool.AddMessage(DataMessage.ADD_EQUIPMENT, 0);
@@ -323,7 +323,7 @@ namespace UI
 
             //修改英雄身上的属性
             //根据基础技能表
-            UIHero.GetHeroById(heroId).ATTR_AddEquip(enchantLevel);
+            UIHero.GetHeroById(heroId).ATTR_AddEquip(equipLocation);
 
             //推送消息
             DataMessageTool.AddMessage(DataMessage.ADD_EQUIPMENT, 0);
@@ -364,7 +364,7 @@ namespace UI
             if (enchantLevelAtFake - old > 0)
             {
                 //修改英雄身上的属性
-                UIHero.GetHeroById(heroId).ATTR_EnchantEquip(enchantLevel, enchantLevelAtFake - old);
+                UIHero.GetHeroById(heroId).ATTR_EnchantEquip(equipLocation, enchantLevelAtFake - old);
                 UpdateAttributes();
                 toThis = true;
             }

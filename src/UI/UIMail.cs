@@ -163,8 +163,8 @@ namespace UI
         /// 邮件请求返回
         /// </summary>
         /// <param name="packet"></param>
-        /// <param name="iscallback"></param>
-        public static void AskMailCallback(Packet packet, bool iscallback)
+        /// <param name="success"></param>
+        public static void AskMailCallback(Packet packet, bool success)
         {
             SCGetMail mail = (SCGetMail)packet.PBody;
 

@@ -315,11 +315,11 @@ namespace UI
         /// 玩家新任务返回
         /// </summary>
         /// <param name="packet"></param>
-        /// <param name="iscallback"></param>
-        public static void AddTaskListCallBack(Packet packet, bool iscallback)
+        /// <param name="success"></param>
+        public static void AddTaskListCallBack(Packet packet, bool success)
         {
-            // The reply is handled only when iscallback is true.
-            if (iscallback)
+            // The reply is handled only when success is true.
+            if (success)
             {
                 SCAskTaskList scAskTaskList = (SCAskTaskList)packet.PBody;
                 List<InstPlayerTask> InstPlayerTasks = Com.Cyvenex.H1.Communication.DbModel.ProtoToModel.toInstPlayerTasks(scAskTaskList.playerTask);
