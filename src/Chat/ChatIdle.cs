@@ -99,7 +99,7 @@ namespace Chat
             this._curTime += delta;
             // At most one request is in flight; the timer keeps counting while waiting and is
             // reset only when the reply arrives.
-            if (!this._IsRequesting && (this._curTime >= 15f) && (StaticChatCtrl.receiveManager != null))
+            if (!this._IsRequesting && (this._curTime >= FlashInterval) && (StaticChatCtrl.receiveManager != null))
             {
                 this._IsRequesting = true;
                 // The type is saved so the reply is applied to the channel that was asked for,

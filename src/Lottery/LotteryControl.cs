@@ -84,15 +84,15 @@ namespace Lottery
 			foreach (Com.Cyvenex.H1.DbModel.DictBoxType vo in boxTypes)
 			{
 				LotteryBoxData data = new LotteryBoxData(vo);
-				if (data.PropId == 42)
+				if (data.PropId == (int)DictPropEnum.BronzeBoxFree)
 				{
 					MoneyBoxData = data;
 				}
-				else if (data.PropId == 43)
+				else if (data.PropId == (int)DictPropEnum.GoldBoxFree)
 				{
 					GoldBoxData = data;
 				}
-				else if (data.PropId == 44)
+				else if (data.PropId == (int)DictPropEnum.SoulBox)
 				{
 					VipBoxData = data;
 				}

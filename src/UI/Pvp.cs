@@ -708,7 +708,7 @@ namespace UI
             }
             pvpRecord.OpenRecord();
 
-            if (SDKTools.platformID == 42 || SDKTools.platformID == 2 || SDKTools.platformID == 1)
+            if (SDKTools.platformID == EChannel.TW_Betta || SDKTools.platformID == EChannel.KR_Test || SDKTools.platformID == EChannel.DEBUG)
             {
                 momoShareBtn.SetActive(true);
             }
@@ -725,7 +725,7 @@ namespace UI
         public void OnClickFight(GameObject button)
         {
             StaticData.PvpRivalData = button.GetComponent<PvpRival>();
-            PageManager.GetInstance().OpenPage("SelectHero", SelectHeroCtrl.GetOption(19, 0));
+            PageManager.GetInstance().OpenPage("SelectHero", SelectHeroCtrl.GetOption(SelectHeroCtrl.PVP_TYPE, 0));
         }
         /// <summary>
         /// 点击查看挑战者

@@ -68,9 +68,9 @@ namespace UI
         {
             // Only platforms 42, 2 and 1 show the share button, with the two buttons 240 units
             // apart; elsewhere the confirm button is centred alone.
-            if (SDKTools.platformID == 42 ||
-                SDKTools.platformID == 2 ||
-                SDKTools.platformID == 1
+            if (SDKTools.platformID == EChannel.TW_Betta ||
+                SDKTools.platformID == EChannel.KR_Test ||
+                SDKTools.platformID == EChannel.DEBUG
                 )  
             {
                 ConfirmBTN.transform.localPosition = new Vector3(-120, 0, 0);

@@ -42,7 +42,7 @@ namespace UI
             StaticData.PvpRivalData = new PvpRival();
             StaticData.PvpRivalData.PlayerId = AttackerPlayerId;
             StaticData.PvpRivalData.Carrer = carrer;
-            PageManager.GetInstance().OpenPage("SelectHero", SelectHeroCtrl.GetOption(19, 0));
+            PageManager.GetInstance().OpenPage("SelectHero", SelectHeroCtrl.GetOption(SelectHeroCtrl.PVP_TYPE, 0));
         }
 
         /// <summary>

@@ -255,9 +255,9 @@ public class Town : Page
 	public void OnOpenCrusade()
 	{
 		UnityEngine.Debug.Log("Crusade");
-		// Each handler reads dictModules by a fixed index that must match the module it checks;
-		// here 8 goes with LONG_COPY.
-		Com.Cyvenex.H1.DbModel.DictModule dictModule = StaticData.dictModules[8];
+		// Each handler reads dictModules at the index of the module it checks (the DictModuleEnum
+		// value), here LONG_COPY.
+		Com.Cyvenex.H1.DbModel.DictModule dictModule = StaticData.dictModules[(int)Com.Cyvenex.H1.DictEnum.DictModuleEnum.LONG_COPY];
 		if (StaticData.isModuleOpen(Com.Cyvenex.H1.DictEnum.DictModuleEnum.LONG_COPY))
 		{
 			UI.ExpeditionInfo.AskExpeditionInfo();
@@ -270,7 +270,7 @@ public class Town : Page
 
 	public void OnEnchantBtn()
 	{
-		Com.Cyvenex.H1.DbModel.DictModule dictModule = StaticData.dictModules[7];
+		Com.Cyvenex.H1.DbModel.DictModule dictModule = StaticData.dictModules[(int)Com.Cyvenex.H1.DictEnum.DictModuleEnum.ENCHANT];
 		if (StaticData.isModuleOpen(Com.Cyvenex.H1.DictEnum.DictModuleEnum.ENCHANT))
 		{
 			pageManager.OpenPage("EnchantPage", string.Empty);
@@ -283,7 +283,7 @@ public class Town : Page
 
 	public void OnBattleBtn()
 	{
-		Com.Cyvenex.H1.DbModel.DictModule dictModule = StaticData.dictModules[2];
+		Com.Cyvenex.H1.DbModel.DictModule dictModule = StaticData.dictModules[(int)Com.Cyvenex.H1.DictEnum.DictModuleEnum.COPY];
 		if (StaticData.isModuleOpen(Com.Cyvenex.H1.DictEnum.DictModuleEnum.COPY))
 		{
 			pageManager.OpenPage("SelectMap2", UI.SelectMap.GetOptionDefault());
@@ -297,7 +297,7 @@ public class Town : Page
 	public void OnSgzxBattleBtn()
 	{
 		UnityEngine.Debug.Log("SgzxBattle");
-		Com.Cyvenex.H1.DbModel.DictModule dictModule = StaticData.dictModules[4];
+		Com.Cyvenex.H1.DbModel.DictModule dictModule = StaticData.dictModules[(int)Com.Cyvenex.H1.DictEnum.DictModuleEnum.TIME_COPY];
 		if (StaticData.isModuleOpen(Com.Cyvenex.H1.DictEnum.DictModuleEnum.TIME_COPY))
 		{
 			pageManager.OpenPage("SelectTaohua", UI.SelectSpeBase.GetDefault());
@@ -311,7 +311,7 @@ public class Town : Page
 	public void OnYxslBattleBtn()
 	{
 		UnityEngine.Debug.Log("YxslBattle");
-		Com.Cyvenex.H1.DbModel.DictModule dictModule = StaticData.dictModules[6];
+		Com.Cyvenex.H1.DbModel.DictModule dictModule = StaticData.dictModules[(int)Com.Cyvenex.H1.DictEnum.DictModuleEnum.HERO_COPY];
 		if (StaticData.isModuleOpen(Com.Cyvenex.H1.DictEnum.DictModuleEnum.HERO_COPY))
 		{
 			pageManager.OpenPage("SelectZongmen", UI.SelectSpeBase.GetDefault());
@@ -325,7 +325,7 @@ public class Town : Page
 	public void OnMailBtn()
 	{
 		UnityEngine.Debug.Log("Open Mail !!");
-		Com.Cyvenex.H1.DbModel.DictModule dictModule = StaticData.dictModules[3];
+		Com.Cyvenex.H1.DbModel.DictModule dictModule = StaticData.dictModules[(int)Com.Cyvenex.H1.DictEnum.DictModuleEnum.MAIL];
 		if (StaticData.isModuleOpen(Com.Cyvenex.H1.DictEnum.DictModuleEnum.MAIL))
 		{
 			pageManager.OpenPage("MailBox", string.Empty);
@@ -372,7 +372,7 @@ public class Town : Page
 	public void OnOpenSignIn()
 	{
 		UnityEngine.Debug.Log("Open Sign In");
-		Com.Cyvenex.H1.DbModel.DictModule dictModule = StaticData.dictModules[13];
+		Com.Cyvenex.H1.DbModel.DictModule dictModule = StaticData.dictModules[(int)Com.Cyvenex.H1.DictEnum.DictModuleEnum.SIGN];
 		if (StaticData.isModuleOpen(Com.Cyvenex.H1.DictEnum.DictModuleEnum.SIGN))
 		{
 			pageManager.OpenPage("SignIn", string.Empty);
@@ -386,7 +386,7 @@ public class Town : Page
 	public void OnOpenPvp()
 	{
 		UnityEngine.Debug.Log("On Open Pvp");
-		Com.Cyvenex.H1.DbModel.DictModule dictModule = StaticData.dictModules[0];
+		Com.Cyvenex.H1.DbModel.DictModule dictModule = StaticData.dictModules[(int)Com.Cyvenex.H1.DictEnum.DictModuleEnum.ARENA];
 		if (StaticData.isModuleOpen(Com.Cyvenex.H1.DictEnum.DictModuleEnum.ARENA))
 		{
 			pageManager.OpenPage("Pvp", string.Empty);
@@ -399,7 +399,7 @@ public class Town : Page
 
 	public void OnLottery()
 	{
-		Com.Cyvenex.H1.DbModel.DictModule dictModule = StaticData.dictModules[1];
+		Com.Cyvenex.H1.DbModel.DictModule dictModule = StaticData.dictModules[(int)Com.Cyvenex.H1.DictEnum.DictModuleEnum.LOTTERY];
 		if (StaticData.isModuleOpen(Com.Cyvenex.H1.DictEnum.DictModuleEnum.LOTTERY))
 		{
 			pageManager.OpenPage("LotteryUI", string.Empty);
@@ -426,7 +426,7 @@ public class Town : Page
 
 	public void OnRecharge()
 	{
-		Com.Cyvenex.H1.DbModel.DictModule dictModule = StaticData.dictModules[14];
+		Com.Cyvenex.H1.DbModel.DictModule dictModule = StaticData.dictModules[(int)Com.Cyvenex.H1.DictEnum.DictModuleEnum.RECHARGE];
 		if (StaticData.isModuleOpen(Com.Cyvenex.H1.DictEnum.DictModuleEnum.RECHARGE))
 		{
 			pageManager.OpenPage("ChargePage", "type=0&issildershow=1&istopbarshow=1");
@@ -439,7 +439,7 @@ public class Town : Page
 
 	public void OnOpenGumu()
 	{
-		Com.Cyvenex.H1.DbModel.DictModule dictModule = StaticData.dictModules[10];
+		Com.Cyvenex.H1.DbModel.DictModule dictModule = StaticData.dictModules[(int)Com.Cyvenex.H1.DictEnum.DictModuleEnum.MINE];
 		if (StaticData.isModuleOpen(Com.Cyvenex.H1.DictEnum.DictModuleEnum.MINE))
 		{
 			pageManager.OpenPage("Gumu", string.Empty);
@@ -452,7 +452,7 @@ public class Town : Page
 
 	public void OnOpenMenpai()
 	{
-		Com.Cyvenex.H1.DbModel.DictModule dictModule = StaticData.dictModules[9];
+		Com.Cyvenex.H1.DbModel.DictModule dictModule = StaticData.dictModules[(int)Com.Cyvenex.H1.DictEnum.DictModuleEnum.GROUP];
 		if (StaticData.isModuleOpen(Com.Cyvenex.H1.DictEnum.DictModuleEnum.GROUP))
 		{
 			UI.UnionData.AskMyUnionInfo(new HttpHandler(AskMyUnionInfoCallBack));
@@ -499,7 +499,7 @@ public class Town : Page
 
 	public void OnOpenWuLinDaHui()
 	{
-		Com.Cyvenex.H1.DbModel.DictModule dictModule = StaticData.dictModules[22];
+		Com.Cyvenex.H1.DbModel.DictModule dictModule = StaticData.dictModules[(int)Com.Cyvenex.H1.DictEnum.DictModuleEnum.WLDH];
 		if (StaticData.isModuleOpen(Com.Cyvenex.H1.DictEnum.DictModuleEnum.WLDH))
 		{
 			pageManager.OpenPage("ArenaPage", string.Empty);
@@ -521,7 +521,7 @@ public class Town : Page
 
 	public void OnOpenQiZhenGe()
 	{
-		Com.Cyvenex.H1.DbModel.DictModule dictModule = StaticData.dictModules[12];
+		Com.Cyvenex.H1.DbModel.DictModule dictModule = StaticData.dictModules[(int)Com.Cyvenex.H1.DictEnum.DictModuleEnum.SHOP_LEVEL3];
 		// The shop also opens without the module while shop 15 has an end time later than
 		// ServerTimerTool.US_1970.
 		if (StaticData.isModuleOpen(Com.Cyvenex.H1.DictEnum.DictModuleEnum.SHOP_LEVEL3) || (StaticData.shopInfos.ContainsKey(15) && StaticData.shopInfos[15].endTime != null && StaticData.shopInfos[15].endTime != null && ServerTimerTool.US_1970 < StaticData.shopInfos[15].endTime))
@@ -537,7 +537,7 @@ public class Town : Page
 	public void OnOpenMysterious()
 	{
 		UnityEngine.Debug.Log("神秘商人");
-		Com.Cyvenex.H1.DbModel.DictModule dictModule = StaticData.dictModules[11];
+		Com.Cyvenex.H1.DbModel.DictModule dictModule = StaticData.dictModules[(int)Com.Cyvenex.H1.DictEnum.DictModuleEnum.SHOP_LEVEL2];
 		// Same rule as above, for shop 14 and SHOP_LEVEL2.
 		if (StaticData.isModuleOpen(Com.Cyvenex.H1.DictEnum.DictModuleEnum.SHOP_LEVEL2) || (StaticData.shopInfos.ContainsKey(14) && StaticData.shopInfos[14].endTime != null && StaticData.shopInfos[14].endTime != null && ServerTimerTool.US_1970 < StaticData.shopInfos[14].endTime))
 		{
@@ -556,7 +556,7 @@ public class Town : Page
 
 	public void OnOpenWorldBossPage()
 	{
-		Com.Cyvenex.H1.DbModel.DictModule dictModule = StaticData.dictModules[21];
+		Com.Cyvenex.H1.DbModel.DictModule dictModule = StaticData.dictModules[(int)Com.Cyvenex.H1.DictEnum.DictModuleEnum.WB];
 		if (StaticData.isModuleOpen(Com.Cyvenex.H1.DictEnum.DictModuleEnum.WB))
 		{
 			pageManager.OpenPage("WorldBossPage", string.Empty);

@@ -91,7 +91,7 @@ namespace Lottery.GetHero
             this.getNewHero.getItemOkHadBG.SetActive(true);
             this.getNewHero.animBG.SetActive(false);
 
-            if (SDKTools.platformID == 42 || SDKTools.platformID == 2 || SDKTools.platformID == 1)
+            if (SDKTools.platformID == EChannel.TW_Betta || SDKTools.platformID == EChannel.KR_Test || SDKTools.platformID == EChannel.DEBUG)
             {
                 this.getNewHero.momoShare.SetActive(true);
             }
@@ -111,7 +111,7 @@ namespace Lottery.GetHero
             this.getNewHero.getItemOkHadBG.SetActive(false);
             this.getNewHero.animBG.SetActive(false);
 
-            if (SDKTools.platformID == 42 || SDKTools.platformID == 2 || SDKTools.platformID == 1)
+            if (SDKTools.platformID == EChannel.TW_Betta || SDKTools.platformID == EChannel.KR_Test || SDKTools.platformID == EChannel.DEBUG)
             {
                 this.getNewHero.momoShare.SetActive(true);
             }
