@@ -19,7 +19,7 @@ namespace Chat
         public ChatIdle(StateID stateID, FSMControl control) : base(stateID, control)
         {
             this._chatCtrl = (ChatCtrl) base.control;
-            this._noTargetText = LanguageTools.GetText(0xad0);
+            this._noTargetText = LanguageTools.GetText(2768);
             this._curTime = 0f;
             // The chat starts on the world channel with no items and no box shown (moved from the
             // second ChatIdle of ChatState.cs, whose Enter ran once, at the start).
@@ -108,7 +108,7 @@ namespace Chat
                 CSChatGet get = new CSChatGet {
                     chatType = (int) StaticChatCtrl.syncChatType
                 };
-                StaticChatCtrl.receiveManager.Send(0x27fb, get, new HttpHandler(this.GetChatDone));
+                StaticChatCtrl.receiveManager.Send(10235, get, new HttpHandler(this.GetChatDone));
             }
         }
 
