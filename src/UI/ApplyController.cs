@@ -67,8 +67,7 @@ namespace UI
         {
             for (int i = 0; i < grid.m_grid.Count; i++)
             {
-                GameObject Obj = grid.m_grid[i];
-                UnityEngine.Object.Destroy(Obj);
+                UnityEngine.Object.Destroy(grid.m_grid[i]);
             }
             grid.m_grid.Clear();
 
@@ -185,8 +184,7 @@ namespace UI
             //清空工会入团申请列表
             for (int i = 0; i < grid.m_grid.Count; i++)
             {
-                GameObject Obj = grid.m_grid[i];
-                UnityEngine.Object.Destroy(Obj);
+                UnityEngine.Object.Destroy(grid.m_grid[i]);
             }
             grid.m_grid.Clear();
             gameObject.SetActive(false);

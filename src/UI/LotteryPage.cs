@@ -232,8 +232,7 @@ namespace UI
 			{
 				return;
 			}
-			LotteryHotHero[] vipHotHeroUIs = VipHotHeroUIs;
-			foreach (LotteryHotHero vip in vipHotHeroUIs)
+			foreach (LotteryHotHero vip in VipHotHeroUIs)
 			{
 				vip.InitHero(data.HotHeroId);
 			}

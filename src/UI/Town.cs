@@ -75,10 +75,9 @@ public class Town : Page
 		GuideManager.instance.ActionGuide();
 		RedPointDisplay.InquiryDisplayRedPoint();
 		UITask.RefreshCurrentTask();
-		UIPanel component = this.scrollPanel.GetComponent<UIPanel>();
 		// Widens the scroll panel by 4 units past the screen width, so with a 1280 wide screen the
 		// rect is 1284 wide.
-		component.SetRect(0f, 0f, ScreenAdjust.screenSize.x + 4f, ScreenAdjust.screenSize.y);
+		this.scrollPanel.GetComponent<UIPanel>().SetRect(0f, 0f, ScreenAdjust.screenSize.x + 4f, ScreenAdjust.screenSize.y);
 		// The channel button stays only for channel 7 with a non-empty channel URL; otherwise it
 		// is destroyed and the field nulled, so later code must not touch it.
 		if (((SDKTools.platformID != 7) || !(StaticData.channelUrl != null)) || !(StaticData.channelUrl != string.Empty))

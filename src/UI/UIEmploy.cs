@@ -958,7 +958,7 @@ namespace UI
         {
             CSRefreshGoods packet = new CSRefreshGoods();
             packet.type = 1;
-            HTTPManager.Instance.Send(10265, (object)packet, SyncFromServerCallback);
+            HTTPManager.Instance.Send(10265, packet, SyncFromServerCallback);
         }
 
         /// <summary>
@@ -992,17 +992,14 @@ namespace UI
         /// </summary>
         public void SetCount(int value)
         {
-            UIEquipment g = this;
-            int _1;
             if (value > countMax)
             {
-                _1 = countMax;
+                count = countMax;
             }
             else
             {
-                _1 = value;
+                count = value;
             }
-            g.count = _1;
         }
 
         public void AddCount(int value)

@@ -180,14 +180,14 @@ namespace UI
             List<DictGoodsProp> attrs = DictGoodsBlo.GetGoodsAllBasePropByid(id);
             foreach (DictGoodsProp attr in attrs)
             {
-                effectValuesAtFake[(int)attr.PropId] = (float)attr.ValNum;  //可加成的剩余部分
-                effectValuesAtFakeBase[(int)attr.PropId] = (float)attr.LevelProp;   //普通浮动
+                effectValuesAtFake[attr.PropId] = (float)attr.ValNum;  //可加成的剩余部分
+                effectValuesAtFakeBase[attr.PropId] = (float)attr.LevelProp;   //普通浮动
                 // At enchant level 0 the dress value is not touched and keeps whatever it held
                 // before.
                 if (enchantLevelAtFake > 0)
                 {
                     //强化部分的加成
-                    effectValuesAtDress[(int)attr.PropId] = effectValuesAtFake[(int)attr.PropId] * enchantLevelAtFake;
+                    effectValuesAtDress[attr.PropId] = effectValuesAtFake[attr.PropId] * enchantLevelAtFake;
                 }
             }
             return;

@@ -242,7 +242,7 @@ namespace UI
             if (taskId == 13)
             {
                 // This also needs at least one matching reward row, or the index throws.
-                this.taskAwards[0].ValNum = (double)DictVIPDataBlo.GetWipeOutJuanByVIPLevel(StaticData.LoginUserInfo.vipLevel);
+                this.taskAwards[0].ValNum = DictVIPDataBlo.GetWipeOutJuanByVIPLevel(StaticData.LoginUserInfo.vipLevel);
                 if (taskAwards[0].ValNum>0)
                 {
                     taskSate = 1;

@@ -53,9 +53,9 @@ namespace UI
             {
                 // The icon is looked up as an equipment id. An empty string comes back when there
                 // is no match, such as for the default -1.
-                if (UIEquipment.GetEquipById((int)unionIcon) != null)
+                if (UIEquipment.GetEquipById(unionIcon) != null)
                 {
-                    return UIEquipment.GetEquipById((int)unionIcon).icon;
+                    return UIEquipment.GetEquipById(unionIcon).icon;
                 }
                 return string.Empty;
             }

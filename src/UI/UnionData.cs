@@ -200,7 +200,7 @@ namespace UI
 			CSUnionManage req = new CSUnionManage();
 			req.unionId =(int) StaticData.unionData.unionData.unionId;
 			// The player id is widened from int to the long field the request expects.
-			req.PId = (long)pid;
+			req.PId = pid;
 			req.type = type;
 			NetManager.Instance.SendHttp(10182, req, callBack, true);
 		}
@@ -329,7 +329,7 @@ namespace UI
 		public static void WorshipToPlayer(int targetID,int type,HttpHandler callBack)
 		{
 			CSWorshipGive req = new CSWorshipGive();
-			req.PId = (long)targetID;
+			req.PId = targetID;
 			req.UWId = type;
 			NetManager.Instance.SendHttp(10186, req, callBack, true);
 		}

@@ -246,19 +246,18 @@ public class UserData
 
     public void SetData(InstPlayer data)
     {
-        bool  ture = true;
 		playerId = data.PId; 
 		name = data.NickName; 
-		headPhotoId  = (int)data.HPId; 
-        headPhotoResourceName = DictPlayerInfoBlo.GetHeadPhotoResourceNameByHPId((int)data.HPId);	
+		headPhotoId  = data.HPId; 
+        headPhotoResourceName = DictPlayerInfoBlo.GetHeadPhotoResourceNameByHPId(data.HPId);	
 		macAddr   = data.DeviceKey; 
 		serverConfigDataHashMd5   = data.ServerConfigDataHashMd5; 
-		isNewPlayer  = data.IsNewPlayer==ture?true:false; 
+		isNewPlayer  = data.IsNewPlayer; 
 		localPower = data.CurrentPower;  
         // The maximum VIP level is one less than the table's entry count; at that level
         // vipLevelExpLimit is -1.
         vipLevelLimit = DictVipLevelBlo.GetAllVip().Count - 1;
-        vipLevel = DictVIPDataBlo.GetVIPLevelById((int)data.VLId);
+        vipLevel = DictVIPDataBlo.GetVIPLevelById(data.VLId);
         if (vipLevel >= vipLevelLimit)
         {
             vipLevelExpLimit = -1;
@@ -593,7 +592,7 @@ public class UserData
 		UI.UITask task = UI.UITask.GetPlayerTaskByTaskId(13);
 		if (task != null)
 		{
-			task.taskTargets[0].ValNum = (double)DictVIPDataBlo.GetWipeOutJuanByVIPLevel(StaticData.LoginUserInfo.vipLevel);
+			task.taskTargets[0].ValNum = DictVIPDataBlo.GetWipeOutJuanByVIPLevel(StaticData.LoginUserInfo.vipLevel);
 			if (task.taskTargets[0].ValNum != 0 && task.taskSate != 2 && task.taskSate != 3)
 			{
 				task.taskSate = 1;
