@@ -280,7 +280,7 @@ namespace UI
                 return ;
             }
 
-            // Throws if the GoodsID is no longer a key in StaticData.Equipments.
+            // Throws if the GoodsID is no longer a key in StaticData.Goods.
             currentEquipment = StaticData . Goods [ currentEquipment.id ] ;
             if ( currentEquipment . count > 0 )
             {

@@ -72,7 +72,7 @@ namespace UI
         }
 
         /// <summary>
-        /// optionParams must hold an integer "id" that is a key in StaticData.Equipments. Otherwise
+        /// optionParams must hold an integer "id" that is a key in StaticData.Goods. Otherwise
         /// Parse or the lookup throws.
         /// </summary>
         public void Init ( )

@@ -212,7 +212,7 @@ namespace UI
                 noticeLabel.GetComponent<UILabel>().text = LanguageTools.GetText(4214);
             }
 
-            // restrictedEntry is hidden only when ࡩ.ࠈ is 2.
+            // restrictedEntry is hidden only when mineUnionIdentity.personalLocationRoleId is 2.
             if (StaticData.unionData.mineUnionIdentity.personalLocationRoleId == 2)
             {
                 restrictedEntry.SetActive(false);
@@ -265,7 +265,7 @@ namespace UI
                 memberGrid.AddChild(item);
             }
             
-            // statusMark mirrors the cgg.ࠍ flag.
+            // statusMark mirrors the unionData.isWorshiped flag.
             if (StaticData.unionData.isWorshiped)
             {
                 statusMark.SetActive(true);

@@ -54,7 +54,8 @@ namespace UI
         /// </summary>
         protected override void DoClose()
         {
-            // When the ࡄ.ࠇ flag is set, the level id is sent to the server on closing.
+            // When the userGuide.isChanged flag is set, the level id is sent to the server on
+            // closing.
             if (StaticData.LoginUserInfo.userGuide.isChanged)
             {
                 GuideManager.instance.UpdateLevelIdToServer();

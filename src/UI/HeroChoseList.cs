@@ -4,8 +4,8 @@ using System.Collections.Generic;
 namespace UI
 {
     /// <summary>
-    /// Fills the grid with a head icon for each hero flagged isCanSole, rebuilt every time the
-    /// picker is shown, and hides itself when the background is tapped.
+    /// Fills the grid with a head icon for each hero whose exist flag is set, rebuilt every time
+    /// the picker is shown, and hides itself when the background is tapped.
     /// </summary>
     public class HeroChoseList : MonoBehaviour
     {
@@ -53,8 +53,8 @@ namespace UI
                 unusualList.Add(obj);
             }
 
-            // Swaps whenever an earlier item has a smaller m_iLandID, which leaves the list in
-            // descending m_iLandID order; for example, IDs 1, 3, 2 become 3, 2, 1.
+            // Swaps whenever an earlier item has a smaller Hero.Level, which leaves the list in
+            // descending Hero.Level order; for example, levels 1, 3, 2 become 3, 2, 1.
             for (int i = 0; i < unusualList.Count; i++)
             {
                 for (int j = i; j < unusualList.Count; j++)
@@ -68,7 +68,7 @@ namespace UI
                 }
             }
 
-            // Icons are added to the grid only after sorting, so the grid order follows m_iLandID.
+            // Icons are added to the grid only after sorting, so the grid order follows Hero.Level.
             foreach (GameObject obj in unusualList)
             {
                 grid.AddChild(obj);
@@ -83,7 +83,7 @@ namespace UI
         }
 
         /// <summary>
-        /// Sends the tapped hero's m_iID to the enchant page; the picker itself stays open.
+        /// Sends the tapped hero's heroId to the enchant page; the picker itself stays open.
         /// </summary>
         public void OnIconClick(GameObject item)
         {

@@ -140,14 +140,15 @@ namespace UI
 
         /// <summary>
         /// The glow sprite depends on the item type. Fragments use the "nice" marks and plain
-        /// equipment uses the normal marks, both indexed by _nID. Soul stones always take the last
-        /// nice mark. Any other type falls back to the normal mark.
+        /// equipment uses the normal marks, both indexed by equipment.quality. Soul stones always
+        /// take the last nice mark. Any other type falls back to the normal mark.
         /// </summary>
         private void InitBGLight()
         {
             string qualityStr = string.Empty;
             playLight = false;
-            // For these indexed branches, _nID must lie within the length of the array it indexes.
+            // For these indexed branches, equipment.quality must lie within the length of the array it
+            // indexes.
             if(this.equipment.type == EquipmentType.EQUIP_FRAGMEN || this.equipment.type == EquipmentType.ROULEAU_FRAGMEN)
             {
                 qualityStr = ConstInGame.qualityNiceMark[(int)this.equipment.quality];

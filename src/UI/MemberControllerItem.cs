@@ -52,7 +52,7 @@ namespace UI
             levelLabel.GetComponent<UILabel>().text = member.playerLevel.ToString();
             nameLabel.GetComponent<UILabel>().text = member.playerName;
 
-            // A post title is shown only for ࠈ values 0 and 1.
+            // A post title is shown only for personalLocationRoleId values 0 and 1.
             if (member.personalLocationRoleId == 0 || member.personalLocationRoleId == 1)
             {
                 postLabel.SetActive(true);

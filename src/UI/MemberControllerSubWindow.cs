@@ -136,8 +136,8 @@ namespace UI
         /// </summary>
         public void OnUpgradeElderButtonClick()
         {
-            // A member whose ࠈ is 1 is sent code 4, anyone else code 1; the button acts as a
-            // toggle.
+            // A member whose personalLocationRoleId is 1 is sent code 4, anyone else code 1; the
+            // button acts as a toggle.
             if (member.personalLocationRoleId == 1)
             {
                 UnionData.UnionMemberManager((int)member.playerId, 4, UnionMemberManagerCallBack);

@@ -17,8 +17,8 @@ namespace UI
         {
             GameObject item;
             UIHero heroData = UIHero.GetHeroById(heroID);
-            // skinType picks which of the two row prefabs and matching component is used; both
-            // paths push into the same pool keyed by uid.
+            // heroData.exist picks which of the two row prefabs and matching component is used;
+            // both paths push into the same pool keyed by heroId.
             if(heroData.exist)
             {
                 item = Instantiate(originObjOfSkin1) as GameObject;

@@ -53,7 +53,7 @@ namespace Lottery.GetHero
             this.getNewHero = getNewHero;
             this.heroID = heroID;
             this.hadHero = hadHero;
-            // hero is looked up once here. Later states read name, unitModel, rank and consume
+            // hero is looked up once here. Later states read HeroName, prefabID, Star and consume
             // from it.
             this.hero = UIHero.GetHeroById(heroID);
             this.InitState();
