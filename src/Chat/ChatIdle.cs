@@ -21,8 +21,7 @@ namespace Chat
             this._chatCtrl = (ChatCtrl) base.control;
             this._noTargetText = LanguageTools.GetText(2768);
             this._curTime = 0f;
-            // The chat starts on the world channel with no items and no box shown (moved from the
-            // second ChatIdle of ChatState.cs, whose Enter ran once, at the start).
+            // The chat starts on the world channel with no items and no box shown.
             StaticChatCtrl.currentChatType = ChatType.CHAT_WORLD;
             StaticChatCtrl.assignChatType = StaticChatCtrl.currentChatType;
             this._chatCtrl.HideAll();

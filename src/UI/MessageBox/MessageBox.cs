@@ -1,4 +1,4 @@
-// Pvp imports this namespace; the first commit declares nothing in it.
+// Declared so that the using in Pvp.cs compiles; nothing lives here.
 namespace UI.MessageBox
 {
 }

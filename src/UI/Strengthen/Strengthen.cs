@@ -1,4 +1,4 @@
-// ServerTimerTool imports this namespace; the first commit declares nothing in it.
+// Declared so that the using in ServerTimerTool.cs compiles; nothing lives here.
 namespace UI.Strengthen
 {
 }
