@@ -1,5 +1,4 @@
-// ServerTimerTool, TickKit, SDKTools, TextureLoader and SimpleCurve import this namespace; the first
-// commit declares nothing in it.
+// ServerTimerTool, TickKit, SDKTools and TextureLoader import this namespace; nothing is declared in it.
 namespace CustomData
 {
 }

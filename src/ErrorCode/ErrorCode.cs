@@ -1,4 +1,4 @@
-// ServerTimerTool imports this namespace; the first commit declares nothing in it.
+// ServerTimerTool imports this namespace; nothing is declared in it.
 namespace ErrorCode
 {
 }

@@ -1,4 +1,4 @@
-// SHNCreate imports this namespace; the first commit declares nothing in it.
+// SHNCreate imports this namespace; nothing is declared in it.
 namespace Communication.Message
 {
 }

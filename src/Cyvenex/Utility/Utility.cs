@@ -1,4 +1,4 @@
-// SDKTools, TextureLoader import this namespace; the first commit declares nothing in it.
+// SDKTools, TextureLoader import this namespace; nothing is declared in it.
 namespace Cyvenex.Utility
 {
 }

@@ -1,4 +1,4 @@
-// SelectHeroCtrlBase imports this namespace; the first commit declares nothing in it.
+// SelectHeroCtrlBase imports this namespace; nothing is declared in it.
 namespace Fm.Util
 {
 }

@@ -1,4 +1,4 @@
-// Pvp imports this namespace; the first commit declares nothing in it.
+// Pvp imports this namespace; nothing is declared in it.
 namespace Library.Controller
 {
 }

@@ -1,4 +1,4 @@
-// UnzipAskPwd and UnzipControl import this namespace; the first commit declares nothing in it.
+// UnzipAskPwd and UnzipControl import this namespace; nothing is declared in it.
 namespace Unzip.SevenZip
 {
 }

@@ -1,4 +1,4 @@
-// SpeBattleManager imports this namespace; the first commit declares nothing in it.
+// SpeBattleManager imports this namespace; nothing is declared in it.
 namespace Com.Game.Manager
 {
 }

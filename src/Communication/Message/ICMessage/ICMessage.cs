@@ -1,4 +1,4 @@
-// PVPSDItem imports this namespace; the first commit declares nothing in it.
+// PVPSDItem imports this namespace; nothing is declared in it.
 namespace Communication.Message.ICMessage
 {
 }

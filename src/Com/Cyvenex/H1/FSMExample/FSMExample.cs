@@ -1,4 +1,4 @@
-// The arena's battle states import this namespace; the first commit declares nothing in it.
+// The arena's battle states import this namespace; nothing is declared in it.
 namespace Com.Cyvenex.H1.FSMExample
 {
 }

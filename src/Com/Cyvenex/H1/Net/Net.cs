@@ -1,4 +1,4 @@
-// TownUniswfKit, Town import this namespace; the first commit declares nothing in it.
+// TownUniswfKit, Town import this namespace; nothing is declared in it.
 namespace Com.Cyvenex.H1.Net
 {
 }

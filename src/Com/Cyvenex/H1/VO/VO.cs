@@ -1,4 +1,4 @@
-// LoginMain imports this namespace; the first commit declares nothing in it.
+// LoginMain imports this namespace; nothing is declared in it.
 namespace Com.Cyvenex.H1.VO
 {
 }

@@ -1,4 +1,4 @@
-// GumuPage imports this namespace; the first commit declares nothing in it.
+// GumuPage imports this namespace; nothing is declared in it.
 namespace Com.Cyvenex.H1.Blo.ContractBLo
 {
 }

@@ -1,4 +1,4 @@
-// LeaveWarningBox imports this namespace; the first commit declares nothing in it.
+// LeaveWarningBox imports this namespace; nothing is declared in it.
 namespace Com.Cyvenex.H1.Blo.Download
 {
 }

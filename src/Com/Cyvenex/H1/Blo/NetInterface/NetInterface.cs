@@ -1,4 +1,4 @@
-// GumuPage, GumuRuleIntroduce and LeaveWarningBox import this namespace; the first commit declares nothing in it.
+// GumuPage, GumuRuleIntroduce and LeaveWarningBox import this namespace; nothing is declared in it.
 namespace Com.Cyvenex.H1.Blo.NetInterface
 {
 }

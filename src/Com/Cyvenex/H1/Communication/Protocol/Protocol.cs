@@ -1,4 +1,4 @@
-// ArenaMineCtrl imports this namespace; the first commit declares nothing in it.
+// ArenaMineCtrl imports this namespace; nothing is declared in it.
 namespace Com.Cyvenex.H1.Communication.Protocol
 {
 }

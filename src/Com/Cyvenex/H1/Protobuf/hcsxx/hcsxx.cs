@@ -1,4 +1,4 @@
-// SpeBattleManager, SelectZongmen, SelectTaohua import this namespace; the first commit declares nothing in it.
+// SpeBattleManager, SelectZongmen, SelectTaohua import this namespace; nothing is declared in it.
 namespace Com.Cyvenex.H1.Protobuf.hcsxx
 {
 }
