@@ -75,7 +75,7 @@ public class BagItemCell : CellBase
             base.Init(bgcolor + (int)uiequip.quality, uiequip.icon,  sCount, false, isShowUpGradeArrow);
         }
 
-        string keyStr = ((long)(m_lCellKey - uiequip.id)) + string.Empty;
+        string keyStr = (m_lCellKey - uiequip.id) + string.Empty;
         if (iGoodType == BagList.GoodsType.CLIP)
         {
             // For fragments, a "0" prefix puts cells that are ready to combine before the "1"

@@ -36,7 +36,7 @@ public class ChatSharePVPBox : MonoBehaviour {
 	public void Share() {
 		// From the tenth world message on, sending is paid, so the player has to confirm first;
 		// other channels, and world below ten, send right away.
-		if( (ChatType)(m_eType) == ChatType.CHAT_WORLD &&
+		if( m_eType == ChatType.CHAT_WORLD &&
 		   StaticChatCtrl.worldCount >= 10 ) {
 			// 发送付费世界聊天
 			BoxManager.CreateMessageBoxWithCofirmAndCancelButton(LanguageTools.GetText(2711),
@@ -78,7 +78,7 @@ public class ChatSharePVPBox : MonoBehaviour {
 			BoxManager.CreatePopupTextBox(LanguageTools.GetText(2713));
 			// The world count only goes up and rubies only drop here when the count was already at
 			// ten or more, so free shares do not move the count.
-			if( (ChatType)(m_eType) == ChatType.CHAT_WORLD && StaticChatCtrl.worldCount >= 10 ) {
+			if( m_eType == ChatType.CHAT_WORLD && StaticChatCtrl.worldCount >= 10 ) {
 				StaticChatCtrl.worldCount += 1;
 				StaticData.LoginUserInfo.AddRuby(-5);
 			}

@@ -25,7 +25,7 @@ namespace Com.Cyvenex.H1.Blo
             IList<DictCopyEnemySkillLevel> lst = DictCopyEnemySkillLevelDao.GetList("CEId=" + cemId + " and HSId=" + skillId, "");
             if (lst!=null)
             {
-                if (((ICollection<DictCopyEnemySkillLevel>)lst).Count > 0)
+                if (lst.Count > 0)
                 {
                     if (lst[0].SkillLev.HasValue)
                     {

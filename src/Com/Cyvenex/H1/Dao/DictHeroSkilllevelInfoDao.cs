@@ -19,11 +19,11 @@ namespace Com.Cyvenex.H1.Dao
             return new DbModel.DictHeroSkilllevelInfo()
             {
 				HslIid = query.GetInteger("HSLIID"),
-				HsId = (int?)query.GetInteger("HSId"),
-				OrderNum = (int?)query.GetInteger("OrderNum"),
+				HsId = query.GetInteger("HSId"),
+				OrderNum = query.GetInteger("OrderNum"),
 				SkillDesc = query.GetString("SkillDesc"),
-				InitVal = (double?)query.GetDouble("InitVal"),
-				GrowVal = (double?)query.GetDouble("GrowVal")
+				InitVal = query.GetDouble("InitVal"),
+				GrowVal = query.GetDouble("GrowVal")
             };
         }
 

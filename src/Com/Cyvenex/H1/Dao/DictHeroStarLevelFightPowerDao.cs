@@ -19,9 +19,9 @@ namespace Com.Cyvenex.H1.Dao
             return new DbModel.DictHeroStarLevelFightPower()
             {
 				HSLFId = query.GetInteger("HSLFId"),
-				StarId = (int?)query.GetInteger("StarId"),
-				LevelId = (int?)query.GetInteger("LevelId"),
-				FightPower = (int?)query.GetInteger("FightPower")
+				StarId = query.GetInteger("StarId"),
+				LevelId = query.GetInteger("LevelId"),
+				FightPower = query.GetInteger("FightPower")
             };
         }
 

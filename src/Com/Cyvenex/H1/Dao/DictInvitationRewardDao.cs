@@ -19,7 +19,7 @@ namespace Com.Cyvenex.H1.Dao
             return new DbModel.DictInvitationReward()
             {
 				IRID = query.GetInteger("IRID"),
-				RewardType = (int?)query.GetInteger("RewardType"),
+				RewardType = query.GetInteger("RewardType"),
 				ClassId = query.GetInteger("ClassId"),
 				PropId = query.GetInteger("PropId"),
 				ObjId = query.GetInteger("ObjId"),

@@ -22,7 +22,7 @@ namespace Com.Cyvenex.H1.Dao
 				LevelNum = query.GetInteger("LevelNum"),
 				LevelExp = query.GetInteger("LevelExp"),
 				NeedPlayerLevel = query.GetInteger("NeedPlayerLevel"),
-				GrowSkillCostGold = (int?)query.GetInteger("GrowSkillCostGold")
+				GrowSkillCostGold = query.GetInteger("GrowSkillCostGold")
             };
         }
 
