@@ -101,8 +101,7 @@ public class SelectHeroUnselectBase : FSMState
             for (int i = findIndex + 1; i < mTargetHeroList.Count; i++)
             {
                 mAfterMoveObjList.Add(mTargetHeroList[i]);
-                Vector3 vector = mTargetHeroList[i].transform.localPosition;
-                mBeforeMovePositionList.Add(vector);
+                mBeforeMovePositionList.Add(mTargetHeroList[i].transform.localPosition);
                 mAfterMovePositionList.Add(mHeroCtrl.GetTeamPosition(i - 1));
                 mCurrentEmptyIndex++;
             }
