@@ -22,7 +22,7 @@ public class ShareBoxCtrl : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
         
-        if(SDKTools.platformID==42 || SDKTools.platformID==2 || SDKTools.platformID==1)
+        if(SDKTools.platformID==EChannel.TW_Betta || SDKTools.platformID==EChannel.KR_Test || SDKTools.platformID==EChannel.DEBUG)
         {
             _cancel.text = LanguageTools.GetText(2600);
             _post.text = LanguageTools.GetText(2601);

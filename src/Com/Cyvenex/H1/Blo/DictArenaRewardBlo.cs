@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using Com.Cyvenex.H1.Dao;
 using Com.Cyvenex.H1.DbModel;
+using Com.Cyvenex.H1.DictEnum;
 
 namespace Com.Cyvenex.H1.Blo
 {
@@ -32,9 +33,7 @@ namespace Com.Cyvenex.H1.Blo
         public static List<DictArenaReward> GetArenaRewardRank()
         {
             // Returns the rows with PropId 27, sorted by Rank.
-            int PropId = 27;
-            string name = ""+PropId;
-            return DictArenaRewardDao.GetList("PropId=" +  name,"Rank") as List<DictArenaReward>;
+            return DictArenaRewardDao.GetList("PropId=" + (int)DictPropEnum.PVPPoint,"Rank") as List<DictArenaReward>;
 
         }
 
