@@ -59,7 +59,7 @@ namespace Com.Cyvenex.H1.Login
             if (bIsSuccess)
             {
                 SCBeginGame ret = (SCBeginGame)packet.PBody;
-                m_logic.Ddl = ret;
+                m_logic.BeginGameReply = ret;
                 StaticData.VersionInfoSC = ret;
                 if (ret.player != null)
                 {

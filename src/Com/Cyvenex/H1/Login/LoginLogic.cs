@@ -52,7 +52,7 @@ namespace Com.Cyvenex.H1.Login
         /// Holds the begin-game reply so that later login states can read it. It stays null until
         /// one of them assigns it.
         /// </summary>
-        public Communication.SCBeginGame Ddl;
+        public Communication.SCBeginGame BeginGameReply;
 
         /// <summary>
         /// 对每一状态设置规则，以及在当前状态中可以到达的下一个状态
