@@ -3,16 +3,16 @@ public class AngerBar : MonoBehaviour {
 
     public UISlider blood;
     public float value;
-    public float lower=0;
+    public float total=0;
 
     /// <summary>
-    /// value and lower keep the raw arguments. Only the fill ratio uses the clamped ones, with a
+    /// value and total keep the raw arguments. Only the fill ratio uses the clamped ones, with a
     /// non-positive total treated as 100.
     /// </summary>
     void Init(float current,float toalValue)
     {
         value=current;
-        lower=toalValue;
+        total=toalValue;
         if(current<0)
             current=0;
         if(toalValue<=0)
@@ -31,12 +31,12 @@ public class AngerBar : MonoBehaviour {
 	}
     void SetAnger(float anger)
     {
-        // Clamp anger to 0..lower so the slider ratio stays within 0..1.
-        if(anger > lower)
-            anger=lower;
+        // Clamp anger to 0..total so the slider ratio stays within 0..1.
+        if(anger > total)
+            anger=total;
         if(anger<0)
             anger=0;
-        process = anger/lower;
+        process = anger/total;
     }
 
     float process=0;

@@ -2,18 +2,18 @@ using UI;
 using UnityEngine;
 
 /// <summary>
-/// Adds a settable index to ItemIcon; subclasses write m_nInitialize directly.
+/// Adds a settable index to ItemIcon; subclasses write m_nCellIndex directly.
 /// </summary>
 public class CellBase : ItemIcon
 {
 
-    protected int m_nInitialize;
+    protected int m_nCellIndex;
 
 
     public int CellIndex
     {
-        get { return m_nInitialize; }
-        set { m_nInitialize = value; }
+        get { return m_nCellIndex; }
+        set { m_nCellIndex = value; }
     }
 
     /// <summary>

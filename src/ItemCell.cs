@@ -9,6 +9,6 @@ public class ItemCell : CellBase
 	/// </summary>
 	public void Init(int index)
 	{
-        m_nInitialize = index;
+        m_nCellIndex = index;
     }
 }

@@ -16,23 +16,23 @@ public class PVPSDItem : SelectheroItemBase
             case SelectHeroItemBaseType.Top_Select_Employ:
             case SelectHeroItemBaseType.Top_Select_No_Employ:
                 {
-                    SkillPoolManager.UnSelect(curType, mHero, gameObject);
+                    mHeroCtrl.UnSelect(curType, mHero, gameObject);
                     curType = SelectHeroItemBaseType.Top_Unselect;
                 }
                 break;
             case SelectHeroItemBaseType.Top_Unselect:
                 // At most five heroes can be picked; a sixth click on an unselected item does
                 // nothing.
-                if (SkillPoolManager.mBottomHeroItems.Count < 5)
+                if (mHeroCtrl.mBottomHeroItems.Count < 5)
                 {
                     // A hero whose id is already in the team list is refused with a popup and its
                     // state stays Top_Unselect.
-                    if (SkillPoolManager.mTenHeroIDLst.Contains(mHero.heroId))
+                    if (mHeroCtrl.mTenHeroIDLst.Contains(mHero.heroId))
                     {
                         BoxManager.CreatePopupTextBox(LanguageTools.GetText(4629));
                         return;
                     }
-                    SkillPoolManager.Select(curType, mHero, gameObject);
+                    mHeroCtrl.Select(curType, mHero, gameObject);
                     curType = SelectHeroItemBaseType.Top_Select_Employ;
                 }
                 break;
@@ -40,7 +40,7 @@ public class PVPSDItem : SelectheroItemBase
             case SelectHeroItemBaseType.Bottom_Select_No_Employ:
                 {
                     // Bottom items are unselected without changing curType here.
-                    SkillPoolManager.UnSelect(curType, mHero, gameObject);
+                    mHeroCtrl.UnSelect(curType, mHero, gameObject);
                 }
                 break;
         }

@@ -3,7 +3,7 @@ using UnityEngine;
 public class PVPSDSelect : SelectHeroSelectBase
 {
     private PVPSetDefendCtrl pvpSetDefendCtrl;
-    private int CurMoveObjIndex;
+    private int mMovingHeroId;
     public PVPSDSelect(StateID id, FSMControl Machine) : base(id, Machine)
     {
         pvpSetDefendCtrl = (PVPSetDefendCtrl)mHeroCtrl;
@@ -13,9 +13,7 @@ public class PVPSDSelect : SelectHeroSelectBase
     {
         mTargetHeroList = pvpSetDefendCtrl.mBottomHeroItems;
         mFilteredBag = pvpSetDefendCtrl.mTenHeroIDLst;
-        // Despite its name this holds a hero id, matched against object names to find the moving
-        // item.
-        CurMoveObjIndex = pvpSetDefendCtrl.curProtagonist.heroId;
+        mMovingHeroId = pvpSetDefendCtrl.curProtagonist.heroId;
         base.Enter();
     }
 
@@ -62,7 +60,7 @@ public class PVPSDSelect : SelectHeroSelectBase
             // slot.
             for (int i = 0; i < mTargetHeroList.Count; i++)
             {
-                if (CurMoveObjIndex == int.Parse(mTargetHeroList[i].name))
+                if (mMovingHeroId == int.Parse(mTargetHeroList[i].name))
                 {
                     moveIndex = i;
                     break;
@@ -87,7 +85,7 @@ public class PVPSDSelect : SelectHeroSelectBase
             int curIndex = -1;
             for (int i = 0; i < mTargetHeroList.Count; i++)
             {
-                if (int.Parse(mTargetHeroList[i].name) == CurMoveObjIndex)
+                if (int.Parse(mTargetHeroList[i].name) == mMovingHeroId)
                 {
                     curIndex = i;
                     break;

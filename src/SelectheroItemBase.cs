@@ -4,7 +4,7 @@ using Com.Cyvenex.H1.Communication;
 
 /// <summary>
 /// One hero card of the hero picker: a card of the hero list (Top_*: picked or not) or of the team
-/// below (Bottom_*). A click (the OnClick message) asks the picker (SkillPoolManager) to pick or
+/// below (Bottom_*). A click (the OnClick message) asks the picker (mHeroCtrl) to pick or
 /// drop the hero; subclasses pass the card's type and object along.
 /// </summary>
 public class SelectheroItemBase : MonoBehaviour
@@ -20,7 +20,7 @@ public class SelectheroItemBase : MonoBehaviour
 	public bool mbempty;
 	//雇佣的武将
 	public bool mIsEmploy;
-	protected SelectHeroCtrlBase SkillPoolManager;
+	protected SelectHeroCtrlBase mHeroCtrl;
 
 	/// <summary>
 	/// item is a UIHero or a ChatArenaHeroInfo (a hero of another player); isInEmploy: the hero is in
@@ -28,7 +28,7 @@ public class SelectheroItemBase : MonoBehaviour
 	/// </summary>
 	public void Init(SelectHeroCtrlBase ctrl, object item, bool isInEmploy, bool isBottom, bool isEmploy)
 	{
-		SkillPoolManager = ctrl;
+		mHeroCtrl = ctrl;
 		ChatArenaHeroInfo info = item as ChatArenaHeroInfo;
 		mHero = info != null ? UIHero.GetHeroById(info.heroId) : item as UIHero;
 		mbempty = mHero == null;
@@ -62,7 +62,7 @@ public class SelectheroItemBase : MonoBehaviour
 
 	private void OnClick()
 	{
-		if (mbempty || !SkillPoolManager.CouldSelectHero())
+		if (mbempty || !mHeroCtrl.CouldSelectHero())
 		{
 			return;
 		}
@@ -77,12 +77,12 @@ public class SelectheroItemBase : MonoBehaviour
 	{
 		if (curType == SelectHeroItemBaseType.Top_Unselect)
 		{
-			SkillPoolManager.Select(mHero.heroId);
-			curType = SkillPoolManager.GetHeroIDList(0).Contains(mHero.heroId) ? SelectHeroItemBaseType.Top_Select_Employ : SelectHeroItemBaseType.Top_Unselect;
+			mHeroCtrl.Select(mHero.heroId);
+			curType = mHeroCtrl.GetHeroIDList(0).Contains(mHero.heroId) ? SelectHeroItemBaseType.Top_Select_Employ : SelectHeroItemBaseType.Top_Unselect;
 		}
 		else if (curType == SelectHeroItemBaseType.Top_Select_Employ || curType == SelectHeroItemBaseType.Top_Select_No_Employ)
 		{
-			SkillPoolManager.UnSelect(mHero.heroId);
+			mHeroCtrl.UnSelect(mHero.heroId);
 			curType = SelectHeroItemBaseType.Top_Unselect;
 		}
 	}
