@@ -28,16 +28,16 @@ public class CenterView : MonoBehaviour
 		}
 	}
 
-	public void CenterNow(int num)
+	public void CenterNow(int index)
 	{
 		// Out-of-range indexes are ignored.
-		if (num >= grid.gridNum || num < 0)
+		if (index >= grid.gridNum || index < 0)
 		{
 			return;
 		}
 		// Zero strength makes the spring jump in a single frame.
-		CenterSpring.Begin(base.gameObject, new Vector3(0f - grid.cellSizeX * (float)num, base.transform.localPosition.y, 0f), curve, 0f);
-		curIndex = num;
+		CenterSpring.Begin(base.gameObject, new Vector3(0f - grid.cellSizeX * (float)index, base.transform.localPosition.y, 0f), curve, 0f);
+		curIndex = index;
 	}
 
 	public void Center(int index)

@@ -10,9 +10,9 @@ public class ObjectID : MonoBehaviour
     {
     }
 
-    public void SetID(int a)
+    public void SetID(int id)
     {
-        id = a;
+        this.id = id;
     }
 
     public int GetID()

@@ -10,7 +10,7 @@ public class SelectHeroIdleBase : FSMState
 	public bool mChangeTypeTrigger;
 	public bool mSelectTrigger;
 	public bool mUnselectTrigger;
-	public SelectHeroIdleBase(StateID id, FSMControl a) : base(id, a) {}
+	public SelectHeroIdleBase(StateID id, FSMControl fsmControl) : base(id, fsmControl) {}
 
 	/// <summary>
 	/// Triggers are reset on every entry so a stale request does not fire again after returning.

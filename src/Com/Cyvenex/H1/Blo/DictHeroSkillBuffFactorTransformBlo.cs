@@ -13,11 +13,11 @@ namespace Com.Cyvenex.H1.Blo
         /// <summary>
         /// 获得所有的
         /// </summary>
-        public static List<DictHeroSkillBuffFactorTransform> GetAll(string heroSkillBuffFactorTransformIdList)
+        public static List<DictHeroSkillBuffFactorTransform> GetAll(string buffFactorIdList)
         {
             // The id list is spliced unchanged into the filter, so it must be a comma-separated
             // list of numbers such as "3,7,12"; an empty string yields "in ()".
-            return (List<DictHeroSkillBuffFactorTransform>)DictHeroSkillBuffFactorTransformDao.GetList(string.Format("HSBFId in ({0})", heroSkillBuffFactorTransformIdList), string.Empty);
+            return (List<DictHeroSkillBuffFactorTransform>)DictHeroSkillBuffFactorTransformDao.GetList(string.Format("HSBFId in ({0})", buffFactorIdList), string.Empty);
         }
 
         public static List<DictHeroSkillBuffFactorTransform> GetAll()

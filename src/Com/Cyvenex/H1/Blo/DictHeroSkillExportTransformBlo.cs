@@ -13,10 +13,10 @@ namespace Com.Cyvenex.H1.Blo
         /// <summary>
         /// 获得所有的
         /// </summary>
-        public static List<DictHeroSkillExprotTransform> GetAll(string heroSkillExportTransformIdList)
+        public static List<DictHeroSkillExprotTransform> GetAll(string exportIdList)
         {
             // The filter is on HSEId, so the list holds export ids, for example "5,6".
-            return (List<DictHeroSkillExprotTransform>)DictHeroSkillExprotTransformDao.GetList(string.Format("HSEId in ({0})", heroSkillExportTransformIdList), string.Empty);
+            return (List<DictHeroSkillExprotTransform>)DictHeroSkillExprotTransformDao.GetList(string.Format("HSEId in ({0})", exportIdList), string.Empty);
         }
 
         public static IList<DictHeroSkillExprotTransform> GetAll()

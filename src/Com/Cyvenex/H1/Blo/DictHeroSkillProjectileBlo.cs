@@ -13,10 +13,10 @@ namespace Com.Cyvenex.H1.Blo
         /// <summary>
         /// 获得所有的
         /// </summary>
-        public static List<DictHeroSkillProjectile> GetAll(string permanentIdRange)
+        public static List<DictHeroSkillProjectile> GetAll(string releaseIdRange)
         {
-            // Despite the parameter name, these ids are matched against HSRId.
-            return (List<DictHeroSkillProjectile>)DictHeroSkillProjectileDao.GetList(string.Format("HSRId in ({0})", permanentIdRange), string.Empty);
+            // These ids are matched against HSRId, i.e. skill release ids.
+            return (List<DictHeroSkillProjectile>)DictHeroSkillProjectileDao.GetList(string.Format("HSRId in ({0})", releaseIdRange), string.Empty);
         }
 
         public static IList<DictHeroSkillProjectile> GetAll()

@@ -13,10 +13,10 @@ namespace Com.Cyvenex.H1.Blo
         /// <summary>
         /// 获得所有的
         /// </summary>
-        public static List<DictHeroSkillTriger> GetAll(string triggerIdRange)
+        public static List<DictHeroSkillTriger> GetAll(string skillIdRange)
         {
             // Ids here are matched against HSId, i.e. skill ids.
-            return (List<DictHeroSkillTriger>)DictHeroSkillTrigerDao.GetList(string.Format("HSId in ({0})", triggerIdRange), string.Empty);
+            return (List<DictHeroSkillTriger>)DictHeroSkillTrigerDao.GetList(string.Format("HSId in ({0})", skillIdRange), string.Empty);
         }
 
         /// <summary>

@@ -169,14 +169,14 @@ namespace Com.Game.Module.Widget
 		/// </summary>
 		/// <param name="oldLv">Old lv.</param>
 		/// <param name="newLv">New lv.</param>
-		/// <param name="oldCharm">Old charm.</param>
-		/// <param name="oldCharmRank">Old charm rank.</param>
-		/// <param name="newCharm">New charm.</param>
-		/// <param name="newCharmRank">New charm rank.</param>
-		/// <param name="oldVip">Old vip.</param>
-		/// <param name="newVip">New vip.</param>
-		/// <param name="getTeamSkill">Get team skill.</param>
-		public static void ShowLevelUpWindow(int oldLv, int newLv,int oldCharm,int oldCharmRank, int newCharm, int newCharmRank, int oldVip,int newVip, List<int> getTeamSkill)
+		/// <param name="oldPower">Old power.</param>
+		/// <param name="newPower">New power.</param>
+		/// <param name="oldPowerLimit">Old power limit.</param>
+		/// <param name="newPowerLimit">New power limit.</param>
+		/// <param name="oldFriendLimit">Old friend limit.</param>
+		/// <param name="newFriendLimit">New friend limit.</param>
+		/// <param name="unlockModels">Unlocked module ids.</param>
+		public static void ShowLevelUpWindow(int oldLv, int newLv,int oldPower,int newPower, int oldPowerLimit, int newPowerLimit, int oldFriendLimit,int newFriendLimit, List<int> unlockModels)
 		{
 			// Not tracked, so several level-up windows can stack.
 			GameObject levelUpWindow = Object.Instantiate(Resources.Load("UI/Popup/LevelUpPopWindow")) as GameObject;
@@ -184,7 +184,7 @@ namespace Com.Game.Module.Widget
 			levelUpWindow.transform.localPosition = Vector3.zero;
 			levelUpWindow.transform.localScale = Vector3.one;
 
-			levelUpWindow.GetComponent<TeamLevelUpPopWindow>().Init(oldLv,newLv,oldCharm,oldCharmRank,newCharm,newCharmRank,oldVip,newVip,getTeamSkill);
+			levelUpWindow.GetComponent<TeamLevelUpPopWindow>().Init(oldLv,newLv,oldPower,newPower,oldPowerLimit,newPowerLimit,oldFriendLimit,newFriendLimit,unlockModels);
 
 		}
 		public static void ShowNewOpenFuncWindow(int functionType)
