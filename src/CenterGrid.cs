@@ -70,13 +70,13 @@ public class CenterGrid : MonoBehaviour
 	public void Reposition()
 	{
 		gridNum = 0;
-		int num = 0;
+		int index = 0;
 		foreach (GameObject child in childList)
 		{
 			child.transform.parent = base.transform;
 			// Child n sits at n times cellSizeX, e.g. 0, 100, 200 with the default size.
-			child.transform.localPosition = new Vector3((float)num++ * cellSizeX, 0f, 0f);
+			child.transform.localPosition = new Vector3((float)index++ * cellSizeX, 0f, 0f);
 		}
-		gridNum = num;
+		gridNum = index;
 	}
 }

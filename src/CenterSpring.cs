@@ -49,28 +49,28 @@ public class CenterSpring : MonoBehaviour
 		{
 			factor = 1f;
 		}
-		bool flag = false;
+		bool finished = false;
 		Vector3 localPosition = mTrans.localPosition;
 		if (factor > 1f)
 		{
 			factor = 1f;
 		}
-		Vector3 vector = (1f - factor) * from + factor * target;
+		Vector3 next = (1f - factor) * from + factor * target;
 		if (factor >= 1f)
 		{
-			vector = target;
+			next = target;
 			base.enabled = false;
-			flag = true;
+			finished = true;
 		}
-		mTrans.localPosition = vector;
+		mTrans.localPosition = next;
 		// The clip offset moves opposite to the panel, keeping the visible area on the same
 		// content.
-		Vector3 vector2 = vector - localPosition;
+		Vector3 moved = next - localPosition;
 		Vector2 clipOffset = mPanel.clipOffset;
-		clipOffset.x -= vector2.x;
-		clipOffset.y -= vector2.y;
+		clipOffset.x -= moved.x;
+		clipOffset.y -= moved.y;
 		mPanel.clipOffset = clipOffset;
-		if (flag && onFinished != null)
+		if (finished && onFinished != null)
 		{
 			// current is set only during the callback so the handler can tell which spring
 			// finished.

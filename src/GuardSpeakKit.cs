@@ -28,8 +28,8 @@ public class GuardSpeakKit : MonoBehaviour
 	/// </summary>
 	public static GuardSpeakKit GetGuardSpeak()
 	{
-		GameObject gameObject = Resources.Load("UI/Guard/GuardSpeek") as GameObject;
-		return gameObject.GetComponent<GuardSpeakKit>();
+		GameObject prefab = Resources.Load("UI/Guard/GuardSpeek") as GameObject;
+		return prefab.GetComponent<GuardSpeakKit>();
 	}
 
 	public void SetDirection(bool left)

@@ -18,32 +18,32 @@ public class H1SpringPanel : SpringPanel
 	protected override void AdvanceTowardsPosition()
 	{
 		float deltaTime = RealTime.deltaTime;
-		bool flag = false;
+		bool finished = false;
 		Vector3 localPosition = mTrans.localPosition;
-		Vector3 vector = NGUIMath.SpringLerp(mTrans.localPosition, target, strength, deltaTime);
+		Vector3 next = NGUIMath.SpringLerp(mTrans.localPosition, target, strength, deltaTime);
 		// Steps under 10 units per frame use double strength, so the last stretch closes faster.
-		if ((vector - localPosition).sqrMagnitude < 100f)
+		if ((next - localPosition).sqrMagnitude < 100f)
 		{
-			vector = NGUIMath.SpringLerp(mTrans.localPosition, target, strength * 2f, deltaTime);
+			next = NGUIMath.SpringLerp(mTrans.localPosition, target, strength * 2f, deltaTime);
 		}
 		// Within one unit of the target the panel snaps and stops.
-		if ((vector - target).sqrMagnitude < 1f)
+		if ((next - target).sqrMagnitude < 1f)
 		{
-			vector = target;
+			next = target;
 			base.enabled = false;
-			flag = true;
+			finished = true;
 		}
-		mTrans.localPosition = vector;
-		Vector3 vector2 = vector - localPosition;
+		mTrans.localPosition = next;
+		Vector3 moved = next - localPosition;
 		Vector2 clipOffset = mPanel.clipOffset;
-		clipOffset.x -= vector2.x;
-		clipOffset.y -= vector2.y;
+		clipOffset.x -= moved.x;
+		clipOffset.y -= moved.y;
 		mPanel.clipOffset = clipOffset;
 		if (mScroll != null)
 		{
 			mScroll.UpdateScrollbars(false);
 		}
-		if (flag && onFinished != null)
+		if (finished && onFinished != null)
 		{
 			current = this;
 			onFinished();

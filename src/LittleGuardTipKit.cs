@@ -17,7 +17,7 @@ public class LittleGuardTipKit : MonoBehaviour
 	/// </summary>
 	public static LittleGuardTipKit GetLittleGuardTip()
 	{
-		GameObject gameObject = Resources.Load("UI/Guard/littleTip") as GameObject;
-		return gameObject.GetComponent<LittleGuardTipKit>();
+		GameObject prefab = Resources.Load("UI/Guard/littleTip") as GameObject;
+		return prefab.GetComponent<LittleGuardTipKit>();
 	}
 }

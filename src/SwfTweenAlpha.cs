@@ -31,13 +31,13 @@ public class SwfTweenAlpha : MonoBehaviour {
 
             // Colour moves from `from` to `to` over period seconds and back over the next; alpha
             // stays at the default of 1.
-            float aa = Mathf.PingPong(Time.time/period, 1)*(from.r-to.r);
-            float bb = Mathf.PingPong(Time.time/period, 1)*(from.g-to.g);
-            float cc = Mathf.PingPong(Time.time/period, 1)*(from.b-to.b);
-            Debug.Log(aa+" "+ bb+" "+cc);
-            Color gg = new Color(from.r - aa, from.g - bb, from.b - cc);
-            swf.color = gg;
-			Debug.Log(gg);
+            float dr = Mathf.PingPong(Time.time/period, 1)*(from.r-to.r);
+            float dg = Mathf.PingPong(Time.time/period, 1)*(from.g-to.g);
+            float db = Mathf.PingPong(Time.time/period, 1)*(from.b-to.b);
+            Debug.Log(dr+" "+ dg+" "+db);
+            Color color = new Color(from.r - dr, from.g - dg, from.b - db);
+            swf.color = color;
+			Debug.Log(color);
         }
 	}
 }

@@ -107,12 +107,12 @@ public class TickKit : MonoBehaviour
 	{
 		if (ret)
 		{
-			SCInitPlayerExtends scRankData = (SCInitPlayerExtends)msg.PBody;
+			SCInitPlayerExtends resetReply = (SCInitPlayerExtends)msg.PBody;
 			
-			List<Com.Cyvenex.H1.DbModel.InstPlayerCopy> copyCountList = Com.Cyvenex.H1.Communication.DbModel.ProtoToModel.toInstPlayerCopys(scRankData.needResetCopys);
+			List<Com.Cyvenex.H1.DbModel.InstPlayerCopy> copyCountList = Com.Cyvenex.H1.Communication.DbModel.ProtoToModel.toInstPlayerCopys(resetReply.needResetCopys);
 			StaticData.InitCopys(copyCountList, true);
 
-			List<Com.Cyvenex.H1.DbModel.InstPlayerExtendsProp> playerExtProps = Com.Cyvenex.H1.Communication.DbModel.ProtoToModel.toInstPlayerExtendsProps(scRankData.playerExtendsProps);
+			List<Com.Cyvenex.H1.DbModel.InstPlayerExtendsProp> playerExtProps = Com.Cyvenex.H1.Communication.DbModel.ProtoToModel.toInstPlayerExtendsProps(resetReply.playerExtendsProps);
 			StaticData.ExtendPropHandle(playerExtProps);
 
 			lastFreshTime = ServerTimerTool.Now;

@@ -22,15 +22,15 @@ namespace Com.Cyvenex.H1.Blo
         /// </summary>
         public static List<int> GetHaveRoles(int identity)
         {
-            List<int> roles = new List<int>();
+            List<int> functionIds = new List<int>();
             foreach (DictUnionRoleManager item in DictUnionRoleManagerDao.GetList(string.Empty, string.Empty))
             {
                 if (item.URId == identity)
                 {
-                    roles.Add(item.UMId);
+                    functionIds.Add(item.UMId);
                 }
             }
-            return roles;
+            return functionIds;
         }
 
         /// <summary>

@@ -38,13 +38,13 @@ namespace Com.Cyvenex.H1.Blo
         /// <returns>The random family name.</returns>
         public static string GetRandomFamilyName()
         {
-            List<DictFamilyName> dbFirstNamelist = (List<DictFamilyName>)DictFamilyNameDao.GetList(string.Empty, string.Empty);
+            List<DictFamilyName> dbFamilyNameList = (List<DictFamilyName>)DictFamilyNameDao.GetList(string.Empty, string.Empty);
 
             System.Random _random = new System.Random();
 
-            int _randomNum = _random.Next() % dbFirstNamelist.Count;
+            int _randomNum = _random.Next() % dbFamilyNameList.Count;
 
-            return dbFirstNamelist[_randomNum].FamilyName;
+            return dbFamilyNameList[_randomNum].FamilyName;
         }
 
         /// <summary>
