@@ -109,7 +109,8 @@ namespace Battle
             // Auto is reset here, and the switch below turns it back on for the forced-auto modes.
             StaticData.isAuto = false;
 
-            // normalAll objects are turned on one frame later in RefreshTopUI.
+            // The battle kind's widgets (bossAll for a world boss, else normalAll) are turned on one
+            // frame later in RefreshTopUI.
             StartCoroutine(RefreshTopUI());
 
             foreach (var item in bossAll)
