@@ -47,8 +47,9 @@ namespace Arena
 		}
 		
 		/// <summary>
-		/// Maps the server-reported phase in controller.m_eServerState to a client state. Several server phases collapse
-		/// onto one state, so a new ArenaState value must be added here or the machine stays put.
+		/// Maps the server-reported phase in controller.m_eServerState to a client state. Several
+		/// server phases collapse onto one state, so a new ArenaState value must be added here or
+		/// the machine stays put.
 		/// </summary>
 		public override StateID CheckTransitions()
 		{
@@ -122,8 +123,8 @@ namespace Arena
 		
 		protected virtual void ResetRight()
 		{
-			// Subclasses that want m_kView.LetterIcon_Question visible must set it after calling this base method, since
-			// it always hides it.
+			// Subclasses that want m_kView.LetterIcon_Question visible must set it after calling
+			// this base method, since it always hides it.
 			controller.m_kView.LetterIcon_Question.isEnabled = false;
 			controller.m_kView.LetterIcon_NormalBattle.text = "[f28409]" + LanguageTools.GetText(2054) + ":[51f4fb]" + StaticData.LoginUserInfo.name;
 		}

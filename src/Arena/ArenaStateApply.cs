@@ -66,8 +66,8 @@ namespace Arena
 			}
 			
 			// Every 120 seconds the group list is refreshed. Server time is local time shifted by
-			// the offset between m_kServerNowTime and m_kNowUpdateTime; the refresh is skipped within 2 minutes of m_kEndTime, for
-			// example when 90 seconds remain.
+			// the offset between m_kServerNowTime and m_kNowUpdateTime; the refresh is skipped
+			// within 2 minutes of m_kEndTime, for example when 90 seconds remain.
 			if (refreshTimer > 120 && !isAsking)
 			{
 				System.TimeSpan offset = this.controller.m_kServerNowTime - this.controller.m_kNowUpdateTime;
@@ -90,7 +90,8 @@ namespace Arena
 		}
 		
 		/// <summary>
-		/// A value of 32 in controller.m_nCurRank takes priority over controller.m_bRegistration when picking the sign-up view.
+		/// A value of 32 in controller.m_nCurRank takes priority over controller.m_bRegistration
+		/// when picking the sign-up view.
 		/// </summary>
 		private void ApplyChangeView()
 		{
@@ -114,7 +115,8 @@ namespace Arena
 		
 		private void AskGroupData()
 		{
-			// Only players with m_bRegistration set and m_nCurRank of 0 get a refresh; others have no group to show.
+			// Only players with m_bRegistration set and m_nCurRank of 0 get a refresh; others have
+			// no group to show.
 			if (controller.m_bRegistration)
 			{
 				if (controller.m_nCurRank == 0)

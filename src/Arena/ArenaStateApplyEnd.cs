@@ -24,8 +24,8 @@ namespace Arena
 		public ArenaStateApplyEnd(StateID id, FSMControl control) 
 			: base(id, control)
 		{
-			// The button is cached once at construction, so later reassignment of LetterIcon_Task on the panel
-			// is not picked up here.
+			// The button is cached once at construction, so later reassignment of LetterIcon_Task
+			// on the panel is not picked up here.
 			viewButton = controller.m_kView.LetterIcon_Task;
 		}
 		
@@ -67,7 +67,8 @@ namespace Arena
 			controller.m_kView.m_ViewMain.ShowIdleGroup();
 			controller.m_kView.m_TextWinLose.text = LanguageTools.GetText(2171);
 			
-			// The view button is shown only for players with m_bRegistration set whose m_nCurRank is not 32.
+			// The view button is shown only for players with m_bRegistration set whose m_nCurRank
+			// is not 32.
 			if (controller.m_bRegistration)
 			{
 				if (controller.m_nCurRank == 32)
@@ -92,8 +93,8 @@ namespace Arena
 			checkTimer += delta;
 			if (checkTimer > 1)
 			{
-				// Once battle data in ArenaData._kMyBattle arrives the hidden button is shown; it is never hidden
-				// again here.
+				// Once battle data in ArenaData._kMyBattle arrives the hidden button is shown; it
+				// is never hidden again here.
 				if (viewButton.isEnabled == false ) 
 				{
                     if (ArenaData._kMyBattle != null)
@@ -113,8 +114,8 @@ namespace Arena
 		}
 		
 		/// <summary>
-		/// Toggles between the sign-up panel m_kView.m_kBattleJoin and the audition view depending on which one is
-		/// currently active.
+		/// Toggles between the sign-up panel m_kView.m_kBattleJoin and the audition view depending
+		/// on which one is currently active.
 		/// </summary>
 		public override void ChangeUI()
 		{

@@ -156,8 +156,8 @@ namespace Arena
 		
 		private void AskBattleDataDone(Packet packet, bool result)
 		{
-			// The reply is dropped if panel m_kView.m_kBattleJoin was closed meanwhile, so the list is not updated
-			// while it is hidden.
+			// The reply is dropped if panel m_kView.m_kBattleJoin was closed meanwhile, so the list
+			// is not updated while it is hidden.
 			if (result && controller.m_kView.m_kBattleJoin.gameObject.activeSelf)
 			{
 				Debug.LogWarning("[DEBUG] Update Battle Group List");

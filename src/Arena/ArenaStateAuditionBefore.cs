@@ -121,8 +121,8 @@ namespace Arena
 			{
 				if (controller.m_nCurRank == 0)
 				{
-					// Info is requested again only while the battle list ArenaData._kMyBattle is empty; this assumes
-					// ArenaData._kMyBattle is not null.
+					// Info is requested again only while the battle list ArenaData._kMyBattle is
+					// empty; this assumes ArenaData._kMyBattle is not null.
 					if (ArenaData._kMyBattle.Count <= 0)
 					{
 						CSGetWuLinInfo ask = new CSGetWuLinInfo();

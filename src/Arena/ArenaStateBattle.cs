@@ -18,8 +18,9 @@ namespace Arena
 		}
 		
 		/// <summary>
-		/// A new per-round controller is built for whichever sub-phase is current. An unlisted m_eServerState
-		/// leaves the previous FSMBattle in place. The base Enter is not called here.
+		/// A new per-round controller is built for whichever sub-phase is current. An unlisted
+		/// m_eServerState leaves the previous FSMBattle in place. The base Enter is not called
+		/// here.
 		/// </summary>
 		public override void Enter()
 		{

@@ -28,8 +28,8 @@ namespace Arena
 		{
 			if (controller.m_bRegistration)
 			{
-				// A player with m_bRegistration set and m_nCurRank of 8 or lower gets a battle view with a countdown;
-				// anyone else sees the lose view.
+				// A player with m_bRegistration set and m_nCurRank of 8 or lower gets a battle view
+				// with a countdown; anyone else sees the lose view.
 				if (controller.m_nCurRank <= 8)
 				{
 					controller.ViewBattleBegin(GetMyInfo(), false);
@@ -53,8 +53,8 @@ namespace Arena
 		}
 		
 		/// <summary>
-		/// Returns the first battle in ArenaData._kBattle8 where the local player (StaticData.LoginUserInfo.playerId) is attacker or defender, or
-		/// null if none.
+		/// Returns the first battle in ArenaData._kBattle8 where the local player
+		/// (StaticData.LoginUserInfo.playerId) is attacker or defender, or null if none.
 		/// </summary>
 		public WuLinBattleInfo GetMyInfo()
 		{

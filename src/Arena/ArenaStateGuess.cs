@@ -117,8 +117,9 @@ namespace Arena
 			{
 				if (controller.m_bRegistration)
 				{
-					// Players whose m_bInCurArenaType is set, or whose m_nCurRank is 32, see their own match from
-					// the round-of-32 battle list ArenaData._kBattle32; currentBattleInfo may be null if no entry matches.
+					// Players whose m_bInCurArenaType is set, or whose m_nCurRank is 32, see their
+					// own match from the round-of-32 battle list ArenaData._kBattle32;
+					// currentBattleInfo may be null if no entry matches.
 					if (controller.m_bInCurArenaType || controller.m_nCurRank == 32)
 					{
 						WuLinBattleInfo currentBattleInfo = null;
@@ -158,7 +159,8 @@ namespace Arena
 		#endregion
 		
 		/// <summary>
-		/// Closes the m_kArenaGuessMain panel if it is open, so it does not stay on screen in the next phase.
+		/// Closes the m_kArenaGuessMain panel if it is open, so it does not stay on screen in the
+		/// next phase.
 		/// </summary>
 		public override void Exit()
 		{

@@ -31,8 +31,8 @@ namespace Arena
 		protected override void ResetRight()
 		{
 			controller.m_kView.m_ViewMain.ShowIdleGroup();
-			// LetterIcon_Task and LetterIcon_Question are set after the base call so that LetterIcon_Question, which the base hides, ends up
-			// visible.
+			// LetterIcon_Task and LetterIcon_Question are set after the base call so that
+			// LetterIcon_Question, which the base hides, ends up visible.
 			base.ResetRight();
 			controller.m_kView.m_TextWinLose.text = LanguageTools.GetText(2171);
 			controller.m_kView.LetterIcon_Task.isEnabled = true;

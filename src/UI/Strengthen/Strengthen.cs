@@ -1,4 +1,4 @@
-// Declared so that the using in ServerTimerTool.cs compiles; nothing lives here.
+// ServerTimerTool imports this namespace; nothing is declared in it.
 namespace UI.Strengthen
 {
 }

@@ -1,4 +1,4 @@
-// Declared so that the using in Pvp.cs compiles; nothing lives here.
+// Pvp imports this namespace; nothing is declared in it.
 namespace UI.Utility
 {
 }
