@@ -38,9 +38,9 @@ public class BagItemCell : CellBase
         m_nItemCount = uiequip.count;
         m_eGoodType = iGoodType;
         //设置显示数量
-        uiequip.count = UnityEngine.Mathf.Clamp(uiequip.count, uiequip.count, 999);
+        int showCount = UnityEngine.Mathf.Clamp(uiequip.count, uiequip.count, 999);
         // A single item shows no number.
-        string sCount = uiequip.count == 1 ? string.Empty : uiequip.count + string.Empty;
+        string sCount = showCount == 1 ? string.Empty : showCount + string.Empty;
         //设置显示颜色
         string bgcolor = COLOR_NAME;
         bool isShowUpGradeArrow = false;
@@ -53,7 +53,7 @@ public class BagItemCell : CellBase
             if (curGoodList.Count != 0)
             {
                 int tNum = Com.Cyvenex.H1.Blo.DictGoodsBlo.GetGoodsNeedClipCount(uiequip.id);
-                if (tNum <= uiequip.count)
+                if (tNum <= showCount)
                 {
                     isShowUpGradeArrow = true;
                 }
