@@ -132,7 +132,7 @@ namespace Battle {
       List<DictCopyLevelStory> list = new List<DictCopyLevelStory>();
 
       // Only the first prompt whose HeroId matches the seat is shown. If nothing matches, the
-      // battle is not paused and no tip appears.
+      // battle is not paused, no tip appears and no prompt is left pending.
       for (int i = _introductionStepCount; i < 6; i++) {
 
         if (_battleStoryData[i].HeroId == seatId) {
@@ -146,6 +146,8 @@ namespace Battle {
       if (list.Count > 0) {
         _bm.Pause();
         _bm.tip.charDialog.Show(list, new DialogOver(ShowClickGuard));
+      } else {
+        _IsGuardIng = false;
       }
 
     }
@@ -207,13 +209,13 @@ namespace Battle {
 
           int deadCount = 0;
 
-          // deadCount is incremented for each dead character. The story ends when exactly
+          // deadCount is incremented for each dead character. The story ends when at least
           // _endStepCount (4) of them are dead.
           foreach (BattleCharactor c in _bm.m_team) {
             if (c.m_bDead) deadCount++;
           }
 
-          if (deadCount == _endStepCount)
+          if (deadCount >= _endStepCount)
             _IsBattleStoryOver = true;
         }
 
