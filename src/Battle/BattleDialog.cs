@@ -117,7 +117,7 @@ namespace Battle{
 
                     foreach (CharactorData d in handers)
                     {
-                        if (d.Seat == data.HeroId.Value)
+                        if (d.Seat == data.HeroId)
                         {
                             RightIcon.mainTexture = TextureLoader.Instance.LoadBattleStory(d.smallModelPath);
                             RightName.text = d.showName;
@@ -152,16 +152,17 @@ namespace Battle{
             LeftIcon.mainTexture = null;
             RightIcon.mainTexture = null;
 
-            // The handler is read before being cleared. A handler that calls Show again installs
-            // its new handler before the null assignment below.
-            if (OverHandler != null)
-            {
-                OverHandler();
-            }
-
+            // The handler is cleared and the panel hidden before it runs, so a handler that calls
+            // Show again keeps its new handler and its panel.
+            DialogOver handler = OverHandler;
             OverHandler = null;
 
 			gameObject.SetActive(false);
+
+            if (handler != null)
+            {
+                handler();
+            }
 		}
 
 		public void OnClick(){
