@@ -280,7 +280,7 @@ namespace Battle {
       LevelTip.SetActive(false);
 
       //是否再次播放入侵广州剧情的引导(1等级 29、30、31、32)
-      if (StaticData.LoginUserInfo.localLevel == 1 && StaticData.CURRENT_COPY.copyId >= 29 && StaticData.CURRENT_COPY.copyId <= 32) //是否首次播放入侵广州剧情
+      if (SegueTip != null && StaticData.LoginUserInfo.localLevel == 1 && StaticData.CURRENT_COPY.copyId >= 29 && StaticData.CURRENT_COPY.copyId <= 32) //是否首次播放入侵广州剧情
       {
           if (PlayerPrefs.GetInt(StaticData.LoginUserInfo.playerId.ToString() + "FirstBattle", 0) == 0)
           {
@@ -290,7 +290,7 @@ namespace Battle {
           else
               SegueTip.SetActive(false);
       }
-      else
+      else if (SegueTip != null)
       {
           SegueTip.SetActive(false);
       }
