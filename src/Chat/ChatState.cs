@@ -25,8 +25,9 @@ namespace Chat {
 			// This is set on Enter, so the next check always goes back to Idle and the fade
 			// branches below are not reached from here.
 			m_bPophandledone = true;
-			// The reply handlers use s_eLastChatType, which fixes the list for the channel that
-			// was requested even if the current channel changes in the meantime.
+			// s_eLastChatType records the channel entered; each list reply is stored under the
+			// channel its own request asked for (AskChatList), even if the channel changes before
+			// it comes.
 			StaticChatCtrl.s_eLastChatType = StaticChatCtrl.currentChatType;
 			if( StaticChatCtrl.receiveManager != null ) {
 				if(StaticChatCtrl.currentChatType == ChatType.CHAT_WORLD) {
@@ -85,16 +86,19 @@ namespace Chat {
 			if(NeedAskChatList()) {
 				CSChatGet chatGet = new CSChatGet();
 				chatGet.chatType = (int)StaticChatCtrl.currentChatType;
-				StaticChatCtrl.receiveManager.Send(10235, chatGet, AskChatListDone);
+				ChatType askedType = StaticChatCtrl.currentChatType;
+				StaticChatCtrl.receiveManager.Send(10235, chatGet, delegate(NetWork.Layer.Packet response, bool result) {
+					AskChatListDone(response, result, askedType);
+				});
 			}
 			m_Control.m_mainPage.scrollViewPanel.transform.localPosition = Vector3.zero;
 		}
 		
-		private void AskChatListDone(NetWork.Layer.Packet response, bool result) {
+		private void AskChatListDone(NetWork.Layer.Packet response, bool result, ChatType askedType) {
 			if(result) {
 				SCChatGet chatGet = (SCChatGet)response.PBody;
-				StaticChatCtrl.RefreshChatList(StaticChatCtrl.s_eLastChatType, chatGet.chatList);
-				m_Control.CreateChatItem(StaticChatCtrl.s_eLastChatType);
+				StaticChatCtrl.RefreshChatList(askedType, chatGet.chatList);
+				m_Control.CreateChatItem(askedType);
 			}
 		}
 		
