@@ -87,14 +87,19 @@ namespace Lottery
 		}
 
         /// <summary>
-        /// The success flag is not checked here; the reply is cast and read either way.
+        /// A failed request closes the page as a failed box list does.
         /// </summary>
         private void activityhandle(Packet msg, bool success)
         {
+            if (!success)
+            {
+                AskLotteryDataDone(msg, success);
+                return;
+            }
             SCGetDiscountState resp = (SCGetDiscountState)msg.PBody;
             string moneyTentimes = resp.discount.ToString();
             // The discount text is cut to at most four characters before parsing, so longer values
-            // lose their tail: "0.857" becomes 0.85.
+            // lose their tail: "0.857" becomes 0.85; "10" stays whole.
             if (moneyTentimes.Length > 3)
             {
                 ActivityDataCtr.ids = double.Parse(moneyTentimes.Substring(0, 4));
@@ -105,7 +110,7 @@ namespace Lottery
             }
             else
             {
-                ActivityDataCtr.ids = double.Parse(moneyTentimes.Substring(0, 1));
+                ActivityDataCtr.ids = double.Parse(moneyTentimes);
             }
             getQiyuDazhe();
         }
@@ -118,6 +123,11 @@ namespace Lottery
 
        private void activityQiyuhandle(Packet msg, bool success)
        {
+           if (!success)
+           {
+               AskLotteryDataDone(msg, success);
+               return;
+           }
            SCGetDiscountState resp = (SCGetDiscountState)msg.PBody;
            string moneyTentimes = resp.discount.ToString();
            if (moneyTentimes.Length > 3)
@@ -130,7 +140,7 @@ namespace Lottery
            }
            else
            {
-               ActivityDataCtr.uiIds = double.Parse(moneyTentimes.Substring(0, 1));
+               ActivityDataCtr.uiIds = double.Parse(moneyTentimes);
            }
            // The UI is filled and label updates are started only after both multipliers are set,
            // so prices never show with a stale multiplier.

@@ -38,13 +38,16 @@ namespace UI
 
         void activityhandle(NetWork.Layer.Packet packet, bool result)
         {
+            if (!result)
+            {
+                return;
+            }
             SCGetDiscountState sCGetDiscountState = (SCGetDiscountState)packet.PBody;
 
             string discountstr = sCGetDiscountState.discount.ToString();
 
             // Keeps at most the first four characters of the discount text, e.g. 1.25 stays 1.25
-            // but 1.255 becomes 1.25; two-character values fall to the last branch and keep only
-            // the first digit.
+            // but 1.255 becomes 1.25; shorter values, such as 10, stay whole.
             if (discountstr.Length > 3)
             {
                 proportion = double.Parse(discountstr.Substring(0, 4));
@@ -55,7 +58,7 @@ namespace UI
             }
             else
             {
-                proportion = double.Parse(discountstr.Substring(0, 1));
+                proportion = double.Parse(discountstr);
             }
 
             // The label and the cost both truncate count times proportion, e.g. 3 * 1.5 = 4.5
