@@ -226,15 +226,14 @@ namespace UI
 
 		public void InitVipBoxUI(LotteryBoxData data)
 		{
-			// Below the required VIP level no featured heroes are set, including the coin and gold
-			// ones filled in below.
-			if (StaticData.LoginUserInfo.vipLevel < data.Viplv)
+			// Below the required VIP level the VIP box's featured heroes are not set; the coin and
+			// gold ones below are set at any level.
+			if (StaticData.LoginUserInfo.vipLevel >= data.Viplv)
 			{
-				return;
-			}
-			foreach (LotteryHotHero vip in VipHotHeroUIs)
-			{
-				vip.InitHero(data.HotHeroId);
+				foreach (LotteryHotHero vip in VipHotHeroUIs)
+				{
+					vip.InitHero(data.HotHeroId);
+				}
 			}
 			// Assumes NormalHeroIdArr and both hero UI arrays hold at least three entries.
 			for (int i = 0; i < 3; i++)
