@@ -343,14 +343,13 @@ namespace UI
             int old = enchantLevelAtFake;
             // Carries exp over through several levels in one call. With next = 100 and a gain of
             // 250, the loop levels up twice and keeps 50, if costs stay at 100.
-            while (enchantExpAtFake >= enchantLevelNextExp)//exp表的计算不包括max
+            while (enchantLevelAtFake < enchantLevelMax && enchantExpAtFake >= enchantLevelNextExp)//exp表的计算不包括max
             {
                 enchantLevelAtFake++;
                 if (enchantLevelAtFake >= enchantLevelMax)
                 {
                     // At the cap the leftover exp is dropped. The threshold becomes the last
-                    // level's cost, so later calls add exp up to that cost and then level past the
-                    // cap again.
+                    // level's cost; the loop levels no further at the cap.
                     enchantExpAtFake = 0;
                     enchantLevelNextExp = DictEquipEnchantData.GetEquipEnchantLevelUpExp(enchantLevelMax - 1, DictGoodsBlo.GetGoodById(id).GQId);
                 }
