@@ -267,8 +267,7 @@ namespace UI
 		{
 			if (type == 0)
 			{
-				// The counter goes up on each worship, though SetWorShipTimeInfo fills it with the
-				// remaining count from the server.
+				// The count of worships done today goes up on each worship.
 				this.haveWorshipTimes++;
 				StaticData.LoginUserInfo.AddPower(consumeStaminaFree);
 				
@@ -310,7 +309,7 @@ namespace UI
 		/// <param name="info">Info.</param>
 		public void SetWorShipTimeInfo(SCGetWorshipInfo info)
 		{
-			this.haveWorshipTimes = info.remainTimes; 
+			this.haveWorshipTimes = todayTotalWorshipTimes - info.remainTimes;
 			
 			foreach (UnionReward reward in info.rewards)
 			{

@@ -32,7 +32,7 @@ namespace UI
 
         private void Refresh()
         {
-            timesLabel.text = StaticData.unionData.haveWorshipTimes.ToString();
+            timesLabel.text = (StaticData.unionData.todayTotalWorshipTimes - StaticData.unionData.haveWorshipTimes).ToString();
             rewardLabel.text = StaticData.unionData.haveRewardCopper.ToString();
         }
 
