@@ -1,6 +1,7 @@
 using Com.Cyvenex.H1.Blo;
 using System.Linq;
 using Com.Cyvenex.H1.DbModel;
+using Com.Game.Module.Widget;
 using Game.Tests.Data;
 using Game.Tests.Network;
 using Lottery;
@@ -187,6 +188,53 @@ namespace Game.Tests.UI
                 Assert.Equal(refusals + 1, Boxes().Split("Not enough to pay for this draw").Length);
                 FrameLoop.Run(10, 0.02f);
                 Assert.Null(page.transform.Find("ResultPanel"));
+            }
+        }
+
+        [Fact]
+        public void ADiscountOfTenFromTheServerMultipliesTheTenDrawsAndSoulBoxPricesByTen()
+        {
+            using (StandIn server = new StandIn(Game.Tests.Arena.ArenaTests.Data("10269", "{\"discount\": 10}")))
+            {
+                GameObject page = OpenLottery(Scene(server));
+                Assert.Equal("100000", Text(page, "Money/Group/Tenth"));
+                Assert.Equal("9000", Text(page, "Gold/Group/Tenth"));
+                Assert.Equal("3000", Text(page, "Vip/Group/Count"));
+            }
+        }
+
+        [Fact]
+        public void AFailedDiscountRequestShowsTheLoadErrorWhoseButtonClosesThePage()
+        {
+            using (StandIn server = new StandIn(Game.Tests.Arena.ArenaTests.Data("10269", "not json")))
+            {
+                PageManager manager = Scene(server);
+                manager.OpenPage("LotteryUI", string.Empty);
+                GameObject page = manager.CurShowPage;
+                MessageBoxDelegateCtrl box = null;
+                Assert.True(StandIn.Frames(() => (box = GameObject.Find("Camera").GetComponentInChildren<MessageBoxDelegateCtrl>()) != null));
+                Assert.Equal("The lottery data could not be loaded", box.m_tip.text);
+                box.m_GotoButton.SendMessage("OnClick");
+                FrameLoop.Run(5, 0.02f);
+                Assert.True(page == null);
+            }
+        }
+
+        [Fact]
+        public void BelowTheSoulBoxVipLevelTheCoinAndGoldBoxesStillShowTheirFeaturedHeroes()
+        {
+            using (StandIn server = new StandIn())
+            {
+                PageManager manager = Scene(server);
+                // the soul box (BTId 3) is shown from VIP 1; its heroes in 10076 are 1, 2, 1
+                StaticData.LoginUserInfo.vipLevel = 0;
+                GameObject page = OpenLottery(manager);
+                Assert.False(At(page, "Vip").activeSelf);
+                foreach (string box in new[] { "Money", "Gold" })
+                {
+                    Assert.Equal("hero_ares", At(page, box + "/Group/Hero1/Icon").GetComponent<UISprite>().spriteName);
+                    Assert.Equal("hero_lyra", At(page, box + "/Group/Hero2/Icon").GetComponent<UISprite>().spriteName);
+                }
             }
         }
 
