@@ -120,6 +120,24 @@ namespace Game.Tests.UI
         }
 
         [Fact]
+        public void AnItemHeldOver999TimesShows999AndKeepsItsCount()
+        {
+            using (StandIn server = new StandIn())
+            {
+                Start(server);
+                StaticData.AddEquipment(new Dictionary<int, int> { { 12002, 1190 } });
+                BagList bag = Open<BagList>("BagList", "GoodType=0");
+                BagItemCell cell = Cell(bag, 12002).GetComponent<BagItemCell>();
+                Assert.Equal("999", cell.PerformGo.GetComponent<UILabel>().text);
+
+                bag.PackageTabs[2].SendMessage("OnClick"); // the cells shown are set again
+                FrameLoop.Run(10, 0.02f);
+                Assert.Equal(1200, cell.ItemCount);
+                Assert.Equal(1200, StaticData.Goods[12002].count);
+            }
+        }
+
+        [Fact]
         public void CraftingUsesTheFragmentsUpAndTheBagComesBackWithoutThem()
         {
             using (StandIn server = new StandIn())

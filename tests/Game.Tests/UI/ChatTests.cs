@@ -59,5 +59,32 @@ namespace Game.Tests.UI
                 Assert.Equal("Rival One", chat.Find("PVPView/Attack/Name").GetComponent<UILabel>().text);
             }
         }
+
+        [Fact]
+        public void AChannelLeftBeforeItsListCameKeepsItsOwnLines()
+        {
+            using (Recorder server = new Recorder())
+            {
+                PageScene.Begin();
+                StaticData.LoginUserInfo.playerId = 10001;
+                NetManager.Instance.InitHttp(server.Url);
+                StaticChatCtrl.chatServerUrl = server.Url;
+                PageManager pages = new GameObject("ManagerController").AddComponent<PageManager>();
+                pages.ShowUI();
+                FrameLoop.Step(0.02f);
+                Transform chat = pages.CurShowPage.transform.Find("Chat");
+
+                // Raised onto the guild tab, which asks for its list (10235), then the private tab, which asks for its own,
+                // all before the replies are handed on (as on a slow line): each list is the list of the tab that asked.
+                NetManager.Instance.enabled = false;
+                chat.Find("Icon").SendMessage("OnClick");
+                chat.Find("Box/Tabs/Group").SendMessage("OnClick");
+                Assert.True(StandIn.Frames(() => StaticChatCtrl.currentChatType == ChatType.CHAT_GROUP));
+                chat.Find("Box/Tabs/Private").SendMessage("OnClick");
+                Assert.True(StandIn.Frames(() => StaticChatCtrl.currentChatType == ChatType.CHAT_PRIVATE));
+                NetManager.Instance.enabled = true;
+                Assert.True(StandIn.Frames(() => StaticChatCtrl.groupChatList.Count == 2 && StaticChatCtrl.privateChatList.Count == 2));
+            }
+        }
     }
 }

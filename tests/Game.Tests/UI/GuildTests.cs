@@ -187,6 +187,11 @@ namespace Game.Tests.UI
                 Assert.Equal("300", g.Text(Main + "RewardWindow/Amount"));
                 Assert.Equal(4300, StaticData.LoginUserInfo.localMoney);
                 Assert.Equal("0", g.Text(Main + "WorshipWindow/Reward"));
+
+                // The info's 2 left of 2 leaves none done: the rows built again still offer a worship.
+                g.Click(Main + "WorshipWindow/Close");
+                g.page.Refresh();
+                Assert.True(Rows<MemberListItem>(Main + "Grid")[0].worshipButton.activeSelf);
             }
         }
 
