@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using Battle;
 using Com.Cyvenex.H1.Communication;
 using Game.Tests.Network;
@@ -124,9 +126,10 @@ namespace Game.Tests.Battles
         }
 
         [Fact]
-        public void AtNoBattlesLeftTheRivalsCannotBeFoughtAndAVipPlayerBuysOneMore()
+        public void AtNoBattlesLeftTheRivalsCannotBeFoughtAndAVipPlayerBuysOneMoreAtTheServersPrice()
         {
-            string data = Game.Tests.Arena.ArenaTests.Data("10094", "{\"totalAttackNum\": 5, \"haveAttackNum\": 5, \"playerInfos\": [{\"PId\": 10002}]}");
+            // The price (op 10269) fails at first: a reply that does not decode, the stand-in answers an ErrorMessage.
+            string data = Game.Tests.Arena.ArenaTests.Data("10094", "{\"totalAttackNum\": 5, \"haveAttackNum\": 5, \"playerInfos\": [{\"PId\": 10002}]}", "10269", "{");
             using (StandIn server = new StandIn(data))
             {
                 StaticData.LoginUserInfo.vipLevel = 1;
@@ -138,12 +141,31 @@ namespace Game.Tests.Battles
                 Pvp pvp = mc.PM.CurShowPage.GetComponent<Pvp>();
                 Assert.True(StandIn.Frames(() => pvp.DefenseObj.activeSelf && !pvp.RivalObjects[0].activeSelf));
 
+                // The frame loop logs a handler's exception to the error output.
+                TextWriter log = Console.Error;
+                StringWriter errors = new StringWriter();
+                Console.SetError(errors);
+                try
+                {
+                    pvp.OnVipBuyCount();
+                    Assert.True(StandIn.Frames(() => GameObject.Find("Camera/MessageBox") != null));
+                }
+                finally
+                {
+                    Console.SetError(log);
+                }
+                // nothing opens, nothing is thrown
+                Assert.False(pvp.pvpBuyCount.gameObject.activeSelf);
+                Assert.Equal("", errors.ToString());
+
+                // At the server's multiplier of ten the one fight costs ten rubies.
+                File.WriteAllText(Path.Combine(data, "10269.json"), "{\"discount\": 10}");
                 pvp.OnVipBuyCount();
                 Assert.True(StandIn.Frames(() => pvp.pvpBuyCount.gameObject.activeSelf));
-                Assert.Equal("x1", pvp.pvpBuyCount.rubyText.text);
+                Assert.Equal("x10", pvp.pvpBuyCount.rubyText.text);
                 pvp.pvpBuyCount.OnBuyCount();
                 Assert.True(StandIn.Frames(() => StaticData.LoginUserInfo.VipArenaBuyTime == 1));
-                Assert.Equal(99, StaticData.LoginUserInfo.localGold);
+                Assert.Equal(90, StaticData.LoginUserInfo.localGold);
             }
             PvpDefencePickerTests.Own();
         }
