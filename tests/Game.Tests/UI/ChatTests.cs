@@ -10,19 +10,25 @@ namespace Game.Tests.UI
     /// <summary>The chat bar of the town's view, against the stand-in, clicked as the host clicks.</summary>
     public class ChatTests
     {
+        /// <summary>The town's chat bar, the game and its chat on the server.</summary>
+        private static Transform TownChat(Recorder server)
+        {
+            PageScene.Begin();
+            StaticData.LoginUserInfo.playerId = 10001;
+            NetManager.Instance.InitHttp(server.Url);
+            StaticChatCtrl.chatServerUrl = server.Url;
+            PageManager pages = new GameObject("ManagerController").AddComponent<PageManager>();
+            pages.ShowUI();
+            FrameLoop.Step(0.02f);
+            return pages.CurShowPage.transform.Find("Chat");
+        }
+
         [Fact]
         public void AMessageSentFromTheTownsChatBarGoesOutAndTheRepliedListIsShown()
         {
             using (Recorder server = new Recorder())
             {
-                PageScene.Begin();
-                StaticData.LoginUserInfo.playerId = 10001;
-                NetManager.Instance.InitHttp(server.Url);
-                StaticChatCtrl.chatServerUrl = server.Url;
-                PageManager pages = new GameObject("ManagerController").AddComponent<PageManager>();
-                pages.ShowUI();
-                FrameLoop.Step(0.02f);
-                Transform chat = pages.CurShowPage.transform.Find("Chat");
+                Transform chat = TownChat(server);
                 Transform list = chat.Find("Box/Messages/List");
 
                 // Raised, the world tab asks for the day's count (10237) and the list (10235).
@@ -65,14 +71,7 @@ namespace Game.Tests.UI
         {
             using (Recorder server = new Recorder())
             {
-                PageScene.Begin();
-                StaticData.LoginUserInfo.playerId = 10001;
-                NetManager.Instance.InitHttp(server.Url);
-                StaticChatCtrl.chatServerUrl = server.Url;
-                PageManager pages = new GameObject("ManagerController").AddComponent<PageManager>();
-                pages.ShowUI();
-                FrameLoop.Step(0.02f);
-                Transform chat = pages.CurShowPage.transform.Find("Chat");
+                Transform chat = TownChat(server);
 
                 // Raised onto the guild tab, which asks for its list (10235), then the private tab, which asks for its own,
                 // all before the replies are handed on (as on a slow line): each list is the list of the tab that asked.
