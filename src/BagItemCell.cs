@@ -32,8 +32,8 @@ public class BagItemCell : CellBase
     /// <param name="uiequip"></param>
     public void Init(UIEquipment uiequip, BagList.GoodsType iGoodType)
     {
-        // These are read before the displayed count is clamped, so ItemCount keeps the real
-        // amount.
+        // The displayed count is capped in a local below, so ItemCount and the item keep the
+        // real amount.
         m_nChangeNum = uiequip.id;
         m_nItemCount = uiequip.count;
         m_eGoodType = iGoodType;
